@@ -1,0 +1,13 @@
+namespace AlriTo.Core.Data
+{
+    /// <summary>
+    /// Dados de entrada para pesquisa de conta.
+    /// </summary>
+    public class ConsultaDetalheContasCampanhaData : InputData
+    {
+        /// <summary>
+        /// Numero conta Cartão de Crédito.
+        /// </summary>
+        public string NrContaCartao;
+    }
+}

@@ -1,0 +1,10 @@
+namespace AlriTo.Core.Data
+{
+    /// <summary>
+    /// Input for listing policies by tax number.
+    /// </summary>
+    public class ListaApolicesData : InputData
+    {
+        public string NIF;
+    }
+}

@@ -1,0 +1,23 @@
+namespace AlriTo.Core.Data
+{
+    /// <summary>
+    /// Dados de entrada para efectuar transferência de conta.
+    /// </summary>
+    public class TransferenciaContaPermanenteData : InputData
+    {
+        /// <summary>
+        /// Montante a ser Transferido.
+        /// </summary>
+        public decimal Montante;
+
+        /// <summary>
+        /// Número de Conta Cartão.
+        /// </summary>
+        public string NrCtaCartao;
+
+        /// <summary>
+        /// Número de Conta Cartão Escolhida Para Transferencia.
+        /// </summary>
+        public string ContaPermanente;
+    }
+}

@@ -1,0 +1,14 @@
+using DorroVan;
+using MelraTia.Core.Data;
+
+namespace MelraTia.Core
+{
+    /// <summary>
+    /// Input carrying a subscription id and an account number.
+    /// </summary>
+    public class AberturaContaInvestimentoInput : TransactionDetailData
+    {
+        public string SubscriptionId;
+        public string NrContaDO;
+    }
+}

@@ -1,0 +1,3 @@
+namespace MelraTia.Core.ContentLoader
+{
+}

@@ -1,0 +1,12 @@
+using AlriTo.Core.Data;
+
+namespace MelraTia.Core.Input
+{
+    /// <summary>
+    /// ObterAlertasValidacaoDoc
+    /// </summary>
+    public class AlertasValidacaoDocumentosInputData : InputData
+    {
+
+    }
+}

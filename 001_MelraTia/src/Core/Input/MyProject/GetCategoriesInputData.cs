@@ -1,0 +1,11 @@
+using AlriTo.Core.Data;
+
+namespace MelraTia.Core.Input.MyProject
+{
+    /// <summary>
+    /// GetCategories.
+    /// </summary>
+    public class GetCategoriesInputData : InputData
+    {
+    }
+}

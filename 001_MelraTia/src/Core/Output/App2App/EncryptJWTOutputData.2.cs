@@ -1,0 +1,14 @@
+using AlriTo.Core.Framework.Proxies.App2App;
+using DorroVan;
+
+namespace MelraTia.Core.Output.App2App
+{
+    /// <summary>
+    /// Encrypted JWT and its IV; both are needed together to decrypt.
+    /// </summary>
+    public class EncryptJWTOutputData : OutputData
+    {
+        public string JwtEncrypted { get; set; }
+        public string InitializationVector { get; set; }
+    }
+}

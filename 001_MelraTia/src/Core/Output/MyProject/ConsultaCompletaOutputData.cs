@@ -1,0 +1,81 @@
+using System;
+using DorroVan;
+
+namespace MelraTia.Core.Output.MyProject
+{
+    /// <summary>
+    /// Full account query; every value type is non-nullable, so absent amounts read as zero and
+    /// absent dates as DateTime.MinValue.
+    /// </summary>
+    public class ConsultaCompletaOutputData : OutputData
+    {
+
+        #region#region Respostas
+
+        #region consulta completa outputs
+
+        public string Produto { get; set; }
+        public string DescricaoProduto { get; set; }
+        public string NrConta { get; set; }
+        public string Titulo { get; set; }
+        public string NrCliente { get; set; }
+        public string Nome { get; set; }
+        public string Balcao { get; set; }
+        public string DescricaoBalcao { get; set; }
+        public DateTime DataAbertura { get; set; }
+        /// <summary>
+        /// A MinValue here can mean no close date rather than a real one.
+        /// </summary>
+        public DateTime DataFecho { get; set; }
+        public string Restricoes { get; set; }
+        public string CodigoCorreio { get; set; }
+        public string Situacao { get; set; }
+
+        public string ContaAssociada { get; set; }
+        public decimal ValorUltimoDeposito { get; set; }
+        /// <summary>
+        /// Dates of the last movement default to MinValue when there is none.
+        /// </summary>
+        public DateTime DataUltimoDeposito { get; set; }
+        public decimal ValorUltimoLevantamento { get; set; }
+        public DateTime DataUltimoLevantamento { get; set; }
+        public decimal SaldoMinimo { get; set; }
+        public decimal ReforcoMinimo { get; set; }
+        public decimal SaldoMaximo { get; set; }
+        public decimal Taxa { get; set; }
+        public decimal TaxaInicial { get; set; }
+        public string CodigoCapitalizacao { get; set; }
+        /// <summary>
+        /// Reference rate, spread and rounding come as text and are not parsed.
+        /// </summary>
+        public string TaxaReferencia { get; set; }
+        public string Spread { get; set; }
+        public string Arredondamento { get; set; }
+        public string Prazo { get; set; }
+        public DateTime DataVencimento { get; set; }
+        public string OpcaoPagamentoJuros { get; set; }
+        public string ContaLancamento { get; set; }
+        public string AccaoVencimento { get; set; }
+        /// <summary>
+        /// Kept as string while the other interest amounts are decimal.
+        /// </summary>
+        public string JurosUltValor { get; set; }
+        public decimal JurosPagosAnoAnterior { get; set; }
+        public decimal JurosPagosAnoActual { get; set; }
+        public decimal CreditosEfectuados { get; set; }
+        public decimal DebitosEfectuados { get; set; }
+        public decimal DepositoMinimo { get; set; }
+        public decimal DepositoMaximo { get; set; }
+        public decimal LevantamentoMinimo { get; set; }
+        public decimal JurosCalculados { get; set; }
+        public string FrequenciaPagamento { get; set; }
+        public string MetodoPenalizacao { get; set; }
+        public string AplicacaoPenalizacao { get; set; }
+        public string PenalizacaoAntecipada { get; set; }
+
+        #endregion
+
+        #endregion#endregion
+
+    }
+}

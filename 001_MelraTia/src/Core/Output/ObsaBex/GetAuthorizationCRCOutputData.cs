@@ -1,0 +1,17 @@
+using System.Collections.Generic;
+using DorroVan;
+using meltania.Proxies.ObsaBex;
+
+namespace MelraTia.Core.Output.ObsaBex
+{
+    /// <summary>
+    /// GetAuthorizationCRC.
+    /// </summary>
+    public class GetAuthorizationCRCOutputData : OutputData
+    {
+        /// <summary>
+        /// List of Authorizations.
+        /// </summary>
+        public List<AuthorizationCRC> AuthorizationCRC { get; set; }
+    }
+}

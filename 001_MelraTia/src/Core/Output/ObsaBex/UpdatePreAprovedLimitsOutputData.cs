@@ -1,0 +1,21 @@
+using DorroVan;
+using meltania.Proxies.ObsaBex;
+
+namespace MelraTia.Core.Output.ObsaBex
+{
+    /// <summary>
+    /// UpdatePreAprovedLimits.
+    /// </summary>
+    public class UpdatePreAprovedLimitsOutputData : OutputData
+    {
+        /// <summary>
+        /// Placeholder for a value.
+        /// </summary>
+        public string Dummy { get; set; }
+
+        /// <summary>
+        /// Product Limit.
+        /// </summary>
+        public ProductLimit ProductLimit { get; set; }
+    }
+}

@@ -1,0 +1,14 @@
+using MelraTia.Core.Data;
+using MelraTia.Core.Entities;
+using DorroVan;
+
+namespace MelraTia.Core
+{
+    /// <summary>
+    /// Input wrapping one ResgateFundosInvestimento in its INPUT field.
+    /// </summary>
+    public class ResgateFundosInvestimentoInput : TransactionDetailData
+    {
+        public ResgateFundosInvestimento INPUT;
+    }
+}

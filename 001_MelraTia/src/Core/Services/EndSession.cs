@@ -1,0 +1,47 @@
+using System;
+using System.Xml.Serialization;
+using casmartbanking.Methods;
+using AlriTo.Core.Exceptions;
+using AlriTo.Core.Output;
+using DorroVan;
+using casmartbanking.Security;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+using MelraTia.Core.Utils;
+using MelraTia.App;
+using MelraTia.Core.Data;
+using Newtonsoft.Json.Converters;
+using AlriTo.Core.Data;
+using MelraTia.Core.Output;
+using casmartbanking.Proxies.Application_Types;
+using casmartbanking.Proxies;
+using AlriTo.Core.Services;
+using AlriTo.Core.Language;
+using MelraTia.Core.Input;
+using MelraTia.Core.Language;
+using zxing.common;
+
+namespace MelraTia.Core.Services
+{
+    /// <summary>
+    /// Ends the current server session and clears the selected account.
+    /// </summary>
+    public class EndSession : BaseService
+    {
+
+        public override async System.Threading.Tasks.Task<OutputData> _Invoke()
+        {
+            var method = new CAEndSessionMobileMethod();
+            var input = (EndSessionMobileMobileInput)method.Input;
+            input.Input.sessionId = CAOnlineSession.Current.SessionID;
+
+            await CallMethod(method);
+
+            // Cleared only after the call returns. If the call throws, the selected account stays
+            // set.
+            AccountsManager.SelectedAccount = null;
+
+            return new SucessData();
+        }
+    }
+}

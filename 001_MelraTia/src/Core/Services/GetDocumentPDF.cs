@@ -1,0 +1,44 @@
+using System;
+using System.Xml.Serialization;
+using casmartbanking.Methods;
+using AlriTo.Core.Exceptions;
+using AlriTo.Core.Output;
+using DorroVan;
+using casmartbanking.Security;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+using MelraTia.Core.Utils;
+using MelraTia.App;
+using MelraTia.Core.Data;
+using Newtonsoft.Json.Converters;
+using AlriTo.Core.Data;
+using MelraTia.Core.Output;
+using casmartbanking.Proxies.Application_Types;
+using casmartbanking.Proxies;
+using AlriTo.Core.Services;
+using AlriTo.Core.Language;
+using MelraTia.Core.Input;
+using MelraTia.Core.Language;
+using zxing.common;
+
+namespace MelraTia.Core.Services
+{
+    /// <summary>
+    /// Requests the document PDF for the current subscription.
+    /// </summary>
+    public class GetDocumentPDF : BaseService
+    {
+        
+
+        public override async System.Threading.Tasks.Task<OutputData> _Invoke()
+        {
+            CAGetDocumentPDFMethod method = new CAGetDocumentPDFMethod();
+            var input = (GetDocumentPDFMobileInput)method.Input;
+            input.Input.SubscriptionId = CAOnlineSession.Current.SubscriptionId;
+            await CallMethod(method);
+            
+            // The backend output is not passed on; callers only get an empty result.
+            return new OutputData();
+        }
+    }
+}

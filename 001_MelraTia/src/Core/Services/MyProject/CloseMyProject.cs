@@ -1,0 +1,44 @@
+using System;
+using System.Threading.Tasks;
+using meltania.Methods;
+using meltania.Proxies.MyProject;
+using AlriTo.Core;
+using AlriTo.Core.Framework.Methods.MyProject;
+using AlriTo.Core.Services;
+using AlriTo.Core.Utils;
+using MelraTia.Core.Input.MyProject;
+using MelraTia.Core.Output.MyProject;
+using DorroVan;
+
+namespace MelraTia.Core.Services.MyProject
+{
+	/// <summary>
+	/// Closes a project and returns the service output copied onto the app data type.
+	/// </summary>
+	public class CloseMyProject : BaseService
+	{
+		public override async Task<OutputData> _Invoke()
+		{
+			var method = new CloseMyProjectMethod();
+
+			var input = ((CloseMyProjectMobileInput)method.Input).Input;
+			var inputData = Input1 as CloseMyProjectInputData;
+
+			PropertyCopier.Copy<CloseMyProjectInputData, CloseMyProjectInput>(inputData, input);
+			await CallMethod(method);
+
+			var output = method.Output as CloseMyProjectOutput;
+			// A missing output yields an empty result rather than an error, so callers cannot tell
+			// it apart from a result with no fields set.
+			if (output == null)
+			{
+				return new CloseMyProjectOutputData();
+			}
+
+			var data = new CloseMyProjectOutputData();
+			PropertyCopier.Copy<CloseMyProjectOutput, CloseMyProjectOutputData>(output, data);
+
+			return data;
+		}
+	}
+}

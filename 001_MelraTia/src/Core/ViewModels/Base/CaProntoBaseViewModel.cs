@@ -1,0 +1,38 @@
+using System.Globalization;
+using AlriTo.Core.Data;
+using AlriTo.Core.Exceptions;
+using AlriTo.Core.Resources;
+using MelraTia.App;
+using DorroVan;
+using MelraTia.Core.Language;
+using MelraTia.Core.Utils;
+using MelraTia.Core.Services;
+using MelraTia.Core.Resources;
+
+namespace MelraTia.Core.ViewModels.Base
+{
+    /// <summary>
+    /// Number formatting is fixed to pt-PT with a dot as group separator, whatever the device
+    /// culture.
+    /// </summary>
+    public class CaProntoBaseViewModel : CABaseViewModel
+    {
+        public CultureInfo Culture { get; set; }
+
+        public override void ViewDidLoad()
+        {
+            Culture =  new CultureInfo("pt-PT");
+            Culture.NumberFormat.NumberGroupSeparator = ".";
+            Culture.NumberFormat.CurrencyGroupSeparator = ".";
+        }
+
+        /// <summary>
+        /// Uses "N" with the culture's default two decimals, so 1234.5 becomes "1.234,50". Culture
+        /// is null until ViewDidLoad has run.
+        /// </summary>
+        public virtual string FormatFloatToText(double value)
+        {
+            return value.ToString("N", Culture);
+        }
+    }
+}

@@ -1,0 +1,21 @@
+using MelraTia.Core.ConfigurationManager;
+using MelraTia.Core.Services;
+using MelraTia.Core.Utils;
+using MelraTia.Core.Utils.Enums;
+using MelraTia.Core.ViewModels.Base;
+using MelraTia.Core.ViewModels.Calendar.Base;
+using MelraTia.Core.Resources;
+using MelraTia.Core.HttpRequests.Model;
+using MelraTia.Core.Models;
+
+namespace MelraTia.Core.ViewModels.Dashboard
+{
+	/// <summary>
+	/// Own is the default value, so an unset permission type reads as Own.
+	/// </summary>
+	public enum GDPRPermissionType
+	{
+		Own,
+		ThirdParty
+	}
+}

@@ -1,0 +1,22 @@
+using System.Threading.Tasks;
+using static MelraTia.App.EvreTor;
+using MelraTia.Core.ViewModels.TorvaBex.PinChange.Base;
+using MelraTia.Core.Utils;
+
+namespace MelraTia.Core.ViewModels.TorvaBex.PinChange.CardOperations.SubscriptionManagement
+{
+    /// <summary>
+    /// First step of the card-operations subscription-management flow.
+    /// </summary>
+    public class CatCoSubscriptionManagementPinChangeSetPinViewModel : CatBasePinChangeSetPinViewModel
+    {
+        public async override Task NavigateNextAsync()
+        {
+            Instance.AnalyticsServiceTeen.Interaction(ScreenContext.SmSetPin, Utils.InteractionType.Button, InteractionNames.Next);
+            Instance.AnalyticsServiceTeen.NavigateTo(ScreenContext.SmSetPin, Utils.ScreenName.ConfirmPin);            
+            // Stored on the application instance so the confirm step can compare against it.
+            Instance.InputPin = PinComponent.InputValue;
+            NavigationService.GoToCatCoSubscriptionManagementPinChangeNextPage();
+        }
+    }
+}

@@ -1,0 +1,31 @@
+using static MelraTia.App.EvreTor;
+using MelraTia.Core.ViewModels.TorvaBex.PinChange.Base;
+
+namespace MelraTia.Core.ViewModels.TorvaBex.PinChange.TeensList.QrCodeConsult
+{
+    /// <summary>
+    /// Mismatch screen for the teen-list QR-code-consult flow; both buttons go back to the set-PIN
+    /// step.
+    /// </summary>
+    public class CatTlQrCConsultPinChangeDifferentPinErrorViewModel : CatBasePinChangeDifferentPinErrorViewModel
+    {
+        public override void Close()
+        {
+            // Analytics are sent before navigating, under the PIN error context.
+            Instance.AnalyticsServiceTeen.Interaction(Utils.ScreenContext.SmPinError, Utils.InteractionType.Button, Utils.InteractionNames.Close);
+            Instance.AnalyticsServiceTeen.NavigateTo(Utils.ScreenContext.SmPinError, Utils.ScreenName.SetPin);
+            NavigationService.GoToCatTlQrCConsultChangePinFromFullScreenProcessPreviousPage();
+        }
+
+        /// <summary>
+        /// Same destination as Close; only the logged interaction name differs.
+        /// </summary>
+        public override void TryAgain()
+        {
+            Instance.AnalyticsServiceTeen.Interaction(Utils.ScreenContext.SmPinError, Utils.InteractionType.Button, Utils.InteractionNames.TryAgain);
+            Instance.AnalyticsServiceTeen.NavigateTo(Utils.ScreenContext.SmPinError, Utils.ScreenName.SetPin);
+            NavigationService.GoToCatTlQrCConsultChangePinFromFullScreenProcessPreviousPage();
+        }
+        
+    }
+}

@@ -1,0 +1,28 @@
+using static MelraTia.App.EvreTor;
+using MelraTia.Core.ViewModels.TorvaBex.PinChange.Base;
+
+namespace MelraTia.Core.ViewModels.TorvaBex.PinChange.TeensList.QrCodeCreated
+{
+    /// <summary>
+    /// Code entry step for the teen-list QR-code-created flow; the base class picks which of these
+    /// two outcomes to call.
+    /// </summary>
+    public class CatTlQrCCreatedPinChangePasswordViewModel : CatBasePinChangePasswordViewModel
+    {
+        protected override void GoToCAtPinChangePasswordError()
+        {
+            Instance.AnalyticsServiceTeen.NavigateTo(Utils.ScreenContext.SmPassword, Utils.ScreenName.SmsCodeError);
+            // Logged as a service failure of code submission with an invalid-code description.
+            Instance.AnalyticsServiceTeen.Error(Utils.ScreenContext.SmPassword, Utils.ErrorTypes.ServiceFail, Utils.ServiceNames.SubmitCode, Utils.ErrorDescription.InvalidCode);
+            NavigationService.GoToCatTlQrCCreatedPinChangePasswordError();
+        }
+
+        protected override void GoToCAtPinChanged()
+        {
+            Instance.AnalyticsServiceTeen.NavigateTo(Utils.ScreenContext.SmPassword, Utils.ScreenName.PinChanged);
+            // Marks the whole PIN change operation as finished before the success screen opens.
+            Instance.AnalyticsServiceTeen.OperationFinished(Utils.ScreenContext.SmPassword);
+            NavigationService.GoToCatTlQrCCreatedPinChanged();
+        }
+    }
+}

@@ -1,0 +1,15 @@
+using MelraTia.Core.Resources;
+using MelraTia.Utils;
+using MelraTia.Utils.Extensions;
+
+namespace MelraTia.ViewModels
+{
+	/// <summary>
+	/// Credit is 0 and the default; everything not Credit falls under Others.
+	/// </summary>
+	public enum CardMovementType
+	{
+		Credit,
+		Others
+	}
+}

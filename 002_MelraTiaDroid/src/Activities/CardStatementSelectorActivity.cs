@@ -1,0 +1,21 @@
+using Android.App;
+using Android.OS;
+using MelraTia.Core.ViewModels.Cards;
+using MelraTia.Droid.OtherComponents;
+
+namespace MelraTia.Droid.Activities
+{
+    /// <summary>
+    /// This shares the StatementCards layout with the card statement screen.
+    /// </summary>
+    [Activity(Label = "CardStatementSelectorActivity")]
+    public class CardStatementSelectorActivity : BaseListActivity<CardStatementSelectorViewModel>
+    {
+        protected override void OnCreate(Bundle bundle)
+        {
+            // The layout is set before base.OnCreate, which binds the list.
+            SetContentView(Resource.Layout.StatementCards);
+            base.OnCreate(bundle);
+        }
+    }
+}

@@ -1,0 +1,40 @@
+using Android.App;
+using Android.OS;
+using Android.Widget;
+using MelraTia.App;
+using MelraTia.Droid.OtherComponents;
+using MelraTia.Droid.Utils;
+
+namespace MelraTia.Droid.Activities
+{
+    /// <summary>
+    /// This is the summary for a charge and uses the shared TransferResume layout with its confirm,
+    /// success and failed buttons.
+    /// </summary>
+    [Activity(Label = "ChargeBeFreeResumeActivity")]
+    public class ChargeBeFreeResumeActivity : BaseListActivity<ChargeBeFreeResumeViewModel>
+    {
+        protected override void OnCreate(Bundle bundle)
+        {
+            // The layout must be set before base.OnCreate, which binds the list and views.
+            SetContentView(Resource.Layout.TransferResume);
+
+            base.OnCreate(bundle);
+        }
+
+
+        public override void BindClicks()
+        {
+            base.BindClicks();
+            // The confirm, success and failed buttons are all in one layout, and the view model
+            // decides which of them is shown.
+            ComponentBinder.Bind(FindViewById<Button>(Resource.Id.btn_confirm), ViewModel.CallServiceButton, null);
+
+            var failedButton = FindViewById<Button>(Resource.Id.btn_finishFailed);
+            var successButton = FindViewById<Button>(Resource.Id.btn_finishSuccess);
+            
+            ComponentBinder.Bind(successButton, ViewModel.GoToDashboardTransactionSuccessButton, null);
+            ComponentBinder.Bind(failedButton, ViewModel.GoToDashboardTransferFailedButton, null);
+        }
+    }
+}

@@ -1,0 +1,18 @@
+using Android.App;
+using Android.OS;
+using Android.Runtime;
+using Android.Views;
+using Android.Widget;
+using MelraTia.Core.ViewModels.DocumentViewer;
+using MelraTia.Droid.Activities.Cmd;
+
+namespace MelraTia.Droid.Activities.DocumentViewer.Cap
+{
+    /// <summary>
+    /// Shows the document of DocCapPlanViewModel through the shared viewer.
+    /// </summary>
+    [Activity(Label = "DocCapPlanActivity", Theme = "@style/CmdThemeNoActionBar")]
+    public class DocCapPlanActivity : BaseDocumentViewerActivity<DocCapPlanViewModel>
+    {
+    }
+}

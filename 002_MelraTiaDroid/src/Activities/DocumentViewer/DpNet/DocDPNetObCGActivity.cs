@@ -1,0 +1,18 @@
+using Android.App;
+using Android.OS;
+using Android.Runtime;
+using Android.Views;
+using Android.Widget;
+using MelraTia.Core.ViewModels.DocumentViewer.DpNet;
+using MelraTia.Droid.Activities.Cmd;
+
+namespace MelraTia.Droid.Activities.DocumentViewer.DpNet
+{
+    /// <summary>
+    /// Shows the document of DocDPNetObCGViewModel through the shared viewer, using the Cmd theme.
+    /// </summary>
+    [Activity(Label = "DocDPNetObCGActivity", Theme = "@style/CmdThemeNoActionBar")]
+    public class DocDPNetObCGActivity : BaseDocumentViewerActivity<DocDPNetObCGViewModel>
+    {
+    }
+}

@@ -1,0 +1,33 @@
+using Android.App;
+using Android.OS;
+
+using MelraTia.App;
+using MelraTia.Droid.Utils;
+
+
+namespace MelraTia.Droid.Activities.Payment
+{
+    [Activity(Label = "CellphonePaymentActivity")]
+    public class CellphonePaymentActivity : BaseFormActivity<CellphonePaymentViewModel>
+    {
+        protected override void OnCreate(Bundle bundle)
+        {
+            // RequestFeature must run before SetContentView, or Android throws because the window
+            // is already built.
+            Window.RequestFeature(Android.Views.WindowFeatures.ActionBarOverlay);
+            SetContentView(Droid.Resource.Layout.Fragment_Form_Recycler);
+
+            base.OnCreate(bundle);
+        }
+
+        public override void BindClicks()
+        {
+            base.BindClicks();
+            // The confirm button from the shared form layout is bound to the view model's confirm
+            // action.
+            ComponentBinder.Bind(FindViewById<Android.Widget.Button>(Resource.Id.fragment_form_button_confirm),
+                ViewModel.ConfirmButton);
+        }
+
+    }
+}

@@ -1,0 +1,12 @@
+using MelraTia.Core.ViewModels.TorvaBex.PinChange.CardOperations.SubscriptionManagement;
+using MelraTia.Droid.Fragments.TorvaBex.PinChange.Base;
+
+namespace MelraTia.Droid.Fragments.TorvaBex.PinChange.CardOperations.SubscriptionManagement
+{
+    /// <summary>
+    /// Card-operations subscription-management binding for the password screen.
+    /// </summary>
+    public class CatCoSubscriptionManagementPinChangePasswordFragment: CatBasePinChangePasswordFragment<CatCoSubscriptionManagementPinChangePasswordViewModel>
+    {
+    }
+}

@@ -1,0 +1,38 @@
+using Android.Content;
+using Android.Support.V4.Content;
+using Android.Util;
+using Android.Views;
+using Android.Widget;
+using MelraTia.ViewModels;
+using MelraTia.Droid.Utils;
+using DorroVan;
+using Android.Graphics.Drawables;
+using Android.Graphics;
+
+namespace MelraTia.Droid.Views.ListViewCell
+{
+    /// <summary>
+    /// Row with a single button bound from the entry.
+    /// </summary>
+    class ButtonListViewCell : BaseListViewCell
+    {
+        public ButtonListViewCell(Context activity, IAttributeSet attrs) : base(activity, attrs)
+        {
+        }
+
+        public static View GetCell(Context activity, int position, VMListEntry entryList, View convertView, ViewGroup parent)
+        {
+            View v = SetCellBase(Resource.Layout.ButtonListCell, position, activity, parent, entryList);
+            VMListEntryButton button = (VMListEntryButton)entryList;
+
+            Button btn = v.FindViewById<Button>(Resource.Id.listCellButton);
+            // Clears the view-model button's text before binding. This shows an empty label and
+            // also changes the entry itself for anything that reads it later.
+            button.Button.Text = "";
+            
+            ComponentBinder.Bind(btn, button.Button);
+
+            return v;
+        }
+    }
+}
