@@ -1,0 +1,48 @@
+using System;
+using System.IO;
+
+namespace AlriTo.Core.Utils
+{
+    /// <summary>
+    /// The environment the app talks to. Its type and the bank server's address come from a setting:
+    /// the variables MELRATIA_ENVIRONMENT and MELRATIA_SERVER, else the file melratia.settings
+    /// (lines "Environment=…", "Server=…") beside the app; the server defaults to this machine.
+    /// </summary>
+    public static partial class Environment
+    {
+        public static EnvironmentType Type { get; set; } = ReadType();
+
+        public static string ServerUrl { get; set; } = ReadSetting("MELRATIA_SERVER", "Server") ?? "http://127.0.0.1:5080";
+
+        /// <summary>Base address of the bank client's Methods.</summary>
+        public static string GetMethodsUrl() => ServerUrl.TrimEnd('/') + "/methods";
+
+        static EnvironmentType ReadType()
+        {
+            var value = ReadSetting("MELRATIA_ENVIRONMENT", "Environment");
+            return value != null && Enum.TryParse(value, true, out EnvironmentType type) ? type : EnvironmentType.Local;
+        }
+
+        static string ReadSetting(string variable, string key)
+        {
+            var value = System.Environment.GetEnvironmentVariable(variable);
+            if (!string.IsNullOrEmpty(value))
+                return value;
+            var file = Path.Combine(AppContext.BaseDirectory, "melratia.settings");
+            if (!File.Exists(file))
+                return null;
+            foreach (var line in File.ReadAllLines(file))
+            {
+                var parts = line.Split(new[] { '=' }, 2);
+                if (parts.Length == 2 && parts[0].Trim() == key)
+                    return parts[1].Trim();
+            }
+            return null;
+        }
+    }
+
+    public enum EnvironmentType
+    {
+        PRODUCTION, PREPRODUCTION, UAT, QL, HMG, MOCK, Test, Dev, Development, Local, MiratixValidacao, CMD_STAGING, Production, LIVE
+    }
+}
