@@ -90,7 +90,8 @@ namespace DorroVan
         TextEmailAddress, // email address
         TextUri, // uri
         Number, // number keyboard
-        Phone // dial-pad/phone keyboard
+        Phone, // dial-pad/phone keyboard
+        Alpha, Alphanumeric, Amount, Decimal, Email, IntegerNumber, Numeric, PhoneOrEmail, StringNumbers
     };
 
     public enum EntryDetailType
@@ -102,7 +103,10 @@ namespace DorroVan
         Text,
         MessageWithBackground,
         SmallHeightText,
-        TextBold
+        TextBold,
+        Default, None, Detail, TitleItem, Bold, Central, Justified, Grey, Minimum, Custom, Contacto,
+        Alert, Warning, Help, Information, Disclaimer, Free, MESSAGE, DARK_BACKGROUND, DEFAULT_FEEDBACK,
+        Separator, SectionSeparator, SmallTextRightAlign, Standard_Small, Negative_Standard_Small
     }
 
     public enum ButtonType
@@ -117,13 +121,21 @@ namespace DorroVan
     public enum CardImageOrientation
     {
         Horizontal, // Image on left and data selected
-        Vertical // Image on top and data bellow
+        Vertical, // Image on top and data bellow
+        Landscape,
+        Portrait,
+        Left
     }
 
     public enum ActionListType
     {
         WithImage, // Action List Item with image and arrow
-        WithoutImage // Action List Item without image and with check box
+        WithoutImage, // Action List Item without image and with check box
+        DefaultType,
+        Nav,
+        EnterToTransition,
+        RightArrow,
+        Horizontal
     }
 
     public enum PresentationType
@@ -133,13 +145,20 @@ namespace DorroVan
         Total,
         GiantSubtitle,
         Form,
-        DoubleLineDetail
+        DoubleLineDetail,
+        Text, Regular, Left, Center, Full, Divider, Amount, AMOUNT, Big, BigBold, ExtraBold,
+        FieldDynamic, ArrowWithForeground, WithoutSubTitle, tit_val_linkable_cells
     }
 
     public enum PresentationTypeInput
     {
         OneLine,
-        Wrap
+        Wrap,
+        Default,
+        Number,
+        Currency,
+        NotesLabel,
+        InfoBottomField
     }
 
     public enum SubtitleInlineType
@@ -148,14 +167,27 @@ namespace DorroVan
         Big,
         Medium,
         Image,
-        SmallAlignRight
+        SmallAlignRight,
+        Default, Standard, Value, Amount, AMOUNT, ExternalAmount, BoldLabel, IconLeft, PURCHASE_PAY,
+        Progress, ProgressIconLeft, ProgressWithoutSubTitle
     }
 
+    /// <summary>
+    /// A teen's subscription state. The server's names (INVALID, PENDING, ACTIVE) and the screens'
+    /// (New, Accept) are other names of the same three states; INSIDE_GR8 is an active
+    /// subscription inside GR8.
+    /// </summary>
     public enum SubscriptionState
     {
         Create,
         Pending,
-        Active
+        Active,
+        INSIDE_GR8,
+        New = Create,
+        INVALID = Create,
+        PENDING = Pending,
+        ACTIVE = Active,
+        Accept = Active
     }
 
     /// <summary>

@@ -1,0 +1,43 @@
+using System;
+
+namespace DorroVan
+{
+    /// <summary>
+    /// One row of a view model's data list. The platform view calls Selected with the row index
+    /// when the row is tapped; Select raises SelectedComponentEvent, and a subclass may do more.
+    /// </summary>
+    public class VMListEntry : VMUIComponent
+    {
+        public event Action SelectedComponentEvent;
+
+        /// <summary>
+        /// Identifies the row among the entries of its list (0 when none was given).
+        /// </summary>
+        public int Id { get; set; }
+
+        public Action<int> Selected { get; set; }
+
+        public virtual void Select(int row)
+        {
+            SelectedComponentEvent?.Invoke();
+        }
+    }
+
+    /// <summary>
+    /// Ids the view models give to list entries they look up again.
+    /// </summary>
+    public enum VMListEntryId
+    {
+        Empty = 1,
+        EntryFilterTitle
+    }
+
+    /// <summary>
+    /// Height of the blank row an empty entry draws: VMListEntryEmpty(n) with n in 1..5, or these.
+    /// </summary>
+    public enum VMListEntrySectionSpacingType
+    {
+        SmallSpacing = 1,
+        TallSpacing = 4
+    }
+}
