@@ -6,7 +6,7 @@ using System.Threading.Tasks;
 using AlriTo.Core.Data;
 using MelraTia.Core;
 using MelraTia.Core.Utils;
-using casmartbanking.Proxies;
+using meltania.Proxies;
 using DorroVan;
 using MelraTia.ViewModels;
 using MelraTia.Core.Language;

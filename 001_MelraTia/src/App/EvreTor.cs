@@ -12,7 +12,7 @@ using AlriTo.Core.Framework.Proxies.Particulares;
 using AlriTo.Core.Framework.Utils;
 using AlriTo.Core.Utils;
 using MelraTia.Core;
-using MelraTia.Core.Application.ObsaBex;
+using MelraTia.Core.Application.CAPronto;
 using MelraTia.Core.Application.CAT;
 using MelraTia.Core.Application.CMD;
 using MelraTia.Core.Application.DPNet;

@@ -1,6 +1,6 @@
 using System;
 using System.Threading.Tasks;
-using casmartbanking.Requests;
+using meltania.Requests;
 using AlriTo.Core.Contracts;
 using AlriTo.Core.Data;
 using AlriTo.Core.Exceptions;
@@ -379,7 +379,7 @@ namespace MelraTia.App
                 }
                 // Timeouts show a connection message and do not hide progress; CallWebService
                 // hides it in finally.
-                case casmartbanking.Exceptions.AlriToTimeOutException _ when ex is casmartbanking.Exceptions.AlriToTimeOutException:
+                case meltania.Exceptions.AlriToTimeOutException _ when ex is meltania.Exceptions.AlriToTimeOutException:
                     HandleTimeoutException();
                     break;
                 default:

@@ -10,8 +10,8 @@ namespace MelraTia.App
     using MelraTia.Core.Language;
     using MelraTia.Core.Utils;
     using MelraTia.Core.ViewModels.Base;
-    using casmartbanking.Proxies;
-    using casmartbanking.Security;
+    using meltania.Proxies;
+    using meltania.Security;
     using DorroVan;
 
     /// <summary>

@@ -1,5 +1,5 @@
-using casmartbanking.Methods;
-using casmartbanking.Security;
+using meltania.Methods;
+using meltania.Security;
 using AlriTo.Core.Exceptions;
 using AlriTo.Core.Data;
 using AlriTo.Core.Services;

@@ -10,7 +10,7 @@ using MelraTia.Core.ViewModels.Base;
 using MelraTia.ViewModels;
 using DorroVan;
 using DorroVan.Serialization;
-using casmartbanking.Proxies;
+using meltania.Proxies;
 using MelraTia.Core.Utils;
 using DorroVan.Navigation;
 

@@ -8,10 +8,10 @@ using MelraTia.App;
 using MelraTia.Core.Language;
 using MelraTia.Core.Services;
 using MelraTia.Core.Utils;
-using casmartbanking.Proxies;
-using casmartbanking.Proxies.CAPronto;
-using casmartbanking.Proxies.MyProject;
-using casmartbanking.Security;
+using meltania.Proxies;
+using meltania.Proxies.CAPronto;
+using meltania.Proxies.MyProject;
+using meltania.Security;
 using Xamarin.Essentials;
 
 using MelraTia.Core.Output.MyProject;
@@ -498,7 +498,7 @@ namespace MelraTia.Core
 		/// MyProjectGoals wins when both goal objects are set; with neither, the partial label
 		/// stays.
 		/// </summary>
-		public static void CreatePDFFromTransaction(casmartbanking.Proxies.MyProject.LevantamentoPpOutput transactionOutput, casmartbanking.Proxies.MyProject.LevantamentoPpMobileInput transactionInput)
+		public static void CreatePDFFromTransaction(meltania.Proxies.MyProject.LevantamentoPpOutput transactionOutput, meltania.Proxies.MyProject.LevantamentoPpMobileInput transactionInput)
 		{
 			string webMethodName = "Liquidação Parcial de Poupança";
 
@@ -540,7 +540,7 @@ namespace MelraTia.Core
 		/// .Value throws InvalidOperationException before anything is sent. The output's DataInicio
 		/// fills all three date fields.
 		/// </summary>
-		public static void CreatePDFFromTransaction(casmartbanking.Proxies.MyProject.LiquidacaoTotalPoupancaOutput transactionOutput, casmartbanking.Proxies.MyProject.LiquidacaoTotalPoupanalriToInput transactionInput)
+		public static void CreatePDFFromTransaction(meltania.Proxies.MyProject.LiquidacaoTotalPoupancaOutput transactionOutput, meltania.Proxies.MyProject.LiquidacaoTotalPoupanalriToInput transactionInput)
 		{
 			TransactionData transactionData = new TransactionData
 			{
@@ -569,7 +569,7 @@ namespace MelraTia.Core
 			CreatePDFFromTransaction(transactionOutput, transactionData);
 		}
 
-		public static void CreatePDFFromTransaction(casmartbanking.Proxies.MyProject.TransferenciaPpOutput transactionOutput, casmartbanking.Proxies.MyProject.TransferenciaPpMobileInput transactionInput)
+		public static void CreatePDFFromTransaction(meltania.Proxies.MyProject.TransferenciaPpOutput transactionOutput, meltania.Proxies.MyProject.TransferenciaPpMobileInput transactionInput)
 		{
 			// A contract counts as existing only when ConsultaCompleta is loaded with a non-empty
 			// NrConta. Otherwise this reinforcement is treated as the first contract, and term
@@ -639,7 +639,7 @@ namespace MelraTia.Core
 		/// to today when CurrentOperationDate has no value. Taxa is formatted with the current
 		/// culture, e.g. 1.5 gives "1.5 %" or "1,5 %".
 		/// </summary>
-		public static void CreatePDFFromTransaction(casmartbanking.Proxies.MyProject.AberturaPoupancaOutput transactionOutput, casmartbanking.Proxies.MyProject.AberturaPoupanalriToInput transactionInput)
+		public static void CreatePDFFromTransaction(meltania.Proxies.MyProject.AberturaPoupancaOutput transactionOutput, meltania.Proxies.MyProject.AberturaPoupanalriToInput transactionInput)
 		{
 			TransactionData transactionData = new TransactionData
 			{

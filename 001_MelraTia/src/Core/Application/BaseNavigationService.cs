@@ -6,7 +6,7 @@ using MelraTia.App;
 using MelraTia.Core.Models;
 using MelraTia.Core.Services.CardWallets;
 using MelraTia.Core.Utils;
-using casmartbanking.Proxies;
+using meltania.Proxies;
 using DorroVan;
 
 

@@ -1,5 +1,5 @@
 using MelraTia.App;
-using casmartbanking.UI.Configuration;
+using meltania.UI.Configuration;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
@@ -61,7 +61,7 @@ namespace MelraTia.Core.Language
         /// A null language leaves the service as it was, and a later lookup then returns the
         /// caller's default.
         /// </summary>
-        public void CreateResources(casmartbanking.UI.Configuration.Language language)
+        public void CreateResources(meltania.UI.Configuration.Language language)
         {
             if (language == null)
                 return;

@@ -1,10 +1,10 @@
 using System;
 using System.Xml.Serialization;
-using casmartbanking.Methods;
+using meltania.Methods;
 using AlriTo.Core.Exceptions;
 using AlriTo.Core.Output;
 using DorroVan;
-using casmartbanking.Security;
+using meltania.Security;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using MelraTia.Core.Utils;
@@ -13,13 +13,12 @@ using MelraTia.Core.Data;
 using Newtonsoft.Json.Converters;
 using AlriTo.Core.Data;
 using MelraTia.Core.Output;
-using casmartbanking.Proxies.Application_Types;
-using casmartbanking.Proxies;
+using meltania.Proxies.Application_Types;
+using meltania.Proxies;
 using AlriTo.Core.Services;
 using AlriTo.Core.Language;
 using MelraTia.Core.Input;
 using MelraTia.Core.Language;
-using zxing.common;
 
 namespace MelraTia.Core.Services
 {

@@ -16,7 +16,6 @@ using Plugin.Media;
 using Plugin.Media.Abstractions;
 using Plugin.Permissions;
 using Plugin.Permissions.Abstractions;
-using SixLabors.ImageSharp.Processors;
 using DorroVan;
 using Xamarin.Essentials;
 using meltania.Proxies.Common;

@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using casmartbanking.Proxies.MyProject;
+using meltania.Proxies.MyProject;
 
 namespace MelraTia.Core.Application.MyProject
 {

@@ -6,7 +6,7 @@ namespace MelraTia.Core.Output.App2App
     /// <summary>
     /// Encrypted JWT and its IV; both are needed together to decrypt.
     /// </summary>
-    public class EncryptJWTOutputData : OutputData
+    public partial class EncryptJWTOutputData : OutputData
     {
         public string JwtEncrypted { get; set; }
         public string InitializationVector { get; set; }

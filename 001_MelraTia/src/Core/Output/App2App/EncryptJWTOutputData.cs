@@ -6,7 +6,7 @@ namespace MelraTia.Core.Output.App2App
 	/// <summary>
 	/// Carries the encrypted token that EncryptJWT copies from the method output.
 	/// </summary>
-	public class EncryptJWTOutputData : OutputData
+	public partial class EncryptJWTOutputData : OutputData
 	{
 		public string JsonWebToken;
 	}

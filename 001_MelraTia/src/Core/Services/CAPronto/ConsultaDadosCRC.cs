@@ -3,7 +3,7 @@ using AlriTo.Core.Framework.Proxies.CAPronto;
 using AlriTo.Core.Services;
 using AlriTo.Core.Utils;
 using MelraTia.Core.Input.ObsaBex;
-using casmartbanking.Proxies;
+using meltania.Proxies;
 using System;
 using System.Threading.Tasks;
 using DorroVan;
@@ -26,7 +26,7 @@ namespace MelraTia.Core.Services.CAPronto
 
             await CallMethod(method);
 
-            var data = new Output.CAPronto.ConsultaDadosCRCOutputData();
+            var data = new Output.ObsaBex.ConsultaDadosCRCOutputData();
             MethodOutput e = method.Output;
             var output = e as ConsultaDadosCRCOutput;
             // A missing output still returns an empty data object.

@@ -3,7 +3,7 @@ using AlriTo.Core.Services;
 using AlriTo.Core.Utils;
 using MelraTia.Core.Input.ObsaBex;
 using MelraTia.Core.Output.ObsaBex;
-using casmartbanking.Proxies.CAPronto;
+using meltania.Proxies.CAPronto;
 using System.Threading.Tasks;
 using DorroVan;
 

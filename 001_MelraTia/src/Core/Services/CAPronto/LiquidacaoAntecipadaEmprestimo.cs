@@ -3,9 +3,9 @@ using AlriTo.Core.Framework.Methods.CAPronto;
 using AlriTo.Core.Services;
 using AlriTo.Core.Utils;
 using MelraTia.Core.Input.ObsaBex;
-using casmartbanking.Methods;
-using casmartbanking.Proxies;
-using casmartbanking.Proxies.CAPronto;
+using meltania.Methods;
+using meltania.Proxies;
+using meltania.Proxies.CAPronto;
 using System.Threading.Tasks;
 using DorroVan;
 

@@ -3,7 +3,7 @@ using AlriTo.Core.Models;
 using AlriTo.Core.Services;
 using AlriTo.Core.Utils;
 using MelraTia.Core.Output.ObsaBex;
-using casmartbanking.Methods;
+using meltania.Methods;
 using System.Threading.Tasks;
 using DorroVan;
 
@@ -17,11 +17,11 @@ namespace MelraTia.Core.Services.CAPronto
         public override async Task<OutputData> _Invoke()
         {
             var method = new PedidoRevogacaoEmprestimoMethod();
-            var input = (casmartbanking.Proxies.CAPronto.PedidoRevogacaoEmprestimoMobileInput)method.Input;
+            var input = (meltania.Proxies.CAPronto.PedidoRevogacaoEmprestimoMobileInput)method.Input;
             var inputData = (PedidoRevogacaoEmprestimoInputData)Input1;
             PropertyCopier.Copy(inputData, input.Input);
             await CallMethod(method);
-            var transactionOutput = method.Output as casmartbanking.Proxies.TransactionOutput;
+            var transactionOutput = method.Output as meltania.Proxies.TransactionOutput;
             // The receipt is built from the output read as a TransactionOutput before the specific
             // output type is mapped.
             PDFUtils.CreatePDFTransaction(transactionOutput, input);

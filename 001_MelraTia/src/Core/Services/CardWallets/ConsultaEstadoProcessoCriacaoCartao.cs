@@ -1,7 +1,7 @@
 using System;
 using System.Threading.Tasks;
-using casmartbanking.Methods;
-using casmartbanking.Proxies;
+using meltania.Methods;
+using meltania.Proxies;
 
 namespace MelraTia.Core.Services.CardWallets
 {

@@ -3,8 +3,8 @@ using AlriTo.Core.Framework.Proxies.CardWallets;
 using AlriTo.Core.Services;
 using System;
 using System.Threading.Tasks;
-using casmartbanking.Methods;
-using casmartbanking.Proxies;
+using meltania.Methods;
+using meltania.Proxies;
 
 namespace MelraTia.Core.Services.CardWallets
 {

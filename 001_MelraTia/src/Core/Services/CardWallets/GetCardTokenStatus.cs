@@ -5,8 +5,8 @@ using MelraTia.Core.Output.CardWallets;
 using AlriTo.Core.Services;
 using System;
 using System.Threading.Tasks;
-using casmartbanking.Methods;
-using casmartbanking.Proxies;
+using meltania.Methods;
+using meltania.Proxies;
 
 namespace MelraTia.Core.Services.CardWallets
 {

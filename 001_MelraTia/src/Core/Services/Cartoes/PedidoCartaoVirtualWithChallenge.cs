@@ -1,7 +1,7 @@
 using System;
 using System.Threading.Tasks;
-using casmartbanking.Methods;
-using casmartbanking.Proxies;
+using meltania.Methods;
+using meltania.Proxies;
 
 namespace MelraTia.Core.Services.Cartoes
 {
@@ -13,11 +13,11 @@ namespace MelraTia.Core.Services.Cartoes
     {
         public override async Task<DorroVan.OutputData> _Invoke()
         {
-            casmartbanking.Proxies.Cartoes.PedidoCartaoVirtualWithChallengeMethod method = new casmartbanking.Proxies.Cartoes.PedidoCartaoVirtualWithChallengeMethod();
-            casmartbanking.Proxies.Cartoes.PedidoCartaoVirtualWithChallengeMobileInput input = method.Input as casmartbanking.Proxies.Cartoes.PedidoCartaoVirtualWithChallengeMobileInput;
+            meltania.Proxies.Cartoes.PedidoCartaoVirtualWithChallengeMethod method = new meltania.Proxies.Cartoes.PedidoCartaoVirtualWithChallengeMethod();
+            meltania.Proxies.Cartoes.PedidoCartaoVirtualWithChallengeMobileInput input = method.Input as meltania.Proxies.Cartoes.PedidoCartaoVirtualWithChallengeMobileInput;
 
             MelraTia.Core.Input.Cartoes.PedidoCartaoVirtualWithChallengeInputData inputData = this.Input1 as MelraTia.Core.Input.Cartoes.PedidoCartaoVirtualWithChallengeInputData;
-            AlriTo.Core.Utils.PropertyCopier.Copy<MelraTia.Core.Input.Cartoes.PedidoCartaoVirtualWithChallengeInputData, casmartbanking.Proxies.Cartoes.PedidoCartaoVirtualWithChallengeInput>(inputData, input.Input);
+            AlriTo.Core.Utils.PropertyCopier.Copy<MelraTia.Core.Input.Cartoes.PedidoCartaoVirtualWithChallengeInputData, meltania.Proxies.Cartoes.PedidoCartaoVirtualWithChallengeInput>(inputData, input.Input);
             
 			// Input2 decides the branch, so a caller must leave it null on the first call and set
 			// it only once the challenge is answered.
@@ -30,14 +30,14 @@ namespace MelraTia.Core.Services.Cartoes
                 // The result of CallMethodWithChallenge is not checked; success is read only from
                 // method.Output.
                 await base.CallMethodWithChallenge(method);
-                casmartbanking.Proxies.Cartoes.PedidoCartaoVirtualWithChallengeOutput output = method.Output as casmartbanking.Proxies.Cartoes.PedidoCartaoVirtualWithChallengeOutput;
+                meltania.Proxies.Cartoes.PedidoCartaoVirtualWithChallengeOutput output = method.Output as meltania.Proxies.Cartoes.PedidoCartaoVirtualWithChallengeOutput;
 
                 MelraTia.Core.Output.Cartoes.PedidoCartaoVirtualWithChallengeOutputData data = new MelraTia.Core.Output.Cartoes.PedidoCartaoVirtualWithChallengeOutputData();
                 // A missing or differently typed output still returns an empty output data object,
                 // never an error.
                 if (output != null)
                 {
-                    AlriTo.Core.Utils.PropertyCopier.Copy<casmartbanking.Proxies.Cartoes.PedidoCartaoVirtualWithChallengeOutput, MelraTia.Core.Output.Cartoes.PedidoCartaoVirtualWithChallengeOutputData>(output, data);
+                    AlriTo.Core.Utils.PropertyCopier.Copy<meltania.Proxies.Cartoes.PedidoCartaoVirtualWithChallengeOutput, MelraTia.Core.Output.Cartoes.PedidoCartaoVirtualWithChallengeOutputData>(output, data);
                 }
 				return data;
             }

@@ -1,7 +1,7 @@
 using System;
 using System.Threading.Tasks;
-using casmartbanking.Methods;
-using casmartbanking.Proxies;
+using meltania.Methods;
+using meltania.Proxies;
 
 namespace MelraTia.Core.Services.Cartoes
 {
@@ -13,11 +13,11 @@ namespace MelraTia.Core.Services.Cartoes
     {
         public override async Task<DorroVan.OutputData> _Invoke()
         {
-            casmartbanking.Proxies.Cartoes.ReplaceCardMethod method = new casmartbanking.Proxies.Cartoes.ReplaceCardMethod();
-            casmartbanking.Proxies.Cartoes.ReplaceCardMobileInput input = method.Input as casmartbanking.Proxies.Cartoes.ReplaceCardMobileInput;
+            meltania.Proxies.Cartoes.ReplaceCardMethod method = new meltania.Proxies.Cartoes.ReplaceCardMethod();
+            meltania.Proxies.Cartoes.ReplaceCardMobileInput input = method.Input as meltania.Proxies.Cartoes.ReplaceCardMobileInput;
 
             MelraTia.Core.Input.Cartoes.ReplaceCardInputData inputData = this.Input1 as MelraTia.Core.Input.Cartoes.ReplaceCardInputData;
-            AlriTo.Core.Utils.PropertyCopier.Copy<MelraTia.Core.Input.Cartoes.ReplaceCardInputData, casmartbanking.Proxies.Cartoes.ReplaceCardInput>(inputData, input.Input);
+            AlriTo.Core.Utils.PropertyCopier.Copy<MelraTia.Core.Input.Cartoes.ReplaceCardInputData, meltania.Proxies.Cartoes.ReplaceCardInput>(inputData, input.Input);
 
             if (Input2 != null)
             {

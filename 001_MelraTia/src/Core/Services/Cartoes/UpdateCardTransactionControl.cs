@@ -1,7 +1,7 @@
 using System;
 using System.Threading.Tasks;
-using casmartbanking.Methods;
-using casmartbanking.Proxies;
+using meltania.Methods;
+using meltania.Proxies;
 
 namespace MelraTia.Core.Services.Cartoes
 {
@@ -12,26 +12,26 @@ namespace MelraTia.Core.Services.Cartoes
     {
         public override async Task<DorroVan.OutputData> _Invoke()
         {
-            casmartbanking.Proxies.Cartoes.UpdateCardTransactionControlMethod method = new casmartbanking.Proxies.Cartoes.UpdateCardTransactionControlMethod();
+            meltania.Proxies.Cartoes.UpdateCardTransactionControlMethod method = new meltania.Proxies.Cartoes.UpdateCardTransactionControlMethod();
             // The direct cast throws InvalidCastException if method.Input is not
             // UpdateCardTransactionControlMobileInput, unlike the as-casts used for input data.
-            casmartbanking.Proxies.Cartoes.UpdateCardTransactionControlInput input = ((casmartbanking.Proxies.Cartoes.UpdateCardTransactionControlMobileInput)method.Input).Input;
+            meltania.Proxies.Cartoes.UpdateCardTransactionControlInput input = ((meltania.Proxies.Cartoes.UpdateCardTransactionControlMobileInput)method.Input).Input;
 
             MelraTia.Core.Input.Cartoes.UpdateCardTransactionControlInputData inputData = this.Input1 as MelraTia.Core.Input.Cartoes.UpdateCardTransactionControlInputData;
-            AlriTo.Core.Utils.PropertyCopier.Copy<MelraTia.Core.Input.Cartoes.UpdateCardTransactionControlInputData, casmartbanking.Proxies.Cartoes.UpdateCardTransactionControlInput>(inputData, input);
+            AlriTo.Core.Utils.PropertyCopier.Copy<MelraTia.Core.Input.Cartoes.UpdateCardTransactionControlInputData, meltania.Proxies.Cartoes.UpdateCardTransactionControlInput>(inputData, input);
 
             // The return value of CallMethod is ignored, so a substituted method such as a
             // challenge shows up only as a non-matching Output.
             await base.CallMethod(method);
 
-            casmartbanking.Proxies.Cartoes.UpdateCardTransactionControlOutput output = method.Output as casmartbanking.Proxies.Cartoes.UpdateCardTransactionControlOutput;
+            meltania.Proxies.Cartoes.UpdateCardTransactionControlOutput output = method.Output as meltania.Proxies.Cartoes.UpdateCardTransactionControlOutput;
 
             MelraTia.Core.Output.Cartoes.UpdateCardTransactionControlOutputData data = new MelraTia.Core.Output.Cartoes.UpdateCardTransactionControlOutputData();
             // An unexpected output type yields an empty output data object with default values,
             // indistinguishable from an empty result.
             if (output != null)
             {
-                AlriTo.Core.Utils.PropertyCopier.Copy<casmartbanking.Proxies.Cartoes.UpdateCardTransactionControlOutput, MelraTia.Core.Output.Cartoes.UpdateCardTransactionControlOutputData>(output, data);
+                AlriTo.Core.Utils.PropertyCopier.Copy<meltania.Proxies.Cartoes.UpdateCardTransactionControlOutput, MelraTia.Core.Output.Cartoes.UpdateCardTransactionControlOutputData>(output, data);
             }
 			return data;
         }

@@ -2,7 +2,7 @@ using System.Threading.Tasks;
 using AlriTo.Core.Framework.Methods.MyProject;
 using AlriTo.Core.Services;
 using AlriTo.Core.Utils;
-using casmartbanking.Proxies.MyProject;
+using meltania.Proxies.MyProject;
 using MelraTia.Core.Input.MyProject;
 using MelraTia.Core.Output.MyProject;
 using Input = MelraTia.Core.Input.MyProject.GetMyProjectInfoInputData;

@@ -14,9 +14,9 @@ using MelraTia.Core.Output.MyProject;
 using MelraTia.Core.Services.DPNet;
 using MelraTia.Core.Utils;
 using MelraTia.ViewModels;
-using casmartbanking.Exceptions;
-using casmartbanking.Proxies.CAPronto;
-using casmartbanking.Proxies.MyProject;
+using meltania.Exceptions;
+using meltania.Proxies.CAPronto;
+using meltania.Proxies.MyProject;
 
 namespace MelraTia.Core.ViewModels.Base
 {
@@ -350,15 +350,15 @@ namespace MelraTia.Core.ViewModels.Base
         {
             // Runs only when a reload is flagged or forced. The flag is cleared before the calls,
             // so concurrent callers skip the work.
-            if (!EvreTor.Instance.ReloadCAProntoData && !forceReload)
+            if (!EvreTor.Instance.ReloadObsaBexData && !forceReload)
                 return;
 
-            EvreTor.Instance.ReloadCAProntoData = false;
+            EvreTor.Instance.ReloadObsaBexData = false;
             try
             {
                 ShowProgress("");
 
-                EvreTor.Instance.InvalidateCaPronto();
+                EvreTor.Instance.InvalidateObsaBex();
 
                 EvreTor.Instance.AnalyticsService.ServiceCalled(
                     AnalyticsEvents.GetConsultaLimiteCreditoPreAprovado + " at " + AnalyticsScreenName,
@@ -395,7 +395,7 @@ namespace MelraTia.Core.ViewModels.Base
             catch (Exception)
             {
                 // Any exception leaves the flag set, so the next call retries.
-                EvreTor.Instance.ReloadCAProntoData = true;
+                EvreTor.Instance.ReloadObsaBexData = true;
             }
             finally
             {
@@ -405,7 +405,7 @@ namespace MelraTia.Core.ViewModels.Base
 
         public async Task CAProntoClickedAsync()
         {
-            if (EvreTor.Instance.IsCAProntoAvailable)
+            if (EvreTor.Instance.IsObsaBexAvailable)
             {
                 await Task.Run(async () =>
                 {
@@ -624,7 +624,7 @@ namespace MelraTia.Core.ViewModels.Base
             // An output with no matching case is treated as an unexpected reply. The user's cached
             // product data is cleared and the user is logged out.
             EvreTor.Instance.InvalidateMyProject();
-            EvreTor.Instance.InvalidateCaPronto();
+            EvreTor.Instance.InvalidateObsaBex();
             EvreTor.Instance.ClearFraulineData();
             EvreTor.Instance.IsLoggedIn = false;
             EvreTor.Instance.HasDashboardVM = false;

@@ -11,7 +11,7 @@ using MelraTia.Core.Language;
 using MelraTia.Core.Output.CardWallets;
 using MelraTia.Core.Services.CardWallets;
 using MelraTia.Core.Utils;
-using casmartbanking.Exceptions;
+using meltania.Exceptions;
 using DorroVan;
 
 namespace MelraTia.Core.ViewModels.CardWallet
@@ -29,7 +29,7 @@ namespace MelraTia.Core.ViewModels.CardWallet
         /// arrive.
         /// </summary>
         public EventHandler<GetEncryptedCardDetailsOutputData> CallMeaOnPlatform;
-        public casmartbanking.Proxies.ConsultaCartoesOutputCartao CurrentCard { get; set; }
+        public meltania.Proxies.ConsultaCartoesOutputCartao CurrentCard { get; set; }
         public string CardImageUrl { get; set; }
         private string CreditImage => LanguageService[
             "ap_credit_card_image",

@@ -5,7 +5,6 @@ using MelraTia.Core.Language;
 using MelraTia.Core.Utils;
 using MelraTia.Core.ViewModels.Base;
 using MelraTia.ViewModels;
-using MvvmCross.Logging;
 using DorroVan;
 
 namespace MelraTia.Core.ViewModels.MyProject

@@ -5,7 +5,6 @@ using MelraTia.Core.Language;
 using MelraTia.Core.Services;
 using MelraTia.Core.Utils;
 using MelraTia.Core.ViewModels.Base;
-using MvvmCross.ViewModels;
 using DorroVan;
 
 namespace MelraTia.Core.ViewModels.MyProject

@@ -3,7 +3,7 @@ using MelraTia.Core.ViewModels.Base;
 using MelraTia.Core.Language;
 using MelraTia.ViewModels;
 using MelraTia.App;
-using MelraTia.Core.Services.ObsaBex;
+using MelraTia.Core.Services.CAPronto;
 using MelraTia.Core.Input.ObsaBex;
 using DorroVan;
 using MelraTia.Core.Output.ObsaBex;
@@ -15,7 +15,7 @@ namespace MelraTia.Core.ViewModels.ObsaBex
     /// Lets the customer pick the current account that receives the loan before going to the
     /// pre-contract step.
     /// </summary>
-    public class CapAssociatedAccountViewModel : ObsaBexBaseViewModel
+    public class CapAssociatedAccountViewModel : CaProntoBaseViewModel
     {
         public override string AnalyticsScreenName => AnalyticsEvents.CapAssociatedAccountNav;
         public string AssociatedAccountTitle { get => LanguageService["Message_Label_cap_assoc_account_title", "!Pré-contratação!", TextResource.MESSAGE]; }

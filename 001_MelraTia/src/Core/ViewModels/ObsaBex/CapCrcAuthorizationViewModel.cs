@@ -3,7 +3,7 @@ using MelraTia.Core.ViewModels.Base;
 using MelraTia.Core.Language;
 using MelraTia.Core.Output.ObsaBex;
 using MelraTia.Core.Input.ObsaBex;
-using MelraTia.Core.Services.ObsaBex;
+using MelraTia.Core.Services.CAPronto;
 using System.Threading.Tasks;
 using MelraTia.App;
 using System.Collections.Generic;
@@ -15,7 +15,7 @@ namespace MelraTia.Core.ViewModels.ObsaBex
     /// Asks the customer to allow a credit bureau lookup by tax number and lets them go on to the
     /// simulator only when no bank amounts are on record.
     /// </summary>
-    public class CapCrcAuthorizationViewModel : ObsaBexBaseViewModel
+    public class CapCrcAuthorizationViewModel : CaProntoBaseViewModel
     {
         public string AuthorizationTitle { get => LanguageService["Message_Label_cap_auth_title", "!Autorização!", TextResource.MESSAGE]; }
         public string AuthorizationSubtitle { get => LanguageService["Message_Label_cap_auth_subtitle", "!CONSULTA DOS DADOS CRC!", TextResource.MESSAGE].ToUpper(); }

@@ -4,12 +4,12 @@ using MelraTia.Core.Language;
 using System;
 using System.Collections.Generic;
 using MelraTia.App;
-using MelraTia.Core.Services.ObsaBex;
+using MelraTia.Core.Services.CAPronto;
 using System.Threading.Tasks;
 using MelraTia.Core.Input.ObsaBex;
 using MelraTia.Core.Output.ObsaBex;
 using MelraTia.Core.Utils;
-using MelraTia.Core.Application.ObsaBex;
+using MelraTia.Core.Application.CAPronto;
 
 namespace MelraTia.Core.ViewModels.ObsaBex
 {
@@ -17,7 +17,7 @@ namespace MelraTia.Core.ViewModels.ObsaBex
     /// Summary shown after contracting: lists the cached loan figures, then loads the customer's
     /// loans to choose where the final button leads.
     /// </summary>
-    public class CapCreditCompleteViewModel : ObsaBexBaseViewModel
+    public class CapCreditCompleteViewModel : CaProntoBaseViewModel
     {
         public override string AnalyticsScreenName => AnalyticsEvents.CapCreditCompleteNav;
 

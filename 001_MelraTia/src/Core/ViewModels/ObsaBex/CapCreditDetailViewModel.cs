@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using MelraTia.Core.ViewModels.Base;
 using MelraTia.Core.Language;
 using DorroVan;
-using MelraTia.Core.Services.ObsaBex;
+using MelraTia.Core.Services.CAPronto;
 using MelraTia.App;
 using MelraTia.Core.Input.ObsaBex;
 using MelraTia.Core.Output.ObsaBex;
@@ -15,7 +15,7 @@ namespace MelraTia.Core.ViewModels.ObsaBex
     /// Loads and shows one contract's details and decides whether early repayment or revocation is
     /// offered.
     /// </summary>
-    public class CapCreditDetailViewModel : ObsaBexBaseViewModel
+    public class CapCreditDetailViewModel : CaProntoBaseViewModel
     {
         public override string AnalyticsScreenName => AnalyticsEvents.CapCreditDetailNav;
 

@@ -6,7 +6,7 @@ using MelraTia.App;
 using MelraTia.Core.Input.ObsaBex;
 using MelraTia.Core.Language;
 using MelraTia.Core.Output.ObsaBex;
-using MelraTia.Core.Services.ObsaBex;
+using MelraTia.Core.Services.CAPronto;
 using MelraTia.Core.Utils;
 using MelraTia.Core.ViewModels.Base;
 using DorroVan;
@@ -18,7 +18,7 @@ namespace MelraTia.Core.ViewModels.ObsaBex
     /// refreshes pre-approved limits, customer accounts and simulation defaults before fetching the
     /// contracts.
     /// </summary>
-    public class CapCreditsViewModel : ObsaBexBaseViewModel
+    public class CapCreditsViewModel : CaProntoBaseViewModel
     {
         /// <summary>
         /// Null until the contracts call succeeds; once it does, it is never null, because a

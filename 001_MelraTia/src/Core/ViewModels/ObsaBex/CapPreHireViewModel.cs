@@ -3,13 +3,13 @@ using System.Collections.Generic;
 using System.Threading.Tasks;
 using meltania.Proxies.ObsaBex;
 using MelraTia.App;
-using MelraTia.Core.Application.ObsaBex;
+using MelraTia.Core.Application.CAPronto;
 using MelraTia.Core.Comms.Types;
 using MelraTia.Core.Enum;
 using MelraTia.Core.Input.ObsaBex;
 using MelraTia.Core.Language;
 using MelraTia.Core.Output.ObsaBex;
-using MelraTia.Core.Services.ObsaBex;
+using MelraTia.Core.Services.CAPronto;
 using MelraTia.Core.Utils;
 using MelraTia.Core.ViewModels.Base;
 using DorroVan;
@@ -20,7 +20,7 @@ namespace MelraTia.Core.ViewModels.ObsaBex
     /// Shows the approved conditions and the pre-contract documents, and tracks whether the
     /// mandatory FIN document was read before hiring.
     /// </summary>
-    public class CapPreHireViewModel : ObsaBexBaseViewModel
+    public class CapPreHireViewModel : CaProntoBaseViewModel
     {
         public string PreHireTitle => LanguageService
             ["Message_Label_cap_prehire_title", "!Pré-contratação!", TextResource.MESSAGE];

@@ -4,7 +4,7 @@ using MelraTia.Core.Language;
 using MelraTia.App;
 using MelraTia.Core.Input.ObsaBex;
 using System.Threading.Tasks;
-using MelraTia.Core.Services.ObsaBex;
+using MelraTia.Core.Services.CAPronto;
 using System;
 using MelraTia.Core.Output.ObsaBex;
 using MelraTia.Core.Utils;
@@ -16,7 +16,7 @@ namespace MelraTia.Core.ViewModels.ObsaBex
     /// the Calculate service, and on a result stores the quote in the credit cache and moves on to
     /// the credit information screen.
     /// </summary>
-    public abstract class CapSimBaseParametersViewModel : ObsaBexBaseViewModel
+    public abstract class CapSimBaseParametersViewModel : CaProntoBaseViewModel
     {
         public string SetParametersTitle { get => LanguageService["Message_Label_cap_sim_title", "!Simulador!", TextResource.MESSAGE]; }
         public string SetParametersSubtitle { get => LanguageService["Message_Label_cap_sim_subtitle", "!EXEMPLO PRONTO!", TextResource.MESSAGE]; }

@@ -2,7 +2,7 @@ using System;
 using System.Security.Cryptography;
 using System.Text;
 using System.Threading.Tasks;
-using casmartbanking.Proxies;
+using meltania.Proxies;
 using MelraTia.App;
 using MelraTia.App.Extensions;
 using MelraTia.Core.Application;

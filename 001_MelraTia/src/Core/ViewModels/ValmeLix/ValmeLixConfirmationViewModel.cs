@@ -1,6 +1,6 @@
 using System;
 using System.Threading.Tasks;
-using casmartbanking.Proxies;
+using meltania.Proxies;
 using MelraTia.App;
 using MelraTia.Core.Application;
 using MelraTia.Core.Enums;

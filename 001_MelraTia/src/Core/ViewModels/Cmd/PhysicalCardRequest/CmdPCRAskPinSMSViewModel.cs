@@ -6,7 +6,7 @@ using MelraTia.Core.Language;
 using MelraTia.Core.Output.Cartoes;
 using MelraTia.Core.Utils;
 using MelraTia.Core.ViewModels.Base;
-using casmartbanking.Proxies.Cartoes;
+using meltania.Proxies.Cartoes;
 using DorroVan;
 
 namespace MelraTia.Core.ViewModels.Cmd.PhysicalCardRequest
@@ -53,7 +53,7 @@ namespace MelraTia.Core.ViewModels.Cmd.PhysicalCardRequest
             {
                 card = new CardPinRequest
                 {
-                    SubscriptionId = casmartbanking.Security.CAOnlineSession.Current.SubscriptionId,
+                    SubscriptionId = meltania.Security.CAOnlineSession.Current.SubscriptionId,
                     card_number = CardManager.Instance.CardData.NrCartao,
                     pin_token = SMSCode
                 }

@@ -7,7 +7,7 @@ using MelraTia.Core.Output.Cartoes;
 using MelraTia.Core.Utils;
 using MelraTia.Core.ViewModels.Base;
 using MelraTia.Core.ViewModels.Cards;
-using casmartbanking.Proxies.Cartoes;
+using meltania.Proxies.Cartoes;
 using AlriTo.Core.Data;
 using DorroVan;
 
@@ -64,7 +64,7 @@ namespace MelraTia.Core.ViewModels.Cmd.PhysicalCardRequest
             {
                 card = new CardPinRequest
                 {
-                    SubscriptionId = casmartbanking.Security.CAOnlineSession.Current.SubscriptionId,
+                    SubscriptionId = meltania.Security.CAOnlineSession.Current.SubscriptionId,
                     card_number = CardManager.Instance.CardData.NrCartao,
                     pin_token = string.Empty
                 }

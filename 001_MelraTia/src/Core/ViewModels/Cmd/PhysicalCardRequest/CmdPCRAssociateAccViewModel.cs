@@ -6,8 +6,8 @@ using MelraTia.Core.Output;
 using MelraTia.Core.Output.Cartoes;
 using MelraTia.Core.Utils;
 using MelraTia.Core.ViewModels.Cmd.Base;
-using casmartbanking.Proxies;
-using casmartbanking.Proxies.Cartoes;
+using meltania.Proxies;
+using meltania.Proxies.Cartoes;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -209,7 +209,7 @@ namespace MelraTia.Core.ViewModels.Cmd.PhysicalCardRequest
             {
                 card = new ReplaceCardInputCard
                 {
-                    SubscriptionId = casmartbanking.Security.CAOnlineSession.Current.SubscriptionId,
+                    SubscriptionId = meltania.Security.CAOnlineSession.Current.SubscriptionId,
                     old_card_number = cardNumber,
                     embossed_name = clientName,
                     mailing_address_line_1 = _addressData.moradaLinha1,

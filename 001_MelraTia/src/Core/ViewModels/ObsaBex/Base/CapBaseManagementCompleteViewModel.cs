@@ -1,6 +1,6 @@
 using MelraTia.App;
 using MelraTia.Core.Language;
-using MelraTia.Core.Services.ObsaBex;
+using MelraTia.Core.Services.CAPronto;
 using MelraTia.Core.Utils;
 using MelraTia.Core.Utils.ObsaBex;
 using MelraTia.Core.ViewModels.Base;
@@ -8,7 +8,7 @@ using DorroVan;
 
 namespace MelraTia.Core.ViewModels.ObsaBex.Base
 {
-    public abstract class CapBaseManagementCompleteViewModel : ObsaBexBaseViewModel
+    public abstract class CapBaseManagementCompleteViewModel : CaProntoBaseViewModel
     {
 
         public void GoBackCredits()

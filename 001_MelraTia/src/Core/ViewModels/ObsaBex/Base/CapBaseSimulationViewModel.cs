@@ -18,7 +18,7 @@ namespace MelraTia.Core.ViewModels.ObsaBex.Base
         Partial
     }
 
-    public class CapBaseSimulationViewModel : ObsaBexBaseViewModel
+    public class CapBaseSimulationViewModel : CaProntoBaseViewModel
     {
         public List<(string subject, string value)> InfoList;
 

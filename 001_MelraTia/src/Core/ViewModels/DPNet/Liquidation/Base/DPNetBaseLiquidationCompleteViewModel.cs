@@ -1,8 +1,6 @@
 using MelraTia.Core.Application.DPNet;
 using MelraTia.Core.Utils;
 using MelraTia.Core.ViewModels.Base;
-using MvvmCross.Base;
-using MvvmCross.Logging;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;

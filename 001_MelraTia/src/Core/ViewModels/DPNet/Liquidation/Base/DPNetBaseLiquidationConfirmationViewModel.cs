@@ -1,5 +1,4 @@
 using MelraTia.Core.ViewModels.Base;
-using MvvmCross.Commands;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;

@@ -1,6 +1,5 @@
 using MelraTia.App;
 using MelraTia.Core.ViewModels.DPNet.Liquidation.Base;
-using MvvmCross.Logging;
 using DorroVan;
 
 namespace MelraTia.Core.ViewModels.DPNet.Liquidation.Parcial

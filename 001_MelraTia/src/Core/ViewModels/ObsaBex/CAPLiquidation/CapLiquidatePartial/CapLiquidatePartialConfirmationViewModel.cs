@@ -5,7 +5,7 @@ using MelraTia.App;
 using MelraTia.Core.Input.ObsaBex;
 using MelraTia.Core.Language;
 using MelraTia.Core.Output.ObsaBex;
-using MelraTia.Core.Services.ObsaBex;
+using MelraTia.Core.Services.CAPronto;
 using MelraTia.Core.Utils;
 using MelraTia.Core.ViewModels.ObsaBex.Base;
 using DorroVan;

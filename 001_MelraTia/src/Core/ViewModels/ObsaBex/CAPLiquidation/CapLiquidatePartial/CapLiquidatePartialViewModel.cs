@@ -10,7 +10,7 @@ using DorroVan;
 
 namespace MelraTia.Core.ViewModels.ObsaBex.CAPLiquidation.CapLiquidatePartial
 {
-    public class CapLiquidatePartialViewModel : ObsaBexBaseViewModel
+    public class CapLiquidatePartialViewModel : CaProntoBaseViewModel
     {
         public string MissingAmount;
         public decimal MinAmount;
