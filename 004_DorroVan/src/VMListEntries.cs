@@ -190,11 +190,6 @@ namespace DorroVan
             if (onSelected != null)
                 Selected = row => onSelected();
         }
-
-        public VMListEntryActionListType(string title, string imageName, EventHandler onSelected, ActionListType type = ActionListType.DefaultType, bool isLast = false)
-            : this(title, imageName, onSelected == null ? (Func<Task>)null : () => { onSelected(null, EventArgs.Empty); return Task.CompletedTask; }, type, isLast)
-        {
-        }
     }
 
     /// <summary>

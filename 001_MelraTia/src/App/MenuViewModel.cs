@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using MelraTia.Core.Enum;
 using meltania.Exceptions;
 using MelraTia.Core.Utils;
-using AlriTo.Core.Utils.Environment;
+using static AlriTo.Core.Utils.Environment;
 using MelraTia.Core.Language;
 using MelraTia.Core.Services;
 using meltania.Proxies;

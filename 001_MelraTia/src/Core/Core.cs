@@ -577,14 +577,14 @@ namespace MelraTia.Core
 	/// </summary>
 	public class CriarAgendamentoInput : TransactionDetailData
 	{
-		public InputData INPUT;
+		public CriarAgendamentoInputData INPUT;
 	}
 
 	/// <summary>
 	/// DataInicio and DataFim are non-nullable, so a schedule with no end date still carries a
 	/// value, DateTime.MinValue if unset.
 	/// </summary>
-	public class InputData : TransactionDetailData
+	public class CriarAgendamentoInputData : TransactionDetailData
 	{
 		public string NrContaRef;
 		public string ContaDestino;

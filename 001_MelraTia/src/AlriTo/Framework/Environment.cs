@@ -17,6 +17,25 @@ namespace AlriTo.Core.Utils
         /// <summary>Base address of the bank client's Methods.</summary>
         public static string GetMethodsUrl() => ServerUrl.TrimEnd('/') + "/methods";
 
+        /// <summary>The device the app runs on; the platform sets it at start.</summary>
+        public static IDeviceInfo DeviceInfo { get; set; } = new PlainDeviceInfo();
+
+        public static string GetCheckVersionBaseUrl() => ServerUrl.TrimEnd('/') + "/";
+        public static string GetCheckVersionUrl() => GetCheckVersionBaseUrl() + "checkversion";
+        public static string GetOperationsAvailabilityUrl() => GetCheckVersionBaseUrl() + "operations/availability";
+        public static string GetDisclaimerURL() => GetCheckVersionBaseUrl() + "content/disclaimer";
+        /// <summary>The list of the languages the server has, and each language file under it by id.</summary>
+        public static string GetLanguagesUrl() => GetCheckVersionBaseUrl() + "content/languages";
+
+        public static string GetDeviceStore() => ReadSetting("MELRATIA_STORE", "Store") ?? "GooglePlay";
+        public static string GetCwWalletCode() => ReadSetting("MELRATIA_WALLET", "Wallet") ?? "MELRATIA";
+        /// <summary>Hex key the card PIN block is encrypted under; empty sends the clear block.</summary>
+        public static string GetCwPinKey() => ReadSetting("MELRATIA_PIN_KEY", "PinKey") ?? string.Empty;
+        public static string GetAdjustAppToken() => ReadSetting("MELRATIA_ADJUST_TOKEN", "AdjustToken") ?? string.Empty;
+        public static string GetMobileCenterAppplicationAndroid() => ReadSetting("MELRATIA_APPCENTER", "AppCenter") ?? string.Empty;
+        public static string GetBugFraudKey() => ReadSetting("MELRATIA_BUGFRAUD_KEY", "BugFraudKey") ?? string.Empty;
+        public static bool IsAdjustProd() => Type == EnvironmentType.PRODUCTION || Type == EnvironmentType.Production;
+
         static EnvironmentType ReadType()
         {
             var value = ReadSetting("MELRATIA_ENVIRONMENT", "Environment");

@@ -31,8 +31,6 @@ namespace MelraTia.Core.Application.CAT
                 return _processId;
             }
 
-            // The id is read from the CAT slot of the vault, but a new id is written through
-            // SetCmdProcessIdAsync, which is a different slot from the one read here.
             var lastProcessId = await Vault.GetCatProcessIdAsync();
             if (string.IsNullOrEmpty(lastProcessId) || !await IsProcessIdValid(lastProcessId))
             {
@@ -51,7 +49,7 @@ namespace MelraTia.Core.Application.CAT
                     return lastProcessId;
                 }
 
-                await Vault.SetCmdProcessIdAsync(_registerMobileData.ProcessId);
+                await Vault.SetCatProcessIdAsync(_registerMobileData.ProcessId);
                 lastProcessId = _registerMobileData.ProcessId;
             }
 

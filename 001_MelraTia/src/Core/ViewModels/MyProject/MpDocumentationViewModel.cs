@@ -251,7 +251,7 @@ namespace MelraTia.Core.ViewModels.MyProject
                     // && binds tighter than ||: the error shows when pdf is null, or when the
                     // string is empty outside Prod. In Prod an empty string falls into the else
                     // branch, where FromBase64String of an empty string gives an empty array.
-                    if (pdf == null || string.IsNullOrEmpty(pdf.Pdf) && Environment.Type != Environment.Types.Prod)
+                    if (pdf == null || string.IsNullOrEmpty(pdf.Pdf) && Environment.Type != AlriTo.Core.Utils.EnvironmentType.PRODUCTION)
                     {
                         ShowMockPdfError();
                     }
@@ -268,7 +268,7 @@ namespace MelraTia.Core.ViewModels.MyProject
                     break;
                 case MpDcDocType.CG:
                     var cgPdf = await PDFUtils.CreateCGPDFAsync(true, false, null, _consultaFINOutput) as GetNewPdfV3OutputData;
-                    if (cgPdf == null || string.IsNullOrEmpty(cgPdf.Pdf) && Environment.Type != Environment.Types.Prod)
+                    if (cgPdf == null || string.IsNullOrEmpty(cgPdf.Pdf) && Environment.Type != AlriTo.Core.Utils.EnvironmentType.PRODUCTION)
                     {
                         ShowMockPdfError();
                     }
@@ -282,7 +282,7 @@ namespace MelraTia.Core.ViewModels.MyProject
                     break;
                 case MpDcDocType.FID:
                     var fidPdf = await PDFUtils.CreateFIDPDFAsync(true, false, null, _consultaFINOutput) as GetNewPdfV3OutputData;
-                    if (fidPdf == null || string.IsNullOrEmpty(fidPdf.Pdf) && Environment.Type != Environment.Types.Prod)
+                    if (fidPdf == null || string.IsNullOrEmpty(fidPdf.Pdf) && Environment.Type != AlriTo.Core.Utils.EnvironmentType.PRODUCTION)
                     {
                         ShowMockPdfError();
                     }
