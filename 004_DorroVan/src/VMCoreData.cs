@@ -198,3 +198,26 @@ namespace DorroVan
         string Description { get; }
     }
 }
+
+namespace DorroVan
+{
+    /// <summary>
+    /// How a beneficiary's destination is given: an account of any bank or an account number of
+    /// this bank.
+    /// </summary>
+    public enum BeneficiaryType
+    {
+        Account,
+        CAAccountNumber
+    }
+
+    /// <summary>
+    /// How a field of an operation's detail is shown.
+    /// </summary>
+    public enum FieldPresentationType
+    {
+        Detail,
+        Title,
+        Total
+    }
+}

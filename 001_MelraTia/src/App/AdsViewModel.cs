@@ -80,25 +80,25 @@ namespace MelraTia.App
 
             LoginButton = new VMUIComponentButton()
             {
-                Text = LanguageService[TextResource.Controls_Label_btnEntrar, string.Empty, TextResource.CONTROLS],
+                Text = LanguageService["Controls_Label_btnEntrar", string.Empty, TextResource.CONTROLS],
                 OnClick = Login
             };
 
             BankBranchsMapButton = new VMUIComponentButton()
             {
-                Text = LanguageService[TextResource.Controls_Label_lblAgencias, "AgÃªncias", TextResource.CONTROLS],//Agência
+                Text = LanguageService["Controls_Label_lblAgencias", "AgÃªncias", TextResource.CONTROLS],//Agência
                 OnClick = async () => await ViewBankBranchsMap()
             };
 
             ContactsButton = new VMUIComponentButton()
             {
-                Text = LanguageService[TextResource.Controls_Label_btnContactos, string.Empty, TextResource.CONTROLS],//Contactos
+                Text = LanguageService["Controls_Label_btnContactos", string.Empty, TextResource.CONTROLS],//Contactos
                 OnClick = ViewContacts
             };
 
             AccountOpeningButton = new VMUIComponentButton()
             {
-                Text = LanguageService[TextResource.Controls_Button_cmd_OpenAccountButton, "!Abertura de conta!", TextResource.CONTROLS].ToUpper(),
+                Text = LanguageService["Controls_Button_cmd_OpenAccountButton", "!Abertura de conta!", TextResource.CONTROLS].ToUpper(),
                 OnClick = async () => await OpenAccount() // CMD
             };
 
@@ -119,10 +119,10 @@ namespace MelraTia.App
 
             // Texts are read again on each appearance so a language change made elsewhere shows on
             // return.
-            LoginButton.Text = LanguageService[TextResource.Controls_Label_btnEntrar, string.Empty, TextResource.CONTROLS];
-            BankBranchsMapButton.Text = LanguageService[TextResource.Controls_Label_lblAgencias, "Agências", TextResource.CONTROLS];
-            ContactsButton.Text = LanguageService[TextResource.Controls_Label_btnContactos, string.Empty, TextResource.CONTROLS];
-            AccountOpeningButton.Text = LanguageService[TextResource.Controls_Button_cmd_OpenAccountButton, "!Abertura de conta!", TextResource.CONTROLS].ToUpper();
+            LoginButton.Text = LanguageService["Controls_Label_btnEntrar", string.Empty, TextResource.CONTROLS];
+            BankBranchsMapButton.Text = LanguageService["Controls_Label_lblAgencias", "Agências", TextResource.CONTROLS];
+            ContactsButton.Text = LanguageService["Controls_Label_btnContactos", string.Empty, TextResource.CONTROLS];
+            AccountOpeningButton.Text = LanguageService["Controls_Button_cmd_OpenAccountButton", "!Abertura de conta!", TextResource.CONTROLS].ToUpper();
 
             // Not awaited: the PID entry is set later and only shows after a later UpdateView.
             GetProcessIDAsync();
@@ -132,9 +132,9 @@ namespace MelraTia.App
 
         public void ShowBannerClickAlert()
         {
-            string message = LanguageService[TextResource.Message_Label_MensagemAbrirCampanha, "Está prestes a abrir a página da campanha no seu browser. Deseja continuar?", TextResource.MESSAGE];
-            string negative = LanguageService[TextResource.Controls_Label_btnNegative, string.Empty, TextResource.CONTROLS];
-            string positive = LanguageService[TextResource.Controls_Label_btnPositive, string.Empty, TextResource.CONTROLS];
+            string message = LanguageService["Message_Label_MensagemAbrirCampanha", "Está prestes a abrir a página da campanha no seu browser. Deseja continuar?", TextResource.MESSAGE];
+            string negative = LanguageService["Controls_Label_btnNegative", string.Empty, TextResource.CONTROLS];
+            string positive = LanguageService["Controls_Label_btnPositive", string.Empty, TextResource.CONTROLS];
 
             AlertsService.ShowConfirmation(string.Empty, message, negative, null, positive, BannerClickAction);
         }
@@ -148,8 +148,8 @@ namespace MelraTia.App
             // connection.
             if (!DeviceService.ConnectionAvailable())
             {
-                string noConnectionAvailable = LanguageService[TextResource.Ecra_Message_No_Connection_Available, "Sem ligação ao banco. Por favor verifique a sua ligação à\u00A0 internet", TextResource.MESSAGE]; //Sem ligação ao banco. Por favor verifique a sua ligação à internet....
-                string confirmationText = LanguageService[TextResource.Controls_Label_btnNeutral, string.Empty, TextResource.CONTROLS];
+                string noConnectionAvailable = LanguageService["Ecra_Message_No_Connection_Available", "Sem ligação ao banco. Por favor verifique a sua ligação à\u00A0 internet", TextResource.MESSAGE]; //Sem ligação ao banco. Por favor verifique a sua ligação à internet....
+                string confirmationText = LanguageService["Controls_Label_btnNeutral", string.Empty, TextResource.CONTROLS];
                 AlertsService.ShowAlert("", noConnectionAvailable, confirmationText, null, true);
                 return;
             }
@@ -157,7 +157,7 @@ namespace MelraTia.App
             // A pending required update blocks both login and registration.
             if(EvreTor.Instance.RequiresUpdate)//Posso iniciar a app? Ou tenho uma atualização prévia
             {
-                AlertsService.ShowAlert(string.Empty,EvreTor.Instance.UpdateAlert, LanguageService[TextResource.Controls_Label_btnConfirmar, string.Empty, TextResource.CONTROLS],null,true);
+                AlertsService.ShowAlert(string.Empty,EvreTor.Instance.UpdateAlert, LanguageService["Controls_Label_btnConfirmar", string.Empty, TextResource.CONTROLS],null,true);
                 return;
             }
 
@@ -206,8 +206,8 @@ namespace MelraTia.App
             // Same offline guard as Login, but here with a fallback text for the button.
             if (!DeviceService.ConnectionAvailable())
             {
-                string noConnectionAvailable = LanguageService[TextResource.Ecra_Message_No_Connection_Available, "Sem ligação ao banco. Por favor verifique a sua ligação à internet", TextResource.MESSAGE]; //Sem ligação ao banco. Por favor verifique a sua ligação à internet....
-                string confirmationText = LanguageService[TextResource.Controls_Label_btnNeutral, "!Ok!", TextResource.CONTROLS];
+                string noConnectionAvailable = LanguageService["Ecra_Message_No_Connection_Available", "Sem ligação ao banco. Por favor verifique a sua ligação à internet", TextResource.MESSAGE]; //Sem ligação ao banco. Por favor verifique a sua ligação à internet....
+                string confirmationText = LanguageService["Controls_Label_btnNeutral", "!Ok!", TextResource.CONTROLS];
                 AlertsService.ShowAlert("", noConnectionAvailable, confirmationText, null, true);
                 return;
             }
@@ -433,9 +433,9 @@ namespace MelraTia.App
 
             if (isFinalStatus && processHasExpired)
             {
-                string message = LanguageService[TextResource.Message_cmd_ads_dialog_invalid_pid, "!O processo que tinha em curso expirou e terÃ¡ de recomeÃ§ar um novo processo. Deseja continuar?!", TextResource.MESSAGE]; //O processo que tinha em curso expirou e terá de recomeçar um novo processo. Deseja continuar?
-                string negative = LanguageService[TextResource.Controls_cmd_ac_dialog_cancel_negative, "!NÃ£o!", TextResource.CONTROLS];
-                string positive = LanguageService[TextResource.Controls_cmd_ac_dialog_cancel_positive, "!Sim!", TextResource.CONTROLS];
+                string message = LanguageService["Message_cmd_ads_dialog_invalid_pid", "!O processo que tinha em curso expirou e terÃ¡ de recomeÃ§ar um novo processo. Deseja continuar?!", TextResource.MESSAGE]; //O processo que tinha em curso expirou e terá de recomeçar um novo processo. Deseja continuar?
+                string negative = LanguageService["Controls_cmd_ac_dialog_cancel_negative", "!NÃ£o!", TextResource.CONTROLS];
+                string positive = LanguageService["Controls_cmd_ac_dialog_cancel_positive", "!Sim!", TextResource.CONTROLS];
 
                 // On confirmation a new process id is made and the opening starts again, this time
                 // with the new id.

@@ -51,9 +51,9 @@ namespace MelraTia.App
             {
                 _challengePositions = value;
 
-				string messageAuth = LanguageService[TextResource.Controls_Label_lblChallengeCaptionText_Colon, string.Empty, TextResource.CONTROLS];
+				string messageAuth = LanguageService["Controls_Label_lblChallengeCaptionText_Colon", string.Empty, TextResource.CONTROLS];
 
-				string message = LanguageService[TextResource.Message_password_positions, "!{0}, {1} e {2}!", TextResource.MESSAGE];
+				string message = LanguageService["Message_password_positions", "!{0}, {1} e {2}!", TextResource.MESSAGE];
 
                 // If the localized template has bad placeholders, string.Format throws and a fixed
                 // template with the same three positions is used instead.
@@ -81,7 +81,7 @@ namespace MelraTia.App
         {
 			BackNavigationEnable = true;
 
-            Title = LanguageService[TextResource.Ecra_Message_Autenticacao, string.Empty, TextResource.ECRAS];
+            Title = LanguageService["Ecra_Message_Autenticacao", string.Empty, TextResource.ECRAS];
             // Created here before any ChallengePositions assignment, which writes to it.
             AuthenticationMessage = new VMUIComponentLabel() { Text = string.Empty };
             ServiceCalled = "Challenge";

@@ -26,7 +26,7 @@ namespace MelraTia.App
 
 		public ChargeBeFreeResumeViewModel() : base (Core.ViewModels.Base.TransactionType.ChargeBeFreeMethod)
 		{
-			Title = LanguageService[TextResource.Ecra_Title_CarregamentoCartao, "!Carregamento Cartão!", TextResource.ECRAS];
+			Title = LanguageService["Ecra_Title_CarregamentoCartao", "!Carregamento Cartão!", TextResource.ECRAS];
 		}
 
 		public override void ViewDidLoad()
@@ -70,16 +70,16 @@ namespace MelraTia.App
 
             // The entity row starts with the card's entity code and is replaced by the looked-up
             // name when the description call returns.
-            string amountTitle = LanguageService[TextResource.Controls_Label_lblMontante, string.Empty, TextResource.CONTROLS];
-            string accountNumberTitle = LanguageService[TextResource.Controls_Label_lblNumeroContaOrigem, "!Número de conta de origem!", TextResource.CONTROLS];
-            string entityTitle = LanguageService[TextResource.Controls_Label_lblEntidade, string.Empty, TextResource.CONTROLS];
-            string referenceTitle = LanguageService[TextResource.Controls_Label_lblReferencia, string.Empty, TextResource.CONTROLS];
+            string amountTitle = LanguageService["Controls_Label_lblMontante", string.Empty, TextResource.CONTROLS];
+            string accountNumberTitle = LanguageService["Controls_Label_lblNumeroContaOrigem", "!Número de conta de origem!", TextResource.CONTROLS];
+            string entityTitle = LanguageService["Controls_Label_lblEntidade", string.Empty, TextResource.CONTROLS];
+            string referenceTitle = LanguageService["Controls_Label_lblReferencia", string.Empty, TextResource.CONTROLS];
 
-            string cardNumberTitle = LanguageService[TextResource.Controls_Label_lblNCartao_Colon, "!Nº CARTÃO!", TextResource.CONTROLS];
+            string cardNumberTitle = LanguageService["Controls_Label_lblNCartao_Colon", "!Nº CARTÃO!", TextResource.CONTROLS];
 
             //DETAIL DATA
 
-            string freePricingTitle = LanguageService[TextResource.Controls_Label_lblPrecarioPagamentoServicos, string.Empty, TextResource.CONTROLS];
+            string freePricingTitle = LanguageService["Controls_Label_lblPrecarioPagamentoServicos", string.Empty, TextResource.CONTROLS];
 
             //vm data list
             PagamentoServicosData pagamentoServicosData = TransactionManager.Current.TransactionData as PagamentoServicosData;

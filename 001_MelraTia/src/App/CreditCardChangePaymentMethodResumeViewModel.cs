@@ -73,11 +73,11 @@ namespace MelraTia.App
             DataList.List.Add(new VMListEntryEmpty(3));
 
             //LABEL LANGUAGE
-            string destinationModalityTitle = LanguageService[TextResource.Controls_Label_lblModalidadePretendida, "!Modalidade Pretendida!", TextResource.CONTROLS];
-            string accountNumberTitle = LanguageService[TextResource.Controls_Label_lblNumeroContaOrigem, "!Número de conta de origem!", TextResource.CONTROLS];
-            string cardNumberTitle = LanguageService[TextResource.Controls_Label_lblNCartao_Colon, "!Nº CARTÃO!", TextResource.CONTROLS];
+            string destinationModalityTitle = LanguageService["Controls_Label_lblModalidadePretendida", "!Modalidade Pretendida!", TextResource.CONTROLS];
+            string accountNumberTitle = LanguageService["Controls_Label_lblNumeroContaOrigem", "!Número de conta de origem!", TextResource.CONTROLS];
+            string cardNumberTitle = LanguageService["Controls_Label_lblNCartao_Colon", "!Nº CARTÃO!", TextResource.CONTROLS];
 
-            string closingChargeMessageTitle = LanguageService[TextResource.Controls_Label_lblFechoDeExtrato, "!Nota: A alteração solicitada apenas produzirá efeito no fecho de extracto do mês seguinte.!", TextResource.CONTROLS];
+            string closingChargeMessageTitle = LanguageService["Controls_Label_lblFechoDeExtrato", "!Nota: A alteração solicitada apenas produzirá efeito no fecho de extracto do mês seguinte.!", TextResource.CONTROLS];
 
             //LIST DATA
             AlteracaoModalidadePagamentoCartaoCreditoData changePaymentMethodData = TransactionManager.Current.TransactionData as AlteracaoModalidadePagamentoCartaoCreditoData;

@@ -68,10 +68,10 @@ namespace MelraTia.App
             //TOP LIST
             DataList.List.Add(new VMListEntryEmpty(3));
 
-            string amountTitle = LanguageService[TextResource.Controls_Label_lblMontante, string.Empty, TextResource.CONTROLS];
-            string depositOrderAccountTitle = LanguageService[TextResource.Controls_Label_lblNumeroContaDO, "!Número de Conta D.O.!", TextResource.CONTROLS];
-            string cardNumberTitle = LanguageService[TextResource.Controls_Label_lblNCartao_Colon, "!Nº CARTÃO!", TextResource.CONTROLS];
-            string cardAccountTitle = LanguageService[TextResource.Controls_Label_lblNumeroContaCartao, "!Número de Conta cartão!", TextResource.CONTROLS];
+            string amountTitle = LanguageService["Controls_Label_lblMontante", string.Empty, TextResource.CONTROLS];
+            string depositOrderAccountTitle = LanguageService["Controls_Label_lblNumeroContaDO", "!Número de Conta D.O.!", TextResource.CONTROLS];
+            string cardNumberTitle = LanguageService["Controls_Label_lblNCartao_Colon", "!Nº CARTÃO!", TextResource.CONTROLS];
+            string cardAccountTitle = LanguageService["Controls_Label_lblNumeroContaCartao", "!Número de Conta cartão!", TextResource.CONTROLS];
 
             //vm data list
             PagamentoCartaoCreditoData payCardData = TransactionManager.Current.TransactionData as PagamentoCartaoCreditoData;

@@ -30,7 +30,7 @@ namespace MelraTia.App
             // Back navigation stays enabled so the user can return and change the transfer before
             // confirming.
             BackNavigationEnable = true;
-			Title = LanguageService[TextResource.Menu_Title_TransferenciaDO, "!Transferência D.O.!", TextResource.MENUS];
+			Title = LanguageService["Menu_Title_TransferenciaDO", "!Transferência D.O.!", TextResource.MENUS];
 		}
 
 		public override void ViewDidLoad()
@@ -74,9 +74,9 @@ namespace MelraTia.App
             DataList.List.Add(new VMListEntryEmpty(2));
 
             //LABEL LANGUAGE
-            string amountTitle = LanguageService[TextResource.Controls_Label_lblMontante, string.Empty, TextResource.CONTROLS];
-            string contaCartaoTitle = LanguageService[TextResource.Controls_Label_lblContaCartao, "!Conta cartão!", TextResource.CONTROLS];
-            string accountNumberTitle = LanguageService[TextResource.Controls_Label_lblContaDOCreditar, "!Conta D.O. a Creditar!", TextResource.CONTROLS];
+            string amountTitle = LanguageService["Controls_Label_lblMontante", string.Empty, TextResource.CONTROLS];
+            string contaCartaoTitle = LanguageService["Controls_Label_lblContaCartao", "!Conta cartão!", TextResource.CONTROLS];
+            string accountNumberTitle = LanguageService["Controls_Label_lblContaDOCreditar", "!Conta D.O. a Creditar!", TextResource.CONTROLS];
 
             //LIST DATA
             TransferenciaDoData transferDoData = TransactionManager.Current.TransactionData as TransferenciaDoData;

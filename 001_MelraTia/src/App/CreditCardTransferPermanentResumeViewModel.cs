@@ -29,7 +29,7 @@ namespace MelraTia.App
 		{
             // Back navigation stays enabled so the transfer can be edited before confirming.
             BackNavigationEnable = true;
-            Title = LanguageService[TextResource.Menu_Title_TransferenciaContaPrestacoes, "!Transferência Conta Prestações!", TextResource.MENUS];
+            Title = LanguageService["Menu_Title_TransferenciaContaPrestacoes", "!Transferência Conta Prestações!", TextResource.MENUS];
 		}
 
 		public override void ViewDidLoad()
@@ -70,10 +70,10 @@ namespace MelraTia.App
             DataList.List.Add(new VMListEntryEmpty(3));
 
             //LABEL LANGUAGE
-            string amountTitle = LanguageService[TextResource.Controls_Label_lblMontante, string.Empty, TextResource.CONTROLS];
-			string accountNumberTitle = LanguageService[TextResource.Controls_Label_lblNumeroContaOrigem, "!Número de conta de origem!", TextResource.CONTROLS];
+            string amountTitle = LanguageService["Controls_Label_lblMontante", string.Empty, TextResource.CONTROLS];
+			string accountNumberTitle = LanguageService["Controls_Label_lblNumeroContaOrigem", "!Número de conta de origem!", TextResource.CONTROLS];
 
-            string cardNumberTitle = LanguageService[TextResource.Controls_Label_lblNCartao_Colon, "!Nº CARTÃO!", TextResource.CONTROLS];
+            string cardNumberTitle = LanguageService["Controls_Label_lblNCartao_Colon", "!Nº CARTÃO!", TextResource.CONTROLS];
 
             //LIST DATA
             TransferenciaContaPermanenteData transferPermData = TransactionManager.Current.TransactionData as TransferenciaContaPermanenteData;

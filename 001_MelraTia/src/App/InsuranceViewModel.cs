@@ -24,7 +24,7 @@ namespace MelraTia.App
         public InsuranceViewModel()
         {
             BackNavigationEnable = true;
-            Title = LanguageService[TextResource.Menu_Title_Insurance, "!Seguros!", TextResource.MENUS];
+            Title = LanguageService["Menu_Title_Insurance", "!Seguros!", TextResource.MENUS];
         }
 
         /// <summary>
@@ -69,7 +69,7 @@ namespace MelraTia.App
             // A null output shows the no-policies message instead of an empty list.
             if (output == null)
             {
-                VMListEntryMessage vMListEntryMessage = new VMListEntryMessage(LanguageService[TextResource.Ecra_Message_SemApolices, "!Sem Apólices!", TextResource.MESSAGE]);
+                VMListEntryMessage vMListEntryMessage = new VMListEntryMessage(LanguageService["Ecra_Message_SemApolices", "!Sem Apólices!", TextResource.MESSAGE]);
                 DataList.List.Add(vMListEntryMessage);
             }
             else

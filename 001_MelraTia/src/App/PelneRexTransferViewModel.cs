@@ -231,7 +231,7 @@ namespace MelraTia.App
                     NrConta = nrConta
                 };
 
-                return await Core.ServiceManager.Current.Invoke<ConsultaNomeTitularContaDeposito>(input);
+                return await ServiceManager.Current.Invoke<ConsultaNomeTitularContaDeposito>(input);
             }, true, "");
         }
 

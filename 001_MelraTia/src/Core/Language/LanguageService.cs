@@ -91,10 +91,17 @@ namespace MelraTia.Core.Language
         /// <summary>
         /// Returns defaultValue when the list or key is missing or the value is empty.
         /// </summary>
-        public string this[string key, string defaultValue, TextResource resourceDictionary = TextResource.MESSAGE]
+        public string this[string key, string defaultValue, TextResource textResource = TextResource.MESSAGE]
         {
-            get { return GetTextFromResources(key, defaultValue, resourceDictionary); }
+            get { return GetTextFromResources(key, defaultValue, textResource); }
         }
+
+        /// <summary>
+        /// The text of a key of MessageKeys or ControlsKeys.
+        /// </summary>
+        public string this[TextKey key] => GetTextFromResources(key.Key, key.DefaultValue, key.Resource);
+
+        public string GetText(TextKey key) => this[key];
 
         public Dictionary<string, string> this[TextResource resource]
         {

@@ -136,7 +136,7 @@ namespace MelraTia.Core.ViewModels.MyProject
         {
             return Task.Run(async () =>
             {
-                var diskStream = await ImageService.Instance.Config.DiskCache.TryGetStreamAsync(goalId).ConfigureAwait(false);
+                var diskStream = await FFImageLoading.ImageService.Instance.Config.DiskCache.TryGetStreamAsync(goalId).ConfigureAwait(false);
 
                 if (diskStream != null)
                 {
@@ -195,7 +195,7 @@ namespace MelraTia.Core.ViewModels.MyProject
 
                 // The cache entry is saved only if the key is not already present, which makes
                 // repeated downloads of the same goal harmless.
-                await ImageService.Instance.Config.DiskCache.AddToSavingQueueIfNotExistsAsync(goalId, imgBytes, _photoCacheDuration).ConfigureAwait(false);
+                await FFImageLoading.ImageService.Instance.Config.DiskCache.AddToSavingQueueIfNotExistsAsync(goalId, imgBytes, _photoCacheDuration).ConfigureAwait(false);
 
                 return imgBytes;
             }

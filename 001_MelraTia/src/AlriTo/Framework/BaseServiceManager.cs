@@ -1,0 +1,44 @@
+using System.Threading.Tasks;
+using AlriTo.Core.Data;
+using AlriTo.Core.Exceptions;
+using AlriTo.Core.Services;
+using DorroVan;
+
+namespace AlriTo.Core.Utils
+{
+    /// <summary>
+    /// Runs the app's services: BeforeInvoke (e.g. the connection check), then the service's input
+    /// checks and its call, then HandleError on the result. Inputs that fail the checks come back as
+    /// an ErrorData (SIMPLE) with the check's message; errors of the call itself are thrown.
+    /// </summary>
+    public abstract class BaseServiceManager
+    {
+        public virtual void BeforeInvoke()
+        {
+        }
+
+        public virtual void HandleError(OutputData output)
+        {
+        }
+
+        public async Task<OutputData> Invoke<T>(object input1 = null, object input2 = null) where T : BaseService, new()
+        {
+            BeforeInvoke();
+            var service = new T { Input1 = input1, Input2 = input2 };
+            OutputData output;
+            try
+            {
+                service._ValidateInputs();
+            }
+            catch (ValidationException e)
+            {
+                output = new ErrorData { MethodName = typeof(T).Name, ErrorMessage = e.Message, Type = ErrorData.ErrorType.SIMPLE };
+                HandleError(output);
+                return output;
+            }
+            output = await service._Invoke();
+            HandleError(output);
+            return output;
+        }
+    }
+}

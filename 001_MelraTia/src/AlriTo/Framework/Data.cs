@@ -1,0 +1,58 @@
+using System.Threading.Tasks;
+using DorroVan;
+
+namespace AlriTo.Core.Data
+{
+    /// <summary>
+    /// Base of the data a view model hands to a service as its first input.
+    /// </summary>
+    public class InputData
+    {
+    }
+
+    /// <summary>
+    /// The user's answer to a matrix-card challenge: the characters at the three positions the
+    /// server asked for. NotRequired marks a challenge the server waived.
+    /// </summary>
+    public class ChallengeData
+    {
+        public string Value1 { get; set; }
+        public string Value2 { get; set; }
+        public string Value3 { get; set; }
+        public bool NotRequired { get; set; }
+    }
+
+    /// <summary>
+    /// A failed service call returned as a result instead of thrown: which service failed, the
+    /// message to show, and how the screen should treat it.
+    /// </summary>
+    public class ErrorData : OutputData
+    {
+        public enum ErrorType
+        {
+            SIMPLE,
+            Error,
+            Logout,
+            TechniqueFailure,
+            Unexpected,
+            ApplicationVersionError
+        }
+
+        public ErrorData()
+        {
+            HasError = true;
+        }
+
+        public string MethodName { get; set; }
+
+        public ErrorType Type { get; set; }
+    }
+}
+
+namespace MelraTia.App
+{
+    /// <summary>
+    /// Completes an operation once the user has answered its challenge.
+    /// </summary>
+    public delegate Task<OutputData> ChallengeFinish(AlriTo.Core.Data.ChallengeData challengeData);
+}
