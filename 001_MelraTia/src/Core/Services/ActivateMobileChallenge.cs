@@ -4,9 +4,9 @@ using AlriTo.Core.Framework.Utils;
 using AlriTo.Core.Handlers;
 using AlriTo.Core.Services;
 using AlriTo.Core.Utils;
-using casmartbanking.Methods;
-using casmartbanking.Proxies;
-using casmartbanking.Security;
+using meltania.Methods;
+using meltania.Proxies;
+using meltania.Security;
 using System.Threading.Tasks;
 using DorroVan;
 using MelraTia.Core.Utils;
@@ -83,7 +83,7 @@ namespace MelraTia.Core.Services
             CAOnlineSession.Current.SetSessionHeaderInfo(amdInput.SubscriptionId, amdInput.DeviceId);
 
             //Set correct credentials to Session Manager
-            byte[] representantHashSms = casmartbanking.Utils.EncryptionProvider.CreateSHA1(amdInput.SMS);
+            byte[] representantHashSms = meltania.Utils.EncryptionProvider.CreateSHA1(amdInput.SMS);
             CAOnlineSession.Current.SetSessionEncryptionProviderInfo(amdInput.PIN, representantHashSms, null);
 
             if (Input2 != null)

@@ -1,7 +1,7 @@
 using System;
 using System.Linq;
 using System.Threading.Tasks;
-using casmartbanking.Methods;
+using meltania.Methods;
 using AlriTo.Core.Data;
 using AlriTo.Core.Exceptions;
 using AlriTo.Core.Framework.Exceptions;
@@ -15,13 +15,13 @@ using MelraTia.App;
 using MelraTia.Core.Input;
 using MelraTia.Core.Language;
 using MelraTia.Core.Output;
-using casmartbanking.Utils;
-using casmartbanking.Methods;
+using meltania.Utils;
+using meltania.Methods;
 using AlriTo.Core;
 using DorroVan;
 using Newtonsoft.Json;
 using System.Collections.Generic;
-using casmartbanking.Proxies;
+using meltania.Proxies;
 
 namespace MelraTia.Core.Services
 {

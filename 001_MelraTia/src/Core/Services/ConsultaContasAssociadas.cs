@@ -2,7 +2,7 @@ using AlriTo.Core.Data;
 using AlriTo.Core.Framework.Methods.Particulares;
 using AlriTo.Core.Framework.Proxies.Particulares;
 using AlriTo.Core.Services;
-using casmartbanking.Proxies;
+using meltania.Proxies;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -19,7 +19,7 @@ namespace MelraTia.Core.Services
     {
         public override async Task<OutputData> _Invoke()
         {
-            casmartbanking.Methods.CAConsultaContasAssociadasMethod _method = new casmartbanking.Methods.CAConsultaContasAssociadasMethod();
+            meltania.Methods.CAConsultaContasAssociadasMethod _method = new meltania.Methods.CAConsultaContasAssociadasMethod();
             ConsultaContasAssociadasV2MobileInput input = _method.Input as ConsultaContasAssociadasV2MobileInput;
 
             await CallMethod(_method);
@@ -46,7 +46,7 @@ namespace MelraTia.Core.Services
             // Alerts may be absent; the result then keeps an empty alert list rather than null.
             if (output.Alerts != null)
             {
-                foreach (casmartbanking.Proxies.ConsultaContasAssociadasV2OutputAlert alerta in output.Alerts)
+                foreach (meltania.Proxies.ConsultaContasAssociadasV2OutputAlert alerta in output.Alerts)
                 {
                     contasAssociadas.Alerts.Add(new ConsultaContasAssociadasV2AlertaData()
                     {
@@ -59,7 +59,7 @@ namespace MelraTia.Core.Services
 
             // ContasList is enumerated without a null check, so the response has to carry an
             // account list, even an empty one.
-            foreach (casmartbanking.Proxies.ConsultaContasAssociadasV2OutputAccountNumbers conta in output.ContasList)
+            foreach (meltania.Proxies.ConsultaContasAssociadasV2OutputAccountNumbers conta in output.ContasList)
             {
                 contasAssociadas.AccountNumbers.Add(new ConsultaContasAssociadasV2ContaData()
                 {

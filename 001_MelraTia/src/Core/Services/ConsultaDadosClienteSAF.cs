@@ -18,13 +18,13 @@ namespace MelraTia.Core.Services
     {
         public override async Task<OutputData> _Invoke()
         {
-            var method = new casmartbanking.Proxies.Particulares.ConsultaDadosClienteSafMethod();
-            var input = (method.Input as casmartbanking.Proxies.Particulares.ConsultaDadosClienteSafMobileInput).Input;
+            var method = new meltania.Proxies.Particulares.ConsultaDadosClienteSafMethod();
+            var input = (method.Input as meltania.Proxies.Particulares.ConsultaDadosClienteSafMobileInput).Input;
             var inputData = Input1 as ConsultaDadosClienteSafInputData;
             PropertyCopier.Copy(inputData, input);
 
             await CallMethod(method);
-            var output = method.Output as casmartbanking.Proxies.Particulares.ConsultaDadosClienteSafOutput;
+            var output = method.Output as meltania.Proxies.Particulares.ConsultaDadosClienteSafOutput;
 
             var data = new ConsultaDadosClienteSafOutputData();
             // A missing or differently typed reply yields an empty output object, never null.

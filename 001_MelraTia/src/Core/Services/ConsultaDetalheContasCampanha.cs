@@ -1,7 +1,7 @@
 using AlriTo.Core.Data;
 using AlriTo.Core.Services;
-using casmartbanking.Methods;
-using casmartbanking.Proxies;
+using meltania.Methods;
+using meltania.Proxies;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;

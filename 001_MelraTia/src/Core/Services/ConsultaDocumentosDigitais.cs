@@ -1,5 +1,5 @@
-using casmartbanking.Methods;
-using casmartbanking.Proxies;
+using meltania.Methods;
+using meltania.Proxies;
 using AlriTo.Core.Services;
 using System;
 using System.Threading.Tasks;

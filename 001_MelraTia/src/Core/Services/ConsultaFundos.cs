@@ -1,6 +1,6 @@
 using AlriTo.Core.Data;
-using casmartbanking.Methods;
-using casmartbanking.Proxies;
+using meltania.Methods;
+using meltania.Proxies;
 using AlriTo.Core.Services;
 using System;
 using System.Threading.Tasks;

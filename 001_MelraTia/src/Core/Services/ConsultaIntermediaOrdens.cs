@@ -1,18 +1,18 @@
 using System;
 using System.Threading.Tasks;
-using casmartbanking.Methods;
+using meltania.Methods;
 using AlriTo.Core.Data;
 using AlriTo.Core.Exceptions;
 
 using MelraTia.App;
 using MelraTia.Core.Input;
 using MelraTia.Core.Language;
-using casmartbanking.Utils;
-using casmartbanking.Methods;
+using meltania.Utils;
+using meltania.Methods;
 using AlriTo.Core;
 using DorroVan;
 using System.Collections.Generic;
-using casmartbanking.Proxies;
+using meltania.Proxies;
 using AlriTo.Core.Framework.Methods.Particulares;
 using AlriTo.Core.Framework.Proxies.Particulares;
 using AlriTo.Core.Services;

@@ -1,8 +1,8 @@
 using AlriTo.Core.Data;
 using AlriTo.Core.Services;
 using AlriTo.Core.Utils;
-using casmartbanking.Methods;
-using casmartbanking.Proxies;
+using meltania.Methods;
+using meltania.Proxies;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;

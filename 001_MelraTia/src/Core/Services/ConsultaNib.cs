@@ -1,7 +1,7 @@
 using AlriTo.Core.Data;
-using casmartbanking.Methods;
-using casmartbanking.Proxies;
-using casmartbanking.Security;
+using meltania.Methods;
+using meltania.Proxies;
+using meltania.Security;
 using AlriTo.Core.Services;
 using System;
 using System.Threading.Tasks;

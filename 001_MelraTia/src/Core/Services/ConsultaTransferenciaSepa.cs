@@ -1,7 +1,7 @@
 using AlriTo.Core.Services;
-using casmartbanking.Methods;
-using casmartbanking.Proxies;
-using casmartbanking.Security;
+using meltania.Methods;
+using meltania.Proxies;
+using meltania.Security;
 using System;
 using System.Threading.Tasks;
 using DorroVan;

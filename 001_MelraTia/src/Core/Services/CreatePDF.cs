@@ -1,11 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Xml.Serialization;
-using casmartbanking.Methods;
+using meltania.Methods;
 using AlriTo.Core.Exceptions;
 using AlriTo.Core.Output;
 using DorroVan;
-using casmartbanking.Security;
+using meltania.Security;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using MelraTia.Core.Utils;
@@ -15,8 +15,8 @@ using Newtonsoft.Json.Converters;
 using AlriTo.Core.Data;
 using MelraTia.Core.Output;
 using System.Linq;
-using casmartbanking.Proxies.Application_Types;
-using casmartbanking.Proxies;
+using meltania.Proxies.Application_Types;
+using meltania.Proxies;
 using AlriTo.Core.Services;
 using AlriTo.Core.Language;
 using MelraTia.Core.Input;
@@ -38,13 +38,13 @@ namespace MelraTia.Core.Services
             var aditionalFields = new List<TransactionDetailFieldData>();
             // Payload fields are only merged when both the payload and its item exist; otherwise
             // only the fields already on the input are sent.
-            if (((casmartbanking.Proxies.AuthorizeOutput)((PdfData)Input1).Output).Payload != null &&
-                ((casmartbanking.Proxies.AuthorizeOutput)((PdfData)Input1).Output).Payload.Item != null)
+            if (((meltania.Proxies.AuthorizeOutput)((PdfData)Input1).Output).Payload != null &&
+                ((meltania.Proxies.AuthorizeOutput)((PdfData)Input1).Output).Payload.Item != null)
             {
                 // Payload fields go first, so Union keeps them and drops later duplicates;
                 // duplicates are compared by TransactionDetailFieldData equality, which is not
                 // shown here.
-                aditionalFields = DeserializeToDictionary(aditionalFields, ((casmartbanking.Proxies.AuthorizeOutput)((PdfData)Input1).Output).Payload.Item.ToString());
+                aditionalFields = DeserializeToDictionary(aditionalFields, ((meltania.Proxies.AuthorizeOutput)((PdfData)Input1).Output).Payload.Item.ToString());
                 ((PdfData)Input1).Fields = aditionalFields.Union(((PdfData)Input1).Fields).ToList();
             }
 

@@ -1,5 +1,5 @@
 using System;
-using casmartbanking.Methods;
+using meltania.Methods;
 using AlriTo.Core.Exceptions;
 using DorroVan;
 using AlriTo.Core.Utils;

@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using casmartbanking.Methods;
+using meltania.Methods;
 using AlriTo.Core.Data;
 using AlriTo.Core.Framework.Methods;
 using AlriTo.Core.Framework.Output;
@@ -11,10 +11,10 @@ using AlriTo.Core.Utils;
 using MelraTia.App;
 using MelraTia.Core.Language;
 using MelraTia.Core.Output;
-using casmartbanking.Proxies.Application_Types;
+using meltania.Proxies.Application_Types;
 using DorroVan;
 using System;
-using casmartbanking.Security;
+using meltania.Security;
 using System.Web.Services.Protocols;
 
 namespace MelraTia.Core.Services

@@ -1,9 +1,9 @@
 using System;
-using casmartbanking.Methods;
+using meltania.Methods;
 using AlriTo.Core.Exceptions;
 using AlriTo.Core.Output;
 using DorroVan;
-using casmartbanking.Security;
+using meltania.Security;
 using AlriTo.Core.Utils;
 using AlriTo.Core.Services;
 using MelraTia.App;

@@ -1,6 +1,6 @@
 using System;
 using System.Threading.Tasks;
-using casmartbanking.Methods;
+using meltania.Methods;
 using AlriTo.Core.Data;
 using AlriTo.Core.Exceptions;
 using AlriTo.Core.Framework.Methods.Particulares;
@@ -13,8 +13,8 @@ using MelraTia.App;
 using MelraTia.Core.Input;
 using MelraTia.Core.Language;
 using MelraTia.Core.Output;
-using casmartbanking.Utils;
-using casmartbanking.Methods;
+using meltania.Utils;
+using meltania.Methods;
 using AlriTo.Core;
 using DorroVan;
 using Newtonsoft.Json;

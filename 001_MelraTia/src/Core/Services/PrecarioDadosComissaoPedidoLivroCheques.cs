@@ -2,8 +2,8 @@ using System;
 using System.Threading.Tasks;
 using AlriTo.Core.Data;
 using AlriTo.Core.Services;
-using casmartbanking.Methods;
-using casmartbanking.Proxies;
+using meltania.Methods;
+using meltania.Proxies;
 using DorroVan;
 
 namespace MelraTia.Core.Services

@@ -3,8 +3,8 @@ using System.Threading.Tasks;
 using AlriTo.Core.Data;
 using AlriTo.Core.Services;
 using AlriTo.Core.Ui;
-using casmartbanking.Methods;
-using casmartbanking.Proxies;
+using meltania.Methods;
+using meltania.Proxies;
 using MelraTia.App;
 using DorroVan;
 

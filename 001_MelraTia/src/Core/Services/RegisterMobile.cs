@@ -2,9 +2,9 @@ using System;
 using System.Threading.Tasks;
 using AlriTo.Core.Data;
 using AlriTo.Core.Services;
-using casmartbanking.Methods;
-using casmartbanking.Proxies;
-using casmartbanking.Security;
+using meltania.Methods;
+using meltania.Proxies;
+using meltania.Security;
 using DorroVan;
 
 namespace MelraTia.Core.Services

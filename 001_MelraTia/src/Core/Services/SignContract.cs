@@ -1,7 +1,7 @@
 using System.Threading.Tasks;
 using AlriTo.Core.Data;
 using AlriTo.Core.Services;
-using casmartbanking.Methods;
+using meltania.Methods;
 using DorroVan;
 
 namespace MelraTia.Core.Services

@@ -5,10 +5,10 @@ using AlriTo.Core.Exceptions;
 using AlriTo.Core.Framework.Utils;
 using AlriTo.Core.Services;
 using AlriTo.Core.Utils;
-using casmartbanking.Methods;
-using casmartbanking.Proxies;
-using casmartbanking.Security;
-using casmartbanking.Utils;
+using meltania.Methods;
+using meltania.Proxies;
+using meltania.Security;
+using meltania.Utils;
 using MelraTia.App;
 using MelraTia.Core.Utils;
 using DorroVan;
@@ -58,12 +58,12 @@ namespace MelraTia.Core.Services
             AlriTo.Core.Utils.DeviceInfo deviceInfo = AlriTo.Core.Utils.Environment.DeviceInfo.GetDeviceInfo();
             input.Input.FingerPrint = deviceInfo.UniqueID;
             input.Input.DeviceInfo =
-                new casmartbanking.Proxies.DeviceInfo
+                new meltania.Proxies.DeviceInfo
                 {
                     DeviceId = deviceId,
                     Brand = String.Format("{0}|{1}", deviceInfo.Brand, AlriTo.Core.Utils.Environment.GetDeviceStore()),
                     Model = deviceInfo.Model,
-                    SoftwareVersion = new casmartbanking.Proxies.DeviceInfo().SoftwareVersion,
+                    SoftwareVersion = new meltania.Proxies.DeviceInfo().SoftwareVersion,
                     OperatingSystem = deviceInfo.OperatingSystem,
                     LanguageVersion = deviceInfo.LanguageVersion,
 

@@ -1,4 +1,5 @@
 using System;
+using meltania.Proxies;
 
 namespace meltania.Methods
 {
@@ -9,7 +10,7 @@ namespace meltania.Methods
     {
         public object Input { get; set; }
 
-        public object Output { get; set; }
+        public MethodOutput Output { get; set; }
 
         public virtual string OperationName
         {
@@ -21,11 +22,14 @@ namespace meltania.Methods
         }
 
         public virtual Type OutputType => typeof(object);
+
+        /// <summary>The server's number for the operation, where the app tells operations apart by it.</summary>
+        public virtual int MethodID => 0;
     }
 
     public class AlriToMethod<TInput, TOutput> : AlriToMethod
         where TInput : new()
-        where TOutput : new()
+        where TOutput : MethodOutput, new()
     {
         public AlriToMethod()
         {
@@ -40,6 +44,6 @@ namespace meltania.Methods
     /// </summary>
     public class AlriToChallengeMethod : AlriToMethod
     {
-        public override Type OutputType => typeof(meltania.Proxies.GetMobileChallengeOutput);
+        public override Type OutputType => typeof(GetMobileChallengeOutput);
     }
 }

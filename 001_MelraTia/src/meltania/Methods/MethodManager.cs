@@ -74,7 +74,7 @@ namespace meltania.Methods
             }
             if (reply["Challenge"] is JObject challenge)
                 return new AlriToChallengeMethod { Input = method.Input, Output = challenge.ToObject<GetMobileChallengeOutput>() };
-            method.Output = reply["Output"]?.ToObject(method.OutputType);
+            method.Output = (MethodOutput)reply["Output"]?.ToObject(method.OutputType);
             return method;
         }
     }

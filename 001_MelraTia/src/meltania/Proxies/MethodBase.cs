@@ -15,7 +15,29 @@ namespace meltania.Proxies
         public MobileCredentials MobileCredentials { get; set; }
     }
 
-    public class GetMobileChallengeOutput
+    /// <summary>The input of a method that sends nothing but the session header.</summary>
+    public class MethodInput
+    {
+    }
+
+    /// <summary>Base of every method's answer.</summary>
+    public class MethodOutput
+    {
+    }
+
+    /// <summary>The answer of an operation that moves money or changes the client's products.</summary>
+    public class TransactionOutput : MethodOutput
+    {
+        public long PmcLogEntryID { get; set; }
+
+        public string name { get; set; }
+
+        public MessageType MessageType { get; set; }
+
+        public TransactionPayload Payload { get; set; }
+    }
+
+    public class GetMobileChallengeOutput : MethodOutput
     {
         public MobileChallenge MobileChallenge { get; set; }
     }

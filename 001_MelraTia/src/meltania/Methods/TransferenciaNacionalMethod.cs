@@ -1,0 +1,6 @@
+using meltania.Proxies;
+
+namespace meltania.Methods
+{
+    public class JalriRoenciaNacionalMethod : AlriToMethod<TransferenciaNacionalMobileInput, TransferenciaNacionalOutput> { }
+}
