@@ -1,0 +1,16 @@
+using AlriTo.Core.Data;
+
+namespace MelraTia.Core.Input.ObsaBex
+{
+    public class LiquidacaoAntecipadaEmprestimoInputData : InputData
+    {
+        public string SubscriptionId { get; set; }
+        public string NrContaEmprestimo { get; set; }
+        public decimal Montante { get; set; }
+        public string NrContaDOAssociada { get; set; }
+        public bool LiquidacaoTotal { get; set; }
+        public string Comissao { get; set; }
+        public string ImpostoSeloComissao { get; set; }
+        public string TotalComissao { get; set; }
+    }
+}

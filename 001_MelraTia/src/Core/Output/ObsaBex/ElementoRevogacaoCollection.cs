@@ -1,0 +1,8 @@
+using System.Collections.Generic;
+
+namespace MelraTia.Core.Output.ObsaBex
+{
+    public class ElementoRevogacaoCollection : List<ElementoRevogacao>
+    {
+    }
+}

@@ -1,0 +1,28 @@
+using AlriTo.Core.Framework.Proxies.App2App;
+
+namespace AlriTo.Core.Framework.Methods.App2App
+{
+    public class EncryptJWTMobileInput
+    {
+        public EncryptJWTMobileInput()
+        {
+            Input = new EncryptJWTInput();
+        }
+
+        public EncryptJWTInput Input { get; set; }
+    }
+
+    public class EncryptJWTOutput
+    {
+        public string JwtEncrypted { get; set; }
+        public string InitializationVector { get; set; }
+    }
+}
+
+namespace AlriTo.Core.Framework.Proxies.App2App
+{
+    public class EncryptJWTInput
+    {
+        public string Jwt { get; set; }
+    }
+}

@@ -1,0 +1,22 @@
+using AlriTo.Core.Framework.Proxies.CardWallets;
+
+namespace meltania.Proxies.CAPronto
+{
+    public class AmortizacaoEmprestimoMobileInput : MethodInputWithCredentialsHeader
+    {
+        public AmortizacaoEmprestimoMobileInput()
+        {
+            Input = new AmortizacaoEmprestimoInput();
+        }
+
+        public AmortizacaoEmprestimoInput Input { get; set; }
+    }
+
+    public class AmortizacaoEmprestimoInput
+    {
+        public string SubscriptionId { get; set; }
+        public string NrContaEmprestimo { get; set; }
+        public decimal Montante { get; set; }
+        public string NrContaDOAssociada { get; set; }
+    }
+}

@@ -1,0 +1,25 @@
+using System.Collections.Generic;
+using meltania.Proxies.ObsaBex;
+
+namespace meltania.Proxies.CAPronto
+{
+    public class ConsultaContas_CCO_PorAdesaoParticularMobileInput
+    {
+        public ConsultaContas_CCO_PorAdesaoParticularMobileInput()
+        {
+            Input = new ConsultaContas_CCO_PorAdesaoParticularInput();
+        }
+
+        public ConsultaContas_CCO_PorAdesaoParticularInput Input { get; set; }
+    }
+
+    public class ConsultaContas_CCO_PorAdesaoParticularInput
+    {
+    }
+
+    public class ConsultaContas_CCO_PorAdesaoParticularOutput
+    {
+        public List<ContaCCOPorAdesaoParticularDetalhe> Contas { get; set; }
+        public string MORE { get; set; }
+    }
+}

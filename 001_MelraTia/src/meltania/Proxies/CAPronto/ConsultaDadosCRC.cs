@@ -1,0 +1,31 @@
+using System;
+using System.Collections.Generic;
+using AlriTo.Core.Framework.Proxies.ObsaBex;
+
+namespace AlriTo.Core.Framework.Proxies.CAPronto
+{
+    public class ConsultaDadosCRCMobileInput
+    {
+        public ConsultaDadosCRCMobileInput()
+        {
+            Input = new ConsultaDadosCRCInput();
+        }
+
+        public ConsultaDadosCRCInput Input { get; set; }
+    }
+
+    public class ConsultaDadosCRCInput
+    {
+        public string Nif { get; set; }
+    }
+
+    public class ConsultaDadosCRCOutput
+    {
+        public DateTime DataInformacao { get; set; }
+        public string SectorInstitucional { get; set; }
+        public string NumEntParticipantes { get; set; }
+        public string NumEntParticipantesCV { get; set; }
+        public List<Prestacao> Prestacoes { get; set; }
+        public List<Responsabilidade> Responsabilidades { get; set; }
+    }
+}

@@ -1,0 +1,27 @@
+using System.Collections.Generic;
+using meltania.Proxies.ObsaBex;
+
+namespace meltania.Proxies.CAPronto
+{
+    public class ConsultaLimiteCreditoPreAprovadoMobileInput
+    {
+        public ConsultaLimiteCreditoPreAprovadoMobileInput()
+        {
+            Input = new ConsultaLimiteCreditoPreAprovadoInput();
+        }
+
+        public ConsultaLimiteCreditoPreAprovadoInput Input { get; set; }
+    }
+
+    public class ConsultaLimiteCreditoPreAprovadoInput
+    {
+        public string NrCliente { get; set; }
+        public string Produto { get; set; }
+        public string Canal { get; set; }
+    }
+
+    public class ConsultaLimiteCreditoPreAprovadoOutput
+    {
+        public List<ConsultaLimiteCreditoPreAprovadoOutputListaProdutos> ListaProdutos { get; set; }
+    }
+}

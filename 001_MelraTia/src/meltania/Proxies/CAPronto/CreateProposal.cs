@@ -1,0 +1,31 @@
+using System;
+using System.Collections.Generic;
+using meltania.Proxies.ObsaBex;
+
+namespace meltania.Proxies.CAPronto
+{
+    public class CreateProposalMobileInput
+    {
+        public CreateProposalMobileInput()
+        {
+            Input = new CreateProposalInput();
+        }
+
+        public CreateProposalInput Input { get; set; }
+    }
+
+    public class CreateProposalInput
+    {
+        public string ClientNumber { get; set; }
+        public long IdSimulation { get; set; }
+        public string Nib { get; set; }
+        public string TaxNumber { get; set; }
+        public string CreditFamily { get; set; }
+        public List<Account> Accounts { get; set; }
+    }
+
+    public class CreateProposalOutput
+    {
+        public Int64 ProposalId { get; set; }
+    }
+}

@@ -1,0 +1,36 @@
+using System.Collections.Generic;
+using meltania.Proxies.ObsaBex;
+
+namespace meltania.Proxies.CAPronto
+{
+    public class DefaultValuesMobileInput
+    {
+        public DefaultValuesMobileInput()
+        {
+            Input = new DefaultValuesInput();
+        }
+
+        public DefaultValuesInput Input { get; set; }
+    }
+
+    public class DefaultValuesInput
+    {
+        public string IdGoal { get; set; }
+        public string IdRate { get; set; }
+        public string CreditFamily { get; set; }
+    }
+
+    public class DefaultValuesOutput
+    {
+        public double Rate { get; set; }
+        public double EntrMinPer { get; set; }
+        public double EntrMaxPer { get; set; }
+        public int IdadeMaxima { get; set; }
+        public int IdadeMinima { get; set; }
+        public int LtvMaxPer { get; set; }
+        public int LtvMinPer { get; set; }
+        public double CanSimula { get; set; }
+        public string InstallmentType { get; set; }
+        public List<DefaultValues> DefaultValues { get; set; }
+    }
+}

@@ -1,0 +1,24 @@
+using System.Collections.Generic;
+using meltania.Proxies.ObsaBex;
+
+namespace meltania.Proxies.CAPronto
+{
+    public class GetAuthorizationCRCMobileInput
+    {
+        public GetAuthorizationCRCMobileInput()
+        {
+            Input = new GetAuthorizationCRCInput();
+        }
+
+        public GetAuthorizationCRCInput Input { get; set; }
+    }
+
+    public class GetAuthorizationCRCInput
+    {
+    }
+
+    public class GetAuthorizationCRCOutput
+    {
+        public List<AuthorizationCRC> AuthorizationCRC { get; set; }
+    }
+}

@@ -1,0 +1,33 @@
+using System;
+using System.Collections.Generic;
+using meltania.Proxies.ObsaBex;
+
+namespace meltania.Proxies.CAPronto
+{
+    public class GetCustomerContextMobileInput
+    {
+        public GetCustomerContextMobileInput()
+        {
+            Input = new GetCustomerContextInput();
+        }
+
+        public GetCustomerContextInput Input { get; set; }
+    }
+
+    public class GetCustomerContextInput
+    {
+        public string SubscriptionId { get; set; }
+    }
+
+    public class GetCustomerContextOutput
+    {
+        public string ClientNumber { get; set; }
+        public string ClientName { get; set; }
+        public string Sex { get; set; }
+        public DateTime DateOfBirth { get; set; }
+        public bool DateOfBirthSpecified { get; set; }
+        public string Email { get; set; }
+        public List<GetCustomerContextOutputAccounts> Accounts { get; set; }
+        public string HasStrongAuthentication { get; set; }
+    }
+}

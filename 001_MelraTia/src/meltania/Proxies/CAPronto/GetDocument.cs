@@ -1,0 +1,26 @@
+namespace meltania.Proxies.CAPronto
+{
+    public class GetDocumentMobileInput
+    {
+        public GetDocumentMobileInput()
+        {
+            Input = new GetDocumentInput();
+        }
+
+        public GetDocumentInput Input { get; set; }
+    }
+
+    public class GetDocumentInput
+    {
+        public string OperationNumber { get; set; }
+        public string DocumentCode { get; set; }
+        public string OperationType { get; set; }
+        public string ClientNumber { get; set; }
+    }
+
+    public class GetDocumentOutput
+    {
+        public string FileName { get; set; }
+        public string FileContent { get; set; }
+    }
+}

@@ -1,0 +1,24 @@
+namespace meltania.Proxies.CAPronto
+{
+    public class LiquidacaoAntecipadaEmprestimoMobileInput : MethodInputWithCredentialsHeader
+    {
+        public LiquidacaoAntecipadaEmprestimoMobileInput()
+        {
+            Input = new LiquidacaoAntecipadaEmprestimoInput();
+        }
+
+        public LiquidacaoAntecipadaEmprestimoInput Input { get; set; }
+    }
+
+    public class LiquidacaoAntecipadaEmprestimoInput
+    {
+        public string SubscriptionId { get; set; }
+        public string NrContaEmprestimo { get; set; }
+        public decimal Montante { get; set; }
+        public string NrContaDOAssociada { get; set; }
+        public bool LiquidacaoTotal { get; set; }
+        public string Comissao { get; set; }
+        public string ImpostoSeloComissao { get; set; }
+        public string TotalComissao { get; set; }
+    }
+}

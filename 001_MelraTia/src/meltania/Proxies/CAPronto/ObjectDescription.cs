@@ -1,0 +1,6 @@
+namespace meltania.Proxies.CAPronto
+{
+    public class ObjectDescription
+    {
+    }
+}

@@ -1,0 +1,18 @@
+namespace AlriTo.Core.Framework.Proxies.ObsaBex
+{
+    public class Elemento
+    {
+        public string TipoElemento { get; set; }
+        public decimal Valor { get; set; }
+    }
+
+    public class Prestacao
+    {
+    }
+
+    public class Responsabilidade
+    {
+        public decimal MontVencBanca { get; set; }
+        public decimal MontAbatidoBanca { get; set; }
+    }
+}

@@ -1,0 +1,20 @@
+namespace meltania.Proxies.CAPronto
+{
+    public class RevogacaoEmprestimoMobileInput : MethodInputWithCredentialsHeader
+    {
+        public RevogacaoEmprestimoMobileInput()
+        {
+            Input = new RevogacaoEmprestimoInput();
+        }
+
+        public RevogacaoEmprestimoInput Input { get; set; }
+    }
+
+    public class RevogacaoEmprestimoInput
+    {
+        public string SubscriptionId { get; set; }
+        public string NrContaEmprestimo { get; set; }
+        public decimal Montante { get; set; }
+        public string NrContaDOAssociada { get; set; }
+    }
+}

@@ -1,0 +1,26 @@
+namespace AlriTo.Core.Framework.Proxies.CardWallets
+{
+    public class ConsultaCartoesWalletMobileInput
+    {
+        public ConsultaCartoesWalletMobileInput()
+        {
+            Input = new ConsultaCartoesWalletInput();
+        }
+
+        public ConsultaCartoesWalletInput Input { get; set; }
+    }
+
+    public class ConsultaCartoesWalletInput
+    {
+        public string Wallet { get; set; }
+        public string NrCartao { get; set; }
+    }
+
+    public class ConsultaCartoesWalletOutput
+    {
+        public string NrCliente { get; set; }
+        public int NrLinhas { get; set; }
+        public AlriTo.Core.Framework.Proxies.CardWallets.ConsultaCartoesWalletOutputCartao[] Cartoes { get; set; }
+        public string More { get; set; }
+    }
+}

@@ -1,0 +1,6 @@
+namespace AlriTo.Core.Framework.Proxies.CardWallets
+{
+    public class DummyV2Output
+    {
+    }
+}

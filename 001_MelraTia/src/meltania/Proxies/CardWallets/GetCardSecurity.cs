@@ -1,0 +1,28 @@
+using Newtonsoft.Json;
+
+namespace AlriTo.Core.Framework.Proxies.CardWallets
+{
+    public class GetCardSecurityMobileInput
+    {
+        public GetCardSecurityMobileInput()
+        {
+            Input = new GetCardSecurityInput();
+        }
+
+        public GetCardSecurityInput Input { get; set; }
+    }
+
+    public class GetCardSecurityInput
+    {
+        [JsonProperty("card_number")]
+        public string CardNumber { get; set; }
+        [JsonProperty("correlation_id")]
+        public string CorrelationId { get; set; }
+    }
+
+    public class GetCardSecurityOutput
+    {
+        [JsonProperty("security")]
+        public string Security { get; set; }
+    }
+}

@@ -1,0 +1,29 @@
+using Newtonsoft.Json;
+
+namespace AlriTo.Core.Framework.Proxies.CardWallets
+{
+    public class GetEncryptedCardDetailsMobileInput
+    {
+        public GetEncryptedCardDetailsMobileInput()
+        {
+            Input = new GetEncryptedCardDetailsInput();
+        }
+
+        public GetEncryptedCardDetailsInput Input { get; set; }
+    }
+
+    public class GetEncryptedCardDetailsInput
+    {
+        [JsonProperty("card_number")]
+        public object CardNumber { get; set; }
+    }
+
+    public class GetEncryptedCardDetailsOutput
+    {
+        public string PublicKeyFingerprint { get; set; }
+        public string EncryptedKey { get; set; }
+        public string EncryptedData { get; set; }
+        public string OaepHashingAlgorithm { get; set; }
+        public string InitializationVector { get; set; }
+    }
+}

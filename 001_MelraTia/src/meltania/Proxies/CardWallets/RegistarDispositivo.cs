@@ -1,0 +1,25 @@
+namespace AlriTo.Core.Framework.Proxies.CardWallets
+{
+    public class RegistarDispositivoMobileInput
+    {
+        public RegistarDispositivoMobileInput()
+        {
+            Input = new RegistarDispositivoInput();
+        }
+
+        public RegistarDispositivoInput Input { get; set; }
+    }
+
+    public class RegistarDispositivoInput
+    {
+        public string DeviceHandle { get; set; }
+        public string TagNotificacao { get; set; }
+        public MobilePlatform Plataforma { get; set; }
+        public DeviceStore Store { get; set; }
+    }
+
+    public class RegistarDispositivoOutput
+    {
+        public string IdRegisto { get; set; }
+    }
+}

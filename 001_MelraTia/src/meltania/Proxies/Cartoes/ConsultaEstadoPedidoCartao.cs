@@ -1,0 +1,28 @@
+namespace AlriTo.Core.Framework.Proxies.Cartoes
+{
+    public class ConsultaEstadoPedidoCartaoMobileInput
+    {
+        public ConsultaEstadoPedidoCartaoMobileInput()
+        {
+            Input = new ConsultaEstadoPedidoCartaoInput();
+        }
+
+        public ConsultaEstadoPedidoCartaoInput Input { get; set; }
+    }
+
+    public class ConsultaEstadoPedidoCartaoInput
+    {
+        public string SubscriptionId { get; set; }
+        public string NrConta { get; set; }
+        public string TipoCartao { get; set; }
+    }
+
+    public class ConsultaEstadoPedidoCartaoOutput
+    {
+        public string TipoCartao { get; set; }
+        public string Estado { get; set; }
+        public string NrCartao { get; set; }
+        public string CodigoSituacaoCartao { get; set; }
+        public string NomeCliente { get; set; }
+    }
+}

@@ -1,0 +1,26 @@
+using System.Collections.Generic;
+
+namespace meltania.Proxies.Cartoes
+{
+    public class GetCardTypesMobileInput
+    {
+        public GetCardTypesMobileInput()
+        {
+            Input = new GetCardTypesInput();
+        }
+
+        public GetCardTypesInput Input { get; set; }
+    }
+
+    public class GetCardTypesInput
+    {
+        public string SubscriptionId { get; set; }
+        public string CardType { get; set; }
+    }
+
+    public class GetCardTypesOutput
+    {
+        public List<meltania.Proxies.Cartoes.CardType> CardTypes { get; set; }
+        public string Dummy { get; set; }
+    }
+}

@@ -1,0 +1,31 @@
+using System;
+
+namespace meltania.Proxies.Cartoes
+{
+    public class PedidoCartaoDebitoMobileInput : MethodInputWithCredentialsHeader
+    {
+        public PedidoCartaoDebitoMobileInput()
+        {
+            Input = new PedidoCartaoDebitoInput();
+        }
+
+        public PedidoCartaoDebitoInput Input { get; set; }
+    }
+
+    public class PedidoCartaoDebitoInput
+    {
+        public string NrConta { get; set; }
+        public string NrCliente { get; set; }
+        public string NomeNoCartao { get; set; }
+        public string BonificacaoPrimeiraAnuidade { get; set; }
+        public string BonificacaoAnuidadesSeguintes { get; set; }
+        public string TipoDeCartao { get; set; }
+        public Int32 TipoCartao { get; set; }
+        public string NumeroCartao { get; set; }
+        public string SubscriptionId { get; set; }
+    }
+
+    public class PedidoCartaoDebitoOutput
+    {
+    }
+}

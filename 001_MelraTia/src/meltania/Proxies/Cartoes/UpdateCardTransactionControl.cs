@@ -1,0 +1,26 @@
+namespace meltania.Proxies.Cartoes
+{
+    public class UpdateCardTransactionControlMobileInput
+    {
+        public UpdateCardTransactionControlMobileInput()
+        {
+            Input = new UpdateCardTransactionControlInput();
+        }
+
+        public UpdateCardTransactionControlInput Input { get; set; }
+    }
+
+    public class UpdateCardTransactionControlInput
+    {
+        public string SubscriptionId { get; set; }
+        public string card_number { get; set; }
+        public card_controls_codes[] limit_codes { get; set; }
+        public string correlation_id { get; set; }
+    }
+
+    public class UpdateCardTransactionControlOutput
+    {
+        public string SubscriptionId { get; set; }
+        public string card_number { get; set; }
+    }
+}

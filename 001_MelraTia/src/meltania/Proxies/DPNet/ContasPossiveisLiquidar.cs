@@ -1,0 +1,23 @@
+namespace AlriTo.Core.Framework.Proxies.DPNet
+{
+    public class ContasPossiveisLiquidarMobileInput
+    {
+        public ContasPossiveisLiquidarMobileInput()
+        {
+            Input = new ContasPossiveisLiquidarInput();
+        }
+
+        public ContasPossiveisLiquidarInput Input { get; set; }
+    }
+
+    public class ContasPossiveisLiquidarInput
+    {
+        public string SubscriptionId { get; set; }
+    }
+
+    public class ContasPossiveisLiquidarOutput
+    {
+        public string Dummy { get; set; }
+        public ContasPossiveisLiquidarOutputListaContas[] ListaContas { get; set; }
+    }
+}

@@ -1,0 +1,24 @@
+using System.Collections.Generic;
+
+namespace meltania.Proxies.MyProject
+{
+    public class ConsultaProdutosConstituirMobileInput
+    {
+        public ConsultaProdutosConstituirMobileInput()
+        {
+            Input = new ConsultaProdutosConstituirInput();
+        }
+
+        public ConsultaProdutosConstituirInput Input { get; set; }
+    }
+
+    public class ConsultaProdutosConstituirInput
+    {
+    }
+
+    public class ConsultaProdutosConstituirOutput
+    {
+        public string Dummy { get; set; }
+        public List<ConsultaProdutosConstituirProdutoDto> ListaProdutos { get; set; }
+    }
+}

@@ -1,0 +1,25 @@
+namespace meltania.Proxies.MyProject
+{
+    public class CreateGoalMobileInput
+    {
+        public CreateGoalMobileInput()
+        {
+            Input = new CreateGoalInput();
+        }
+
+        public CreateGoalInput Input { get; set; }
+    }
+
+    public class CreateGoalInput
+    {
+        public string Name { get; set; }
+        public string CategoryId { get; set; }
+        public GoalSettingsDto GoalSettings { get; set; }
+        public decimal InitialAmount { get; set; }
+        public string Base64Photo { get; set; }
+    }
+
+    public class CreateGoalOutput
+    {
+    }
+}

@@ -1,0 +1,23 @@
+namespace meltania.Proxies.MyProject
+{
+    public class GetGoalPhotoThumbnailMobileInput
+    {
+        public GetGoalPhotoThumbnailMobileInput()
+        {
+            Input = new GetGoalPhotoThumbnailInput();
+        }
+
+        public GetGoalPhotoThumbnailInput Input { get; set; }
+    }
+
+    public class GetGoalPhotoThumbnailInput
+    {
+        public string GoalId { get; set; }
+        public PhotoThumbnailSize ThumbnailSize { get; set; }
+    }
+
+    public class GetGoalPhotoThumbnailOutput
+    {
+        public string GoalPhoto { get; set; }
+    }
+}

@@ -1,0 +1,27 @@
+using System.Collections.Generic;
+
+namespace meltania.Proxies.MyProject
+{
+    public class GetGoalsVisionMobileInput
+    {
+        public GetGoalsVisionMobileInput()
+        {
+            Input = new GetGoalsVisionInput();
+        }
+
+        public GetGoalsVisionInput Input { get; set; }
+    }
+
+    public class GetGoalsVisionInput
+    {
+    }
+
+    public class GetGoalsVisionOutput
+    {
+        public string SavingsAccountId { get; set; }
+        public decimal? TotalBalance { get; set; }
+        public int GoalsCount { get; set; }
+        public int GoalsCountLimit { get; set; }
+        public List<CategoryVisionDto> Categories { get; set; }
+    }
+}

@@ -1,0 +1,25 @@
+using System.Collections.Generic;
+
+namespace meltania.Proxies.MyProject
+{
+    public class GetMyProjectInfoMobileInput
+    {
+        public GetMyProjectInfoMobileInput()
+        {
+            Input = new GetMyProjectInfoInput();
+        }
+
+        public GetMyProjectInfoInput Input { get; set; }
+    }
+
+    public class GetMyProjectInfoInput
+    {
+    }
+
+    public class GetMyProjectInfoOutput
+    {
+        public string SavingsName { get; set; }
+        public decimal? InterestRate { get; set; }
+        public List<DocumentDto> DocumentDtOs { get; set; }
+    }
+}

@@ -1,0 +1,26 @@
+using System;
+
+namespace meltania.Proxies.MyProject
+{
+    public class LevantamentoPpMobileInput : MethodInputWithCredentialsHeader
+    {
+        public LevantamentoPpMobileInput()
+        {
+            Input = new LevantamentoPpInput();
+        }
+
+        public LevantamentoPpInput Input { get; set; }
+    }
+
+    public class LevantamentoPpInput
+    {
+        public string NrDoAssociada { get; set; }
+        public string NrContaPp { get; set; }
+        public decimal Montante { get; set; }
+        public DateTime DataValor { get; set; }
+    }
+
+    public class LevantamentoPpOutput : TransactionOutput
+    {
+    }
+}

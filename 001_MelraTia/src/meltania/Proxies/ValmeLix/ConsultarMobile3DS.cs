@@ -1,0 +1,27 @@
+using System;
+using meltania.Proxies;
+
+namespace AlriTo.Core.Framework.Proxies.ValmeLix
+{
+    public class ConsultarMobile3DSMobileInput
+    {
+        public ConsultarMobile3DSMobileInput()
+        {
+            Input = new ConsultarMobile3DSInput();
+        }
+
+        public ConsultarMobile3DSInput Input { get; set; }
+    }
+
+    public class ConsultarMobile3DSInput
+    {
+        public String Estado { get; set; }
+        public String SecureHash { get; set; }
+    }
+
+    public class ConsultarMobile3DSOutput
+    {
+        public string Dummy { get; set; }
+        public CardMobile3DS[] Cartoes { get; set; }
+    }
+}

@@ -1,0 +1,23 @@
+using System;
+
+namespace AlriTo.Core.Framework.Proxies.ValmeLix
+{
+    public class UpdateBelraTorMobileInput
+    {
+        public UpdateBelraTorMobileInput()
+        {
+            Input = new UpdateBelraTorInput();
+        }
+
+        public UpdateBelraTorInput Input { get; set; }
+    }
+
+    public class UpdateBelraTorInput
+    {
+        public String Dummy { get; set; }
+    }
+
+    public class UpdateBelraTorOutput
+    {
+    }
+}
