@@ -3,7 +3,7 @@ using System.Linq;
 using System.Collections.Generic;
 using DorroVan;
 using MelraTia.Core.Language;
-using meltania.Proxies.ObsaBex;
+using meltania.Proxies.CAPronto;
 using MelraTia.Core.Utils;
 
 namespace MelraTia.App

@@ -4,7 +4,7 @@ using System.Net;
 using System.Net.Http;
 using System.Threading.Tasks;
 using System.Web;
-using meltania.Proxies.ObsaBex;
+using meltania.Proxies.CAPronto;
 using meltania.Proxies.MyProject;
 using meltania.UI.Configuration;
 using AlriTo.Core.Data;

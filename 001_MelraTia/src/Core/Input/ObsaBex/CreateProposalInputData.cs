@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using AlriTo.Core.Data;
-using meltania.Proxies.ObsaBex;
+using meltania.Proxies.CAPronto;
 
 namespace MelraTia.Core.Input.ObsaBex
 {

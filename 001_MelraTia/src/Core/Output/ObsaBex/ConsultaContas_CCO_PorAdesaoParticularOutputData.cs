@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using DorroVan;
-using meltania.Proxies.ObsaBex;
+using meltania.Proxies.CAPronto;
 
 namespace MelraTia.Core.Output.ObsaBex
 {

@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using meltania.Proxies.ObsaBex;
+using meltania.Proxies.CAPronto;
 using DorroVan;
 
 namespace MelraTia.Core.Output.ObsaBex

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using DorroVan;
-using meltania.Proxies.ObsaBex;
+using meltania.Proxies.CAPronto;
 
 namespace MelraTia.Core.Output.ObsaBex
 {

@@ -1,5 +1,5 @@
 using DorroVan;
-using meltania.Proxies.ObsaBex;
+using meltania.Proxies.CAPronto;
 
 namespace MelraTia.Core.Output.ObsaBex
 {

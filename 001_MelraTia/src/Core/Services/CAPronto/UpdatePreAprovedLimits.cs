@@ -7,6 +7,7 @@ using AlriTo.Core.Utils;
 using MelraTia.Core.Input.ObsaBex;
 using DorroVan;
 using meltania.Methods;
+using meltania.Proxies;
 using meltania.Proxies.CAPronto;
 
 namespace MelraTia.Core.Services.CAPronto

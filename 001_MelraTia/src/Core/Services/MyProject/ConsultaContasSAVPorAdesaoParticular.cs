@@ -5,11 +5,12 @@ using AlriTo.Core.Utils;
 using meltania.Proxies.MyProject;
 using MelraTia.Core.Input.MyProject;
 using MelraTia.Core.Output.MyProject;
-using Input = MelraTia.Core.Input.MyProject.ConsultaContasSAVPorAdesaoParticularInputData;
-using Output = MelraTia.Core.Output.MyProject.ConsultaContasSAVPorAdesaoParticularOutputData;
 
 namespace MelraTia.Core.Services.MyProject 
 {    
+   using Input = MelraTia.Core.Input.MyProject.ConsultaContasSAVPorAdesaoParticularInputData;
+   using Output = MelraTia.Core.Output.MyProject.ConsultaContasSAVPorAdesaoParticularOutputData;
+
    /// <summary>
    /// Wraps the account query call: copies the caller's input onto the proxy method input, runs the
    /// call, and copies the response back.

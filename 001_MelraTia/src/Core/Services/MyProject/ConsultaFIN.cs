@@ -5,11 +5,12 @@ using AlriTo.Core.Utils;
 using meltania.Proxies.MyProject;
 using MelraTia.Core.Input.MyProject;
 using MelraTia.Core.Output.MyProject;
-using Input = MelraTia.Core.Input.MyProject.ConsultaFINInputData;
-using Output = MelraTia.Core.Output.MyProject.ConsultaFINOutputData;
 
 namespace MelraTia.Core.Services.MyProject 
 {    
+   using Input = MelraTia.Core.Input.MyProject.ConsultaFINInputData;
+   using Output = MelraTia.Core.Output.MyProject.ConsultaFINOutputData;
+
    /// <summary>
    /// Service for the FIN query; same copy-in, call, copy-out flow as the other services here.
    /// </summary>

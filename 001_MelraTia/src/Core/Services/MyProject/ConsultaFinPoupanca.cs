@@ -5,11 +5,12 @@ using AlriTo.Core.Utils;
 using meltania.Proxies.MyProject;
 using MelraTia.Core.Input.MyProject;
 using MelraTia.Core.Output.MyProject;
-using Input = MelraTia.Core.Input.MyProject.ConsultaFinPoupancaInputData;
-using Output = MelraTia.Core.Output.MyProject.ConsultaFinPoupancaOutputData;
 
 namespace MelraTia.Core.Services.MyProject 
 {    
+   using Input = MelraTia.Core.Input.MyProject.ConsultaFinPoupancaInputData;
+   using Output = MelraTia.Core.Output.MyProject.ConsultaFinPoupancaOutputData;
+
    /// <summary>
    /// Savings FIN query service; the request passes field by field through PropertyCopier into the
    /// proxy input.

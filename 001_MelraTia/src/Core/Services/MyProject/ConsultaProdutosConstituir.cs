@@ -5,11 +5,12 @@ using AlriTo.Core.Utils;
 using meltania.Proxies.MyProject;
 using MelraTia.Core.Input.MyProject;
 using MelraTia.Core.Output.MyProject;
-using Input = MelraTia.Core.Input.MyProject.ConsultaProdutosConstituirInputData;
-using Output = MelraTia.Core.Output.MyProject.ConsultaProdutosConstituirOutputData;
 
 namespace MelraTia.Core.Services.MyProject 
 {    
+   using Input = MelraTia.Core.Input.MyProject.ConsultaProdutosConstituirInputData;
+   using Output = MelraTia.Core.Output.MyProject.ConsultaProdutosConstituirOutputData;
+
    /// <summary>
    /// Queries the products that can be set up; follows the shared copy-in, call, copy-out pattern.
    /// </summary>

@@ -5,11 +5,12 @@ using AlriTo.Core.Utils;
 using meltania.Proxies.MyProject;
 using MelraTia.Core.Input.MyProject;
 using MelraTia.Core.Output.MyProject;
-using Input = MelraTia.Core.Input.MyProject.CreateGoalInputData;
-using Output = MelraTia.Core.Output.MyProject.CreateGoalOutputData;
 
 namespace MelraTia.Core.Services.MyProject 
 {    
+   using Input = MelraTia.Core.Input.MyProject.CreateGoalInputData;
+   using Output = MelraTia.Core.Output.MyProject.CreateGoalOutputData;
+
    /// <summary>
    /// Creates a goal through the proxy method and maps the reply back to the app output type.
    /// </summary>

@@ -5,11 +5,12 @@ using AlriTo.Core.Utils;
 using meltania.Proxies.MyProject;
 using MelraTia.Core.Input.MyProject;
 using MelraTia.Core.Output.MyProject;
-using Input = MelraTia.Core.Input.MyProject.CreateMyProjectInputData;
-using Output = MelraTia.Core.Output.MyProject.CreateMyProjectOutputData;
 
 namespace MelraTia.Core.Services.MyProject 
 {    
+   using Input = MelraTia.Core.Input.MyProject.CreateMyProjectInputData;
+   using Output = MelraTia.Core.Output.MyProject.CreateMyProjectOutputData;
+
    /// <summary>
    /// Creates the goals project. Unlike its sibling services, it turns a failed call into error
    /// data.

@@ -5,11 +5,12 @@ using AlriTo.Core.Utils;
 using meltania.Proxies.MyProject;
 using MelraTia.Core.Input.MyProject;
 using MelraTia.Core.Output.MyProject;
-using Input = MelraTia.Core.Input.MyProject.GetCategoriesInputData;
-using Output = MelraTia.Core.Output.MyProject.GetCategoriesOutputData;
 
 namespace MelraTia.Core.Services.MyProject 
 {    
+   using Input = MelraTia.Core.Input.MyProject.GetCategoriesInputData;
+   using Output = MelraTia.Core.Output.MyProject.GetCategoriesOutputData;
+
    /// <summary>
    /// Reads goal categories. Direct casts here throw on a mismatched input type instead of passing
    /// null on.

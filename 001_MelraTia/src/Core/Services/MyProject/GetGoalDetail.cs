@@ -5,11 +5,12 @@ using AlriTo.Core.Utils;
 using meltania.Proxies.MyProject;
 using MelraTia.Core.Input.MyProject;
 using MelraTia.Core.Output.MyProject;
-using Input = MelraTia.Core.Input.MyProject.GetGoalDetailInputData;
-using Output = MelraTia.Core.Output.MyProject.GetGoalDetailOutputData;
 
 namespace MelraTia.Core.Services.MyProject 
 {    
+   using Input = MelraTia.Core.Input.MyProject.GetGoalDetailInputData;
+   using Output = MelraTia.Core.Output.MyProject.GetGoalDetailOutputData;
+
    /// <summary>
    /// Fetches one goal's details through the proxy method and maps the reply field by field.
    /// </summary>

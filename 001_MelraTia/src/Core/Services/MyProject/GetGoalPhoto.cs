@@ -5,11 +5,12 @@ using AlriTo.Core.Utils;
 using meltania.Proxies.MyProject;
 using MelraTia.Core.Input.MyProject;
 using MelraTia.Core.Output.MyProject;
-using Input = MelraTia.Core.Input.MyProject.GetGoalPhotoInputData;
-using Output = MelraTia.Core.Output.MyProject.GetGoalPhotoOutputData;
 
 namespace MelraTia.Core.Services.MyProject 
 {    
+   using Input = MelraTia.Core.Input.MyProject.GetGoalPhotoInputData;
+   using Output = MelraTia.Core.Output.MyProject.GetGoalPhotoOutputData;
+
    /// <summary>
    /// Fetches a goal photo; the reply is copied onto the app output type.
    /// </summary>

@@ -5,11 +5,12 @@ using AlriTo.Core.Utils;
 using meltania.Proxies.MyProject;
 using MelraTia.Core.Input.MyProject;
 using MelraTia.Core.Output.MyProject;
-using Input = MelraTia.Core.Input.MyProject.GetGoalPhotoThumbnailInputData;
-using Output = MelraTia.Core.Output.MyProject.GetGoalPhotoThumbnailOutputData;
 
 namespace MelraTia.Core.Services.MyProject 
 {    
+   using Input = MelraTia.Core.Input.MyProject.GetGoalPhotoThumbnailInputData;
+   using Output = MelraTia.Core.Output.MyProject.GetGoalPhotoThumbnailOutputData;
+
    /// <summary>
    /// Fetches a goal photo thumbnail; same flow as the full photo service.
    /// </summary>

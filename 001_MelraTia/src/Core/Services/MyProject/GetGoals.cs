@@ -5,11 +5,12 @@ using AlriTo.Core.Utils;
 using meltania.Proxies.MyProject;
 using MelraTia.Core.Input.MyProject;
 using MelraTia.Core.Output.MyProject;
-using Input = MelraTia.Core.Input.MyProject.GetGoalsInputData;
-using Output = MelraTia.Core.Output.MyProject.GetGoalsOutputData;
 
 namespace MelraTia.Core.Services.MyProject 
 {    
+   using Input = MelraTia.Core.Input.MyProject.GetGoalsInputData;
+   using Output = MelraTia.Core.Output.MyProject.GetGoalsOutputData;
+
    /// <summary>
    /// Lists the goals; maps the caller's request onto the proxy input and copies the reply back.
    /// </summary>

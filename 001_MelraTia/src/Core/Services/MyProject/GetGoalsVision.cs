@@ -6,11 +6,12 @@ using AlriTo.Core.Utils;
 using meltania.Proxies.MyProject;
 using MelraTia.Core.Input.MyProject;
 using MelraTia.Core.Output.MyProject;
-using Input = MelraTia.Core.Input.MyProject.GetGoalsVisionInputData;
-using Output = MelraTia.Core.Output.MyProject.GetGoalsVisionOutputData;
 
 namespace MelraTia.Core.Services.MyProject 
 {
+    using Input = MelraTia.Core.Input.MyProject.GetGoalsVisionInputData;
+    using Output = MelraTia.Core.Output.MyProject.GetGoalsVisionOutputData;
+
     /// <summary>
     /// Reads the goals overview and makes sure Categories is never null when a reply arrives.
     /// </summary>

@@ -5,11 +5,12 @@ using AlriTo.Core.Utils;
 using meltania.Proxies.MyProject;
 using MelraTia.Core.Input.MyProject;
 using MelraTia.Core.Output.MyProject;
-using Input = MelraTia.Core.Input.MyProject.GetMyProjectInfoInputData;
-using Output = MelraTia.Core.Output.MyProject.GetMyProjectInfoOutputData;
 
 namespace MelraTia.Core.Services.MyProject 
 {    
+   using Input = MelraTia.Core.Input.MyProject.GetMyProjectInfoInputData;
+   using Output = MelraTia.Core.Output.MyProject.GetMyProjectInfoOutputData;
+
    /// <summary>
    /// Reads the goals project info with the shared copy-in, call, copy-out flow.
    /// </summary>

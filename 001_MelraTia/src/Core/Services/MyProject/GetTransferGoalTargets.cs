@@ -5,11 +5,12 @@ using AlriTo.Core.Utils;
 using meltania.Proxies.MyProject;
 using MelraTia.Core.Input.MyProject;
 using MelraTia.Core.Output.MyProject;
-using Input = MelraTia.Core.Input.MyProject.GetTransferGoalTargetsInputData;
-using Output = MelraTia.Core.Output.MyProject.GetTransferGoalTargetsOutputData;
 
 namespace MelraTia.Core.Services.MyProject 
 {    
+   using Input = MelraTia.Core.Input.MyProject.GetTransferGoalTargetsInputData;
+   using Output = MelraTia.Core.Output.MyProject.GetTransferGoalTargetsOutputData;
+
    /// <summary>
    /// Lists the targets a goal transfer can go to; the reply is mapped onto the app output.
    /// </summary>

@@ -6,13 +6,14 @@ using MelraTia.Core.Input.MyProject;
 using MelraTia.Core.Output.MyProject;
 using meltania.Methods;
 using Proxies = meltania.Proxies;
-using Utils = AlriTo.Core.Utils.PropertyCopier;
 using DorroVan;
-using Input = MelraTia.Core.Input.MyProject.LevantamentoPpInputData;
-using Output = MelraTia.Core.Output.MyProject.LevantamentoPpOutputData;
 
 namespace MelraTia.Core.Services.MyProject 
 {   
+    using Utils = AlriTo.Core.Utils.PropertyCopier;
+    using Input = MelraTia.Core.Input.MyProject.LevantamentoPpInputData;
+    using Output = MelraTia.Core.Output.MyProject.LevantamentoPpOutputData;
+
     /// <summary>
     /// Withdrawal runs in two passes. With no challenge data it asks which positions to challenge;
     /// with challenge data it performs the withdrawal and builds a PDF receipt.

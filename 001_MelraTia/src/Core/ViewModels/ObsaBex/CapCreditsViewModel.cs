@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using AlriTo.Core.Data;
-using meltania.Proxies.ObsaBex;
+using meltania.Proxies.CAPronto;
 using MelraTia.App;
 using MelraTia.Core.Input.ObsaBex;
 using MelraTia.Core.Language;

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
-using meltania.Proxies.ObsaBex;
+using meltania.Proxies.CAPronto;
 using MelraTia.App;
 using MelraTia.Core.Application.CAPronto;
 using MelraTia.Core.Comms.Types;

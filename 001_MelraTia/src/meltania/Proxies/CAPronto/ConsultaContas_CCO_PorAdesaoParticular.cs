@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using meltania.Proxies.ObsaBex;
 
 namespace meltania.Proxies.CAPronto
 {

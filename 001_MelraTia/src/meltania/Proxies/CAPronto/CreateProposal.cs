@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using meltania.Proxies.ObsaBex;
 
 namespace meltania.Proxies.CAPronto
 {

@@ -4,6 +4,9 @@ namespace AlriTo.Core.Framework.Proxies.ObsaBex
     {
         public string TipoElemento { get; set; }
         public decimal Valor { get; set; }
+        public string Descricao { get; set; }
+        public decimal ValorIS { get; set; }
+        public string DescricaoIS { get; set; }
     }
 
     public class Prestacao

@@ -22,10 +22,15 @@ namespace meltania.Proxies.Cartoes
         public string TipoDeCartao { get; set; }
         public Int32 TipoCartao { get; set; }
         public string NumeroCartao { get; set; }
+        public string Angariador { get; set; }
         public string SubscriptionId { get; set; }
     }
 
     public class PedidoCartaoDebitoOutput
     {
+        public string ReferenciaPedido { get; set; }
+        public string TipoCartao { get; set; }
+        public string DescricaoTipoCartao { get; set; }
+        public string MensagemErro { get; set; }
     }
 }

@@ -13,6 +13,7 @@ namespace meltania.Proxies.MyProject
         public decimal? CompletionRatio { get; set; }
         public decimal? MissingAmount { get; set; }
         public DateTime? ScheduledReinforcementDate { get; set; }
+        public int? RemainingMonths { get; set; }
         public GoalSettingsDto GoalSettings { get; set; }
     }
 

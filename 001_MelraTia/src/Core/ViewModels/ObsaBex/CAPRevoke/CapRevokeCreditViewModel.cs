@@ -2,6 +2,7 @@ using System;
 using System.Threading.Tasks;
 using AlriTo.Core.Application;
 using AlriTo.Core.Data;
+using AlriTo.Core.Models;
 using MelraTia.App;
 using MelraTia.Core.Input.ObsaBex;
 using MelraTia.Core.Language;

@@ -1,4 +1,4 @@
-namespace meltania.Proxies.ObsaBex
+namespace meltania.Proxies.CAPronto
 {
     public class Account
     {
@@ -41,6 +41,10 @@ namespace meltania.Proxies.ObsaBex
     }
 
     public class ProductLimit
+    {
+    }
+
+    public class ObjectDescription
     {
     }
 }

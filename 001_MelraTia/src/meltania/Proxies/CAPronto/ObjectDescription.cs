@@ -1,6 +1,0 @@
-namespace meltania.Proxies.CAPronto
-{
-    public class ObjectDescription
-    {
-    }
-}
