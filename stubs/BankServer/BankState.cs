@@ -1,0 +1,190 @@
+// Stands in for the bank's servers: the bank's own records (customers, subscriptions, accounts, cards, payees),
+// kept in memory and seeded from bankdata.json beside the server.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using Newtonsoft.Json;
+
+namespace BankServer
+{
+    public class BankState
+    {
+        public const string BankCode = "0045";
+
+        public List<Customer> Customers = new List<Customer>();
+        public List<Subscription> Subscriptions = new List<Subscription>();
+        public List<Account> Accounts = new List<Account>();
+        public List<Card> Cards = new List<Card>();
+        public List<Beneficiary> Beneficiaries = new List<Beneficiary>();
+        public List<PaymentEntity> PaymentEntities = new List<PaymentEntity>();
+        public List<DucReference> DucReferences = new List<DucReference>();
+        public Dictionary<string, string> SibalDescriptions = new Dictionary<string, string>();
+        public List<SocialSecurityDebt> SocialSecurity = new List<SocialSecurityDebt>();
+        public List<MobileOperator> MobileOperators = new List<MobileOperator>();
+        public List<Branch> Branches = new List<Branch>();
+        public List<Product> Products = new List<Product>();
+        public Dictionary<string, decimal> Commissions = new Dictionary<string, decimal>();
+        public Dictionary<string, List<string>> ReferenceLists = new Dictionary<string, List<string>>();
+        public List<string> UnavailableOperations = new List<string>();
+        public string MinimumAppVersion = "1.0.0";
+        public List<Transaction> Transactions = new List<Transaction>();
+        public List<PreProcessedOperation> PreProcessedOperations = new List<PreProcessedOperation>();
+
+        [JsonIgnore] public Dictionary<string, Session> Sessions = new Dictionary<string, Session>();
+        [JsonIgnore] public Dictionary<string, OpeningProcess> OpeningProcesses = new Dictionary<string, OpeningProcess>();
+        [JsonIgnore] public TimeSpan SessionTimeout = TimeSpan.FromMinutes(10);
+
+        public static string DefaultDataFile => Path.Combine(AppContext.BaseDirectory, "bankdata.json");
+
+        public static BankState Load(string file = null) =>
+            JsonConvert.DeserializeObject<BankState>(File.ReadAllText(file ?? DefaultDataFile));
+
+        public Subscription Subscription(string id) => Subscriptions.FirstOrDefault(s => s.SubscriptionId == id);
+        public Customer Customer(string number) => Customers.FirstOrDefault(c => c.CustomerNumber == number);
+        public Account Account(string number) => Accounts.FirstOrDefault(a => a.AccountNumber == number);
+        public Account AccountByNib(string nib)
+        {
+            var digits = new string((nib ?? "").Where(char.IsDigit).ToArray());
+            if (digits.Length == 23 && (nib ?? "").Trim().StartsWith("PT", StringComparison.OrdinalIgnoreCase))
+                digits = digits.Substring(2);
+            return Accounts.FirstOrDefault(a => a.Nib == digits);
+        }
+    }
+
+    public class Customer
+    {
+        public string CustomerNumber, Name, Title, Nif, Email, MobilePhone, BranchCode;
+        public DateTime BirthDate, OpenedOn;
+        public bool OpenedInApp;
+        public Address Address = new Address();
+        public Dictionary<string, bool> Consents = new Dictionary<string, bool>();
+        public string PendingEmail, PendingEmailCode, PendingPhone, PendingPhoneCode;
+        public bool GeneralConditionsAccepted;
+    }
+
+    public class Address
+    {
+        public string Street, PostalCode, Locality, Country = "PT";
+    }
+
+    public class Subscription
+    {
+        public string SubscriptionId, CustomerNumber, SmsCode, State = "ACTIVE";
+        public Dictionary<int, string> MatrixCard = new Dictionary<int, string>();
+        public string Pin, DeviceId, DeviceUID, PendingDeviceId;
+        public DeviceDetails Device;
+        public bool ContractSigned;
+        [JsonIgnore] public int[] PendingChallenge;
+    }
+
+    public class DeviceDetails
+    {
+        public string DeviceId, Brand, Model, SoftwareVersion, OperatingSystem, LanguageVersion;
+    }
+
+    public class Session
+    {
+        public string SessionId, SubscriptionId;
+        public byte[] Key;
+        public DateTime LastUse;
+    }
+
+    public class Account
+    {
+        public string AccountNumber, CustomerNumber, Product, BranchCode, NickName;
+        public decimal Balance;
+        public DateTime OpenedOn;
+        public bool OpenedInApp, Preferred;
+        public List<Movement> Movements = new List<Movement>();
+
+        /// <summary>Bank, branch, 11-digit account and the two check digits (ISO 7064 mod 97-10).</summary>
+        public string Nib
+        {
+            get
+            {
+                var body = BankState.BankCode + BranchCode + AccountNumber.PadLeft(11, '0');
+                var check = 98 - (int)(decimal.Parse(body + "00") % 97);
+                return body + check.ToString("00");
+            }
+        }
+
+        public string Iban => "PT50" + Nib;
+    }
+
+    public class Movement
+    {
+        public DateTime OperationDate, ValueDate;
+        public decimal Amount, BalanceAfterOperation;
+        public string DC, Description, Type, Reference, PayerName, PayerNib, BeneficiaryName, TransactionId;
+    }
+
+    public class Card
+    {
+        public string CardNumber, AccountNumber, CustomerNumber, Name, Type, Status = "ACTIVE";
+        public decimal Limit, Debt;
+    }
+
+    public class Beneficiary
+    {
+        public string Id, CustomerNumber, Name, Nib, Type;
+    }
+
+    public class PaymentEntity
+    {
+        public string Entity, Name;
+    }
+
+    public class DucReference
+    {
+        public string Reference, SibalCode, TaxpayerNif;
+        public decimal Amount;
+        public bool Paid;
+    }
+
+    public class SocialSecurityDebt
+    {
+        public string Niss, Name, Period, Reference;
+        public decimal Amount;
+        public bool Paid;
+    }
+
+    public class MobileOperator
+    {
+        public string Code, Name, Entity;
+        public List<decimal> Amounts = new List<decimal>();
+    }
+
+    public class Branch
+    {
+        public string Code, Name, Street, PostalCode, Locality, Phone;
+        public double Latitude, Longitude;
+    }
+
+    public class Product
+    {
+        public string Code, Name, Type, CustomerNumber, PolicyType;
+        public decimal Balance;
+    }
+
+    public class Transaction
+    {
+        public string TransactionId, Kind, SubscriptionId, FromAccount, ToNib, ToName, Description, Reference, Entity;
+        public decimal Amount, Commission;
+        public DateTime Date;
+    }
+
+    public class PreProcessedOperation
+    {
+        public string Id, SubscriptionId, Kind, FromAccount, ToNib, ToName, Entity, Reference, Description;
+        public decimal Amount;
+        public bool Frequent;
+    }
+
+    public class OpeningProcess
+    {
+        public string ProcessId, DeviceId, Status = "STARTED", Mobile, Email, EmailCode, MobileCode, Pin, Password, SmsToken;
+        public Dictionary<string, Newtonsoft.Json.Linq.JToken> Steps = new Dictionary<string, Newtonsoft.Json.Linq.JToken>();
+        public string CustomerNumber, AccountNumber, SubscriptionId;
+    }
+}
