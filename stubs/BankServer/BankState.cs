@@ -16,11 +16,10 @@ namespace BankServer
         public List<Subscription> Subscriptions = new List<Subscription>();
         public List<Account> Accounts = new List<Account>();
         public List<Card> Cards = new List<Card>();
-        public List<Beneficiary> Beneficiaries = new List<Beneficiary>();
         public List<PaymentEntity> PaymentEntities = new List<PaymentEntity>();
         public List<DucReference> DucReferences = new List<DucReference>();
         public Dictionary<string, string> SibalDescriptions = new Dictionary<string, string>();
-        public List<SocialSecurityDebt> SocialSecurity = new List<SocialSecurityDebt>();
+        public List<InsuredPerson> SocialSecurity = new List<InsuredPerson>();
         public List<MobileOperator> MobileOperators = new List<MobileOperator>();
         public List<Branch> Branches = new List<Branch>();
         public List<Product> Products = new List<Product>();
@@ -55,7 +54,7 @@ namespace BankServer
     public class Customer
     {
         public string CustomerNumber, Name, Title, Nif, Email, MobilePhone, BranchCode;
-        public DateTime BirthDate, OpenedOn;
+        public DateTime BirthDate, OpenedOn, DocumentValidUntil = DateTime.MaxValue;
         public bool OpenedInApp;
         public Address Address = new Address();
         public Dictionary<string, bool> Consents = new Dictionary<string, bool>();
@@ -125,11 +124,6 @@ namespace BankServer
         public decimal Limit, Debt;
     }
 
-    public class Beneficiary
-    {
-        public string Id, CustomerNumber, Name, Nib, Type;
-    }
-
     public class PaymentEntity
     {
         public string Entity, Name;
@@ -142,11 +136,9 @@ namespace BankServer
         public bool Paid;
     }
 
-    public class SocialSecurityDebt
+    public class InsuredPerson
     {
-        public string Niss, Name, Period, Reference;
-        public decimal Amount;
-        public bool Paid;
+        public string Niss, Name;
     }
 
     public class MobileOperator
@@ -169,16 +161,20 @@ namespace BankServer
 
     public class Transaction
     {
-        public string TransactionId, Kind, SubscriptionId, FromAccount, ToNib, ToName, Description, Reference, Entity;
-        public decimal Amount, Commission;
+        public string TransactionId, Kind, SubscriptionId, FromAccount, ToAccount, ToName, Description, Reference, Entity;
+        public decimal Amount, Commission, Tax;
         public DateTime Date;
     }
 
+    /// <summary>An operation prepared in another channel: a template (a beneficiary, a frequent payment) or one waiting to run.</summary>
     public class PreProcessedOperation
     {
-        public string Id, SubscriptionId, Kind, FromAccount, ToNib, ToName, Entity, Reference, Description;
-        public decimal Amount;
-        public bool Frequent;
+        public string ReferenceNumber, SubscriptionId, TemplateId, FriendlyName;
+        public bool IsTemplate;
+        public decimal DefaultAmount;
+        public DateTime CreationDate, EndDate = DateTime.MaxValue, LastExecutionDate;
+        public int ExecutionCount;
+        public Newtonsoft.Json.Linq.JObject TransactionBody;
     }
 
     public class OpeningProcess

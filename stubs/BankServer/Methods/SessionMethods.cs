@@ -82,7 +82,7 @@ namespace BankServer
                 MobileSessionId = Convert.ToBase64String(session.Key),
                 SessionIdEncrypted = session.SessionId,
                 FrontendGuid = Guid.NewGuid(),
-                NrOfTransactions = state.PreProcessedOperations.Count(o => o.SubscriptionId == subscription.SubscriptionId && !o.Frequent),
+                NrOfTransactions = state.PreProcessedOperations.Count(o => o.SubscriptionId == subscription.SubscriptionId && !o.IsTemplate),
                 Tags = new string[0],
                 ListenAccessEndpoint = "",
                 MustSignContract = !subscription.ContractSigned
