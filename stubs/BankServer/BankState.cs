@@ -29,6 +29,7 @@ namespace BankServer
         public string MinimumAppVersion = "1.0.0";
         public List<Transaction> Transactions = new List<Transaction>();
         public List<PreProcessedOperation> PreProcessedOperations = new List<PreProcessedOperation>();
+        [JsonIgnore] public Dictionary<long, byte[]> SavedDocuments = new Dictionary<long, byte[]>();
 
         [JsonIgnore] public Dictionary<string, Session> Sessions = new Dictionary<string, Session>();
         [JsonIgnore] public Dictionary<string, OpeningProcess> OpeningProcesses = new Dictionary<string, OpeningProcess>();
@@ -161,7 +162,7 @@ namespace BankServer
 
     public class Transaction
     {
-        public string TransactionId, Kind, SubscriptionId, FromAccount, ToAccount, ToName, Description, Reference, Entity;
+        public string TransactionId, Kind, SubscriptionId, FromAccount, ToAccount, ToName, Description, Reference, Entity, WebMethodName, Body;
         public decimal Amount, Commission, Tax;
         public DateTime Date;
     }

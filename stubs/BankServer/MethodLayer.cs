@@ -39,7 +39,7 @@ namespace BankServer
         public JObject Body, Input;
         public Subscription Subscription;
         public Session Session;
-        public string DeviceId, SignatureHeader;
+        public string Operation, DeviceId, SignatureHeader;
         public byte[] Raw;
 
         public Customer Customer => State.Customer(Subscription.CustomerNumber);
@@ -125,7 +125,7 @@ namespace BankServer
                     throw new BankError("UNKNOWN_OPERATION", "Operação desconhecida: " + operation);
                 var wrapper = body.Length == 0 ? new JObject() : JObject.Parse(Encoding.UTF8.GetString(body));
                 var call = new MethodCall { State = state, Body = wrapper, Input = wrapper.GetValue("Input", StringComparison.OrdinalIgnoreCase) as JObject,
-                    DeviceId = header("X-Device-Id"), SignatureHeader = header("X-Signature"), Raw = body };
+                    Operation = operation, DeviceId = header("X-Device-Id"), SignatureHeader = header("X-Signature"), Raw = body };
                 if (entry.Access != Access.Open)
                     Authorise(call, entry.Access, body, header);
                 else
@@ -139,6 +139,10 @@ namespace BankServer
             catch (BankError error)
             {
                 return new { Error = new { error.Code, error.Message, State = error.State ?? "NONE" } };
+            }
+            catch (Exception error) when (error is JsonException || error is FormatException || error is InvalidCastException || error is ArgumentException)
+            {
+                return new { Error = new { Code = "INVALID_REQUEST", error.Message, State = "NONE" } };
             }
         }
 

@@ -30,7 +30,9 @@ namespace BankServer
             {
                 TransactionId = (100001 + state.Transactions.Count).ToString(), Kind = kind, SubscriptionId = call.Subscription.SubscriptionId,
                 FromAccount = from.AccountNumber, ToAccount = to?.AccountNumber ?? toText, ToName = toName ?? (to == null ? null : state.Customer(to.CustomerNumber)?.Name),
-                Description = description, Entity = entity, Reference = reference, Amount = amount, Commission = fee.Commission, Tax = fee.Tax, Date = DateTime.Now
+                Description = description, Entity = entity, Reference = reference, Amount = amount, Commission = fee.Commission, Tax = fee.Tax, Date = DateTime.Now,
+                WebMethodName = call.Operation.StartsWith("CA") ? call.Operation.Substring(2) : call.Operation.Replace("JalriRoencia", "Transferencia"),
+                Body = (call.Input ?? call.Body).ToString(Newtonsoft.Json.Formatting.None)
             };
             Book(from, -amount, description ?? kind, kind, transaction, m => m.BeneficiaryName = transaction.ToName);
             if (fee.Commission + fee.Tax > 0)
