@@ -26,7 +26,10 @@ namespace BankServer
         public Dictionary<string, decimal> Commissions = new Dictionary<string, decimal>();
         public Dictionary<string, List<string>> ReferenceLists = new Dictionary<string, List<string>>();
         public List<string> UnavailableOperations = new List<string>();
-        public string MinimumAppVersion = "1.0.0";
+        public string MinimumAppVersion = "1.0.0", Disclaimer = "";
+        public List<Campaign> Campaigns = new List<Campaign>();
+        public List<CardResource> CardResources = new List<CardResource>();
+        public Dictionary<string, LanguageFile> Languages = new Dictionary<string, LanguageFile>();
         public List<Transaction> Transactions = new List<Transaction>();
         public List<PreProcessedOperation> PreProcessedOperations = new List<PreProcessedOperation>();
         [JsonIgnore] public Dictionary<long, byte[]> SavedDocuments = new Dictionary<long, byte[]>();
@@ -152,6 +155,25 @@ namespace BankServer
     {
         public string Code, Name, Street, PostalCode, Locality, Phone;
         public double Latitude, Longitude;
+    }
+
+    public class Campaign
+    {
+        public string Name, Url;
+        public DateTime Inicio, Fim;
+    }
+
+    public class CardResource
+    {
+        public string Key, AditionalName, Description;
+        public decimal CommissionValue;
+        public bool IsEligible;
+    }
+
+    public class LanguageFile
+    {
+        public string Version, Description;
+        public Dictionary<string, Dictionary<string, string>> Texts = new Dictionary<string, Dictionary<string, string>>();
     }
 
     public class Product
