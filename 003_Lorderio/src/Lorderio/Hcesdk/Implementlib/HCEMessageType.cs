@@ -239,7 +239,7 @@ namespace Lorderio.Hcesdk.Implementlib
 		/// Creates a new Java object and binds this peer to it.
 		/// </summary>
 		[Register(".ctor", "()V", "")]
-		public HCEMessageType() : base(IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		public unsafe HCEMessageType() : base(IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			// Handle is already set when this peer is being activated for an existing Java object.
 			// Going on would create a second Java object for the same peer.

@@ -78,7 +78,7 @@ namespace Lorderio.Hcesdk.Implementlib.Utils {
 		/// the no-argument signature "()V".
 		/// </summary>
 		[Register (".ctor", "()V", "")]
-		public CONST () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		public unsafe CONST () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			// A managed subclass activated from Java already has its peer bound. Returning here
 			// stops a second Java object from being created for the same wrapper.

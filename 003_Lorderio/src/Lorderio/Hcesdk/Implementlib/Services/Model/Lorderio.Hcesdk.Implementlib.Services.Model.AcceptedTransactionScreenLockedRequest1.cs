@@ -51,7 +51,7 @@ namespace Lorderio.Hcesdk.Implementlib.Services.Model
 		protected AcceptedTransactionScreenLockedRequest1 (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
 
 		[global::Android.Runtime.Register (".ctor", "()V", "")]
-		public AcceptedTransactionScreenLockedRequest1 ()
+		public unsafe AcceptedTransactionScreenLockedRequest1 ()
 			: base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			// A Java peer may already be bound, for example when Java created the object. Creating

@@ -47,7 +47,7 @@ namespace Lorderio.Hcesdk.Implementlib.Services.Model
 		protected AcceptedTransactionScreenLockedResponse1 (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
 
 		[global::Android.Runtime.Register (".ctor", "()V", "")]
-		public AcceptedTransactionScreenLockedResponse1 ()
+		public unsafe AcceptedTransactionScreenLockedResponse1 ()
 			: base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			// Skips Java construction when a peer is already bound, so no second Java object is

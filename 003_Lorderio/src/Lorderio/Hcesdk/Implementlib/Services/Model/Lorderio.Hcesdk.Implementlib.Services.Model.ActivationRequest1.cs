@@ -46,7 +46,7 @@ namespace Lorderio.Hcesdk.Implementlib.Services.Model
 		protected ActivationRequest1 (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
 
 		[global::Android.Runtime.Register (".ctor", "()V", "")]
-		public ActivationRequest1 ()
+		public unsafe ActivationRequest1 ()
 			: base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			// Returns early when a peer is already bound, so no second Java object is made.

@@ -46,7 +46,7 @@ namespace Lorderio.Hcesdk.Implementlib.Services.Model
 		protected ActivationResponse1 (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
 
 		[global::Android.Runtime.Register (".ctor", "()V", "")]
-		public ActivationResponse1 ()
+		public unsafe ActivationResponse1 ()
 			: base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			// A peer that is already bound is kept as it is, and no new Java object is created.

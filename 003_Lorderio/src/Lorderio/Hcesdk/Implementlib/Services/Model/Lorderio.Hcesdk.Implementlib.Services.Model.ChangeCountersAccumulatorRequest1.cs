@@ -116,7 +116,7 @@ namespace Lorderio.Hcesdk.Implementlib.Services.Model {
 		{
 			// A handle is already set when Java created the object first and then bound this
 			// managed peer. In that case no second Java instance is made.
-			if (((global::Java.Interop.IJavaPeerable) this).Handle != IntPtr.Zero)
+			if (((global::Java.Interop.IJavaPeerable) this).PeerReference.Handle != IntPtr.Zero)
 				return;
 
 			const string __id = "()V";

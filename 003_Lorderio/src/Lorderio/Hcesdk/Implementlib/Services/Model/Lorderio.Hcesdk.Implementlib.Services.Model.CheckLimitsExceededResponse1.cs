@@ -121,7 +121,7 @@ namespace Lorderio.Hcesdk.Implementlib.Services.Model {
 		{
 			// This skips creating a Java object when one was already bound during activation from
 			// Java.
-			if (((global::Java.Interop.IJavaPeerable) this).Handle != IntPtr.Zero)
+			if (((global::Java.Interop.IJavaPeerable) this).PeerReference.Handle != IntPtr.Zero)
 				return;
 
 			const string __id = "()V";

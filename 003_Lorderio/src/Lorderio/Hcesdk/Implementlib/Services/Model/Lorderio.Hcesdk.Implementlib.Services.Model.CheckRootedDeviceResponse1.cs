@@ -189,7 +189,7 @@ namespace Lorderio.Hcesdk.Implementlib.Services.Model {
 		{
 			// A handle is already present when Java constructed the object and activated this
 			// peer, so no second Java object is created.
-			if (((global::Java.Interop.IJavaPeerable) this).Handle != IntPtr.Zero)
+			if (((global::Java.Interop.IJavaPeerable) this).PeerReference.Handle != IntPtr.Zero)
 				return;
 
 			const string __id = "()V";

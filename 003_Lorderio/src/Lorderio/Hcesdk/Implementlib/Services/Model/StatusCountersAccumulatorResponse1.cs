@@ -1,5 +1,6 @@
 using System;
 using Android.Runtime;
+using Java.Interop;
 
 namespace Lorderio.Hcesdk.Implementlib.Services.Model {
 	// Metadata.xml XPath class reference: path="/api/package[@name='lorderio.hcesdk.implementlib.services.model']/class[@name='StatusCountersAccumulatorResponse1']"

@@ -58,7 +58,7 @@ namespace Lorderio.Elvetix.SW.Belrator.Implementation.Services.Model {
 		[global::System.Diagnostics.CodeAnalysis.SuppressMessage ("Trimming", "IL2072:UnrecognizedReflectionPattern", Justification = "Trimmer can't guarantee existence of class constructor, but it must exist in this case.")]
 		[global::System.Diagnostics.CodeAnalysis.SuppressMessage ("Trimming", "IL2026:RequiresUnreferencedCode", Justification = "Provided 'jniType' to base constructor is non-trivial.")]
 		[Register (".ctor", "()V", "")]
-		public RegisterQRCodePaymentResponse1 () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		public unsafe RegisterQRCodePaymentResponse1 () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			// A nonzero handle means the base constructor already bound a Java instance, for
 			// example when Java created the object and is activating this wrapper. In that case no

@@ -42,7 +42,7 @@ namespace Lorderio.Elvetix.SW.Belrator.Implementation.Services.Model
 		[global::System.Diagnostics.CodeAnalysis.SuppressMessage ("Trimming", "IL2072:UnrecognizedReflectionPattern", Justification = "Trimmer can't guarantee existence of class constructor, but it must exist in this case.")]
 		[global::System.Diagnostics.CodeAnalysis.SuppressMessage ("Trimming", "IL2026:RequiresUnreferencedCode", Justification = "Provided 'jniType' to base constructor is non-trivial.")]
 		[global::Android.Runtime.Register (".ctor", "()V", "")]
-		public RegisterQRCodeUnlockATMRequest1 () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		public unsafe RegisterQRCodeUnlockATMRequest1 () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			// A nonzero handle means a Java instance is already bound, for example during
 			// activation from Java. In that case no second instance is created.

@@ -64,7 +64,7 @@ namespace Lorderio.Elvetix.SW.Belrator.Implementation.Services.Model {
 
 		// Metadata.xml XPath constructor reference: path="/api/package[@name='lorderio.elvetix.sw.belrator.implementation.services.model']/class[@name='SearchPaymentEntitiesRequest1']/constructor[@name='SearchPaymentEntitiesRequest1' and count(parameter)=0]"
 		[Register (".ctor", "()V", "")]
-		public SearchPaymentEntitiesRequest1 () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		public unsafe SearchPaymentEntitiesRequest1 () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			// A handle is already present when the Java side created this object and is activating
 			// its managed peer; creating a second Java instance here would leave two peers.

@@ -42,7 +42,7 @@ namespace Lorderio.Elvetix.SW.Belrator.Implementation.Services.Model {
 
 		// Metadata.xml XPath constructor reference: path="/api/package[@name='lorderio.elvetix.sw.belrator.implementation.services.model']/class[@name='SearchPaymentEntitiesResponse1']/constructor[@name='SearchPaymentEntitiesResponse1' and count(parameter)=0]"
 		[Register (".ctor", "()V", "")]
-		public SearchPaymentEntitiesResponse1 () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		public unsafe SearchPaymentEntitiesResponse1 () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			// A non-zero handle means Java already created the object and this is its managed
 			// peer; returning avoids a second Java instance.

@@ -41,7 +41,7 @@ namespace Lorderio.Elvetix.SW.Belrator.Implementation.Services.Model {
 
 		// Metadata.xml XPath constructor reference: path="/api/package[@name='lorderio.elvetix.sw.belrator.implementation.services.model']/class[@name='SearchPendingOperationRequest1']/constructor[@name='SearchPendingOperationRequest1' and count(parameter)=0]"
 		[Register (".ctor", "()V", "")]
-		public SearchPendingOperationRequest1 () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		public unsafe SearchPendingOperationRequest1 () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			// A handle is already present when Java constructed the object and is activating this
 			// peer; continuing would create a second Java instance.
