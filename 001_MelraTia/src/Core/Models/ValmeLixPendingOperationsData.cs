@@ -9,7 +9,7 @@ namespace MelraTia.Core.Models
 {
 	public class ValmeLixPendingOperationsData
 	{
-		public List<ValmeLixPendingOperationData> PendingOperations;
+		public List<ValmeLixPendingOperationData> PendingOperations = new List<ValmeLixPendingOperationData>();
 
 		public BelraTorStatus Status;
 	}

@@ -1,0 +1,190 @@
+// Stands in for the payment-authorisation SDK, the Java library behind 003's Lorderio.Elvetix.SW.Belrator.BelraTor,
+// registered in the stand-in VM under that class's JNI name. A plain sign-in service on the device: register keeps
+// the wallet (phone, PIN, activation code, ids), init opens it with the PIN, and the purchases waiting for the
+// customer's authorisation are listed, read, confirmed or rejected with it. Each call answers its listener with a
+// status code and a description, as the Java SDK does.
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
+using System.Runtime.CompilerServices;
+using Java.Interop;
+
+namespace Sdk.Belrator
+{
+	public static class BelraTor
+	{
+		public const string Success = "1", NotOpen = "2", NotPending = "3", WrongPin = "5", Incomplete = "6";
+
+		const string StatusCallback = "(Ljava/lang/String;Ljava/lang/String;)V";
+
+		static readonly object gate = new object ();
+		static readonly List<PendingOperation> pending = new List<PendingOperation> ();
+		static string [] wallet;
+		static bool open;
+
+#pragma warning disable CA2255 // the SDK is on the class path from the start, as in the app
+		[ModuleInitializer]
+#pragma warning restore CA2255
+		internal static void Load ()
+		{
+			JavaVM.RegisterClass ("lorderio/elvetix/sw/belrator/BelraTor", typeof (BelraTor));
+			JavaVM.RegisterClass ("lorderio/elvetix/sw/belrator/model/AuthenticationData", typeof (AuthenticationData));
+			JavaVM.RegisterClass ("lorderio/elvetix/sw/belrator/model/OperationData", typeof (OperationData));
+			JavaVM.RegisterClass ("lorderio/elvetix/sw/belrator/model/PendingOperation", typeof (PendingOperation));
+			JavaVM.RegisterClass ("lorderio/elvetix/sw/belrator/implementation/utils/CONST$EnumSdkEnv", typeof (EnumSdkEnv));
+		}
+
+		// A merchant's purchase that waits for the customer's authorisation (what the SDK's server pushes).
+		public static void AddPendingOperation (string serviceOperationCode, int amount, int currencyCode, string merchantName, string description)
+		{
+			lock (gate)
+				pending.Add (new PendingOperation (serviceOperationCode, amount, currencyCode, merchantName, description));
+		}
+
+		public static void init (object context, string pin, EnumSdkEnv env, object listener)
+		{
+			string status;
+			lock (gate) {
+				open = wallet != null && wallet [2] == pin;
+				status = wallet == null ? NotOpen : open ? Success : WrongPin;
+			}
+			Answer (listener, "onInitResult", StatusCallback, status);
+		}
+
+		public static void register (string phonePrefix, string phone, string pin, string activationCode, string ids, object listener)
+		{
+			string [] given = { phonePrefix, phone, pin, activationCode, ids };
+			bool complete = given.Take (4).All (s => !string.IsNullOrEmpty (s));
+			lock (gate) {
+				if (complete) {
+					wallet = given;
+					open = false;
+				}
+			}
+			Answer (listener, "onRegisterResult", StatusCallback, complete ? Success : Incomplete);
+		}
+
+		public static void requestStrongAuthenticationWithoutPopup (string pin, string serviceOperationCode, object listener)
+		{
+			PendingOperation operation;
+			string status = Find (pin, serviceOperationCode, false, out operation);
+			if (operation != null)
+				Answer (listener, "onResult", "(Lsibs/elvetix/sw/belrator/model/OperationData;Ljava/lang/String;Ljava/lang/String;)V", status, new OperationData (operation));
+			else
+				Answer (listener, "onResult", "(Lsibs/elvetix/sw/belrator/model/PayloadData;Ljava/lang/String;Ljava/lang/String;Ljava/lang/String;)V", status, null, null);
+		}
+
+		public static void confirmStrongAuthentication (AuthenticationData authentication, string serviceOperationCode, string key, object listener)
+		{
+			Answer (listener, "onResult", StatusCallback, Find (authentication?.getPin (), serviceOperationCode, true, out _));
+		}
+
+		public static void rejectStrongAuthentication (string serviceOperationCode, string key, object listener)
+		{
+			string pin;
+			lock (gate)
+				pin = wallet? [2];
+			Answer (listener, "onResult", StatusCallback, Find (pin, serviceOperationCode, true, out _));
+		}
+
+		// The wallet's pending operations; a code narrows them to that operation.
+		public static void searchPendingOperations (string pin, string serviceOperationCode, object listener)
+		{
+			string status;
+			var found = new List<object> ();
+			lock (gate) {
+				status = Check (pin);
+				if (status == Success)
+					found.AddRange (pending.Where (o => string.IsNullOrEmpty (serviceOperationCode) || o.getServiceOperationCode () == serviceOperationCode));
+			}
+			Answer (listener, "onPendingOperationResult", "(Ljava/util/List;Ljava/lang/String;Ljava/lang/String;)V", status, found);
+		}
+
+		static string Check (string pin) => !open ? NotOpen : wallet [2] != pin ? WrongPin : Success;
+
+		// The operation of that code once the PIN opens the wallet; settling it takes it off the pending list.
+		static string Find (string pin, string serviceOperationCode, bool settle, out PendingOperation operation)
+		{
+			lock (gate) {
+				string status = Check (pin);
+				operation = status == Success ? pending.FirstOrDefault (o => o.getServiceOperationCode () == serviceOperationCode) : null;
+				if (operation != null && settle)
+					pending.Remove (operation);
+				return status == Success && operation == null ? NotPending : status;
+			}
+		}
+
+		// Calls the listener's Java method with the leading arguments, then the status and its description.
+		static void Answer (object listener, string name, string signature, string status, params object [] leading)
+		{
+			string description = status switch {
+				Success => "OK",
+				NotOpen => "wallet not registered or not opened",
+				NotPending => "no such pending operation",
+				WrongPin => "wrong PIN",
+				_ => "registration data missing",
+			};
+			JavaVM.Call (listener, name, signature, leading.Concat (new object [] { status, description }).ToArray ());
+		}
+	}
+
+	public sealed class AuthenticationData
+	{
+		string pin;
+		bool touchIdFlag;
+
+		public string getPin () => pin;
+		public void setPin (string value) => pin = value;
+		public bool isTouchIdFlag () => touchIdFlag;
+		public void setTouchIdFlag (bool value) => touchIdFlag = value;
+	}
+
+	public sealed class PendingOperation
+	{
+		readonly string serviceOperationCode, merchantName, description;
+		readonly int amount;
+
+		public PendingOperation (string serviceOperationCode, int amount, int currencyCode, string merchantName, string description)
+		{
+			this.serviceOperationCode = serviceOperationCode;
+			this.amount = amount;
+			CurrencyCode = currencyCode;
+			this.merchantName = merchantName;
+			this.description = description;
+		}
+
+		internal int CurrencyCode { get; }
+
+		public int getAmount () => amount;
+		public string getMerchantName () => merchantName;
+		public string getServiceOperationCode () => serviceOperationCode;
+		public string getDescription () => description;
+	}
+
+	// What a pending operation shows when its authorisation is requested; the amount is in cents.
+	public sealed class OperationData
+	{
+		readonly PendingOperation operation;
+
+		public OperationData (PendingOperation operation) => this.operation = operation;
+
+		public int getAmountI () => operation.getAmount ();
+		public int getCurrencyCode () => operation.CurrencyCode;
+		public string getMerchantName () => operation.getMerchantName ();
+		public string getOperationDescription () => operation.getDescription ();
+		public string getAmount () => (operation.getAmount () / 100m).ToString ("0.00", CultureInfo.InvariantCulture);
+	}
+
+	public sealed class EnumSdkEnv
+	{
+		public static readonly EnumSdkEnv PRD = new EnumSdkEnv ("PRD");
+		public static readonly EnumSdkEnv QLY = new EnumSdkEnv ("QLY");
+
+		readonly string name;
+
+		EnumSdkEnv (string name) => this.name = name;
+
+		public override string ToString () => name;
+	}
+}
