@@ -1748,7 +1748,7 @@ namespace MelraTia.Droid
         {
             // Fully qualified because a class with the same name is reachable through another
             // imported namespace.
-            StartActivityWithFlagsFor(typeof(Activities.Cmd.PhysicalCardRequest.CmdVCRConfirmPinActivity));
+            StartActivityWithFlagsFor(typeof(Activities.Cmd.VirtualCardRequest.CmdVCRConfirmPinActivity));
         }
 
         public override void GoToCmdVCRComplete()

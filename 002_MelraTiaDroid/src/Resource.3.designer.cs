@@ -6,7 +6,6 @@ namespace MelraTia.Droid {
 	/// <summary>
 	///  Classe Resource
 	///</summary>
-	[global::System.CodeDom.Compiler.GeneratedCodeAttribute("Xamarin.Android.Build.Tasks", "1.0.0.0")]
 	public partial class Resource {
 		
 		public partial class Id {

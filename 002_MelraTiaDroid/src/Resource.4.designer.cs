@@ -2,10 +2,9 @@
 
 namespace MelraTia.Droid
 {
-	[System.CodeDom.Compiler.GeneratedCodeAttribute("Xamarin.Android.Build.Tasks", "1.0.0.0")]
 	public partial class Resource
 	{
-		public class String
+		public partial class String
 		{
 			
 			public const int abc_action_bar_home_description = 2131623941;

@@ -1,5 +1,5 @@
 using System;
-using System.Diagnostics;
+using Debug = System.Diagnostics.Debug;
 using Android.App;
 using Android.Graphics;
 using Android.Graphics.Drawables;

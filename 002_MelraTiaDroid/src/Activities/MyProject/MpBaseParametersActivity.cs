@@ -1,5 +1,5 @@
 using System;
-using System.Diagnostics;
+using Debug = System.Diagnostics.Debug;
 using System.Globalization;
 using Android.App;
 using Android.Graphics;
@@ -329,7 +329,7 @@ namespace MelraTia.Droid.Activities.MyProject
                 // decimal.Parse uses pt-PT, so group separators are accepted. It throws if the
                 // field is empty.
                 ViewModel.TargetAmount = decimal.Parse(_totalAmount.Text, _culture);
-                var goal = int.TryParse(_goalDeadline.Text, out goal) ? goal : 0;
+                int.TryParse(_goalDeadline.Text, out int goal);
                 ViewModel.TargetMonthSpan = goal;
 
                 // Reset first, so the increment fields are set only when the switch is on.
@@ -337,7 +337,7 @@ namespace MelraTia.Droid.Activities.MyProject
                 if (_monthlyPaymentsSwitch.Checked)
                 {
                     ViewModel.IncrementAmount = decimal.Parse(_monthlyDeliveryAmount.Text, _culture);
-                    var day = int.TryParse(_setDateDayText.Text, out day) ? day : 0;
+                    int.TryParse(_setDateDayText.Text, out int day);
                     ViewModel.IncrementDay = day;
                     ViewModel.IncrementPeriod = IncrementPeriodsEnum.Monthly;
 
@@ -459,8 +459,8 @@ namespace MelraTia.Droid.Activities.MyProject
             }
             if (!string.IsNullOrEmpty(_totalAmount.Text))
             {
-                var result = int.TryParse(_totalAmount.Text, NumberStyles.AllowThousands, _culture,
-                    out result) ? result : 0;
+                int.TryParse(_totalAmount.Text, NumberStyles.AllowThousands, _culture,
+                    out int result);
 
                 int total = result;
 
@@ -496,7 +496,7 @@ namespace MelraTia.Droid.Activities.MyProject
                 {
                     _totalAmount.Text = _initialBalance.ToString();
                 }
-                var result = int.TryParse(_totalAmount.Text, NumberStyles.AllowThousands, _culture, out result) ? result : 0;
+                int.TryParse(_totalAmount.Text, NumberStyles.AllowThousands, _culture, out int result);
 
                 int total = result;
                 // The committed total is clamped to the range [_initialBalance, MAX_AMOUNT], so
@@ -563,7 +563,7 @@ namespace MelraTia.Droid.Activities.MyProject
             if (!string.IsNullOrEmpty(_goalDeadline.Text))
             {
                 // Non-numeric text falls back to 0 months and moves the slider to match.
-                var result = int.TryParse(_goalDeadline.Text, out result) ? result : 0;
+                int.TryParse(_goalDeadline.Text, out int result);
                 int deadline = result;
                 var progress = (int)(MpSlidersHelper
                                          .GetFillRatioFromValue(SliderType.GoalDeadline, deadline,
@@ -595,7 +595,7 @@ namespace MelraTia.Droid.Activities.MyProject
                 }
                 // Durations above 120 months are capped when focus leaves. An empty field becomes
                 // 0, which UpdateConfirmButton can then reject.
-                var result = int.TryParse(_goalDeadline.Text, out result) ? result : 0;
+                int.TryParse(_goalDeadline.Text, out int result);
                 if (result > MAX_GOAL_DEADLINE)
                 {
                     result = MAX_GOAL_DEADLINE;
@@ -639,8 +639,8 @@ namespace MelraTia.Droid.Activities.MyProject
             }
             if (!string.IsNullOrEmpty(_monthlyDeliveryAmount.Text))
             {
-                var result = int.TryParse(_monthlyDeliveryAmount.Text, NumberStyles.AllowThousands, _culture,
-                    out result) ? result : 0;
+                int.TryParse(_monthlyDeliveryAmount.Text, NumberStyles.AllowThousands, _culture,
+                    out int result);
 
                 int mensal = result;
 
@@ -675,8 +675,8 @@ namespace MelraTia.Droid.Activities.MyProject
                 {
                     _monthlyDeliveryAmount.Text = "0";
                 }
-                var result = int.TryParse(_monthlyDeliveryAmount.Text, NumberStyles.AllowThousands, _culture,
-                    out result) ? result : 0;
+                int.TryParse(_monthlyDeliveryAmount.Text, NumberStyles.AllowThousands, _culture,
+                    out int result);
 
                 int mensal = result;
                 
@@ -710,7 +710,7 @@ namespace MelraTia.Droid.Activities.MyProject
                 string totalAmountText = _totalAmount.Text ?? "0";
                 string monthlyDeliveryText = _monthlyDeliveryAmount.Text ?? "0";
 
-                var result = int.TryParse(totalAmountText, NumberStyles.AllowThousands, _culture, out result) ? result : 0;
+                int.TryParse(totalAmountText, NumberStyles.AllowThousands, _culture, out int result);
                 int totalAmount = result;
 
                 result = int.TryParse(_goalDeadline.Text, out result) ? result : 0;
@@ -752,7 +752,7 @@ namespace MelraTia.Droid.Activities.MyProject
                 string totalAmountText = _totalAmount.Text;
                 string monthlyDeliveryText = _monthlyDeliveryAmount.Text ?? "0";
 
-                var result = int.TryParse(totalAmountText, NumberStyles.AllowThousands, _culture, out result) ? result : 0;
+                int.TryParse(totalAmountText, NumberStyles.AllowThousands, _culture, out int result);
                 int totalAmount = result;
 
                 result = int.TryParse(_goalDeadline.Text, out result) ? result : 0;
@@ -786,13 +786,13 @@ namespace MelraTia.Droid.Activities.MyProject
             string totalAmountText = _totalAmount.Text;
             string monthlyDeliveryText = _monthlyDeliveryAmount.Text ?? "0";
 
-            var tAmount = int.TryParse(totalAmountText, NumberStyles.AllowThousands, _culture, out tAmount) ? tAmount : 0;
+            int.TryParse(totalAmountText, NumberStyles.AllowThousands, _culture, out int tAmount);
             int totalAmount = tAmount;
 
-            var tMonths = int.TryParse(_goalDeadline.Text, out tMonths) ? tMonths : 0;
+            int.TryParse(_goalDeadline.Text, out int tMonths);
             int months = tMonths;
 
-            var delvAmount = int.TryParse(monthlyDeliveryText, NumberStyles.AllowThousands, _culture, out delvAmount) ? delvAmount : 0;
+            int.TryParse(monthlyDeliveryText, NumberStyles.AllowThousands, _culture, out int delvAmount);
             int deliveryAmount = delvAmount;
 
             MpSlidersParameters sliderParams = MpSlidersHelper.GetValuesForSliders(new MpSlidersParameters

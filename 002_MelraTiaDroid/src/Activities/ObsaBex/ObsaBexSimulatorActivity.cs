@@ -68,6 +68,8 @@ namespace MelraTia.Droid.Activities.ObsaBex
         private bool _monthlyDeliveryBar = false;
         private bool _monthlyDeliveryText = false;
 
+        private static CapConstants CapConstants => CapSlidersHelper.CapConstants;
+
         protected override void OnCreate(Bundle savedInstanceState)
         {
             // The layout is inflated before base.OnCreate, so views are in place for anything the

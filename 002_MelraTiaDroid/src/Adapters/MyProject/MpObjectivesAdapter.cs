@@ -17,6 +17,7 @@ using meltania.Proxies.MyProject;
 using FFImageLoading;
 using FFImageLoading.Cache;
 using FFImageLoading.Work;
+using ImageService = FFImageLoading.ImageService;
 using DorroVan;
 using static Android.Views.View;
 using static MelraTia.Core.Utils.MpObjectiveCategoryHelper;

@@ -46,7 +46,7 @@ namespace MelraTia.Droid.Fragments.Cmd.AccountCreation
 			_infoTv = _rootView.FindViewById<TextView>(Resource.Id.directionsTv);
 			_agencyPhoneNumberTv = _rootView.FindViewById<TextView>(Resource.Id.agencyPhoneNumberTv);
 			_associateAgencyTv = _rootView.FindViewById<TextView>(Resource.Id.associateAgencyTv);
-			lc = _rootView.FindViewById<Button>(Resource.Id.btn);
+			_continueButton = _rootView.FindViewById<Button>(Resource.Id.btn);
 
 			_descriptionTv.Text = ViewModel.CmdBranchInfoText;
 			// BranchInfo may be null; the labels then keep their layout defaults.
@@ -58,7 +58,7 @@ namespace MelraTia.Droid.Fragments.Cmd.AccountCreation
 			}
 			_infoTv.Text = ViewModel.CmdBranchDirectionsButtonText;
 			_associateAgencyTv.Text = ViewModel.CmdBranchAssociateButtonText;
-			lc.Text = ViewModel.CmdBranchContinueButtonText;
+			_continueButton.Text = ViewModel.CmdBranchContinueButtonText;
 		}
 		public override void BindClicks()
 		{
@@ -76,7 +76,7 @@ namespace MelraTia.Droid.Fragments.Cmd.AccountCreation
 				var mapIntent = new Intent(Intent.ActionView, gmmIntentUri);
 				StartActivity(mapIntent);
 			};
-			lc.Click += (sender, e) => ViewModel.NavigateNextAsync();
+			_continueButton.Click += (sender, e) => ViewModel.NavigateNextAsync();
             // Choosing another branch changes BranchInfo; OnResume refreshes the labels through
             // UpdateContent when the screen shows again.
             _associateAgencyTv.Click += async (object sender, EventArgs e) => await ViewModel.ChooseBranchAsync();

@@ -138,8 +138,8 @@ namespace MelraTia.Droid.Fragments.Cmd.AccountCreation
         {
             ViewModel.UpdateUserInfo();
             bool isEnabled = ViewModel.HasRequiredFields;
-            lc.Enabled = isEnabled;
-            lc.Alpha = isEnabled ? 1.0f : 0.4f;
+            _continueButton.Enabled = isEnabled;
+            _continueButton.Alpha = isEnabled ? 1.0f : 0.4f;
             _selectUserCountry.Text = ViewModel.CmdKnowUserNationalityInfoButtonText;
             _selectUserCouncil.Text = ViewModel.CmdKnowUserCouncilInfoButtonText;
             _selectUserCivilState.Text = ViewModel.CmdKnowUserCivilStatusButtonText;
