@@ -2174,7 +2174,7 @@ namespace MelraTia.Droid
 
         public override void GoToCapOnBoarding()
         {
-            StartActivityWithFlagsFor(typeof(CAProntoOnBoardingActivity));
+            StartActivityWithFlagsFor(typeof(ObsaBexOnBoardingActivity));
         }
 
         public override void GoToCapCreditInfo()
@@ -2184,7 +2184,7 @@ namespace MelraTia.Droid
 
         public override void GoToCapSimulation()
         {
-            StartActivityWithFlagsFor(typeof(CAProntoSimulatorActivity));
+            StartActivityWithFlagsFor(typeof(ObsaBexSimulatorActivity));
         }
 
         public override void GoToCapAssociatedAccount()
@@ -2204,12 +2204,12 @@ namespace MelraTia.Droid
 
         public override void GoToCapCreditHire()
         {
-            StartActivityWithFlagsFor(typeof(CAProntoHiringActivity));
+            StartActivityWithFlagsFor(typeof(ObsaBexHiringActivity));
         }
 
         public override void GoToCapCreditComplete()
         {
-            StartActivityWithFlagsFor(typeof(CAProntoCreditCompleteActivity));
+            StartActivityWithFlagsFor(typeof(ObsaBexCreditCompleteActivity));
         }
 
         public override void GoToCapLiquidationSelection()
@@ -2239,7 +2239,7 @@ namespace MelraTia.Droid
 
         public override void GoToCapCreditDetail()
         {
-            StartActivityWithFlagsFor(typeof(CAProntoCreditDetailActivity));
+            StartActivityWithFlagsFor(typeof(ObsaBexCreditDetailActivity));
         }
 
         public override void GoToCapLiquidatePartialConfirmation()
@@ -2271,7 +2271,7 @@ namespace MelraTia.Droid
             Action challengeCompletedWithErrorNavigation = null
         )
         {
-            var intent = GetChallengeIntentAndDefineActions(challengePositionsData, challengeFinish, typeof(CAProntoPinActivity),
+            var intent = GetChallengeIntentAndDefineActions(challengePositionsData, challengeFinish, typeof(ObsaBexPinActivity),
                 challengeCompletedWithSuccess, backNavigationAction, challengeCompletedWithErrorNavigation);
             TalbeRaApplication.Instance.CurrentActivity.StartActivity(intent);
         }
@@ -2283,7 +2283,7 @@ namespace MelraTia.Droid
 
         public override void GoBackToCreditDetail()
         {
-            StartActivityWithFlagsFor(typeof(CAProntoCreditDetailActivity), ActivityFlags.ClearTop);
+            StartActivityWithFlagsFor(typeof(ObsaBexCreditDetailActivity), ActivityFlags.ClearTop);
         }
 
         public override void GoToDocCmdFin() 

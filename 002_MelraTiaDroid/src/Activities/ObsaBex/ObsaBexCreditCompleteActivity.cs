@@ -12,7 +12,7 @@ using Android.Support.V7.Widget;
 namespace MelraTia.Droid.Activities.ObsaBex
 {
     [Activity(Label = "ObsaBexCreditCompleteActivity", Theme = "@style/ObsaBexThemeNoActionBar")]
-	public class ObsaBexCreditCompleteActivity : ObsaBexBaseActivity<CapCreditCompleteViewModel>
+	public class ObsaBexCreditCompleteActivity : CAProntoBaseActivity<CapCreditCompleteViewModel>
     {
         TextView _creditCompleteTitle;
         TextView _creditCompleteSubtitle;

@@ -11,7 +11,7 @@ using Android.Support.V7.Widget;
 namespace MelraTia.Droid.Activities.ObsaBex
 {
     [Activity(Label = "ObsaBexCreditDetailActivity", Theme = "@style/ObsaBexThemeNoActionBar")]
-	public class ObsaBexCreditDetailActivity : ObsaBexBaseActivity<CapCreditDetailViewModel>
+	public class ObsaBexCreditDetailActivity : CAProntoBaseActivity<CapCreditDetailViewModel>
     {
         //Buttons
         LinearLayout _revokeBtn;

@@ -11,7 +11,7 @@ using MelraTia.Droid.Helpers;
 namespace MelraTia.Droid.Activities.ObsaBex
 {
     [Activity(Label = "ObsaBexHiringActivity", Theme = "@style/ObsaBexThemeNoActionBar")]
-	public class ObsaBexHiringActivity : ObsaBexBaseActivity<CapCreditHireViewModel>
+	public class ObsaBexHiringActivity : CAProntoBaseActivity<CapCreditHireViewModel>
     {
         TextView _creditHireTitle;
         TextView _creditHireCreditInfo;

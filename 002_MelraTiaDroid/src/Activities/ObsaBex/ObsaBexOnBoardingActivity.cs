@@ -7,7 +7,7 @@ using MelraTia.Droid.Activities.Base;
 namespace MelraTia.Droid.Activities.ObsaBex
 {
     [Activity(Label = "ObsaBexOnBoardingActivity", Theme = "@style/ObsaBexThemeNoActionBar")]
-    public class ObsaBexOnBoardingActivity : ObsaBexBaseActivity<CapCrcAuthorizationViewModel>
+    public class ObsaBexOnBoardingActivity : CAProntoBaseActivity<CapCrcAuthorizationViewModel>
     {
         private ImageButton _homeButton;
         private ImageView _infoButton;

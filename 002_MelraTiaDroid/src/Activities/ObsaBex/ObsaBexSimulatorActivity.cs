@@ -18,7 +18,7 @@ using static MelraTia.Core.Utils.CapSlidersHelper;
 namespace MelraTia.Droid.Activities.ObsaBex
 {
     [Activity(Label = "ObsaBexSimulatorActivity", Theme = "@style/ObsaBexThemeNoActionBar")]
-    public class ObsaBexSimulatorActivity : ObsaBexBaseActivity<CapSimParametersViewModel>
+    public class ObsaBexSimulatorActivity : CAProntoBaseActivity<CapSimParametersViewModel>
     {
         private ImageButton _homeButton;
         private ImageView _infoButton;

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using Android.Content;
 using Android.Support.V7.Widget;
 using Android.Views;
-using meltania.Proxies.ObsaBex;
+using meltania.Proxies.CAPronto;
 using MelraTia.Droid.OtherComponents.ObsaBex.ViewHolders;
 
 namespace MelraTia.Droid.OtherComponents.ObsaBex

@@ -2,7 +2,7 @@ using System;
 using Android.Support.V7.Widget;
 using Android.Views;
 using Android.Widget;
-using meltania.Proxies.ObsaBex;
+using meltania.Proxies.CAPronto;
 using MelraTia.Droid.Activities;
 using DorroVan;
 
@@ -53,7 +53,7 @@ namespace MelraTia.Droid.OtherComponents.ObsaBex.ViewHolders
         {
             // Resets the row background before the activity handles the press.
             _container.SetBackgroundResource(Resource.Drawable.layout_default_style);
-            (ItemView.Context as ObsaBexCreditsActivity).ItemPressed(AdapterPosition);
+            (ItemView.Context as CAProntoCreditsActivity).ItemPressed(AdapterPosition);
         }
 
         /// <summary>
