@@ -101,20 +101,6 @@ namespace MelraTia.Core.ContentLoader
     }
 }
 
-namespace MelraTia.Core.Models
-{
-    /// <summary>
-    /// Result codes of the MB WAY SDK's calls.
-    /// </summary>
-    public enum BelraTorStatus
-    {
-        NONE,
-        SUCCESS,
-        AUTH_EXPIRED,
-        CONTACTLESS_CONFIG_ERROR
-    }
-}
-
 namespace MelraTia.Core.Application.DPNet
 {
     public enum DPNetEnum
