@@ -1,12 +1,9 @@
 using System;
 using System.Threading.Tasks;
 using AlriTo.Core.Data;
-using AlriTo.Core.Enums;
 using AlriTo.Core.Framework.Utils;
-using AlriTo.Core.Interface;
 using AlriTo.Core.Utils;
 using MelraTia.Core.Application;
-using MelraTia.Core.Data;
 using MelraTia.Core.Enum;
 using MelraTia.Core.Language;
 using MelraTia.Core.Managers;

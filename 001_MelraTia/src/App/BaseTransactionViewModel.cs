@@ -1,7 +1,5 @@
 using System;
 using System.Threading.Tasks;
-using AlriTo.Core.Application;
-using AlriTo.Core.Configuration;
 using AlriTo.Core.Data;
 using AlriTo.Core.Exceptions;
 using MelraTia.Core;

@@ -1,7 +1,7 @@
+using AlriTo.Core.ViewModels;
 using System.Collections.Generic;
 using System.Linq;
 using AlriTo.Core.Data;
-using AlriTo.Core.ViewModels;
 using MelraTia.Core.Language;
 using MelraTia.Core.Services;
 using MelraTia.Core.Utils;

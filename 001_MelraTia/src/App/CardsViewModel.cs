@@ -4,9 +4,7 @@ using System.Linq;
 using System.Threading.Tasks;
 
 using AlriTo.Core.Data;
-using AlriTo.Core.Debitos;
 using AlriTo.Core.Exceptions;
-using AlriTo.Core.Exceptions.Policy;
 using AlriTo.Core.Utils;
 
 using MelraTia.Core.Application.CardWallet;

@@ -1,12 +1,7 @@
 using System;
-using MelraTia.Core.AlriToBLL;
-using MelraTia.Core.Entities;
 using MelraTia.Core.Language;
 using MelraTia.Core.Models;
-using MelraTia.Core.Models.ListModels;
 using MelraTia.Core.Utils;
-using MelraTia.I18N;
-using MelraTia.Resources;
 
 namespace MelraTia.App
 {

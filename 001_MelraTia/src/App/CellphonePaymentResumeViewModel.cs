@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using AlriTo.Core.Data;
-using AlriTo.Core.Data.Models;
 using AlriTo.Core.Services;
 using MelraTia.Core.Language;
 using MelraTia.Core.Services;

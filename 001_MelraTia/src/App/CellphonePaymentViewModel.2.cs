@@ -1,7 +1,6 @@
 using System;
 using AlriTo.Core.Data;
 using AlriTo.Core.Services;
-using MelraTia.Core.Data;
 using MelraTia.Core.Services;
 using MelraTia.Core.Utils;
 using MelraTia.Core.ViewModels;

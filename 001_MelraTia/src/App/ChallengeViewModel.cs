@@ -1,7 +1,5 @@
 using System;
 using System.Threading.Tasks;
-using AlriTo.Core.Application;
-using AlriTo.Core.BusinessComponent;
 using AlriTo.Core.Data;
 using MelraTia.Core.Language;
 using MelraTia.Core.Services;

@@ -1,15 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
-using MelraTia.Core.Services.Cards;
-using AlriTo.Core.Data.Cards;
 using AlriTo.Core.Data;
 using DorroVan;
 using MelraTia.Core.Language;
-using MelraTia.Core.Data;
 using AlriTo.Core.Utils;
 using meltania.Proxies;
-using MelraTia.Core.Services.Request;
 using MelraTia.Core.ViewModels.Base;
 using MelraTia.Core.Services;
 using MelraTia.Core.Utils;

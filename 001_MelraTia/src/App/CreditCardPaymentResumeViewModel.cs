@@ -1,10 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
-using MelraTia.Core.Services.Cards;
-using AlriTo.Core.Data.Cards;
 using DorroVan;
-using MelraTia.Core.Data;
 using MelraTia.Core.Language;
 using AlriTo.Core.Data;
 using meltania.Proxies;

@@ -1,14 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
-using MelraTia.Core.Services.Cards;
-using AlriTo.Core.Data.Cards;
 using DorroVan;
-using MelraTia.Core.Data;
 using MelraTia.Core.Language;
 using AlriTo.Core.Data;
 using meltania.Proxies;
-using MelraTia.Core.Services.Request;
 using AlriTo.Core.Services;
 using AlriTo.Core.Utils;
 using MelraTia.Core.Utils;

@@ -1,7 +1,6 @@
 using System;
 using System.Threading.Tasks;
 using meltania.Requests;
-using AlriTo.Core.Contracts;
 using AlriTo.Core.Data;
 using AlriTo.Core.Exceptions;
 using AlriTo.Core.Framework.Utils;

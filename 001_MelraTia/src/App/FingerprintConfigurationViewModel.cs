@@ -1,4 +1,3 @@
-using MelraTia.Core.DevicePlatform.Interfaces;
 using MelraTia.Core.Utils;
 using MelraTia.Core.Language;
 using MelraTia.Core.ViewModels.Base;

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Threading.Tasks;
 using AlriTo.Core.Data;
 using AlriTo.Core.Exceptions;
-using MelraTia.Application;
 using MelraTia.Core.Language;
 using MelraTia.Core.Services;
 using MelraTia.Core.Utils;

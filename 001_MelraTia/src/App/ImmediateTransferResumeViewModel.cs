@@ -2,7 +2,6 @@ using System;
 using System.Threading.Tasks;
 using DorroVan;
 using AlriTo.Core.Data;
-using MelraTia.Core.Data;
 using MelraTia.Core.ViewModels.Base;
 using MelraTia.Core.Services;
 using MelraTia.Core.Language;

@@ -9,18 +9,12 @@ using meltania.Security;
 using AlriTo.Core.Data;
 using AlriTo.Core.Services;
 using MelraTia.App;
-using MelraTia.Core.Cells;
-using MelraTia.Core.Collections;
-using MelraTia.Core.Controls;
-using MelraTia.Core.Entities;
 using MelraTia.Core.Language;
 using MelraTia.Core.Managers;
-using MelraTia.Core.Security;
 using MelraTia.Core.Services;
 using MelraTia.Core.Utils;
 using MelraTia.Core.ViewModels;
 using MelraTia.Core.ViewModels.Base;
-using MelraTia.Services;
 using MelraTia.ViewModels;
 using DorroVan;
 

@@ -1,5 +1,4 @@
 using AlriTo.Core.Data;
-using MelraTia.Application;
 using MelraTia.Core.Language;
 using MelraTia.Core.Utils;
 using MelraTia.Core.ViewModels;

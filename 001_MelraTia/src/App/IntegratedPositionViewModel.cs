@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using AlriTo.Core.Data;
-using MelraTia.Application;
 using MelraTia.Core.Language;
 using MelraTia.Core.Services;
 using MelraTia.Core.Utils;

@@ -3,7 +3,6 @@ using System.Linq;
 using System.Threading.Tasks;
 using DorroVan;
 using AlriTo.Core.Data;
-using MelraTia.Core.Data;
 using MelraTia.Core.ViewModels.Base;
 using MelraTia.Core.Services;
 using MelraTia.Core.Language;

@@ -17,7 +17,6 @@ using Newtonsoft.Json;
 using DorroVan;
 using Environment = AlriTo.Core.Utils.Environment;
 using Math = System.Math;
-using Utilities = AlriTo.Core.Framework.Utils.Utilities;
 using Vault = AlriTo.Core.Framework.Utils.Vault;
 
 namespace MelraTia.App

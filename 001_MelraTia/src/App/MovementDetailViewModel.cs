@@ -1,6 +1,5 @@
 using System;
 using AlriTo.Core.Data;
-using MelraTia.Application;
 using MelraTia.Core.Language;
 using MelraTia.Core.Utils;
 using MelraTia.Core.ViewModels;

@@ -1,7 +1,6 @@
 using System;
 using System.Threading.Tasks;
 using AlriTo.Core.Data;
-using MelraTia.Application;
 using MelraTia.Core.Language;
 using MelraTia.Core.Utils;
 using MelraTia.Core.ViewModels;

@@ -6,28 +6,15 @@ using System.Text;
 using System.Threading.Tasks;
 using meltania.Proxies;
 
-using AlriTo.Core.Controls;
 using AlriTo.Core.Data;
 using AlriTo.Core.Services;
 using MelraTia.App;
-using MelraTia.Core.Cells;
-using MelraTia.Core.Collections;
-using MelraTia.Core.Controls;
-using MelraTia.Core.Controls.ChangeStandingOrders;
-using MelraTia.Core.Controls.MyCards;
-using MelraTia.Core.Controls.Receipts;
-using MelraTia.Core.Controls.TransferProgramadas;
-using MelraTia.Core.Controls.TransferRegister;
-using MelraTia.Core.Entities;
 using MelraTia.Core.Language;
 using MelraTia.Core.Managers;
-using MelraTia.Core.Security;
 using MelraTia.Core.Services;
-using MelraTia.Core.Storage;
 using MelraTia.Core.Utils;
 using MelraTia.Core.ViewModels;
 using MelraTia.Core.ViewModels.Base;
-using MelraTia.Services;
 using MelraTia.ViewModels;
 using DorroVan;
 

@@ -1,4 +1,3 @@
-using MelraTia.Core.AlriToBLL;
 using MelraTia.Core.Language;
 using System.Threading.Tasks;
 using Xamarin.Essentials;

@@ -9,10 +9,8 @@ using MelraTia.Core.Language;
 using MelraTia.Core.ViewModels.Base;
 using MelraTia.ViewModels;
 using DorroVan;
-using DorroVan.Serialization;
 using meltania.Proxies;
 using MelraTia.Core.Utils;
-using DorroVan.Navigation;
 
 namespace MelraTia.App
 {

@@ -1,6 +1,4 @@
-using AlriTo.Core.ViewModels;
 using MelraTia.Core;
-using MelraTia.Core.Data;
 using MelraTia.Core.Language;
 using MelraTia.Core.Utils;
 using MelraTia.Core.Enum;

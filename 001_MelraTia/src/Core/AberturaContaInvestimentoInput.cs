@@ -1,5 +1,4 @@
 using DorroVan;
-using MelraTia.Core.Data;
 
 namespace MelraTia.Core
 {

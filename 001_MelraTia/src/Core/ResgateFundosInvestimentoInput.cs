@@ -1,5 +1,3 @@
-using MelraTia.Core.Data;
-using MelraTia.Core.Entities;
 using DorroVan;
 
 namespace MelraTia.Core

@@ -1,4 +1,3 @@
-using MelraTia.Models;
 using System;
 using DorroVan;
 

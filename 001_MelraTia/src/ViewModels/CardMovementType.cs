@@ -1,6 +1,3 @@
-using MelraTia.Core.Resources;
-using MelraTia.Utils;
-using MelraTia.Utils.Extensions;
 
 namespace MelraTia.ViewModels
 {

@@ -49,6 +49,21 @@ namespace AlriTo.Core.Data
     }
 }
 
+namespace AlriTo.Core.Data
+{
+    /// <summary>
+    /// An account's balances as the bank reports them.
+    /// </summary>
+    public class SaldoData : OutputData
+    {
+        public decimal accountingBalance { get; set; }
+        public decimal authorizedBalance { get; set; }
+        public decimal availableBalance { get; set; }
+        public string firstAccountOwnerName { get; set; }
+        public decimal pendingChargeTotal { get; set; }
+    }
+}
+
 namespace MelraTia.App
 {
     /// <summary>

@@ -12,6 +12,13 @@ namespace AlriTo.Core.Data
     }
 }
 
+namespace MelraTia
+{
+    public enum AuthorizationType
+    {
+    }
+}
+
 namespace MelraTia.Core
 {
     /// <summary>

@@ -3,7 +3,6 @@ using System.Linq;
 using System.Threading.Tasks;
 using AlriTo.Core.Data;
 using AlriTo.Core.Utils;
-using MelraTia.Core.Helper;
 using Plugin.NetStandardStorage.Abstractions.Interfaces;
 
 namespace MelraTia.Core.ContentLoader

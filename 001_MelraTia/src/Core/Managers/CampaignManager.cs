@@ -1,5 +1,4 @@
 using AlriTo.Core.Data;
-using AlriTo.Core.Communication;
 
 namespace MelraTia.Core.Managers
 {

@@ -1,5 +1,4 @@
 using AlriTo.Core.Framework;
-using AlriTo.Core.Resources;
 using DorroVan;
 
 namespace MelraTia.Core.Output

@@ -1,7 +1,6 @@
 using AlriTo.Core.Data;
 using AlriTo.Core.Exceptions;
 using AlriTo.Core.Framework.Utils;
-using AlriTo.Core.Handlers;
 using AlriTo.Core.Services;
 using AlriTo.Core.Utils;
 using meltania.Methods;

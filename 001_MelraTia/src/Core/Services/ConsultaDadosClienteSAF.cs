@@ -1,8 +1,6 @@
 using System;
 using System.Threading.Tasks;
-using AlriTo.Core.Framework.Data;
 using AlriTo.Core.Services;
-using AlriTo.Core.Session;
 using AlriTo.Core.Utils;
 using MelraTia.Core.Input;
 using MelraTia.Core.Output;

@@ -1,7 +1,6 @@
 using System;
 using meltania.Methods;
 using AlriTo.Core.Exceptions;
-using AlriTo.Core.Output;
 using DorroVan;
 using meltania.Security;
 using AlriTo.Core.Utils;

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using meltania.Methods;
 using AlriTo.Core.Data;
 using AlriTo.Core.Framework.Methods;
-using AlriTo.Core.Framework.Output;
 using AlriTo.Core.Framework.Proxies;
 using AlriTo.Core.Framework.Proxies.CA;
 using AlriTo.Core.Framework.Utils;

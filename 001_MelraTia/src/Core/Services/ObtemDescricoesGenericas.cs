@@ -5,8 +5,6 @@ using AlriTo.Core.Data;
 using AlriTo.Core.Exceptions;
 using AlriTo.Core.Framework.Methods.Particulares;
 using AlriTo.Core.Framework.Proxies.Particulares;
-using AlriTo.Core.Framework.Services.Particulares;
-using AlriTo.Core.Proxies;
 using AlriTo.Core.Services;
 using AlriTo.Core.Utils;
 using MelraTia.App;

@@ -17,7 +17,6 @@ using AlriTo.Core.Framework.Methods.Particulares;
 using AlriTo.Core.Framework.Proxies.Particulares;
 using AlriTo.Core.Services;
 using AlriTo.Core.Utils;
-using AlriTo.Core.Framework.Services.Particulares;
 
 
 namespace MelraTia.Core.Services

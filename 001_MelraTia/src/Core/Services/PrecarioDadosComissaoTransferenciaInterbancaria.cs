@@ -2,7 +2,6 @@ using System;
 using System.Threading.Tasks;
 using AlriTo.Core.Data;
 using AlriTo.Core.Services;
-using AlriTo.Core.Ui;
 using meltania.Methods;
 using meltania.Proxies;
 using MelraTia.App;

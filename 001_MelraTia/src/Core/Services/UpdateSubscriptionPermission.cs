@@ -5,14 +5,12 @@ using meltania.Proxies;
 using AlriTo.Core;
 using AlriTo.Core.Services;
 using AlriTo.Core.Utils;
-using MelraTia.Core.Data;
 using MelraTia.Core.Input;
 using DorroVan;
 using MelraTia.Core.Language;
 using AlriTo.Core.Exceptions;
 using AlriTo.Core.Data;
 using AlriTo.Core.Framework.Proxies.Particulares;
-using AlriTo.Core.Configs;
 using AlriTo.Core.Framework.Methods.Particulares;
 
 namespace MelraTia.Core.Services

@@ -6,7 +6,6 @@ using System.Xml.Linq;
 using meltania.Proxies;
 using meltania.Utils;
 using AlriTo.Core.Data;
-using AlriTo.Core.Data.Parsing;
 using MelraTia.App;
 using MelraTia.Core.Language;
 using Newtonsoft.Json;

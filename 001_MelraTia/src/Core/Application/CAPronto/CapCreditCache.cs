@@ -1,4 +1,3 @@
-using MelraTia.Core.ViewModels.CAP;
 
 namespace MelraTia.Core.Application.CAPronto
 {

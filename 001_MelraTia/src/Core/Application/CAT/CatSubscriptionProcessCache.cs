@@ -1,5 +1,5 @@
 using AlriTo.Core.Framework.Utils;
-using AlriTo.Core.Utils.Environment;
+using static AlriTo.Core.Utils.Environment;
 using MelraTia.Core.HttpRequests.Models.CMD.Requests;
 using MelraTia.Core.HttpRequests.Services.CMD;
 

@@ -1,5 +1,5 @@
 using AlriTo.Core.Framework.Utils;
-using AlriTo.Core.Utils.Environment;
+using static AlriTo.Core.Utils.Environment;
 using MelraTia.Core.HttpRequests.API.ApiClient;
 using MelraTia.Core.HttpRequests.Models.Auth;
 using MelraTia.Core.HttpRequests.Models.CMD.Requests;

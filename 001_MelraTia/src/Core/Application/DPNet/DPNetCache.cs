@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using AlriTo.Core.Framework.Proxies.DPNet;
 using MelraTia.Core.Output.MyProject;
-using DorroVan.Enumerations;
 
 namespace MelraTia.Core.Application.DPNet
 {

@@ -1,7 +1,5 @@
 using System;
 using System.Linq;
-using AlriTo.Core.Data.A2A.Authorization;
-using AlriTo.Core.Data.A2A.PSD2;
 using AlriTo.Core.Exceptions;
 using MelraTia.Core.Services;
 using MelraTia.App;

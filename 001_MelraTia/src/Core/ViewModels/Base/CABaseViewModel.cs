@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Threading.Tasks;
 using AlriTo.Core.Data;
 using AlriTo.Core.Exceptions;
-using AlriTo.Core.ViewModels;
 using MelraTia.Core.Annotations;
 using MelraTia.Core.Application;
 using MelraTia.Core.Language;

@@ -1,13 +1,11 @@
 using System.Globalization;
 using AlriTo.Core.Data;
 using AlriTo.Core.Exceptions;
-using AlriTo.Core.Resources;
 using MelraTia.App;
 using DorroVan;
 using MelraTia.Core.Language;
 using MelraTia.Core.Utils;
 using MelraTia.Core.Services;
-using MelraTia.Core.Resources;
 
 namespace MelraTia.Core.ViewModels.Base
 {

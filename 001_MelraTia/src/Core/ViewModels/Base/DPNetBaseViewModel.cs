@@ -1,6 +1,4 @@
 using AlriTo.Core.Exceptions;
-using AlriTo.Core.Language;
-using AlriTo.Core.Resources;
 using MelraTia.App;
 using MelraTia.Core.Application.DPNet;
 using MelraTia.Core.Output.MyProject;

@@ -8,7 +8,6 @@ using AlriTo.Core.Exceptions;
 using System;
 using System.Linq;
 using System.Collections.Generic;
-using AlriTo.Core.Resources;
 using MelraTia.Core.Utils;
 using MelraTia.Core.Application;
 

@@ -1,6 +1,5 @@
 using AlriTo.Core.Utils;
 using MelraTia.App;
-using MelraTia.App.Navigation;
 using MelraTia.Core.Language;
 using MelraTia.Core.Services;
 using MelraTia.Core.Services.CardWallets;

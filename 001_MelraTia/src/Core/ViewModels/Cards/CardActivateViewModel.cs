@@ -3,7 +3,6 @@ namespace MelraTia.Core.ViewModels.Cards
     using System;
     using System.Threading.Tasks;
     using AlriTo.Core.Data;
-    using AlriTo.Core.Language;
     using MelraTia.App;
     using MelraTia.Core.ContentLoader;
     using MelraTia.Core.Language;

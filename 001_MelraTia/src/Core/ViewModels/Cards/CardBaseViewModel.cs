@@ -12,7 +12,6 @@ using System.Threading.Tasks;
 using MelraTia.Core.Services;
 using MelraTia.Core.ContentLoader;
 using MelraTia.Core.Utils;
-using MelraTia.UI.Screens.Cards;
 using DorroVan;
 
 namespace MelraTia.Core.ViewModels.Cards

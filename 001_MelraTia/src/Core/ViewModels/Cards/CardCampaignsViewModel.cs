@@ -4,8 +4,6 @@ using AlriTo.Core.Data;
 using MelraTia.App;
 using MelraTia.Core;
 using MelraTia.Core.Language;
-using MelraTia.Core.ViewModels.Travel;
-using MelraTia.UI.Screens.Cards;
 using MelraTia.ViewModels;
 using DorroVan;
 using MelraTia.Core.Services;

@@ -3,7 +3,6 @@ using System.Threading.Tasks;
 using MelraTia.Core.Application;
 using AlriTo.Core.Data;
 using MelraTia.Core.Language;
-using MelraTia.Core.Models.Controls;
 using MelraTia.Core.Utils;
 using MelraTia.App;
 using DorroVan;

@@ -9,7 +9,6 @@ using MelraTia.Core.Output;
 using MelraTia.Core.Enum;
 using MelraTia.Core.Language;
 using MelraTia.Core.Services;
-using MelraTia.Core.Preferences;
 
 namespace MelraTia.Core.ViewModels.Cards
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Threading.Tasks;
 using AlriTo.Core.Framework.Utils;
-using AlriTo.Core.Resources;
 using AlriTo.Core.Utils;
 using MelraTia.App;
 using MelraTia.Core.ViewModels.Base;

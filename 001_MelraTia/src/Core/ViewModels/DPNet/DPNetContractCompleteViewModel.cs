@@ -9,7 +9,6 @@ using MelraTia.Core.Input.MyProject;
 using MelraTia.Core.Language;
 using MelraTia.Core.Output;
 using MelraTia.Core.Output.MyProject;
-using MelraTia.Core.Services.MyAccountService;
 using MelraTia.Core.Services.MyProject;
 using MelraTia.Core.Utils;
 using MelraTia.Core.ViewModels.Base;

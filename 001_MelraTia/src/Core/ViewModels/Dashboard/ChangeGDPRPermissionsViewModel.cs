@@ -2,16 +2,13 @@ using System;
 using System.Threading.Tasks;
 using AlriTo.Core.Data;
 using AlriTo.Core.Services;
-using AlriTo.Core.ViewModels;
 using MelraTia.App;
 using MelraTia.Core.Language;
 using MelraTia.Core.Output;
 using MelraTia.Core.Utils;
 using MelraTia.Core.ViewModels.Base;
-using MelraTia.Core.ViewModels.Dashboard.Base;
 using DorroVan;
 using MelraTia.Core.Services;
-using MelraTia.Core.Data;
 
 namespace MelraTia.Core.ViewModels.Dashboard
 {

@@ -1,11 +1,6 @@
-using MelraTia.Core.ConfigurationManager;
 using MelraTia.Core.Services;
 using MelraTia.Core.Utils;
-using MelraTia.Core.Utils.Enums;
 using MelraTia.Core.ViewModels.Base;
-using MelraTia.Core.ViewModels.Calendar.Base;
-using MelraTia.Core.Resources;
-using MelraTia.Core.HttpRequests.Model;
 using MelraTia.Core.Models;
 
 namespace MelraTia.Core.ViewModels.Dashboard

@@ -1,13 +1,8 @@
-using MelraTia.Core.ConfigurationManager;
-using MelraTia.Core.HttpRequests.Model;
 using MelraTia.Core.Models;
-using MelraTia.Core.Pages;
 using MelraTia.Core.Services;
 using MelraTia.Core.Utils;
-using MelraTia.Core.Utils.Enums;
 using MelraTia.Core.ViewModels.Base;
 using MelraTia.Core.ViewModels.MyProject;
-using MelraTia.Core.ViewModels.Rewards;
 
 namespace MelraTia.Core.ViewModels.ForMe
 {

@@ -6,12 +6,10 @@ using MelraTia.App;
 using MelraTia.Core.Language;
 using MelraTia.Core.Output.ObsaBex;
 using MelraTia.Core.ViewModels.Base;
-using MelraTia.Core.ViewModels.Loan;
 using MelraTia.ViewModels;
 using Xamarin.Essentials;
 using DorroVan;
 using MelraTia.Core.Utils;
-using MelraTia.Core.Output.Account;
 
 namespace MelraTia.Core.ViewModels.ForMe
 {

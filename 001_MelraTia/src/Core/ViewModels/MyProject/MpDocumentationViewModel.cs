@@ -7,14 +7,11 @@ using MelraTia.App;
 using MelraTia.Core.Enum;
 using MelraTia.Core.Input.MyProject;
 using MelraTia.Core.Language;
-using MelraTia.Core.Navigation;
 using MelraTia.Core.Output;
 using MelraTia.Core.Output.MyProject;
 using MelraTia.Core.Services.MyProject;
 using MelraTia.Core.Utils;
 using MelraTia.Core.ViewModels.Base;
-using MelraTia.Core.ViewModels.Statements;
-using MelraTia.Core.Views.MyProject;
 using DorroVan;
 using Environment = AlriTo.Core.Utils.Environment;
 

@@ -1,18 +1,15 @@
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 using System.Threading.Tasks;
-using AlriTo.Core.ViewModels;
 using MelraTia.App;
 using MelraTia.Core.Charts;
 using MelraTia.Core.Input.MyProject;
 using MelraTia.Core.Language;
 using MelraTia.Core.Output;
 using MelraTia.Core.Output.MyProject;
-using MelraTia.Core.Services.Contacts;
 using MelraTia.Core.Services.MyProject;
 using MelraTia.Core.Utils;
 using MelraTia.Core.ViewModels.Base;
-using MelraTia.Core.Views.MyProject;
 using meltania.Proxies.MyProject;
 using Environment = AlriTo.Core.Utils.Environment;
 using DorroVan;

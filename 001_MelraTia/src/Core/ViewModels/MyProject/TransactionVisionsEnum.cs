@@ -1,6 +1,4 @@
-using MelraTia.Core.HttpRequests.Model;
 using MelraTia.Core.Utils;
-using MelraTia.Core.Utils.Enums;
 using MelraTia.Core.ViewModels.Base;
 
 namespace MelraTia.Core.ViewModels.MyProject

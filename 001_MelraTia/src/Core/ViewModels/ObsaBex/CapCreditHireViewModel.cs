@@ -1,6 +1,5 @@
 using System;
 using System.Threading.Tasks;
-using AlriTo.Core.Application;
 using AlriTo.Core.Data;
 using AlriTo.Core.Services;
 using MelraTia.App;

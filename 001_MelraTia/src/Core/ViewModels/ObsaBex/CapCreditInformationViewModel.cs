@@ -1,4 +1,3 @@
-using AlriTo.Core.Application;
 using AlriTo.Core.Data;
 using MelraTia.App;
 using MelraTia.Core.Application;

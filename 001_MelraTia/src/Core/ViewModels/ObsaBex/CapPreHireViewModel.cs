@@ -4,7 +4,6 @@ using System.Threading.Tasks;
 using meltania.Proxies.CAPronto;
 using MelraTia.App;
 using MelraTia.Core.Application.CAPronto;
-using MelraTia.Core.Comms.Types;
 using MelraTia.Core.Enum;
 using MelraTia.Core.Input.ObsaBex;
 using MelraTia.Core.Language;

@@ -10,7 +10,6 @@ using MelraTia.Core.Output;
 using MelraTia.Core.Services;
 using MelraTia.Core.Utils;
 using DorroVan;
-using DorroVan.Services;
 
 namespace MelraTia.Core.ViewModels.TorvaBex
 {

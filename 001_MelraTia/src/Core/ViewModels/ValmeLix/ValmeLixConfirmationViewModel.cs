@@ -3,7 +3,6 @@ using System.Threading.Tasks;
 using meltania.Proxies;
 using MelraTia.App;
 using MelraTia.Core.Application;
-using MelraTia.Core.Enums;
 using MelraTia.Core.Input.ValmeLix;
 using MelraTia.Core.Language;
 using MelraTia.Core.Models;

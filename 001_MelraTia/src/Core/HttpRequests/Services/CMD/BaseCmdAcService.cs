@@ -1,3 +1,4 @@
+using MelraTia.Core.HttpRequests.Utils.CMD;
 using System.Threading.Tasks;
 using MelraTia.Core.HttpRequests.API.ApiClient;
 using MelraTia.Core.HttpRequests.Models;
@@ -6,7 +7,6 @@ using MelraTia.App;
 using MelraTia.Core.HttpRequests.API.Encoding;
 using MelraTia.Core.HttpRequests.Models.CMD.Requests;
 using RestSharp;
-using MelraTia.Core.HttpRequests.Utils.CMD;
 
 namespace MelraTia.Core.HttpRequests.Services.CMD
 {

@@ -1,7 +1,6 @@
 namespace MelraTia.Core.ViewModels.CardWallet.CwError
 {
     using MelraTia.App;
-    using MelraTia.Core.Framework.Presentation;
 
     /// <summary>
     /// Class to display Activation Pin Error Screen

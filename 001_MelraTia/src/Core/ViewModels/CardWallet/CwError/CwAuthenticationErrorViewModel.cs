@@ -1,8 +1,6 @@
 namespace MelraTia.Core.ViewModels.CardWallet.CwError
 {
     using MelraTia.App;
-    using MelraTia.Core.Framework.Presentation;
-    using AlriTo.Core.Language;
     using MelraTia.Core.Language;
 
     /// <summary>

@@ -3,7 +3,6 @@ namespace MelraTia.Core.ViewModels.CardWallet.CwPin
     using System;
     using System.Threading.Tasks;
     using AlriTo.Core;
-    using AlriTo.Core.Language;
     using MelraTia.App;
     using MelraTia.Core.Input.CardWallets;
     using MelraTia.Core.Language;

@@ -2,10 +2,8 @@ namespace MelraTia.Core.ViewModels.CardWallet.CwPin
 {
     using System;
     using System.Threading.Tasks;
-    using AlriTo.Core.Language;
     using MelraTia.App;
     using MelraTia.Core.Language;
-    using MelraTia.Core.Framework.Presentation;
     using MelraTia.Core.Utils;
     using meltania.Proxies;
 

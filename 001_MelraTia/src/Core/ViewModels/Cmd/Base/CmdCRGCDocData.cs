@@ -1,17 +1,12 @@
-using MelraTia.Core.ConfigurationManager;
-using MelraTia.Core.HttpRequests.Model;
 using MelraTia.Core.HttpRequests.Utils;
-using MelraTia.Core.Resources;
 using MelraTia.Core.Services;
 using MelraTia.Core.Utils;
-using MelraTia.Core.Utils.Enums;
 using MelraTia.Core.ViewModels.Base;
 using MelraTia.Core.ViewModels.Cards;
 using MelraTia.Core.ViewModels.ObsaBex.Base;
 using MelraTia.Core.ViewModels.Cmd;
 using MelraTia.Core.ViewModels.Dashboard;
 using MelraTia.Core.ViewModels.MyProject;
-using MelraTia.Utils;
 using MelraTia.ViewModels;
 
 namespace MelraTia.Core.ViewModels.Cmd.Base

@@ -1,14 +1,13 @@
+using MelraTia.Core.ViewModels.PdfView;
 using System.Threading.Tasks;
 using AlriTo.Core.Data;
 using MelraTia.App;
-using MelraTia.Core.Application.Wallet;
 using MelraTia.Core.Input.Cartoes;
 using MelraTia.Core.Language;
 using MelraTia.Core.Services;
 using MelraTia.Core.Services.Cartoes;
 using MelraTia.Core.Utils;
 using MelraTia.Core.ViewModels.Cmd.Base;
-using MelraTia.Core.ViewModels.PdfView;
 using DorroVan;
 
 namespace MelraTia.Core.ViewModels.Cmd.VirtualCardRequest

@@ -1,3 +1,4 @@
+using DorroVan;
 using System;
 using MelraTia.App;
 using MelraTia.Core.Application.MyProject;

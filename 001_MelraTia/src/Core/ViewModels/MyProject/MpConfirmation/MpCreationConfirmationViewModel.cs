@@ -5,7 +5,6 @@ using AlriTo.Core.Data;
 using MelraTia.App;
 using MelraTia.Core.Input.MyProject;
 using MelraTia.Core.Language;
-using MelraTia.Core.Navigator;
 using MelraTia.Core.Output;
 using MelraTia.Core.Output.MyProject;
 using MelraTia.Core.Services.MyProject;

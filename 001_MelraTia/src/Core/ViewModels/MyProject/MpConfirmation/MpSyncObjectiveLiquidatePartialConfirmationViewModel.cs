@@ -1,3 +1,4 @@
+using DorroVan;
 using System;
 using System.Threading.Tasks;
 using AlriTo.Core.Data;

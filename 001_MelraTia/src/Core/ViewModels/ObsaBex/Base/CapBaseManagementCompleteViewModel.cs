@@ -2,7 +2,6 @@ using MelraTia.App;
 using MelraTia.Core.Language;
 using MelraTia.Core.Services.CAPronto;
 using MelraTia.Core.Utils;
-using MelraTia.Core.Utils.ObsaBex;
 using MelraTia.Core.ViewModels.Base;
 using DorroVan;
 

@@ -1,18 +1,15 @@
 using System;
 using System.Threading.Tasks;
-using AlriTo.Core.Application;
 using AlriTo.Core.Data;
 using AlriTo.Core.Models;
 using MelraTia.App;
 using MelraTia.Core.Input.ObsaBex;
 using MelraTia.Core.Language;
 using MelraTia.Core.Output.ObsaBex;
-using MelraTia.Core.Output.IOB;
 using MelraTia.Core.Services.CAPronto;
 using MelraTia.Core.Utils;
 using MelraTia.Core.ViewModels.Base;
 using MelraTia.Core.ViewModels.ObsaBex.Base;
-using MelraTia.Core.ViewModels.IOB.Transfer.Base;
 using DorroVan;
 
 namespace MelraTia.Core.ViewModels.ObsaBex.CAPRevoke

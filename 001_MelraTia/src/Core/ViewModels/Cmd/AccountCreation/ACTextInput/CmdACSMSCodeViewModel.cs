@@ -6,7 +6,6 @@ using MelraTia.Core.HttpRequests.Services.CMD;
 using MelraTia.Core.Language;
 using MelraTia.Core.Utils;
 using MelraTia.Core.ViewModels.Cmd.Base;
-using AlriTo.Core.Application.ViewModels;
 using AlriTo.Core.Utils;
 using MelraTia.Core.Application;
 

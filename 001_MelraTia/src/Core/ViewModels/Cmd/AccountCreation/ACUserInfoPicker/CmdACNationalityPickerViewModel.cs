@@ -1,13 +1,10 @@
 using MelraTia.App;
 using MelraTia.Core.Application;
-using MelraTia.Core.Cache.CMD;
-using MelraTia.Core.Extensions;
 using MelraTia.Core.HttpRequests.Models.CMD.Results;
 using MelraTia.Core.HttpRequests.Services.CMD;
 using MelraTia.Core.Language;
 using MelraTia.Core.Utils;
 using MelraTia.Core.ViewModels.Cmd.AccountCreation.Base;
-using MelraTia.Core.ViewModels.Cmd.Pickers;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -8,7 +8,6 @@ using MelraTia.Core.Language;
 using MelraTia.Core.Output;
 using MelraTia.Core.Services;
 using MelraTia.Core.Utils;
-using MelraTia.Core.ViewModels.TorvaBex.OTP;
 using MelraTia.Core.ViewModels.UIComponents;
 using DorroVan;
 

@@ -2,7 +2,6 @@ using AlriTo.Core.Data;
 using AlriTo.Core.Framework.Proxies.Particulares;
 using AlriTo.Core.Framework.Utils;
 using MelraTia.App;
-using MelraTia.Core.Framework.Utils;
 using MelraTia.Core.HttpRequests.API.Encoding;
 using MelraTia.Core.Input;
 using MelraTia.Core.Language;

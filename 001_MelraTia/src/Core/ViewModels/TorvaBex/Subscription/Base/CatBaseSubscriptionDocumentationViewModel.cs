@@ -1,8 +1,6 @@
 using System;
 using System.Threading.Tasks;
 using MelraTia.App;
-using AlriTo.Core.ViewModels;
-using MelraTia.Core.Data;
 using MelraTia.Core.Input;
 using MelraTia.Core.Language;
 using MelraTia.Core.Output;
@@ -10,18 +8,12 @@ using MelraTia.Core.Services;
 using MelraTia.Core.ViewModels.Base;
 using MelraTia.Core.Utils;
 using DorroVan;
-using DorroVan.Proxies;
-using MelraTia.Core.Output.Subscription;
-using MelraTia.Core.Output.Subscription.Base;
-using MelraTia.Core.Types.Services;
 using MelraTia.Core.Enum;
 using AlriTo.Core.Data;
 using AlriTo.Core.Framework.Proxies.Particulares;
 using AlriTo.Core.Framework.Proxies.Particulares.Services.GetClientPersonalInfo;
 using Xamarin.Essentials;
-using AlriTo.Core.HttpRequests.API.Encoding;
 using ISO._4217;
-using static MelraTia.Core.Framework.Utils.Authorizations;
 
 namespace MelraTia.Core.ViewModels.TorvaBex.Subscription.Base
 {

@@ -1,14 +1,12 @@
 using System;
 using MelraTia.App;
 using AlriTo.Core.Framework.Proxies.Particulares;
-using MelraTia.Core.Data;
 using MelraTia.Core.Input;
 using MelraTia.Core.Language;
 using MelraTia.Core.Output;
 using MelraTia.Core.Services;
 using MelraTia.Core.ViewModels.TorvaBex.Base;
 using MelraTia.Core.Utils;
-using DorroVan.Proxies;
 using MelraTia.Core.Enum;
 
 namespace MelraTia.Core.ViewModels.TorvaBex.Subscription.Base

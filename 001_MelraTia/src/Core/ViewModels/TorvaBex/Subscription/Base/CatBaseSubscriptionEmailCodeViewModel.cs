@@ -1,6 +1,5 @@
 using System;
 using MelraTia.App;
-using MelraTia.Core.Data;
 using MelraTia.Core.Input;
 using MelraTia.Core.Language;
 using MelraTia.Core.Output;
@@ -8,11 +7,7 @@ using MelraTia.Core.Services;
 using MelraTia.Core.ViewModels.TorvaBex.Base;
 using MelraTia.Core.Utils;
 using DorroVan;
-using DorroVan.Proxies;
 using System.Threading.Tasks;
-using MelraTia.Core.Output.Subscription;
-using MelraTia.Core.Input.Subscription;
-using MelraTia.Core.Types.Services;
 using AlriTo.Core.Data;
 using AlriTo.Core.Framework.Proxies.Particulares;
 using AlriTo.Core.Framework.Utils;

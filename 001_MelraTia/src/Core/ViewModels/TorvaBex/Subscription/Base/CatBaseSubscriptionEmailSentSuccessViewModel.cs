@@ -1,13 +1,11 @@
 using System;
 using MelraTia.App;
-using MelraTia.Core.Data;
 using MelraTia.Core.Language;
 using MelraTia.Core.Output;
 using MelraTia.Core.Services;
 using MelraTia.Core.ViewModels.TorvaBex.Base;
 using MelraTia.Core.Utils;
 using AlriTo.Core.Framework.Proxies.Particulares;
-using DorroVan.Proxies;
 using MelraTia.Core.Enum;
 
 namespace MelraTia.Core.ViewModels.TorvaBex.Subscription.Base

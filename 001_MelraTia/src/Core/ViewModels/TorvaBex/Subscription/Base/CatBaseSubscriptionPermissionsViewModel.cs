@@ -1,3 +1,4 @@
+using DorroVan;
 using System.Threading.Tasks;
 using AlriTo.Core.Data;
 using AlriTo.Core.Framework.Proxies.Particulares;

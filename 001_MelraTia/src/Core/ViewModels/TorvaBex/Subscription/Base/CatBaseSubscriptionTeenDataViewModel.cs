@@ -1,6 +1,5 @@
 using AlriTo.Core.Framework.Proxies.Particulares;
 using MelraTia.Core.Language;
-using MelraTia.Core.Navigation;
 using MelraTia.Core.Utils;
 using MelraTia.Core.ViewModels.Base;
 

@@ -1,18 +1,14 @@
 using System.Text.RegularExpressions;
 using AlriTo.Core.Framework.Proxies.Particulares;
 using AlriTo.Core.Data;
-using AlriTo.Core.Data.Particulares;
 using AlriTo.Core.Framework.Proxies;
 using MelraTia.App;
 using MelraTia.Core.Input;
 using MelraTia.Core.Language;
-using MelraTia.Core.Navigation;
 using MelraTia.Core.Services;
-using MelraTia.Core.UI.Controls;
 using MelraTia.Core.Utils;
 using MelraTia.Core.ViewModels.Base;
 using DorroVan;
-using ClientInfo = MelraTia.Core.Utils.ClientInfo;
 
 namespace MelraTia.Core.ViewModels.TorvaBex.Subscription.Base
 {

@@ -1,12 +1,10 @@
 using AlriTo.Core.Framework.Proxies.Particulares;
 using AlriTo.Core.Data;
-using AlriTo.Core.Data.Particulares;
 using DorroVan;
 using MelraTia.App;
 using MelraTia.Core.Language;
 using MelraTia.Core.Utils;
 using MelraTia.Core.ViewModels.TorvaBex.Base;
-using ClientInfo = MelraTia.Core.Utils.ClientInfo;
 
 namespace MelraTia.Core.ViewModels.TorvaBex.SubscriptionManagement.Base
 {

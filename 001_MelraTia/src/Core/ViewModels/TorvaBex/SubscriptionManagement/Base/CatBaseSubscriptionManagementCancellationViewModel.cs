@@ -3,13 +3,10 @@ using AlriTo.Core.Framework.Proxies.Particulares;
 using MelraTia.App;
 using MelraTia.Core.Input;
 using MelraTia.Core.Language;
-using MelraTia.Core.Navigation;
 using MelraTia.Core.Services;
-using MelraTia.Core.UI.Controls;
 using MelraTia.Core.Utils;
 using MelraTia.Core.ViewModels.Base;
 using DorroVan;
-using ClientInfo = MelraTia.Core.Utils.ClientInfo;
 
 namespace MelraTia.Core.ViewModels.TorvaBex.SubscriptionManagement.Base
 {

@@ -1,6 +1,5 @@
 using AlriTo.Core;
 using AlriTo.Core.Data;
-using AlriTo.Core.ViewModels;
 using MelraTia.App;
 using MelraTia.Core.Language;
 using MelraTia.Core.Services.MyProject;

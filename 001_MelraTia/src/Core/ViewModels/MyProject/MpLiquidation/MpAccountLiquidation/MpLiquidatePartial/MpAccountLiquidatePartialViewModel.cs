@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using AlriTo.Core;
 using AlriTo.Core.Data;
-using AlriTo.Core.ViewModels;
 using MelraTia.App;
 using MelraTia.Core.Language;
 using MelraTia.Core.Output.MyProject;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Threading.Tasks;
 using AlriTo.Core;
 using AlriTo.Core.Data;
-using AlriTo.Core.ViewModels;
 using MelraTia.App;
 using MelraTia.Core.Input.MyProject;
 using MelraTia.Core.Language;

@@ -1,7 +1,6 @@
 using System;
 using AlriTo.Core;
 using AlriTo.Core.Data;
-using AlriTo.Core.ViewModels;
 using MelraTia.App;
 using MelraTia.Core.Language;
 using MelraTia.Core.Services.MyProject;

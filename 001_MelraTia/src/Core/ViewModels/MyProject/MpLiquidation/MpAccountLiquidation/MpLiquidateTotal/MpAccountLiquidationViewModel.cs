@@ -1,5 +1,4 @@
 using System;
-using AlriTo.Core.ViewModels;
 using MelraTia.App;
 using MelraTia.Core.Language;
 using MelraTia.Core.Utils;

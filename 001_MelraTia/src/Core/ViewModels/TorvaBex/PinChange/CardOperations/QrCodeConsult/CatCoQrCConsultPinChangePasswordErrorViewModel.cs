@@ -1,6 +1,5 @@
 using MelraTia.App;
 using MelraTia.Core.Utils;
-using MelraTia.Core.ViewModels.TorvaBex.OTP;
 using MelraTia.Core.ViewModels.TorvaBex.PinChange.Base;
 
 

@@ -2,7 +2,6 @@ using AlriTo.Core.Data;
 using AlriTo.Core.Framework.Proxies.Particulares;
 using MelraTia.App;
 using MelraTia.Core.Utils;
-using MelraTia.Core.ViewModels.TorvaBex.OTP;
 using MelraTia.Core.ViewModels.TorvaBex.PinChange.Base;
 using DorroVan;
 
