@@ -17,7 +17,6 @@ using AlriTo.Core.Framework.Methods.Particulares;
 using AlriTo.Core.Framework.Proxies.Particulares;
 using AlriTo.Core.Services;
 using AlriTo.Core.Utils;
-using Advent.Fw.T24CoreFramework;
 using AlriTo.Core.Framework.Services.Particulares;
 
 

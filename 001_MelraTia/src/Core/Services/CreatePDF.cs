@@ -21,7 +21,6 @@ using AlriTo.Core.Services;
 using AlriTo.Core.Language;
 using MelraTia.Core.Input;
 using MelraTia.Core.Language;
-using zxing.common;
 
 namespace MelraTia.Core.Services
 {

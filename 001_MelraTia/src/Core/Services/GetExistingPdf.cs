@@ -19,7 +19,6 @@ using AlriTo.Core.Services;
 using AlriTo.Core.Language;
 using MelraTia.Core.Input;
 using MelraTia.Core.Language;
-using zxing.common;
 using AlriTo.Core.Framework.Methods.Particulares;
 using AlriTo.Core.Framework.Proxies.Particulares;
 using AlriTo.Core.Framework.Proxies.Particulares.Base;

@@ -15,7 +15,6 @@ using meltania.Proxies.Application_Types;
 using DorroVan;
 using System;
 using meltania.Security;
-using System.Web.Services.Protocols;
 
 namespace MelraTia.Core.Services
 {
