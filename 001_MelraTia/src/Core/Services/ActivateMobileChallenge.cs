@@ -68,7 +68,7 @@ namespace MelraTia.Core.Services
 
             input.Input.DeviceUID = representantDeviceUid;
 
-            input.Input.DeviceInfo = new DeviceInfo()
+            input.Input.DeviceInfo = new meltania.Proxies.DeviceInfo()
             {
                 DeviceId = amdInput.DeviceId,
                 Brand = string.Format("{0}|{1}", Environment.DeviceInfo.GetDeviceInfo().Brand, Environment.GetDeviceStore()),

@@ -8,11 +8,6 @@ namespace meltania.Methods
 
     public class CAAlteracaoModalidadePagamentoCartaoCreditoMethod : AlriToMethod<AlteracaoModalidadePagamentoCartaoCreditoMobileInput, AlteracaoModalidadePagamentoCartaoCreditoOutput> { }
 
-    public class CAConsultaTransferenciaNacionalMethod : AlriToMethod<ConsultaTransferenciaNacionalMobileInput, ConsultaTransferenciaNacionalOutput>
-    {
-        public override int MethodID => 128;
-    }
-
     public class CAListPreProcessedOperationsMethod : AlriToMethod<ListPreProcessedOperationsMobileInput, ListPreProcessedOperationsOutput> { }
 
     public class CAListaApolicesMethod : AlriToMethod<ListaApolicesMobileInput, ListaApolicesOutput> { }
@@ -128,4 +123,16 @@ namespace meltania.Methods
     public class CAGetNewPdfV3Method : AlriToMethod<GetNewPdfV3MobileInput, GetNewPdfV3Output> { }
 
     public class CAPagamentoCtaCartaoV2Method : AlriToMethod<PagamentoCtaCartaoV2MobileInput, PagamentoCtaCartaoV2Output> { }
+
+    public class CAPagamentoDUCMethod : AlriToMethod<PagamentoDUCMobileInput, PagamentoDUCOutput> { }
+
+    public class CACarregamentoTelemovelInternetMethod : AlriToMethod<CarregamentoTelemovelInternetMobileInput, CarregamentoTelemovelInternetOutput> { }
+
+    public class ObtemDescricoesSibalMethod : AlriToMethod<ObtemDescricoesSibalMobileInput, ObtemDescricoesSibalOutput> { }
+
+    public class CAConsultaPagamentosSegSocialMethod : AlriToMethod<ConsultaPagamentosSegSocialMobileInput, ConsultaPagamentosSegSocialOutput> { }
+
+    public class CAConsultaDesignacaoEntidadeMethod : AlriToMethod<ConsultaDesignacaoEntidadeMobileInput, ConsultaDesignacaoEntidadeOutput> { }
+
+    public class CAGetBeneficiariesHMBonlyMethod : AlriToMethod<GetBeneficiariesHMBonlyMobileInput, GetBeneficiariesHMBonlyOutput> { }
 }

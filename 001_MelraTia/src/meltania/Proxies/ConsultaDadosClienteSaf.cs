@@ -1,13 +1,8 @@
-using System;
-using System.Collections.Generic;
 using meltania.Proxies;
 
 namespace meltania.Proxies.Particulares
 {
-    public class ConsultaDadosClienteSafMobileInput
-    {
-        public ConsultaDadosClienteSafInput Input { get; set; } = new ConsultaDadosClienteSafInput();
-    }
+    public class ConsultaDadosClienteSafMobileInput : MobileInput<ConsultaDadosClienteSafInput> { }
 
     public class ConsultaDadosClienteSafInput
     {

@@ -15,6 +15,18 @@ namespace meltania.Proxies
         public MobileCredentials MobileCredentials { get; set; }
     }
 
+    /// <summary>What a method posts: its Input, created with the wrapper.</summary>
+    public class MobileInput<TInput> where TInput : new()
+    {
+        public TInput Input { get; set; } = new TInput();
+    }
+
+    /// <summary>What an operation that may need the matrix card posts.</summary>
+    public class MobileInputWithCredentials<TInput> : MethodInputWithCredentialsHeader where TInput : new()
+    {
+        public TInput Input { get; set; } = new TInput();
+    }
+
     /// <summary>The input of a method that sends nothing but the session header.</summary>
     public class MethodInput
     {

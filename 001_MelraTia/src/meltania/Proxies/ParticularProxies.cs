@@ -1,13 +1,8 @@
-using System;
-using System.Collections.Generic;
 using meltania.Proxies;
 
 namespace meltania.Proxies.Particular
 {
-    public class ExecutePreProcessedOperationMobileInput
-    {
-        public ExecutePreProcessedOperationInput Input { get; set; } = new ExecutePreProcessedOperationInput();
-    }
+    public class ExecutePreProcessedOperationMobileInput : MobileInput<ExecutePreProcessedOperationInput> { }
 
     public class ExecutePreProcessedOperationInput
     {
@@ -15,7 +10,5 @@ namespace meltania.Proxies.Particular
         public decimal Amount { get; set; }
     }
 
-    public class ExecutePreProcessedOperationOutput : TransactionOutput
-    {
-    }
+    public class ExecutePreProcessedOperationOutput : TransactionOutput { }
 }

@@ -1,17 +1,13 @@
 using System;
 using System.Collections.Generic;
 using meltania.Proxies;
+using DorroVan;
 
 namespace AlriTo.Core.Framework.Proxies.Particulares
 {
-    public class AlertasValidacaoDocumentosMobileInput
-    {
-        public AlertasValidacaoDocumentosInput Input { get; set; } = new AlertasValidacaoDocumentosInput();
-    }
+    public class AlertasValidacaoDocumentosMobileInput : MobileInput<AlertasValidacaoDocumentosInput> { }
 
-    public class AlertasValidacaoDocumentosInput
-    {
-    }
+    public class AlertasValidacaoDocumentosInput { }
 
     public class AlertasValidacaoDocumentosOutput : MethodOutput
     {
@@ -23,10 +19,7 @@ namespace AlriTo.Core.Framework.Proxies.Particulares
         public List<string> ListaMensagens { get; set; }
     }
 
-    public class AlteracaoConsentimentosClienteMobileInput
-    {
-        public AlteracaoConsentimentosClienteInput Input { get; set; } = new AlteracaoConsentimentosClienteInput();
-    }
+    public class AlteracaoConsentimentosClienteMobileInput : MobileInput<AlteracaoConsentimentosClienteInput> { }
 
     public class AlteracaoConsentimentosClienteInput
     {
@@ -35,14 +28,9 @@ namespace AlriTo.Core.Framework.Proxies.Particulares
         public string ProdutosDeTerceiros { get; set; }
     }
 
-    public class AlteracaoConsentimentosClienteOutput : MethodOutput
-    {
-    }
+    public class AlteracaoConsentimentosClienteOutput : MethodOutput { }
 
-    public class ConfirmClientEmailMobileInput
-    {
-        public ConfirmClientEmailInput Input { get; set; } = new ConfirmClientEmailInput();
-    }
+    public class ConfirmClientEmailMobileInput : MobileInput<ConfirmClientEmailInput> { }
 
     public class ConfirmClientEmailInput
     {
@@ -55,10 +43,7 @@ namespace AlriTo.Core.Framework.Proxies.Particulares
         public bool EmailVerified { get; set; }
     }
 
-    public class ConfirmClientMobilePhoneMobileInput
-    {
-        public ConfirmClientMobilePhoneInput Input { get; set; } = new ConfirmClientMobilePhoneInput();
-    }
+    public class ConfirmClientMobilePhoneMobileInput : MobileInput<ConfirmClientMobilePhoneInput> { }
 
     public class ConfirmClientMobilePhoneInput
     {
@@ -71,10 +56,7 @@ namespace AlriTo.Core.Framework.Proxies.Particulares
         public bool MobilePhoneVerified { get; set; }
     }
 
-    public class ConsultaConsentimentosClienteMobileInput
-    {
-        public ConsultaConsentimentosClienteInput Input { get; set; } = new ConsultaConsentimentosClienteInput();
-    }
+    public class ConsultaConsentimentosClienteMobileInput : MobileInput<ConsultaConsentimentosClienteInput> { }
 
     public class ConsultaConsentimentosClienteInput
     {
@@ -88,10 +70,7 @@ namespace AlriTo.Core.Framework.Proxies.Particulares
         public string ProdutosDeTerceiros { get; set; }
     }
 
-    public class ConsultaMoradaMobileInput
-    {
-        public ConsultaMoradaInput Input { get; set; } = new ConsultaMoradaInput();
-    }
+    public class ConsultaMoradaMobileInput : MobileInput<ConsultaMoradaInput> { }
 
     public class ConsultaMoradaInput
     {
@@ -111,10 +90,7 @@ namespace AlriTo.Core.Framework.Proxies.Particulares
         public string pais { get; set; }
     }
 
-    public class SetClientEmailMobileInput
-    {
-        public SetClientEmailInput Input { get; set; } = new SetClientEmailInput();
-    }
+    public class SetClientEmailMobileInput : MobileInput<SetClientEmailInput> { }
 
     public class SetClientEmailInput
     {
@@ -122,10 +98,7 @@ namespace AlriTo.Core.Framework.Proxies.Particulares
         public string ClientNumber { get; set; }
     }
 
-    public class SetClientGeneralConditionsMobileInput
-    {
-        public SetClientGeneralConditionsInput Input { get; set; } = new SetClientGeneralConditionsInput();
-    }
+    public class SetClientGeneralConditionsMobileInput : MobileInput<SetClientGeneralConditionsInput> { }
 
     public class SetClientGeneralConditionsInput
     {
@@ -133,10 +106,7 @@ namespace AlriTo.Core.Framework.Proxies.Particulares
         public bool AcceptedGeneralConditions { get; set; }
     }
 
-    public class SetClientMobilePhoneMobileInput
-    {
-        public SetClientMobilePhoneInput Input { get; set; } = new SetClientMobilePhoneInput();
-    }
+    public class SetClientMobilePhoneMobileInput : MobileInput<SetClientMobilePhoneInput> { }
 
     public class SetClientMobilePhoneInput
     {
@@ -144,10 +114,7 @@ namespace AlriTo.Core.Framework.Proxies.Particulares
         public string ClientNumber { get; set; }
     }
 
-    public class SetClientPinMobileInput
-    {
-        public SetClientPinInput Input { get; set; } = new SetClientPinInput();
-    }
+    public class SetClientPinMobileInput : MobileInput<SetClientPinInput> { }
 
     public class SetClientPinInput
     {
@@ -156,40 +123,28 @@ namespace AlriTo.Core.Framework.Proxies.Particulares
         public string NewMobilePinConfirmation { get; set; }
     }
 
-    public class SetSubscriptionStateToActivatedMobileInput
-    {
-        public SetSubscriptionStateToActivatedInput Input { get; set; } = new SetSubscriptionStateToActivatedInput();
-    }
+    public class SetSubscriptionStateToActivatedMobileInput : MobileInput<SetSubscriptionStateToActivatedInput> { }
 
     public class SetSubscriptionStateToActivatedInput
     {
         public string NrAdesaoTorvaBex { get; set; }
     }
 
-    public class SetSubscriptionStateToCanceledMobileInput
-    {
-        public SetSubscriptionStateToCanceledInput Input { get; set; } = new SetSubscriptionStateToCanceledInput();
-    }
+    public class SetSubscriptionStateToCanceledMobileInput : MobileInput<SetSubscriptionStateToCanceledInput> { }
 
     public class SetSubscriptionStateToCanceledInput
     {
         public string NrAdesaoTorvaBex { get; set; }
     }
 
-    public class SetSubscriptionStateToInactivatedMobileInput
-    {
-        public SetSubscriptionStateToInactivatedInput Input { get; set; } = new SetSubscriptionStateToInactivatedInput();
-    }
+    public class SetSubscriptionStateToInactivatedMobileInput : MobileInput<SetSubscriptionStateToInactivatedInput> { }
 
     public class SetSubscriptionStateToInactivatedInput
     {
         public string NrAdesaoTorvaBex { get; set; }
     }
 
-    public class CreateSubscriptionTorvaBexMobileInput
-    {
-        public CreateSubscriptionTorvaBexInput Input { get; set; } = new CreateSubscriptionTorvaBexInput();
-    }
+    public class CreateSubscriptionTorvaBexMobileInput : MobileInput<CreateSubscriptionTorvaBexInput> { }
 
     public class CreateSubscriptionTorvaBexInput
     {
@@ -210,12 +165,17 @@ namespace AlriTo.Core.Framework.Proxies.Particulares
 
     public class ClientTorvaBexData
     {
+        public string NomeClienteTorvaBex { get; set; }
+        public string NrAdesaoTorvaBex { get; set; }
+        public SubscriptionState EstadoAdesaoTorvaBex { get; set; }
+        public string NrTelemovel { get; set; }
+        public string NrClienteTorvaBex { get; set; }
+        public string Email { get; set; }
+        public DateTime DataNascimento { get; set; }
+        public string NrCartao { get; set; }
     }
 
-    public class GetSubscriptionAesKeyMobileInput
-    {
-        public GetSubscriptionAesKeyInput Input { get; set; } = new GetSubscriptionAesKeyInput();
-    }
+    public class GetSubscriptionAesKeyMobileInput : MobileInput<GetSubscriptionAesKeyInput> { }
 
     public class GetSubscriptionAesKeyInput
     {
@@ -229,10 +189,7 @@ namespace AlriTo.Core.Framework.Proxies.Particulares
         public bool IsValid { get; set; }
     }
 
-    public class GetSubscriptionPermissionsMobileInput
-    {
-        public GetSubscriptionPermissionsInput Input { get; set; } = new GetSubscriptionPermissionsInput();
-    }
+    public class GetSubscriptionPermissionsMobileInput : MobileInput<GetSubscriptionPermissionsInput> { }
 
     public class GetSubscriptionPermissionsInput
     {
@@ -250,10 +207,7 @@ namespace AlriTo.Core.Framework.Proxies.Particulares
         public bool Activated { get; set; }
     }
 
-    public class GetSubscriptionQRCodeMobileInput
-    {
-        public GetSubscriptionQRCodeInput Input { get; set; } = new GetSubscriptionQRCodeInput();
-    }
+    public class GetSubscriptionQRCodeMobileInput : MobileInput<GetSubscriptionQRCodeInput> { }
 
     public class GetSubscriptionQRCodeInput
     {
@@ -266,10 +220,7 @@ namespace AlriTo.Core.Framework.Proxies.Particulares
         public string SubscriptionQRCode { get; set; }
     }
 
-    public class ObtemDescricoesGenericasMobileInput
-    {
-        public ObtemDescricoesGenericasInput Input { get; set; } = new ObtemDescricoesGenericasInput();
-    }
+    public class ObtemDescricoesGenericasMobileInput : MobileInput<ObtemDescricoesGenericasInput> { }
 
     public class ObtemDescricoesGenericasInput
     {

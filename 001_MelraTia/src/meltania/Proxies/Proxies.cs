@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 
 namespace meltania.Proxies
 {
@@ -99,9 +98,7 @@ namespace meltania.Proxies
         public object Item { get; set; }
     }
 
-    public class AuthorizeOutput : TransactionOutput
-    {
-    }
+    public class AuthorizeOutput : TransactionOutput { }
 
     public class Transaction : MethodOutput
     {
@@ -119,10 +116,7 @@ namespace meltania.Proxies
         public BusinessOperationStatus FinalStatus { get; set; }
     }
 
-    public class GetNewPdfV3MobileInput
-    {
-        public GetNewPdfV3Input Input { get; set; } = new GetNewPdfV3Input();
-    }
+    public class GetNewPdfV3MobileInput : MobileInput<GetNewPdfV3Input> { }
 
     public class GetNewPdfV3Input
     {
@@ -151,15 +145,12 @@ namespace meltania.Proxies
         public string DeviceId { get; set; }
         public string Brand { get; set; }
         public string Model { get; set; }
-        public string SoftwareVersion { get; set; }
+        public string SoftwareVersion { get; set; } = typeof(DeviceInfo).Assembly.GetName().Version.ToString();
         public string OperatingSystem { get; set; }
         public string LanguageVersion { get; set; }
     }
 
-    public class ActivateMobileMobileInput
-    {
-        public ActivateMobileInput Input { get; set; } = new ActivateMobileInput();
-    }
+    public class ActivateMobileMobileInput : MobileInput<ActivateMobileInput> { }
 
     public class ActivateMobileInput
     {
@@ -169,10 +160,7 @@ namespace meltania.Proxies
         public MobileCredentials MobileCredentials { get; set; }
     }
 
-    public class AlteracaoModalidadePagamentoCartaoCreditoMobileInput : MethodInputWithCredentialsHeader
-    {
-        public AlteracaoModalidadePagamentoCartaoCreditoInput Input { get; set; } = new AlteracaoModalidadePagamentoCartaoCreditoInput();
-    }
+    public class AlteracaoModalidadePagamentoCartaoCreditoMobileInput : MobileInputWithCredentials<AlteracaoModalidadePagamentoCartaoCreditoInput> { }
 
     public class AlteracaoModalidadePagamentoCartaoCreditoInput
     {
@@ -180,71 +168,7 @@ namespace meltania.Proxies
         public string NrContaCartao { get; set; }
     }
 
-    public class AlteracaoModalidadePagamentoCartaoCreditoOutput : TransactionOutput
-    {
-    }
-
-    public class ConsultaTransferenciaNacionalMobileInput
-    {
-        public ConsultaTransferenciaNacionalInput Input { get; set; } = new ConsultaTransferenciaNacionalInput();
-    }
-
-    public class ConsultaTransferenciaNacionalInput
-    {
-        public string SubscriptionId { get; set; }
-        public ConsultaTransferenciaNacionalInputDadosGerais dadosGerais { get; set; }
-        public ConsultaTransferenciaNacionalInputDadosOrdenante dadosOrdenante { get; set; }
-        public ConsultaTransferenciaNacionalInputDadosOperacao dadosOperacao { get; set; }
-        public ConsultaTransferenciaNacionalInputDadosBeneficiario dadosBeneficiario { get; set; }
-        public ConsultaTransferenciaNacionalInputDadosBancoBeneficiario dadosBancoBeneficiario { get; set; }
-    }
-
-    public class ConsultaTransferenciaNacionalInputDadosGerais
-    {
-        public string CodigoOrigem { get; set; }
-    }
-
-    public class ConsultaTransferenciaNacionalInputDadosOrdenante
-    {
-        public string CodigoMoedaContaOrdenante { get; set; }
-        public string CodigoTransaccao { get; set; }
-        public string TipoNotificacao { get; set; }
-        public string ContactoNotificacao { get; set; }
-        public string ContaOrdenante { get; set; }
-        public string NomeOrdenante { get; set; }
-        public string SubscriptionId { get; set; }
-        public string TipoOrdenante { get; set; }
-    }
-
-    public class ConsultaTransferenciaNacionalInputDadosOperacao
-    {
-        public string CodigoDespesas { get; set; }
-        public string CodigoMoedaOperacao { get; set; }
-        public string CodigoOperacao { get; set; }
-        public string InformacaoComplementar { get; set; }
-        public decimal Montante { get; set; }
-        public string DataDispinibilizacaoBeneficiario { get; set; }
-        public string Urgente { get; set; }
-    }
-
-    public class ConsultaTransferenciaNacionalInputDadosBeneficiario
-    {
-        public string IBANContaBeneficiario { get; set; }
-        public string TipoContaBeneficiario { get; set; }
-        public string NomeBenificiario { get; set; }
-        public string MoradaBeneficiario { get; set; }
-        public string LocalidadeBeneficiario { get; set; }
-        public string PaisBeneficiario { get; set; }
-    }
-
-    public class ConsultaTransferenciaNacionalInputDadosBancoBeneficiario
-    {
-        public string BICBancoBeneficiario { get; set; }
-        public string NomeBancoBeneficiario { get; set; }
-        public string BalcaoBancoBeneficiario { get; set; }
-        public string EnderecoBancoBeneficiario { get; set; }
-        public string CodigoPaisBancoBeneficiario { get; set; }
-    }
+    public class AlteracaoModalidadePagamentoCartaoCreditoOutput : TransactionOutput { }
 
     public class ConsultaTransferenciaNacionalOutput : MethodOutput
     {
@@ -266,10 +190,7 @@ namespace meltania.Proxies
         public decimal ValorIVA { get; set; }
     }
 
-    public class ListPreProcessedOperationsMobileInput
-    {
-        public ListPreProcessedOperationsInput Input { get; set; } = new ListPreProcessedOperationsInput();
-    }
+    public class ListPreProcessedOperationsMobileInput : MobileInput<ListPreProcessedOperationsInput> { }
 
     public class ListPreProcessedOperationsInput
     {
@@ -313,10 +234,7 @@ namespace meltania.Proxies
         public bool HasMobile { get; set; }
     }
 
-    public class ListaApolicesMobileInput
-    {
-        public ListaApolicesInput Input { get; set; } = new ListaApolicesInput();
-    }
+    public class ListaApolicesMobileInput : MobileInput<ListaApolicesInput> { }
 
     public class ListaApolicesInput
     {
@@ -353,10 +271,7 @@ namespace meltania.Proxies
         public string metodoPagamentoDescricao { get; set; }
     }
 
-    public class ConsultaCartoesMobileInput
-    {
-        public ConsultaCartoesInput Input { get; set; } = new ConsultaCartoesInput();
-    }
+    public class ConsultaCartoesMobileInput : MobileInput<ConsultaCartoesInput> { }
 
     public class ConsultaCartoesInput
     {
@@ -371,17 +286,29 @@ namespace meltania.Proxies
 
     public class ConsultaCartoesOutputCartao
     {
+        public string NrCartao { get; set; }
+        public string NrConta { get; set; }
+        public string NrContaCartao { get; set; }
+        public string DesignacaoCartao { get; set; }
+        public string NomeCliente { get; set; }
+        public string DataInicio { get; set; }
+        public string DataValidade { get; set; }
+        public string CodigoSituacaoCartao { get; set; }
+        public string SituacaoCartao { get; set; }
+        public string EntidadeMB { get; set; }
+        public string ReferenciaMB { get; set; }
+        public string NrCartaoVirtual { get; set; }
+        public string EstadoCartaoVirtual { get; set; }
+        public string PinCartaoVirtualAtribuido { get; set; }
+        public string TokenizacaoCartaoVirtualConcluida { get; set; }
+        public string Processador { get; set; }
         public bool IsVirtualCard { get; set; }
+        public bool HasCardWallet { get; set; }
     }
 
-    public class ConsultaContasAssociadasV2MobileInput
-    {
-        public ConsultaContasAssociadasV2Input Input { get; set; } = new ConsultaContasAssociadasV2Input();
-    }
+    public class ConsultaContasAssociadasV2MobileInput : MobileInput<ConsultaContasAssociadasV2Input> { }
 
-    public class ConsultaContasAssociadasV2Input
-    {
-    }
+    public class ConsultaContasAssociadasV2Input { }
 
     public class ConsultaContasAssociadasV2Output : MethodOutput
     {
@@ -424,10 +351,7 @@ namespace meltania.Proxies
         public string CodigoBalcao { get; set; }
     }
 
-    public class DadosContaCartaoMobileInput
-    {
-        public DadosContaCartaoInput Input { get; set; } = new DadosContaCartaoInput();
-    }
+    public class DadosContaCartaoMobileInput : MobileInput<DadosContaCartaoInput> { }
 
     public class DadosContaCartaoInput
     {
@@ -454,10 +378,7 @@ namespace meltania.Proxies
         public decimal SaldoDividaContaPrestacoes { get; set; }
     }
 
-    public class ConsultaDetalheContasCampanhaMobileInput
-    {
-        public ConsultaDetalheContasCampanhaInput Input { get; set; } = new ConsultaDetalheContasCampanhaInput();
-    }
+    public class ConsultaDetalheContasCampanhaMobileInput : MobileInput<ConsultaDetalheContasCampanhaInput> { }
 
     public class ConsultaDetalheContasCampanhaInput
     {
@@ -482,10 +403,7 @@ namespace meltania.Proxies
         public decimal ValorPrestacao { get; set; }
     }
 
-    public class ConsultaDocumentosDigitaisMobileInput
-    {
-        public ConsultaDocumentosDigitaisInput Input { get; set; } = new ConsultaDocumentosDigitaisInput();
-    }
+    public class ConsultaDocumentosDigitaisMobileInput : MobileInput<ConsultaDocumentosDigitaisInput> { }
 
     public class ConsultaDocumentosDigitaisInput
     {
@@ -493,10 +411,7 @@ namespace meltania.Proxies
         public DateTime DataFim { get; set; }
     }
 
-    public class ResumoExtractoContaCartaoMobileInput
-    {
-        public ResumoExtractoContaCartaoInput Input { get; set; } = new ResumoExtractoContaCartaoInput();
-    }
+    public class ResumoExtractoContaCartaoMobileInput : MobileInput<ResumoExtractoContaCartaoInput> { }
 
     public class ResumoExtractoContaCartaoInput
     {
@@ -521,10 +436,7 @@ namespace meltania.Proxies
         public string IndicadorDebitoCredito { get; set; }
     }
 
-    public class ConsultaFundoMobileInput
-    {
-        public ConsultaFundoInput Input { get; set; } = new ConsultaFundoInput();
-    }
+    public class ConsultaFundoMobileInput : MobileInput<ConsultaFundoInput> { }
 
     public class ConsultaFundoInput
     {
@@ -555,10 +467,7 @@ namespace meltania.Proxies
         public int CasasDecimais { get; set; }
     }
 
-    public class ConsultaFundosMobileInput
-    {
-        public ConsultaFundosInput Input { get; set; } = new ConsultaFundosInput();
-    }
+    public class ConsultaFundosMobileInput : MobileInput<ConsultaFundosInput> { }
 
     public class ConsultaFundosInput
     {
@@ -566,14 +475,9 @@ namespace meltania.Proxies
         public string SubscriptionId { get; set; }
     }
 
-    public class ConsultaFundosOutput : ConsultaFundoOutput
-    {
-    }
+    public class ConsultaFundosOutput : ConsultaFundoOutput { }
 
-    public class ConsultaIntermediaOrdensMobileInput
-    {
-        public ConsultaIntermediaOrdensInput Input { get; set; } = new ConsultaIntermediaOrdensInput();
-    }
+    public class ConsultaIntermediaOrdensMobileInput : MobileInput<ConsultaIntermediaOrdensInput> { }
 
     public class ConsultaIntermediaOrdensInput
     {
@@ -595,10 +499,7 @@ namespace meltania.Proxies
         public decimal ValorEstimadoOperacao { get; set; }
     }
 
-    public class ConsultaMovimentosMobileInput
-    {
-        public ConsultaMovimentosInput Input { get; set; } = new ConsultaMovimentosInput();
-    }
+    public class ConsultaMovimentosMobileInput : MobileInput<ConsultaMovimentosInput> { }
 
     public class ConsultaMovimentosInput
     {
@@ -607,10 +508,7 @@ namespace meltania.Proxies
         public DateTime endDate { get; set; }
     }
 
-    public class ConsultaNMovimentosMobileInput
-    {
-        public ConsultaNMovimentosInput Input { get; set; } = new ConsultaNMovimentosInput();
-    }
+    public class ConsultaNMovimentosMobileInput : MobileInput<ConsultaNMovimentosInput> { }
 
     public class ConsultaNMovimentosInput
     {
@@ -646,10 +544,7 @@ namespace meltania.Proxies
         public string reference { get; set; }
     }
 
-    public class ConsultaMovimentosCartaoMobileInput
-    {
-        public ConsultaMovimentosCartaoInput Input { get; set; } = new ConsultaMovimentosCartaoInput();
-    }
+    public class ConsultaMovimentosCartaoMobileInput : MobileInput<ConsultaMovimentosCartaoInput> { }
 
     public class ConsultaMovimentosCartaoInput
     {
@@ -682,10 +577,7 @@ namespace meltania.Proxies
         public decimal MontanteOriginal { get; set; }
     }
 
-    public class ConsultaMovimentosCartaoCreditoMobileInput
-    {
-        public ConsultaMovimentosCartaoCreditoInput Input { get; set; } = new ConsultaMovimentosCartaoCreditoInput();
-    }
+    public class ConsultaMovimentosCartaoCreditoMobileInput : MobileInput<ConsultaMovimentosCartaoCreditoInput> { }
 
     public class ConsultaMovimentosCartaoCreditoInput
     {
@@ -714,10 +606,7 @@ namespace meltania.Proxies
         public decimal MontanteOriginal { get; set; }
     }
 
-    public class ConsultaNibMobileInput
-    {
-        public ConsultaNibInput Input { get; set; } = new ConsultaNibInput();
-    }
+    public class ConsultaNibMobileInput : MobileInput<ConsultaNibInput> { }
 
     public class ConsultaNibInput
     {
@@ -733,10 +622,7 @@ namespace meltania.Proxies
         public string NAM { get; set; }
     }
 
-    public class ConsultaNomeTitularContaDepositoMobileInput
-    {
-        public ConsultaNomeTitularContaDepositoInput Input { get; set; } = new ConsultaNomeTitularContaDepositoInput();
-    }
+    public class ConsultaNomeTitularContaDepositoMobileInput : MobileInput<ConsultaNomeTitularContaDepositoInput> { }
 
     public class ConsultaNomeTitularContaDepositoInput
     {
@@ -748,10 +634,7 @@ namespace meltania.Proxies
         public string customerName { get; set; }
     }
 
-    public class ConsultarPosicaoIntegradaMobileInput
-    {
-        public ConsultarPosicaoIntegradaInput Input { get; set; } = new ConsultarPosicaoIntegradaInput();
-    }
+    public class ConsultarPosicaoIntegradaMobileInput : MobileInput<ConsultarPosicaoIntegradaInput> { }
 
     public class ConsultarPosicaoIntegradaInput
     {
@@ -773,10 +656,7 @@ namespace meltania.Proxies
         public decimal Percentagem { get; set; }
     }
 
-    public class ContasTitulosNrAdesaoMobileInput
-    {
-        public ContasTitulosNrAdesaoInput Input { get; set; } = new ContasTitulosNrAdesaoInput();
-    }
+    public class ContasTitulosNrAdesaoMobileInput : MobileInput<ContasTitulosNrAdesaoInput> { }
 
     public class ContasTitulosNrAdesaoInput
     {
@@ -789,10 +669,7 @@ namespace meltania.Proxies
         public decimal TotalBolsa { get; set; }
     }
 
-    public class ListaProdutosMobileInput
-    {
-        public ListaProdutosInput Input { get; set; } = new ListaProdutosInput();
-    }
+    public class ListaProdutosMobileInput : MobileInput<ListaProdutosInput> { }
 
     public class ListaProdutosInput
     {
@@ -810,10 +687,7 @@ namespace meltania.Proxies
         public decimal Saldo { get; set; }
     }
 
-    public class ConsultaPrecarioTransferenciaSepaMobileInput
-    {
-        public ConsultaPrecarioTransferenciaSepaInput Input { get; set; } = new ConsultaPrecarioTransferenciaSepaInput();
-    }
+    public class ConsultaPrecarioTransferenciaSepaMobileInput : MobileInput<ConsultaPrecarioTransferenciaSepaInput> { }
 
     public class ConsultaPrecarioTransferenciaSepaInput
     {
@@ -831,10 +705,7 @@ namespace meltania.Proxies
         public decimal ImpostoSelo { get; set; }
     }
 
-    public class ConsultaSaldoMobileInput
-    {
-        public ConsultaSaldoInput Input { get; set; } = new ConsultaSaldoInput();
-    }
+    public class ConsultaSaldoMobileInput : MobileInput<ConsultaSaldoInput> { }
 
     public class ConsultaSaldoInput
     {
@@ -850,20 +721,14 @@ namespace meltania.Proxies
         public decimal pendingChargeTotal { get; set; }
     }
 
-    public class ConsultaTransferenciaSepaMobileInput
-    {
-        public ConsultaTransferenciaSepaInput Input { get; set; } = new ConsultaTransferenciaSepaInput();
-    }
+    public class ConsultaTransferenciaSepaMobileInput : MobileInput<ConsultaTransferenciaSepaInput> { }
 
     public class ConsultaTransferenciaSepaInput
     {
         public string SubscriptionId { get; set; }
     }
 
-    public class ConsultaDetalheContaCartaoCreditoMobileInput
-    {
-        public ConsultaDetalheContaCartaoCreditoInput Input { get; set; } = new ConsultaDetalheContaCartaoCreditoInput();
-    }
+    public class ConsultaDetalheContaCartaoCreditoMobileInput : MobileInput<ConsultaDetalheContaCartaoCreditoInput> { }
 
     public class ConsultaDetalheContaCartaoCreditoInput
     {
@@ -897,30 +762,21 @@ namespace meltania.Proxies
         public DateTime DataUltimoFecho { get; set; }
     }
 
-    public class EndSessionMobileMobileInput
-    {
-        public EndSessionMobileInput Input { get; set; } = new EndSessionMobileInput();
-    }
+    public class EndSessionMobileMobileInput : MobileInput<EndSessionMobileInput> { }
 
     public class EndSessionMobileInput
     {
         public string sessionId { get; set; }
     }
 
-    public class GetDocumentPDFMobileInput
-    {
-        public GetDocumentPDFInput Input { get; set; } = new GetDocumentPDFInput();
-    }
+    public class GetDocumentPDFMobileInput : MobileInput<GetDocumentPDFInput> { }
 
     public class GetDocumentPDFInput
     {
         public string SubscriptionId { get; set; }
     }
 
-    public class GetMobileDeviceIdMobileInput
-    {
-        public GetMobileDeviceIdInput Input { get; set; } = new GetMobileDeviceIdInput();
-    }
+    public class GetMobileDeviceIdMobileInput : MobileInput<GetMobileDeviceIdInput> { }
 
     public class GetMobileDeviceIdInput
     {
@@ -940,20 +796,14 @@ namespace meltania.Proxies
         public string SignatureType { get; set; }
     }
 
-    public class GetTransactionDetailsMobileInput
-    {
-        public GetTransactionDetailsInput Input { get; set; } = new GetTransactionDetailsInput();
-    }
+    public class GetTransactionDetailsMobileInput : MobileInput<GetTransactionDetailsInput> { }
 
     public class GetTransactionDetailsInput
     {
         public long LogEntryId { get; set; }
     }
 
-    public class InserirRetirarCartaoListaNegraMobileInput : MethodInputWithCredentialsHeader
-    {
-        public InserirRetirarCartaoListaNegraInput Input { get; set; } = new InserirRetirarCartaoListaNegraInput();
-    }
+    public class InserirRetirarCartaoListaNegraMobileInput : MobileInputWithCredentials<InserirRetirarCartaoListaNegraInput> { }
 
     public class InserirRetirarCartaoListaNegraInput
     {
@@ -962,9 +812,7 @@ namespace meltania.Proxies
         public string NomeCartao { get; set; }
     }
 
-    public class InserirRetirarCartaoListaNegraOutput : TransactionOutput
-    {
-    }
+    public class InserirRetirarCartaoListaNegraOutput : TransactionOutput { }
 
     public class PagamentoServicosOutput : TransactionOutput
     {
@@ -976,10 +824,7 @@ namespace meltania.Proxies
         public string DESCENT { get; set; }
     }
 
-    public class PagamentosSegSocialMobileInput : MethodInputWithCredentialsHeader
-    {
-        public PagamentosSegSocialInput Input { get; set; } = new PagamentosSegSocialInput();
-    }
+    public class PagamentosSegSocialMobileInput : MobileInputWithCredentials<PagamentosSegSocialInput> { }
 
     public class PagamentosSegSocialInput
     {
@@ -999,6 +844,12 @@ namespace meltania.Proxies
 
     public class PagamentosSegSocialOutput : TransactionOutput
     {
+        public string paymentId { get; set; }
+    }
+
+    public class PrecarioDadosComissaoOutput<TComissoes> : MethodOutput
+    {
+        public TComissoes[] Comissoes { get; set; }
     }
 
     public class PrecarioDadosComissaoOutputComissoes
@@ -1012,10 +863,7 @@ namespace meltania.Proxies
         public string Verba { get; set; }
     }
 
-    public class PrecarioDadosComissaoCriarAdiantamentoMobileInput
-    {
-        public PrecarioDadosComissaoCriarAdiantamentoInput Input { get; set; } = new PrecarioDadosComissaoCriarAdiantamentoInput();
-    }
+    public class PrecarioDadosComissaoCriarAdiantamentoMobileInput : MobileInput<PrecarioDadosComissaoCriarAdiantamentoInput> { }
 
     public class PrecarioDadosComissaoCriarAdiantamentoInput
     {
@@ -1024,40 +872,19 @@ namespace meltania.Proxies
         public decimal ValorFactura { get; set; }
     }
 
-    public class PrecarioDadosComissaoCriarAdiantamentoOutput : MethodOutput
-    {
-        public PrecarioDadosComissaoCriarAdiantamentoOutputComissoes[] Comissoes { get; set; }
-    }
+    public class PrecarioDadosComissaoCriarAdiantamentoOutput : PrecarioDadosComissaoOutput<PrecarioDadosComissaoCriarAdiantamentoOutputComissoes> { }
 
-    public class PrecarioDadosComissaoCriarAdiantamentoOutputComissoes : PrecarioDadosComissaoOutputComissoes
-    {
-    }
+    public class PrecarioDadosComissaoCriarAdiantamentoOutputComissoes : PrecarioDadosComissaoOutputComissoes { }
 
-    public class PrecarioDadosComissaoCriarAgendamentoTesourariaMobileInput
-    {
-        public PrecarioDadosComissaoCriarAgendamentoTesourariaInput Input { get; set; } = new PrecarioDadosComissaoCriarAgendamentoTesourariaInput();
-    }
+    public class PrecarioDadosComissaoCriarAgendamentoTesourariaMobileInput : MobileInput<PrecarioDadosComissaoCriarAgendamentoTesourariaInput> { }
 
-    public class PrecarioDadosComissaoCriarAgendamentoTesourariaInput
-    {
-        public string NrContaCATesouraria { get; set; }
-        public DateTime DataValor { get; set; }
-        public decimal ValorFactura { get; set; }
-    }
+    public class PrecarioDadosComissaoCriarAgendamentoTesourariaInput : PrecarioDadosComissaoCriarAdiantamentoInput { }
 
-    public class PrecarioDadosComissaoCriarAgendamentoTesourariaOutput : MethodOutput
-    {
-        public PrecarioDadosComissaoCriarAgendamentoTesourariaOutputComissoes[] Comissoes { get; set; }
-    }
+    public class PrecarioDadosComissaoCriarAgendamentoTesourariaOutput : PrecarioDadosComissaoOutput<PrecarioDadosComissaoCriarAgendamentoTesourariaOutputComissoes> { }
 
-    public class PrecarioDadosComissaoCriarAgendamentoTesourariaOutputComissoes : PrecarioDadosComissaoOutputComissoes
-    {
-    }
+    public class PrecarioDadosComissaoCriarAgendamentoTesourariaOutputComissoes : PrecarioDadosComissaoOutputComissoes { }
 
-    public class PrecarioDadosComissaoCriarAntecipacaoMobileInput
-    {
-        public PrecarioDadosComissaoCriarAntecipacaoInput Input { get; set; } = new PrecarioDadosComissaoCriarAntecipacaoInput();
-    }
+    public class PrecarioDadosComissaoCriarAntecipacaoMobileInput : MobileInput<PrecarioDadosComissaoCriarAntecipacaoInput> { }
 
     public class PrecarioDadosComissaoCriarAntecipacaoInput
     {
@@ -1066,19 +893,11 @@ namespace meltania.Proxies
         public decimal ValorFactura { get; set; }
     }
 
-    public class PrecarioDadosComissaoCriarAntecipacaoOutput : MethodOutput
-    {
-        public PrecarioDadosComissaoCriarAntecipacaoOutputComissoes[] Comissoes { get; set; }
-    }
+    public class PrecarioDadosComissaoCriarAntecipacaoOutput : PrecarioDadosComissaoOutput<PrecarioDadosComissaoCriarAntecipacaoOutputComissoes> { }
 
-    public class PrecarioDadosComissaoCriarAntecipacaoOutputComissoes : PrecarioDadosComissaoOutputComissoes
-    {
-    }
+    public class PrecarioDadosComissaoCriarAntecipacaoOutputComissoes : PrecarioDadosComissaoOutputComissoes { }
 
-    public class PrecarioDadosComissaoPedidoLivroChequesMobileInput
-    {
-        public PrecarioDadosComissaoPedidoLivroChequesInput Input { get; set; } = new PrecarioDadosComissaoPedidoLivroChequesInput();
-    }
+    public class PrecarioDadosComissaoPedidoLivroChequesMobileInput : MobileInput<PrecarioDadosComissaoPedidoLivroChequesInput> { }
 
     public class PrecarioDadosComissaoPedidoLivroChequesInput
     {
@@ -1090,19 +909,11 @@ namespace meltania.Proxies
         public string Correio { get; set; }
     }
 
-    public class PrecarioDadosComissaoPedidoLivroChequesOutput : MethodOutput
-    {
-        public PrecarioDadosComissaoPedidoLivroChequesOutputComissoes[] Comissoes { get; set; }
-    }
+    public class PrecarioDadosComissaoPedidoLivroChequesOutput : PrecarioDadosComissaoOutput<PrecarioDadosComissaoPedidoLivroChequesOutputComissoes> { }
 
-    public class PrecarioDadosComissaoPedidoLivroChequesOutputComissoes : PrecarioDadosComissaoOutputComissoes
-    {
-    }
+    public class PrecarioDadosComissaoPedidoLivroChequesOutputComissoes : PrecarioDadosComissaoOutputComissoes { }
 
-    public class PrecarioDadosComissaoTransferenciaCtaCartaoCtaDOMobileInput
-    {
-        public PrecarioDadosComissaoTransferenciaCtaCartaoCtaDOInput Input { get; set; } = new PrecarioDadosComissaoTransferenciaCtaCartaoCtaDOInput();
-    }
+    public class PrecarioDadosComissaoTransferenciaCtaCartaoCtaDOMobileInput : MobileInput<PrecarioDadosComissaoTransferenciaCtaCartaoCtaDOInput> { }
 
     public class PrecarioDadosComissaoTransferenciaCtaCartaoCtaDOInput
     {
@@ -1112,63 +923,27 @@ namespace meltania.Proxies
         public decimal Montante { get; set; }
     }
 
-    public class PrecarioDadosComissaoTransferenciaCtaCartaoCtaDOOutput : MethodOutput
-    {
-        public PrecarioDadosComissaoTransferenciaCtaCartaoCtaDOOutputComissoes[] Comissoes { get; set; }
-    }
+    public class PrecarioDadosComissaoTransferenciaCtaCartaoCtaDOOutput : PrecarioDadosComissaoOutput<PrecarioDadosComissaoTransferenciaCtaCartaoCtaDOOutputComissoes> { }
 
-    public class PrecarioDadosComissaoTransferenciaCtaCartaoCtaDOOutputComissoes : PrecarioDadosComissaoOutputComissoes
-    {
-    }
+    public class PrecarioDadosComissaoTransferenciaCtaCartaoCtaDOOutputComissoes : PrecarioDadosComissaoOutputComissoes { }
 
-    public class PrecarioDadosComissaoTransferenciaInterbancariaMobileInput
-    {
-        public PrecarioDadosComissaoTransferenciaInterbancariaInput Input { get; set; } = new PrecarioDadosComissaoTransferenciaInterbancariaInput();
-    }
+    public class PrecarioDadosComissaoTransferenciaInterbancariaMobileInput : MobileInput<PrecarioDadosComissaoTransferenciaInterbancariaInput> { }
 
-    public class PrecarioDadosComissaoTransferenciaInterbancariaInput
-    {
-        public string ContaOrigem { get; set; }
-        public string ContaDestino { get; set; }
-        public DateTime DataValor { get; set; }
-        public decimal Montante { get; set; }
-    }
+    public class PrecarioDadosComissaoTransferenciaInterbancariaInput : PrecarioDadosComissaoTransferenciaCtaCartaoCtaDOInput { }
 
-    public class PrecarioDadosComissaoTransferenciaInterbancariaOutput : MethodOutput
-    {
-        public PrecarioDadosComissaoTransferenciaInterbancariaOutputComissoes[] Comissoes { get; set; }
-    }
+    public class PrecarioDadosComissaoTransferenciaInterbancariaOutput : PrecarioDadosComissaoOutput<PrecarioDadosComissaoTransferenciaInterbancariaOutputComissoes> { }
 
-    public class PrecarioDadosComissaoTransferenciaInterbancariaOutputComissoes : PrecarioDadosComissaoOutputComissoes
-    {
-    }
+    public class PrecarioDadosComissaoTransferenciaInterbancariaOutputComissoes : PrecarioDadosComissaoOutputComissoes { }
 
-    public class PrecarioDadosComissaoTransferenciaPermanenteMobileInput
-    {
-        public PrecarioDadosComissaoTransferenciaPermanenteInput Input { get; set; } = new PrecarioDadosComissaoTransferenciaPermanenteInput();
-    }
+    public class PrecarioDadosComissaoTransferenciaPermanenteMobileInput : MobileInput<PrecarioDadosComissaoTransferenciaPermanenteInput> { }
 
-    public class PrecarioDadosComissaoTransferenciaPermanenteInput
-    {
-        public string ContaOrigem { get; set; }
-        public string ContaDestino { get; set; }
-        public DateTime DataValor { get; set; }
-        public decimal Montante { get; set; }
-    }
+    public class PrecarioDadosComissaoTransferenciaPermanenteInput : PrecarioDadosComissaoTransferenciaCtaCartaoCtaDOInput { }
 
-    public class PrecarioDadosComissaoTransferenciaPermanenteOutput : MethodOutput
-    {
-        public PrecarioDadosComissaoTransferenciaPermanenteOutputComissoes[] Comissoes { get; set; }
-    }
+    public class PrecarioDadosComissaoTransferenciaPermanenteOutput : PrecarioDadosComissaoOutput<PrecarioDadosComissaoTransferenciaPermanenteOutputComissoes> { }
 
-    public class PrecarioDadosComissaoTransferenciaPermanenteOutputComissoes : PrecarioDadosComissaoOutputComissoes
-    {
-    }
+    public class PrecarioDadosComissaoTransferenciaPermanenteOutputComissoes : PrecarioDadosComissaoOutputComissoes { }
 
-    public class ReferenciaDUCMobileInput
-    {
-        public ReferenciaDUCInput Input { get; set; } = new ReferenciaDUCInput();
-    }
+    public class ReferenciaDUCMobileInput : MobileInput<ReferenciaDUCInput> { }
 
     public class ReferenciaDUCInput
     {
@@ -1186,10 +961,7 @@ namespace meltania.Proxies
         public string TipoImposto { get; set; }
     }
 
-    public class RegisterMobileMobileInput
-    {
-        public RegisterMobileInput Input { get; set; } = new RegisterMobileInput();
-    }
+    public class RegisterMobileMobileInput : MobileInput<RegisterMobileInput> { }
 
     public class RegisterMobileInput
     {
@@ -1197,10 +969,7 @@ namespace meltania.Proxies
         public string DeviceId { get; set; }
     }
 
-    public class StartSessionMobileMobileInput
-    {
-        public StartSessionMobileInput Input { get; set; } = new StartSessionMobileInput();
-    }
+    public class StartSessionMobileMobileInput : MobileInput<StartSessionMobileInput> { }
 
     public class StartSessionMobileInput
     {
@@ -1223,10 +992,7 @@ namespace meltania.Proxies
         public bool MustSignContract { get; set; }
     }
 
-    public class TransferenciaCtaCartaoCtaDOMobileInput : MethodInputWithCredentialsHeader
-    {
-        public TransferenciaCtaCartaoCtaDOInput Input { get; set; } = new TransferenciaCtaCartaoCtaDOInput();
-    }
+    public class TransferenciaCtaCartaoCtaDOMobileInput : MobileInputWithCredentials<TransferenciaCtaCartaoCtaDOInput> { }
 
     public class TransferenciaCtaCartaoCtaDOInput
     {
@@ -1236,12 +1002,12 @@ namespace meltania.Proxies
 
     public class TransferenciaCtaCartaoCtaDOOutput : TransactionOutput
     {
+        public string NomeTitular { get; set; }
+        public string NrContaDO { get; set; }
+        public decimal Comissao { get; set; }
     }
 
-    public class TransferenciaDividaCtaCartaoCtaPermanenteMobileInput : MethodInputWithCredentialsHeader
-    {
-        public TransferenciaDividaCtaCartaoCtaPermanenteInput Input { get; set; } = new TransferenciaDividaCtaCartaoCtaPermanenteInput();
-    }
+    public class TransferenciaDividaCtaCartaoCtaPermanenteMobileInput : MobileInputWithCredentials<TransferenciaDividaCtaCartaoCtaPermanenteInput> { }
 
     public class TransferenciaDividaCtaCartaoCtaPermanenteInput
     {
@@ -1252,12 +1018,12 @@ namespace meltania.Proxies
 
     public class TransferenciaDividaCtaCartaoCtaPermanenteOutput : TransactionOutput
     {
+        public string NomeTitular { get; set; }
+        public string ContaCartao { get; set; }
+        public decimal Montante { get; set; }
     }
 
-    public class TransferenciaInterbancariaMobileInput : MethodInputWithCredentialsHeader
-    {
-        public TransferenciaInterbancariaInput Input { get; set; } = new TransferenciaInterbancariaInput();
-    }
+    public class TransferenciaInterbancariaMobileInput : MobileInputWithCredentials<TransferenciaInterbancariaInput> { }
 
     public class TransferenciaInterbancariaInput
     {
@@ -1276,9 +1042,7 @@ namespace meltania.Proxies
         public string Tipo { get; set; }
     }
 
-    public class TransferenciaInterbancariaOutput : TransactionOutput
-    {
-    }
+    public class TransferenciaInterbancariaOutput : TransactionOutput { }
 
     public class TransferenciaNacionalOutput : TransactionOutput
     {
@@ -1301,10 +1065,7 @@ namespace meltania.Proxies
         public decimal ValorIVA { get; set; }
     }
 
-    public class TransferenciaSepaMobileInput : MethodInputWithCredentialsHeader
-    {
-        public TransferenciaSepaInput Input { get; set; } = new TransferenciaSepaInput();
-    }
+    public class TransferenciaSepaMobileInput : MobileInputWithCredentials<TransferenciaSepaInput> { }
 
     public class TransferenciaSepaInput
     {
@@ -1325,10 +1086,7 @@ namespace meltania.Proxies
         public TransferenciaInterbancariaInputNotificacaoDetalhe Notificacao { get; set; } = new TransferenciaInterbancariaInputNotificacaoDetalhe();
     }
 
-    public class UpdateSubscriptionPermissionMobileInput
-    {
-        public UpdateSubscriptionPermissionInput Input { get; set; } = new UpdateSubscriptionPermissionInput();
-    }
+    public class UpdateSubscriptionPermissionMobileInput : MobileInput<UpdateSubscriptionPermissionInput> { }
 
     public class UpdateSubscriptionPermissionInput
     {
@@ -1337,10 +1095,7 @@ namespace meltania.Proxies
         public bool Activated { get; set; }
     }
 
-    public class UpdateSubscriptionPinMobileInput : MethodInputWithCredentialsHeader
-    {
-        public UpdateSubscriptionPinInput Input { get; set; } = new UpdateSubscriptionPinInput();
-    }
+    public class UpdateSubscriptionPinMobileInput : MobileInputWithCredentials<UpdateSubscriptionPinInput> { }
 
     public class UpdateSubscriptionPinInput
     {
@@ -1349,10 +1104,7 @@ namespace meltania.Proxies
         public string NewMobilePinConfirmation { get; set; }
     }
 
-    public class PagamentoCtaCartaoV2MobileInput : MethodInputWithCredentialsHeader
-    {
-        public PagamentoCtaCartaoV2Input Input { get; set; } = new PagamentoCtaCartaoV2Input();
-    }
+    public class PagamentoCtaCartaoV2MobileInput : MobileInputWithCredentials<PagamentoCtaCartaoV2Input> { }
 
     public class PagamentoCtaCartaoV2Input
     {
@@ -1365,12 +1117,176 @@ namespace meltania.Proxies
 
     public class PagamentoCtaCartaoV2Output : TransactionOutput
     {
+        public string CodigoPostal { get; set; }
+        public string LinhaMorada1 { get; set; }
+        public string LinhaMorada2 { get; set; }
+        public string Localidade { get; set; }
+        public string MoedaConta { get; set; }
+        public string NomePrimeiroTitular { get; set; }
+        public string NrCtaDO { get; set; }
+        public string PaisMorada { get; set; }
+        public decimal SaldoDisponivelAposTransaccao { get; set; }
     }
 
-    public class GetExistingPdfMobileInput
+    public enum tipoDescricao
     {
-        public GetExistingPdfInput Input { get; set; } = new GetExistingPdfInput();
     }
+
+    public enum BeneficiaryType
+    {
+        Account,
+        CAAccountNumber
+    }
+
+    public class PagamentoDUCMobileInput : MobileInputWithCredentials<PagamentoDUCInput> { }
+
+    public class PagamentoDUCInput
+    {
+        public decimal Montante { get; set; }
+        public string NrContaDO { get; set; }
+        public string DUC { get; set; }
+        public string NIF { get; set; }
+        public string Periodo { get; set; }
+        public string DescricaoPeriodo { get; set; }
+        public string Ano { get; set; }
+        public string DescImposto { get; set; }
+    }
+
+    public class PagamentoDUCOutput : TransactionOutput
+    {
+        public string NomeAbreviado { get; set; }
+    }
+
+    public class CarregamentoTelemovelInternetMobileInput : MobileInputWithCredentials<CarregamentoTelemovelInternetInputDetalhe> { }
+
+    public class CarregamentoTelemovelInternetInputDetalhe
+    {
+        public string entityId { get; set; }
+        public string account { get; set; }
+        public string reference { get; set; }
+        public double? amount { get; set; }
+        public string nif { get; set; }
+        public string TipoNotificacao { get; set; }
+        public string ContactoNotificacao { get; set; }
+        public string Entidade { get; set; }
+        public string CodigoParametro { get; set; }
+        public string ReferenciaEspecial { get; set; }
+        public string ReferenciaAdicional { get; set; }
+        public bool IsSpecialReference { get; set; }
+        public string Service { get; set; }
+        public string Product { get; set; }
+    }
+
+    public class CarregamentoTelemovelInternetOutput : TransactionOutput
+    {
+        public CarregamentoTelemovelInternetOutputDetails details { get; set; }
+    }
+
+    public class CarregamentoTelemovelInternetOutputDetails
+    {
+        public string entity { get; set; }
+        public string entityAddress { get; set; }
+        public string entityBusinessCapital { get; set; }
+        public string entityNif { get; set; }
+        public string entityRegistryId { get; set; }
+        public string receiptId { get; set; }
+        public string receiptReference { get; set; }
+    }
+
+    public class ObtemDescricoesSibalMobileInput : MobileInput<ObtemDescricoesSibalInput> { }
+
+    public class ObtemDescricoesSibalInput
+    {
+        public string Codigo { get; set; }
+        public tipoDescricao Tipo { get; set; }
+    }
+
+    public class ObtemDescricoesSibalOutput : MethodOutput
+    {
+        public ObtemDescricoesSibalOutputDetalhe[] Detalhe { get; set; }
+    }
+
+    public class ObtemDescricoesSibalOutputDetalhe
+    {
+        public string Codigo { get; set; }
+        public string Descricao { get; set; }
+    }
+
+    public class ConsultaPagamentosSegSocialMobileInput : MobileInput<ConsultaPagamentosSegSocialInput> { }
+
+    public class ConsultaPagamentosSegSocialInput
+    {
+        public string account { get; set; }
+        public string paymentType { get; set; }
+        public string paymentDescription { get; set; }
+        public string ssId { get; set; }
+        public string ssIdCompany { get; set; }
+        public string yearPayment { get; set; }
+        public string monthPayment { get; set; }
+        public decimal monthlyRemunerationValue { get; set; }
+        public string paymentFrequenceType { get; set; }
+        public string paymentFrequenceDescription { get; set; }
+        public string paymentUnit { get; set; }
+    }
+
+    public class ConsultaPagamentosSegSocialOutput : MethodOutput
+    {
+        public string account { get; set; }
+        public decimal amount { get; set; }
+        public string paymentType { get; set; }
+        public string paymentDescription { get; set; }
+        public string ssId { get; set; }
+        public string yearPayment { get; set; }
+        public string monthPayment { get; set; }
+        public decimal monthlyRemunerationValue { get; set; }
+        public string paymentFrequenceType { get; set; }
+        public string paymentFrequenceDescription { get; set; }
+        public string paymentUnit { get; set; }
+        public string codeMsg { get; set; }
+        public string entityId { get; set; }
+        public string entity { get; set; }
+    }
+
+    public class ConsultaDesignacaoEntidadeMobileInput : MobileInput<ConsultaDesignacaoEntidadeInput> { }
+
+    public class ConsultaDesignacaoEntidadeInput
+    {
+        public string Entidade { get; set; }
+    }
+
+    public class ConsultaDesignacaoEntidadeOutput : MethodOutput
+    {
+        public string Designacao { get; set; }
+    }
+
+    public class GetBeneficiariesHMBonlyMobileInput : MobileInput<GetBeneficiariesHMBonlyInput> { }
+
+    public class GetBeneficiariesHMBonlyInput
+    {
+        public string SubscriptionId { get; set; }
+        public BeneficiaryType BeneficiaryTypeId { get; set; }
+    }
+
+    public class GetBeneficiariesHMBonlyOutput : MethodOutput
+    {
+        public Beneficiary[] Beneficiaries { get; set; }
+    }
+
+    public class Beneficiary
+    {
+        public int BeneficiaryId { get; set; }
+        public string SubscriptionId { get; set; }
+        public BeneficiaryType BeneficiaryTypeId { get; set; }
+        public string Data { get; set; }
+        public DateTime CreationDate { get; set; }
+        public DateTime LastUpdateDate { get; set; }
+        public string Address { get; set; }
+        public string Email { get; set; }
+        public string Phone { get; set; }
+        public string BeneficiaryName { get; set; }
+    }
+
+    public class GetExistingPdfMobileInput : MobileInput<GetExistingPdfInput> { }
 
     public class GetExistingPdfInput
     {
