@@ -18,7 +18,7 @@ using static MelraTia.Core.Utils.CapSlidersHelper;
 namespace MelraTia.Droid.Activities.ObsaBex
 {
     [Activity(Label = "ObsaBexSimulatorActivity", Theme = "@style/ObsaBexThemeNoActionBar")]
-    public class ObsaBexSimulatorActivity : ObsaBexBaseActivity<CapSimParametersViewModel>
+    public class ObsaBexSimulatorActivity : CAProntoBaseActivity<CapSimParametersViewModel>
     {
         private ImageButton _homeButton;
         private ImageView _infoButton;
@@ -67,6 +67,8 @@ namespace MelraTia.Droid.Activities.ObsaBex
 
         private bool _monthlyDeliveryBar = false;
         private bool _monthlyDeliveryText = false;
+
+        private static CapConstants CapConstants => CapSlidersHelper.CapConstants;
 
         protected override void OnCreate(Bundle savedInstanceState)
         {
