@@ -26,29 +26,41 @@ namespace DorroVan
             }
         }
 
-        public static string AmountWithoutCurrencyChar(decimal amount) => amount.ToString("#,0.00", Numbers);
-        public static string AmountWithoutCurrencyChar(double amount) => AmountWithoutCurrencyChar((decimal)amount);
+        public static string AmountWithoutCurrencyChar(this decimal amount) => amount.ToString("#,0.00", Numbers);
+        public static string AmountWithoutCurrencyChar(this double amount) => AmountWithoutCurrencyChar((decimal)amount);
 
-        public static string ToAmountWithoutCurrencyChar(decimal amount) => AmountWithoutCurrencyChar(amount);
-        public static string ToAmountWithoutCurrencyChar(double amount) => AmountWithoutCurrencyChar(amount);
+        public static string ToAmountWithoutCurrencyChar(this decimal amount) => AmountWithoutCurrencyChar(amount);
+        public static string ToAmountWithoutCurrencyChar(this decimal? amount) => amount.HasValue ? AmountWithoutCurrencyChar(amount.Value) : string.Empty;
+        public static string ToAmountWithoutCurrencyChar(this double amount) => AmountWithoutCurrencyChar(amount);
+        public static string ToAmountWithoutCurrencyChar(this float amount) => AmountWithoutCurrencyChar((decimal)amount);
 
-        public static string ToAmountFormat(decimal amount) => AmountWithoutCurrencyChar(amount) + " " + Currency;
-        public static string ToAmountFormat(decimal? amount) => amount.HasValue ? ToAmountFormat(amount.Value) : string.Empty;
-        public static string ToAmountFormat(double amount) => ToAmountFormat((decimal)amount);
-        public static string ToAmountFormat(double? amount) => amount.HasValue ? ToAmountFormat(amount.Value) : string.Empty;
+        public static string ToAmountFormat(this decimal amount) => ToAmountFormat(amount, Currency);
+        public static string ToAmountFormat(this decimal amount, string currency) => AmountWithoutCurrencyChar(amount) + " " + currency;
+        public static string ToAmountFormat(this decimal? amount) => amount.HasValue ? ToAmountFormat(amount.Value) : string.Empty;
+        public static string ToAmountFormat(this double amount) => ToAmountFormat((decimal)amount);
+        public static string ToAmountFormat(this double? amount) => amount.HasValue ? ToAmountFormat(amount.Value) : string.Empty;
 
         /// <summary>
         /// An amount the server sent as text (invariant "1234.5" or Portuguese "1.234,50").
         /// </summary>
-        public static string ToAmountFormat(string amount)
+        public static string ToAmountFormat(this string amount)
         {
             var value = ParseAmount(amount);
             return value.HasValue ? ToAmountFormat(value.Value) : amount;
         }
 
-        public static string Amount(decimal amount) => ToAmountFormat(amount);
-        public static string Amount(double amount) => ToAmountFormat(amount);
-        public static string Amount(string amount) => ToAmountFormat(amount);
+        public static string ToAmountFormat(this string amount, string currency)
+        {
+            var value = ParseAmount(amount);
+            return value.HasValue ? ToAmountFormat(value.Value, currency) : amount;
+        }
+
+        public static string Amount(this decimal amount) => ToAmountFormat(amount);
+        public static string Amount(this double amount) => ToAmountFormat(amount);
+        /// <summary>
+        /// The value of an amount written as text ("15.00" or "15,00"); 0 when it is not one.
+        /// </summary>
+        public static double Amount(this string amount) => (double)(ParseAmount(amount) ?? 0);
 
         public static string AmountCurrency(decimal amount) => ToAmountFormat(amount);
         public static string AmountCurrency(double amount) => ToAmountFormat(amount);
@@ -56,9 +68,9 @@ namespace DorroVan
         /// <summary>
         /// Amount with the euro sign before it, for texts that show limits ("€ 1.000,00").
         /// </summary>
-        public static string AmountOtherCurrency(decimal amount) => Currency + " " + AmountWithoutCurrencyChar(amount);
-        public static string AmountOtherCurrency(double amount) => AmountOtherCurrency((decimal)amount);
-        public static string AmountOtherCurrency(string amount)
+        public static string AmountOtherCurrency(this decimal amount) => Currency + " " + AmountWithoutCurrencyChar(amount);
+        public static string AmountOtherCurrency(this double amount) => AmountOtherCurrency((decimal)amount);
+        public static string AmountOtherCurrency(this string amount)
         {
             var value = ParseAmount(amount);
             return value.HasValue ? AmountOtherCurrency(value.Value) : amount;
@@ -108,6 +120,21 @@ namespace DorroVan
                 nib = nib.Substring(4);
             return nib.Length == VMValidations.NIB_LENGTH ? nib.Substring(8, VMValidations.CA_ACCOUNT_NUMBER_LENGTH) : nib;
         }
+
+        /// <summary>
+        /// The text with its characters in reverse order.
+        /// </summary>
+        public static string ReverseCharOrder(this string text)
+        {
+            var chars = text.ToCharArray();
+            System.Array.Reverse(chars);
+            return new string(chars);
+        }
+
+        /// <summary>
+        /// Only the digits of the text, e.g. "36 meses" gives "36".
+        /// </summary>
+        public static string GetNumbers(this string text) => Regex.Replace(text ?? string.Empty, "[^0-9]", string.Empty);
 
         static string Group(string value)
         {

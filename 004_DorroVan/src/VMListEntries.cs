@@ -114,7 +114,7 @@ namespace DorroVan
         public VMUIComponentTextField InputTextField { get; set; }
         public PresentationTypeInput PresentationType { get; set; }
 
-        public bool IsEnable
+        public override bool IsEnable
         {
             get => InputTextField.Enable;
             set => InputTextField.Enable = value;
@@ -130,11 +130,13 @@ namespace DorroVan
         }
 
         /// <summary>
-        /// Turns the field into an IBAN field (grouped, "PT50" prefixed), keeping its placeholder.
+        /// A text input for an IBAN: grouped in fours and "PT50" prefixed as it is typed.
         /// </summary>
-        public void Iban()
+        public static VMListEntryTextInput Iban(string title, string placeholder)
         {
-            InputTextField = new VMUIComponentNibTextField(true) { PlaceHolder = InputTextField.PlaceHolder };
+            var entry = new VMListEntryTextInput(title, placeholder);
+            entry.InputTextField = new VMUIComponentNibTextField(true) { PlaceHolder = placeholder };
+            return entry;
         }
 
         public override void UpdateComponent()
@@ -200,10 +202,13 @@ namespace DorroVan
         public VMUIComponentLabel TitleLabel { get; set; }
         public VMUIComponentImage DetailImage { get; set; }
 
-        public VMListEntryAction(string title, string imageName, Func<Task> action)
+        public bool IsLast { get; set; }
+
+        public VMListEntryAction(string title, string imageName, Func<Task> action, bool isLast = false)
         {
             TitleLabel = new VMUIComponentLabel { Text = title };
             DetailImage = new VMUIComponentImage { ImageName = imageName };
+            IsLast = isLast;
             Selected = row => action();
         }
     }

@@ -17,6 +17,11 @@ namespace DorroVan
 
         public Action<int> Selected { get; set; }
 
+        /// <summary>
+        /// Whether the user may change the row.
+        /// </summary>
+        public virtual bool IsEnable { get; set; } = true;
+
         public virtual void Select(int row)
         {
             SelectedComponentEvent?.Invoke();

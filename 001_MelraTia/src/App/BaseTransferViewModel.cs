@@ -405,7 +405,7 @@ namespace MelraTia.App
                 }
             }
 
-            var notification = new TransferenciaInterbancariaInputNotificacaoDetalhe()
+            var notification = new AlriTo.Core.Data.TransferenciaInterbancariaInputNotificacaoDetalhe()
             {
                 Contacto = email,
             };
@@ -522,7 +522,7 @@ namespace MelraTia.App
                         messageBuilder.Append("\n");
                         // An invalid address is replaced with an empty contact on the same object,
                         // so the rejected text is never passed on with the data.
-                        transfer.Notificacao = new TransferenciaInterbancariaInputNotificacaoDetalhe()
+                        transfer.Notificacao = new AlriTo.Core.Data.TransferenciaInterbancariaInputNotificacaoDetalhe()
                         {
                             Contacto = string.Empty
                         };

@@ -177,7 +177,7 @@ namespace MelraTia.App
 			base.DefineEntriesForRequestData(cartaoCreditoRequestData);
 			// Debit cards show only the card account balance; other types add the instalment
 			// account balance, e.g. 300 + 50 = 350.
-			var balance = Core.ViewModels.Cards.CardHelper.GetCardType(CardManager.Instance.CardData.NrCartao) == Core.ViewModels.Cards.CardHelper.CardType.Debit
+			var balance = Core.ViewModels.Cards.CardHelper.GetCardType(CardManager.Instance.CardData.NrCartao) == Core.ViewModels.Cards.CardHelper.CardType.Debito
 							? cartaoCreditoRequestData.SaldoDisponivelContaCartao
 							: cartaoCreditoRequestData.SaldoDisponivelContaCartao +
 							  cartaoCreditoRequestData.SaldoDisponivelContaPrestacaoes;

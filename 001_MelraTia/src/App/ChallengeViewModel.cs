@@ -1,3 +1,4 @@
+using AlriTo.Core.Application;
 using System;
 using System.Threading.Tasks;
 using AlriTo.Core.Data;

@@ -1053,7 +1053,7 @@ namespace MelraTia.App
             var pin = await Vault.GetPinAsync(subscriptionId);
             AnalyticsService.ServiceCalled(AnalyticsEvents.A2AAuthentication, string.Empty);
 
-            ApiClient.ApiResult<AuthToken> authResult = await A2AAuthService.Invoke(username, pin);
+            var authResult = await A2AAuthService.Invoke(username, pin);
 
             // Null is returned when authentication fails or when encryption gives back no IV or
             // token.

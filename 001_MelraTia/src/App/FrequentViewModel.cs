@@ -52,7 +52,7 @@ namespace MelraTia.App
                 await this.CallWebService(async () =>
                 {
 
-                    return await ServiceManager.Current.Invoke<Services.ListPreProcessedOperations>(new PreProcessedInput { TemplateId = TemplateId, IsTemplate = IsFrequentsAndIsNotPreAuthenticated });
+                    return await ServiceManager.Current.Invoke<Core.Services.ListPreProcessedOperations>(new PreProcessedInput { TemplateId = TemplateId, IsTemplate = IsFrequentsAndIsNotPreAuthenticated });
                 }, true);
             });
         }

@@ -45,7 +45,7 @@ namespace MelraTia.App
             CreateDataList();
 
             this.ServiceCalled = "ConsultaPosicaoIntegrada";
-            await this.CallWebService(async () => await ServiceManager.Current.Invoke<Services.ConsultaPosicaoIntegrada>(),true);
+            await this.CallWebService(async () => await ServiceManager.Current.Invoke<Core.Services.ConsultaPosicaoIntegrada>(),true);
         }
 
         public override void CallWebServiceSucceed(OutputData output)

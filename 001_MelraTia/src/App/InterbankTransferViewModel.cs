@@ -142,8 +142,8 @@ namespace MelraTia.App
         {
             // The payee list shows only accounts at other banks. It hides both the bank's own
             // IBANs and its own account numbers.
-            this.BeneficiariesViewModel.Filter = (x) => !VMValidations.IsValidCAIBAN(x.Data) && !VMValidations.IsValidCAAccount(x.Data);
-            this.BeneficiariesViewModel.VMCaller = BeneficiariesViewModel.BeneficiaryVMCaller.Interbank;
+            BeneficiariesViewModel.Filter = (x) => !VMValidations.IsValidCAIBAN(x.Data) && !VMValidations.IsValidCAAccount(x.Data);
+            BeneficiariesViewModel.VMCaller = BeneficiariesViewModel.BeneficiaryVMCaller.Interbank;
             return base.PayeesButtonAction();
         }
 

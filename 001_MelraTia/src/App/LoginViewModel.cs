@@ -4,6 +4,7 @@ using System.Net.Http;
 using System.Threading.Tasks;
 using meltania.Security;
 using AlriTo.Core.Data;
+using AlriTo.Core.Utils;
 using AlriTo.Core.Exceptions;
 using AlriTo.Core.ViewModel;
 using MelraTia.Core;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using MelraTia.Core.Enum;
 using meltania.Exceptions;
 using MelraTia.Core.Utils;
-using static AlriTo.Core.Utils.Environment;
 using MelraTia.Core.Language;
 using MelraTia.Core.Services;
 using meltania.Proxies;
@@ -54,7 +53,7 @@ namespace MelraTia.App
                 mapItem,
             };
 
-            switch (DeviceInfo.GetDeviceInfo().Platform)
+            switch (AlriTo.Core.Utils.Environment.DeviceInfo.GetDeviceInfo().Platform)
             {
                 case Platform.iOS:
                     Items.InsertRange(2, new List<(string, string, EventHandler)>()

@@ -271,7 +271,7 @@ namespace MelraTia.App
             if (Amount != decimal.Zero)
             {
                 TransactionManager.Current.ConsultationAmount = Amount;
-                MelraTia.Core.AppLocator.EvreTor.Instance.AnalyticsService.NavigateToScreen(AnalyticsEvents.SocialSecurityPaymentsNav, AnalyticsEvents.SocialSecurityPaymentsResumeNav);
+                EvreTor.Instance.AnalyticsService.NavigateToScreen(AnalyticsEvents.SocialSecurityPaymentsNav, AnalyticsEvents.SocialSecurityPaymentsResumeNav);
                 NavigationService.GoToSocialSecurityPaymentsResume();
             }
         }
@@ -696,7 +696,7 @@ namespace MelraTia.App
         {
             string title = LanguageService["Ecra_Title_Ajuda", string.Empty, TextResource.MESSAGE];
             string message = LanguageService["Ecra_Message_DisclaimerPagamentoSegurancaSocial", string.Empty, TextResource.MESSAGE];
-            MelraTia.Core.AppLocator.EvreTor.Instance.AnalyticsService.NavigateToScreen(AnalyticsEvents.SocialSecurityPaymentsNav, AnalyticsEvents.HelpNav);
+            EvreTor.Instance.AnalyticsService.NavigateToScreen(AnalyticsEvents.SocialSecurityPaymentsNav, AnalyticsEvents.HelpNav);
             NavigationService.ShowHelp(title, message, LanguageService["Controls_Label_btnFechar", string.Empty, TextResource.CONTROLS]);
         }
     }

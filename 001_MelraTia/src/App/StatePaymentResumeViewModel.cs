@@ -5,6 +5,7 @@ using AlriTo.Core.Data;
 using AlriTo.Core.Services;
 using MelraTia.Core.Application;
 using MelraTia.Core.Language;
+using MelraTia.Core.Services;
 using MelraTia.Core.Utils;
 using MelraTia.Core.ViewModels.Base;
 
@@ -70,13 +71,13 @@ namespace MelraTia.App
                 data = TransactionManager.Current.TransactionData as PagamentoDUCData;
             }
 
-            string labelMontante = LanguageService["Controls_Label_lblMontante"];
-            string labelNumeroConta = LanguageService["Controls_Label_rbNrConta"];
+            string labelMontante = LanguageService["Controls_Label_lblMontante", string.Empty, TextResource.CONTROLS];
+            string labelNumeroConta = LanguageService["Controls_Label_rbNrConta", string.Empty, TextResource.CONTROLS];
             string labelNumReferenciaDUC = LanguageService["Controls_Label_lblNumReferenciaDUC", "!Nº Referência DUC!"];
             string labelTipoImposto = LanguageService["Controls_Label_lblTipoImposto", "!Tipo de Imposto!"];
             string labelData = LanguageService["Controls_Label_lblDUCData", "!Data!"];
             string labelAsDUC = LanguageService["Controls_Label_lblPrecario", "!PREÇÁRIO!"];
-            string labelNoPriceList = LanguageService["Controls_Label_lblNoPriceList"];
+            string labelNoPriceList = LanguageService["Controls_Label_lblNoPriceList", string.Empty, TextResource.CONTROLS];
 
 
             // Only the amount is centred and formatted as currency; the other values are shown as
@@ -105,7 +106,7 @@ namespace MelraTia.App
 
                 if (type == StatePaymentType.RVNT)
                 {
-                    string labelAno = LanguageService["Controls_Label_lblAno"];
+                    string labelAno = LanguageService["Controls_Label_lblAno", string.Empty, TextResource.CONTROLS];
                     string labelObligationPeriod = LanguageService["Controls_Label_lblObligationPeriod", "!Período de obrigação!"];
                     VMListEntrySubtitle anoEntry = new VMListEntrySubtitle(labelAno, data.Ano, PresentationType.Left);
                     VMListEntrySubtitle obligationPeriodEntry = new VMListEntrySubtitle(labelObligationPeriod, data.DescricaoPeriodo, PresentationType.Left);

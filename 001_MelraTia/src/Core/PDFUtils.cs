@@ -11,6 +11,7 @@ using MelraTia.Core.Utils;
 using meltania.Proxies;
 using meltania.Proxies.CAPronto;
 using meltania.Proxies.MyProject;
+using meltania.Proxies.Particular;
 using meltania.Security;
 using Xamarin.Essentials;
 

@@ -27,6 +27,18 @@ namespace AlriTo.Core.Services
         public abstract Task<OutputData> _Invoke();
 
         /// <summary>
+        /// Runs the service on its own (without the service manager): sets the inputs, checks
+        /// them and calls it.
+        /// </summary>
+        public Task<OutputData> Invoke(object input1 = null, object input2 = null)
+        {
+            Input1 = input1;
+            Input2 = input2;
+            _ValidateInputs();
+            return _Invoke();
+        }
+
+        /// <summary>
         /// Sends the method; returns it with its Output, or an AlriToChallengeMethod when the server
         /// first wants the matrix-card challenge answered.
         /// </summary>

@@ -24,19 +24,15 @@ namespace AlriTo.Core.Utils
         public async Task<OutputData> Invoke<T>(object input1 = null, object input2 = null) where T : BaseService, new()
         {
             BeforeInvoke();
-            var service = new T { Input1 = input1, Input2 = input2 };
             OutputData output;
             try
             {
-                service._ValidateInputs();
+                output = await new T().Invoke(input1, input2);
             }
             catch (ValidationException e)
             {
-                output = new ErrorData { MethodName = typeof(T).Name, ErrorMessage = e.Message, Type = ErrorData.ErrorType.SIMPLE };
-                HandleError(output);
-                return output;
+                output = new ErrorData { MethodName = typeof(T).Name, ErrorMessage = e.Message, Type = ErrorType.SIMPLE };
             }
-            output = await service._Invoke();
             HandleError(output);
             return output;
         }

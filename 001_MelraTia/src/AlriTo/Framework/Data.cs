@@ -23,21 +23,24 @@ namespace AlriTo.Core.Data
     }
 
     /// <summary>
+    /// How a screen treats a failed call.
+    /// </summary>
+    public enum ErrorType
+    {
+        SIMPLE,
+        Error,
+        Logout,
+        TechniqueFailure,
+        Unexpected,
+        ApplicationVersionError
+    }
+
+    /// <summary>
     /// A failed service call returned as a result instead of thrown: which service failed, the
     /// message to show, and how the screen should treat it.
     /// </summary>
     public class ErrorData : OutputData
     {
-        public enum ErrorType
-        {
-            SIMPLE,
-            Error,
-            Logout,
-            TechniqueFailure,
-            Unexpected,
-            ApplicationVersionError
-        }
-
         public ErrorData()
         {
             HasError = true;

@@ -29,10 +29,6 @@ namespace MelraTia.Core
         Default,
         Dashboard
     }
-
-    public enum tipoDescricao
-    {
-    }
 }
 
 namespace MelraTia.Core.Enum

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using AlriTo.Core.Framework.Proxies.CardWallets;
 
 namespace AlriTo.Core.Utils
 {
@@ -27,7 +28,7 @@ namespace AlriTo.Core.Utils
         /// <summary>The list of the languages the server has, and each language file under it by id.</summary>
         public static string GetLanguagesUrl() => GetCheckVersionBaseUrl() + "content/languages";
 
-        public static string GetDeviceStore() => ReadSetting("MELRATIA_STORE", "Store") ?? "GooglePlay";
+        public static DeviceStore GetDeviceStore() => Enum.TryParse(ReadSetting("MELRATIA_STORE", "Store"), out DeviceStore store) ? store : DeviceStore.GooglePlay;
         public static string GetCwWalletCode() => ReadSetting("MELRATIA_WALLET", "Wallet") ?? "MELRATIA";
         /// <summary>Hex key the card PIN block is encrypted under; empty sends the clear block.</summary>
         public static string GetCwPinKey() => ReadSetting("MELRATIA_PIN_KEY", "PinKey") ?? string.Empty;

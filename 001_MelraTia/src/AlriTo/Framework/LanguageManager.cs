@@ -113,7 +113,7 @@ namespace MelraTia.App
         /// </summary>
         public async Task UpdateLanguages()
         {
-            var url = Environment.GetLanguagesUrl();
+            var url = AlriTo.Core.Utils.Environment.GetLanguagesUrl();
             try
             {
                 using (var client = new HttpClient { Timeout = TimeSpan.FromSeconds(25) })

@@ -32,7 +32,7 @@ namespace MelraTia.Core.Services
                 {
                     // Virtual cards are marked here, since the mark comes from the requested type
                     // and not from the server answer.
-                    if (input.Input.TipoCartao == (int)TipoCartao.Virtual)
+                    if (input.Input.TipoCartao == (int)CmdCardTypes.Virtual)
                         item.IsVirtualCard = true;
 
                     cards.Cartoes.Add(item);

@@ -6,6 +6,7 @@ using DorroVan;
 using meltania.Security;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
+using AlriTo.Core.Utils;
 using MelraTia.Core.Utils;
 using MelraTia.App;
 using Newtonsoft.Json.Converters;

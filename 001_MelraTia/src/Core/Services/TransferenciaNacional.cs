@@ -1,3 +1,4 @@
+using Data = AlriTo.Core.Data;
 using System;
 using System.Threading.Tasks;
 using meltania.Methods;

@@ -13,6 +13,15 @@ namespace MelraTia.Core.Utils
     /// </summary>
     public static class CmdProcessInfoHelper
     {
+        /// <summary>
+        /// The process states the account-opening steps check for.
+        /// </summary>
+        public enum Status
+        {
+            ProcessUnderAnalysis = CmdAccountCreationStep.ProcessUnderAnalysis,
+            AccOpeningDone = CmdAccountCreationStep.AccountCreationSuccess
+        }
+
         public static async Task<int> TryGetStatusIterative(int iterationLimit)
         {
             int status = -1;

@@ -17,9 +17,9 @@ namespace MelraTia.Core.Services.DPNet
         public override async Task<DorroVan.OutputData> _Invoke()
         {
             ReforcoDPMethod method = new ReforcoDPMethod();
-            ReforcoDPInput input = (method.Input as ReforcoDPMobileInput).Input;
+            var input = (method.Input as ReforcoDPMobileInput).Input;
             ReforcoDPInputData inputData = Input1 as ReforcoDPInputData;
-            PropertyCopier.Copy<ReforcoDPInputData, ReforcoDPInput>(inputData, input);
+            PropertyCopier.Copy(inputData, input);
             await CallMethod(method);
             ReforcoDPOutputData data = new ReforcoDPOutputData();
             var output = method.Output as ReforcoDPOutput;

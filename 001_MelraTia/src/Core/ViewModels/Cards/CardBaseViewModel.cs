@@ -286,8 +286,8 @@ namespace MelraTia.Core.ViewModels.Cards
 
                     // CredCredit cards use the card account limit and debt. Other types use the
                     // global limit, with the card and instalment debts added together.
-                    decimal limiteCreditoThatMatters = CardHelper.GetCardType(card.NrCartao) == CardType.CredCredit ? cartaoCreditoData.LimiteCreditoContaCartao : cartaoCreditoData.LimiteCreditoContaGlobal;
-                    decimal saldoDividaThatMatters = CardHelper.GetCardType(card.NrCartao) == CardType.CredCredit ? cartaoCreditoData.SaldoDividaContaCartao : (cartaoCreditoData.SaldoDividaContaCartao + cartaoCreditoData.SaldoDividaContaPrestacaoes);
+                    decimal limiteCreditoThatMatters = CardHelper.GetCardType(card.NrCartao) == CardHelper.CardType.Credito ? cartaoCreditoData.LimiteCreditoContaCartao : cartaoCreditoData.LimiteCreditoContaGlobal;
+                    decimal saldoDividaThatMatters = CardHelper.GetCardType(card.NrCartao) == CardHelper.CardType.Credito ? cartaoCreditoData.SaldoDividaContaCartao : (cartaoCreditoData.SaldoDividaContaCartao + cartaoCreditoData.SaldoDividaContaPrestacaoes);
 
                     // Usage as a whole percentage, and 0 when the limit is 0 to avoid division by
                     // zero. For example, a debt of 250 on a limit of 1000 gives 25.

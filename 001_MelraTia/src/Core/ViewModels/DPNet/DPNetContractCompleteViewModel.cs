@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using AlriTo.Core.Data;
+using AlriTo.Core.Utils;
 using MelraTia.App;
 using MelraTia.Core.Application.DPNet;
 using MelraTia.Core.Enum;

@@ -240,7 +240,7 @@ namespace MelraTia.Core.ViewModels.Cmd.AccountCreation
         {
             EvreTor.Instance.AlertsService.ShowServiceProcessing();
 
-            string processId = await EvreTor.Instance.CmdCache.GetProcessId(createIfDoesntExist: false, restartProcess: false);
+            string processId = await EvreTor.Instance.CmdCache.GetProcessId(resetId: false, useOnlyCache: true);
 
             SaveOpeningNationalityRequest nationalityRequest = new SaveOpeningNationalityRequest()
             {

@@ -174,7 +174,7 @@ namespace MelraTia.Core.ViewModels.MyProject.MpConfirmation
             {
                 // The indicator stays up for at least five seconds, and the lock is held that
                 // long, even after a quick failure.
-                await Task.Delay(delay: 5000);
+                await Task.Delay(5000);
                 EvreTor.Instance.AlertsService.HideServiceProcessing();
                 _lock = false;
             }
@@ -306,7 +306,7 @@ namespace MelraTia.Core.ViewModels.MyProject.MpConfirmation
                     EvreTor.Instance.SavingsAccountId = _savingsAccount;
                     EvreTor.Instance.ContaAssociadaMyProject = null;
                     NavigateNext();
-                    await Task.Delay(delay: 5000);
+                    await Task.Delay(5000);
 
                     _lock = false;
                     EvreTor.Instance.AlertsService.HideServiceProcessing();

@@ -72,7 +72,7 @@ namespace MelraTia.Core.ViewModels.Cmd.AccountCreation.ACTextInput
 
             // Polls the opening status; the account is only fetched after the signing call
             // succeeded.
-            var status = await CmdProcessInfoHelper.TryGetStatusIterative();
+            var status = await CmdProcessInfoHelper.TryGetStatusIterative(10);
 
             // Under-analysis gets its own screen, distinct from the generic error below.
             if (status == (int)CmdProcessInfoHelper.Status.ProcessUnderAnalysis)
@@ -85,7 +85,7 @@ namespace MelraTia.Core.ViewModels.Cmd.AccountCreation.ACTextInput
 
             // In development builds any status other than under-analysis carries on to the account
             // fetch, so flows can be tested without a completed opening.
-            if (status != (int)CmdProcessInfoHelper.Status.AccOpeningDone && AlriTo.Core.Utils.Environment.Type != AlriTo.Core.Utils.Environment.EnvironmentType.Development)
+            if (status != (int)CmdProcessInfoHelper.Status.AccOpeningDone && AlriTo.Core.Utils.Environment.Type != AlriTo.Core.Utils.EnvironmentType.Development)
             {
                 EvreTor.Instance.AlertsService.HideServiceProcessing();
                 EvreTor.Instance.AnalyticsService.ReportHandledCMDError(AnalyticsEventType.Technical, AnalyticsEvents.GetErrorInfo(AnalyticsEvents.CmdSmsCodeNav, AnalyticsEvents.CmdInvalidStatus));
