@@ -1,4 +1,3 @@
-using AlriTo.Core.ViewModels;
 using System.Collections.Generic;
 using System.Linq;
 using AlriTo.Core.Data;

@@ -4,7 +4,6 @@ using AlriTo.Core.Services;
 using DorroVan;
 using MelraTia.Core.Language;
 using AlriTo.Core.Data;
-using meltania.Authentication;
 using MelraTia.Core.Utils;
 using meltania.Proxies;
 using MelraTia.Core.ViewModels.Base;

@@ -40,7 +40,6 @@ using DorroVan;
 using meltania.Proxies;
 using MelraTia.Core.Output.DPNet;
 using Newtonsoft.Json;
-using meltania.Proxies.Document;
 using System.Collections.Generic;
 using Environment = AlriTo.Core.Utils.Environment;
 

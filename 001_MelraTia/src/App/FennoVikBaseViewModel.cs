@@ -1,6 +1,5 @@
 using System;
 using System.Threading.Tasks;
-using meltania.Requests;
 using AlriTo.Core.Data;
 using AlriTo.Core.Exceptions;
 using AlriTo.Core.Framework.Utils;

@@ -17,7 +17,6 @@ using Plugin.Permissions;
 using Plugin.Permissions.Abstractions;
 using DorroVan;
 using Xamarin.Essentials;
-using meltania.Proxies.Common;
 
 namespace MelraTia.Core.Services
 {

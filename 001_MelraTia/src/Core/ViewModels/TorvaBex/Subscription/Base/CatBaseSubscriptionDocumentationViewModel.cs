@@ -11,7 +11,6 @@ using DorroVan;
 using MelraTia.Core.Enum;
 using AlriTo.Core.Data;
 using AlriTo.Core.Framework.Proxies.Particulares;
-using AlriTo.Core.Framework.Proxies.Particulares.Services.GetClientPersonalInfo;
 using Xamarin.Essentials;
 using ISO._4217;
 
