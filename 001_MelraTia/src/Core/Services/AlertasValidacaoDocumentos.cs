@@ -1,6 +1,5 @@
 using AlriTo.Core.Framework.Methods.Particulares;
 using AlriTo.Core.Framework.Proxies.Particulares;
-using AlriTo.Core.Framework.Proxies.Transactions.Particulares;
 using AlriTo.Core.Services;
 using AlriTo.Core.Utils;
 using MelraTia.Core.Input;

@@ -13,7 +13,6 @@ using Newtonsoft.Json.Converters;
 using AlriTo.Core.Data;
 using MelraTia.Core.Output;
 using System.Linq;
-using meltania.Proxies.Application_Types;
 using meltania.Proxies;
 using AlriTo.Core.Services;
 using MelraTia.Core.Input;

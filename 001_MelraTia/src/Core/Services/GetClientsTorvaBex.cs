@@ -12,7 +12,6 @@ using MelraTia.Core.Output;
 using AlriTo.Core.Framework.Methods.Particulares;
 using AlriTo.Core.Framework.Proxies.Particulares;
 using System.Collections.Generic;
-using AlriTo.Core.Framework.Proxies.Particulares.Base;
 
 namespace MelraTia.Core.Services
 {

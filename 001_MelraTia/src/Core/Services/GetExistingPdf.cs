@@ -11,14 +11,13 @@ using MelraTia.App;
 using Newtonsoft.Json.Converters;
 using AlriTo.Core.Data;
 using MelraTia.Core.Output;
-using meltania.Proxies.Application_Types;
 using meltania.Proxies;
 using AlriTo.Core.Services;
+using AlriTo.Core.Utils;
 using MelraTia.Core.Input;
 using MelraTia.Core.Language;
 using AlriTo.Core.Framework.Methods.Particulares;
 using AlriTo.Core.Framework.Proxies.Particulares;
-using AlriTo.Core.Framework.Proxies.Particulares.Base;
 
 namespace MelraTia.Core.Services
 {

@@ -11,7 +11,6 @@ using MelraTia.Core.Input;
 using MelraTia.Core.Output;
 using AlriTo.Core.Framework.Methods.Particulares;
 using AlriTo.Core.Framework.Proxies.Particulares;
-using AlriTo.Core.Framework.Proxies.Particulares.Base;
 
 namespace MelraTia.Core.Services
 {

@@ -11,7 +11,6 @@ using MelraTia.App;
 using Newtonsoft.Json.Converters;
 using AlriTo.Core.Data;
 using MelraTia.Core.Output;
-using meltania.Proxies.Application_Types;
 using meltania.Proxies;
 using AlriTo.Core.Services;
 using MelraTia.Core.Input;

@@ -16,7 +16,6 @@ using Plugin.Permissions;
 using Plugin.Permissions.Abstractions;
 using DorroVan;
 using Xamarin.Essentials;
-using meltania.Proxies.Common;
 
 namespace MelraTia.Core.Services
 {
@@ -40,7 +39,7 @@ namespace MelraTia.Core.Services
 
 			var method = new JalriRoenciaNacionalMethod();
 			var input = method.Input as TransferenciaNacionalMobileInput;
-			var inputData = Input1 as Data.TransferenciaNacionalData;
+			var inputData = Input1 as TransferenciaNacionalData;
 
 			// The five sections are created here before any field is copied, so each assignment
 			// below writes into a fresh object rather than one carried by the method.
@@ -150,9 +149,9 @@ namespace MelraTia.Core.Services
                 // so the challenged call resubmits the full transfer.
                 input.MobileCredentials = new MobileCredentials
                 {
-                    Value1 = ((Data.ChallengeData)Input2).Value1,
-                    Value2 = ((Data.ChallengeData)Input2).Value2,
-                    Value3 = ((Data.ChallengeData)Input2).Value3
+                    Value1 = ((ChallengeData)Input2).Value1,
+                    Value2 = ((ChallengeData)Input2).Value2,
+                    Value3 = ((ChallengeData)Input2).Value3
                 };
                 await CallMethodWithChallenge(method);
 

@@ -27,32 +27,32 @@ namespace MelraTia.Core.Services
 
             // Input1 is cast again for every field, so it must be a TransferenciaSepaData or each
             // line throws an invalid cast.
-            input.Input.BICBancoBeneficiario = ((Data.TransferenciaSepaData)Input1).BICBancoBeneficiario;
-            input.Input.ChaveRefSepa = ((Data.TransferenciaSepaData)Input1).ChaveRefSepa;
-            input.Input.CodigoCOE = ((Data.TransferenciaSepaData)Input1).CodigoCOE;
-            input.Input.CodigoComissao = ((Data.TransferenciaSepaData)Input1).CodigoComissao;
-            input.Input.CodigoDespesas = ((Data.TransferenciaSepaData)Input1).CodigoDespesas;
-            input.Input.CodigoMoeda = ((Data.TransferenciaSepaData)Input1).CodigoMoeda;
-            input.Input.CodigoOperacao = ((Data.TransferenciaSepaData)Input1).CodigoOperacao;
-            input.Input.ContaDO = ((Data.TransferenciaSepaData)Input1).ContaDO;
-            input.Input.HasStrongAuthentication = ((Data.TransferenciaSepaData)Input1).HasStrongAuthentication;
-            input.Input.IBANContaBeneficiario = ((Data.TransferenciaSepaData)Input1).IBANContaBeneficiario;
-            input.Input.InformacaoComplementar = ((Data.TransferenciaSepaData)Input1).InformacaoComplementar;
-            input.Input.Montante = ((Data.TransferenciaSepaData)Input1).Montante;
-            input.Input.MontanteComissao = ((Data.TransferenciaSepaData)Input1).MontanteComissao;
-            input.Input.NomeBenificiario = ((Data.TransferenciaSepaData)Input1).NomeBenificiario;
+            input.Input.BICBancoBeneficiario = ((TransferenciaSepaData)Input1).BICBancoBeneficiario;
+            input.Input.ChaveRefSepa = ((TransferenciaSepaData)Input1).ChaveRefSepa;
+            input.Input.CodigoCOE = ((TransferenciaSepaData)Input1).CodigoCOE;
+            input.Input.CodigoComissao = ((TransferenciaSepaData)Input1).CodigoComissao;
+            input.Input.CodigoDespesas = ((TransferenciaSepaData)Input1).CodigoDespesas;
+            input.Input.CodigoMoeda = ((TransferenciaSepaData)Input1).CodigoMoeda;
+            input.Input.CodigoOperacao = ((TransferenciaSepaData)Input1).CodigoOperacao;
+            input.Input.ContaDO = ((TransferenciaSepaData)Input1).ContaDO;
+            input.Input.HasStrongAuthentication = ((TransferenciaSepaData)Input1).HasStrongAuthentication;
+            input.Input.IBANContaBeneficiario = ((TransferenciaSepaData)Input1).IBANContaBeneficiario;
+            input.Input.InformacaoComplementar = ((TransferenciaSepaData)Input1).InformacaoComplementar;
+            input.Input.Montante = ((TransferenciaSepaData)Input1).Montante;
+            input.Input.MontanteComissao = ((TransferenciaSepaData)Input1).MontanteComissao;
+            input.Input.NomeBenificiario = ((TransferenciaSepaData)Input1).NomeBenificiario;
             // Notificacao is assigned into and not created here, so the method input must already
             // provide that object.
-            input.Input.Notificacao.Contacto = ((Data.TransferenciaSepaData)Input1).NotificacaoContacto;
-            input.Input.Notificacao.Tipo = ((Data.TransferenciaSepaData)Input1).NotificacaoTipo;
+            input.Input.Notificacao.Contacto = ((TransferenciaSepaData)Input1).NotificacaoContacto;
+            input.Input.Notificacao.Tipo = ((TransferenciaSepaData)Input1).NotificacaoTipo;
 
             if (Input2 != null)
             {
                 input.MobileCredentials = new MobileCredentials
                 {
-                    Value1 = ((Data.ChallengeData)Input2).Value1,
-                    Value2 = ((Data.ChallengeData)Input2).Value2,
-                    Value3 = ((Data.ChallengeData)Input2).Value3
+                    Value1 = ((ChallengeData)Input2).Value1,
+                    Value2 = ((ChallengeData)Input2).Value2,
+                    Value3 = ((ChallengeData)Input2).Value3
                 };
                 // No receipt is created and the output is not read; success is reported once the
                 // call completes.

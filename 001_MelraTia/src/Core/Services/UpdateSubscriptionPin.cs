@@ -38,9 +38,9 @@ namespace MelraTia.Core.Services
 			{
 				input.MobileCredentials = new MobileCredentials
 				{
-					Value1 = ((Data.ChallengeData)Input2).Value1,
-					Value2 = ((Data.ChallengeData)Input2).Value2,
-					Value3 = ((Data.ChallengeData)Input2).Value3
+					Value1 = ((ChallengeData)Input2).Value1,
+					Value2 = ((ChallengeData)Input2).Value2,
+					Value3 = ((ChallengeData)Input2).Value3
 				};
 
 				await CallMethodWithChallenge(method);

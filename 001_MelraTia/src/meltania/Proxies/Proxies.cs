@@ -1,4 +1,5 @@
 using System;
+using DorroVan;
 
 namespace meltania.Proxies
 {
@@ -1128,16 +1129,6 @@ namespace meltania.Proxies
         public decimal SaldoDisponivelAposTransaccao { get; set; }
     }
 
-    public enum tipoDescricao
-    {
-    }
-
-    public enum BeneficiaryType
-    {
-        Account,
-        CAAccountNumber
-    }
-
     public class PagamentoDUCMobileInput : MobileInputWithCredentials<PagamentoDUCInput> { }
 
     public class PagamentoDUCInput
@@ -1198,7 +1189,7 @@ namespace meltania.Proxies
     public class ObtemDescricoesSibalInput
     {
         public string Codigo { get; set; }
-        public tipoDescricao Tipo { get; set; }
+        public MelraTia.Core.tipoDescricao Tipo { get; set; }
     }
 
     public class ObtemDescricoesSibalOutput : MethodOutput
