@@ -237,8 +237,7 @@ namespace MelraTia.App
 				String.Empty,
 				error.ErrorMessage,
 				messageAction,
-				() => NavigationService.GoBack(),
-				matchBackgroundColors: true);
+				() => NavigationService.GoBack());
 		}
 
 		/// <summary>
@@ -278,8 +277,7 @@ namespace MelraTia.App
 
 							ChallengeCompletedWithErrorNavigation();
 						}
-					},
-					matchBackgroundColors: true);
+					});
 			}
 		}
 

@@ -91,7 +91,7 @@ namespace MelraTia.App
 
                     string confirmationText = LanguageService[TextResource.CONTROLS, "Controls_Label_btnNeutral"];
 
-                    AlertsService.ShowAlert(LanguageService[TextResource.ECRAS, "dialog_title_atencao"], errorMsg, confirmationText, null, showMerchantImage: true);
+                    AlertsService.ShowAlert(LanguageService[TextResource.ECRAS, "dialog_title_atencao"], errorMsg, confirmationText, null);
                 }
             };
 

@@ -368,7 +368,7 @@ namespace MelraTia.App
                         default:
                             throw new ServiceException("Service Unavailable", "0");
                     }
-                }, interruptFlow: false);
+                });
 
                 HideProgress();
             });

@@ -9,6 +9,7 @@ using MelraTia.Core.Application;
 using MelraTia.Core.Application.CardWallet;
 using MelraTia.Core.Enum;
 using MelraTia.Core.Input.CardWallets;
+using MelraTia.Core.Language;
 using MelraTia.Core.Output.CardWallets;
 using MelraTia.Core.Services.CardWallets;
 using MelraTia.Core.Utils;

@@ -236,7 +236,7 @@ namespace MelraTia.App
             AlertsService.ShowAlert("", errorMsg, confirmationText, () =>
             {
                 _isShowingInvalidAccount = false;
-            }, showMerchantImage: true);
+            });
 
             _isShowingInvalidAccount = true;
         }
@@ -276,7 +276,7 @@ namespace MelraTia.App
                 // holder name never stays on screen.
                 string confirmationText = LanguageService[TextResource.CONTROLS, "Controls_Label_btnNeutral"];
 
-                AlertsService.ShowAlert("", data.ErrorMessage, confirmationText, null, showMerchantImage: true);
+                AlertsService.ShowAlert("", data.ErrorMessage, confirmationText, null);
 
                 this.BeneficiaryListEntryDetail.SubtitleLabel.Text = string.Empty;
                 this.SetBeneficiaryVisibility(false);

@@ -103,6 +103,11 @@ namespace MelraTia.Core.Language
 
         public string GetText(TextKey key) => this[key];
 
+        /// <summary>
+        /// The same lookup with the resource list first.
+        /// </summary>
+        public string this[TextResource textResource, string key, string defaultValue = ""] => GetTextFromResources(key, defaultValue, textResource);
+
         public Dictionary<string, string> this[TextResource resource]
         {
             // Null when the resource list does not exist.

@@ -1,3 +1,4 @@
+using AlriTo.Core.Resources;
 using AlriTo.Core.Exceptions;
 using MelraTia.App;
 using MelraTia.Core.Application.DPNet;

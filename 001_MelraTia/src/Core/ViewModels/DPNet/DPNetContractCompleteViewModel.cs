@@ -165,7 +165,7 @@ namespace MelraTia.Core.ViewModels.DPNet
             switch (type)
             {
                 case DpNetObDocType.FIN:
-                    GetNewPdfV3OutputData pdfOutput = await PDFUtils.CreateDPNET_FINPDFAsync(isDp: true, isCompleteDocs: false, docBytes: null, consultaFINOutput: _consultaFINOutput, data: cache.SelectedDP.SelectedDeadLine) as GetNewPdfV3OutputData;
+                    GetNewPdfV3OutputData pdfOutput = await PDFUtils.CreateDPNET_FINPDFAsync(true, false, null, _consultaFINOutput, cache.SelectedDP.SelectedDeadLine) as GetNewPdfV3OutputData;
                     
                     // A null result always shows the error alert. An empty Pdf string shows the
                     // error only outside the LIVE environment. In LIVE an empty string takes the
@@ -190,7 +190,7 @@ namespace MelraTia.Core.ViewModels.DPNet
                     }
                     break;
                 case DpNetObDocType.CG:
-                    GetNewPdfV3OutputData pdfOutput2 = await PDFUtils.CreateDPNET_CGPDFAsync(isDp: true, isCompleteDocs: false, docBytes: null, consultaFINOutput: _consultaFINOutput) as GetNewPdfV3OutputData;
+                    GetNewPdfV3OutputData pdfOutput2 = await PDFUtils.CreateDPNET_CGPDFAsync(true, false, null, _consultaFINOutput) as GetNewPdfV3OutputData;
 
                     if (pdfOutput2 is null || (string.IsNullOrEmpty(pdfOutput2.Pdf) && AlriTo.Core.Utils.Environment.Type != EnvironmentType.LIVE))
                     {
@@ -207,7 +207,7 @@ namespace MelraTia.Core.ViewModels.DPNet
                     }
                     break;
                 case DpNetObDocType.FID:
-                    GetNewPdfV3OutputData pdfOutput3 = await PDFUtils.CreateFIDPDFAsync(isDp: true, isCompleteDocs: false, docBytes: null, consultaFINOutput: _consultaFINOutput) as GetNewPdfV3OutputData;
+                    GetNewPdfV3OutputData pdfOutput3 = await PDFUtils.CreateFIDPDFAsync(true, false, null, _consultaFINOutput) as GetNewPdfV3OutputData;
 
                     if (pdfOutput3 is null || (string.IsNullOrEmpty(pdfOutput3.Pdf) && AlriTo.Core.Utils.Environment.Type != EnvironmentType.LIVE))
                     {

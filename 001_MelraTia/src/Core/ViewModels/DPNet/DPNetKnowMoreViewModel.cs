@@ -90,7 +90,7 @@ namespace MelraTia.Core.ViewModels.DPNet
                     // its Pdf is empty outside the good-data mock. && binds tighter than ||, so
                     // the mock check applies only to the empty case.
                     if (!(await PDFUtils.CreateDPNET_CGPDFAsync(true, false, null, _consultaFINOutput) is GetNewPdfV3OutputData pdfOutput)
-                        || string.IsNullOrEmpty(pdfOutput.Pdf) && AlriTo.Core.Utils.Environment.Type != Mocks.DataMockType.MockWithGoodData)
+                        || string.IsNullOrEmpty(pdfOutput.Pdf) && AlriTo.Core.Utils.Environment.Type != AlriTo.Core.Utils.EnvironmentType.MOCK)
                     {
                         ShowMockPdfError();
                     }
@@ -108,7 +108,7 @@ namespace MelraTia.Core.ViewModels.DPNet
                     break;
                 case DpNetObDocType.FID:
                     if (!(await PDFUtils.CreateFIDPDFAsync(true, false, null, _consultaFINOutput) is GetNewPdfV3OutputData fidPdfOutput)
-                           || string.IsNullOrEmpty(fidPdfOutput.Pdf) && AlriTo.Core.Utils.Environment.Type != Mocks.DataMockType.MockWithGoodData)
+                           || string.IsNullOrEmpty(fidPdfOutput.Pdf) && AlriTo.Core.Utils.Environment.Type != AlriTo.Core.Utils.EnvironmentType.MOCK)
                     {
                         ShowMockPdfError();
                     }

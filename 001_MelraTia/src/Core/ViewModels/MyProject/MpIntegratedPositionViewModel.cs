@@ -159,7 +159,7 @@ namespace MelraTia.Core.ViewModels.MyProject
                 }
             }
 
-            ChartMenuItems = InfoUtils.GetMenuItems(mpGoalsVision.Categories);
+            ChartMenuItems = MpObjectiveCategoryHelper.GetMenuItems(mpGoalsVision.Categories);
         }
 
         private async Task LoadConsultaCompletaAsync()

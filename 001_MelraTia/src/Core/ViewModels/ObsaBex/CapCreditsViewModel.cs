@@ -72,7 +72,7 @@ namespace MelraTia.Core.ViewModels.ObsaBex
                 ServiceCalled = "ConsultaContas_CCO_PorAdesaoParticular";
                 // Errors are not shown; if the call fails, Loans keeps its previous value, which
                 // may still be null on first load.
-                await CallWebService(async () => await ServiceManager.Current.Invoke<ConsultaContas_CCO_PorAdesaoParticular>(new ConsultaContas_CCO_PorAdesaoParticularInputData()), showErrors: false);
+                await CallWebService(async () => await ServiceManager.Current.Invoke<ConsultaContas_CCO_PorAdesaoParticular>(new ConsultaContas_CCO_PorAdesaoParticularInputData()));
                 HideProgress();
             });
 
@@ -99,7 +99,7 @@ namespace MelraTia.Core.ViewModels.ObsaBex
                     };
                     ServiceCalled = "ConsultaLimiteCreditoPreAprovado";
                     return await ServiceManager.Current.Invoke<ConsultaLimiteCreditoPreAprovado>(creditData);
-                }, showErrors: false);
+                });
 
                 await CallWebService(async () =>
                 {
@@ -109,7 +109,7 @@ namespace MelraTia.Core.ViewModels.ObsaBex
                     };
                     ServiceCalled = "GetCustomerContext";
                     return await ServiceManager.Current.Invoke<GetCustomerContext>(customerContextInput);
-                }, showErrors: false);
+                });
 
                 await CallWebService(async () =>
                 {
@@ -121,7 +121,7 @@ namespace MelraTia.Core.ViewModels.ObsaBex
                     };
                     ServiceCalled = "GetDefaultValues";
                     return await ServiceManager.Current.Invoke<GetDefaultValues>(defaultValuesInputData);
-                }, showErrors: false);
+                });
 
                 HideProgress();
             });

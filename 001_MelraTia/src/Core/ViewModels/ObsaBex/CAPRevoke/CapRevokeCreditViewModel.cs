@@ -165,7 +165,7 @@ namespace MelraTia.Core.ViewModels.ObsaBex.CAPRevoke
             NavigationService.GoToCapChallenge(output as ChallengePositionsData,
                                                CallTransactionWebService,
                                                ChallengeBackAction,
-                                               CallWebServiceSucceed, ignoreChallenge: true);
+                                               CallWebServiceSucceed);
         }
 
         public void ChallengeBackAction()
