@@ -6,19 +6,10 @@ namespace AlriTo.Core.Framework.Proxies.DPNet
     {
         public ReforcoDPMobileInput()
         {
-            Input = new ReforcoDPInput();
+            Input = new MelraTia.Core.ReforcoDPInput();
         }
 
-        public ReforcoDPInput Input { get; set; }
-    }
-
-    public class ReforcoDPInput
-    {
-        public String NrCtaDP { get; set; }
-        public Decimal Montante { get; set; }
-        public String NrCtaContrapartida { get; set; }
-        public String IdCanal { get; set; }
-        public string SubscriptionId { get; set; }
+        public MelraTia.Core.ReforcoDPInput Input { get; set; }
     }
 
     public class ReforcoDPOutput
