@@ -1,4 +1,5 @@
 using AlriTo.Core.Framework.Proxies.App2App;
+using meltania.Proxies;
 
 namespace AlriTo.Core.Framework.Methods.App2App
 {
@@ -12,7 +13,7 @@ namespace AlriTo.Core.Framework.Methods.App2App
         public EncryptJWTInput Input { get; set; }
     }
 
-    public class EncryptJWTOutput
+    public class EncryptJWTOutput : MethodOutput
     {
         public string JwtEncrypted { get; set; }
         public string InitializationVector { get; set; }

@@ -25,7 +25,7 @@ namespace meltania.Proxies.CAPronto
         public string ExternalChannelId { get; set; }
     }
 
-    public class CalculateOutput
+    public class CalculateOutput : MethodOutput
     {
         public long IdCalculation { get; set; }
         public string IdCalculationProtect { get; set; }

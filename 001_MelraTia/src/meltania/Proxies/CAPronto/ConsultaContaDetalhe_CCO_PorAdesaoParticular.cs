@@ -17,7 +17,7 @@ namespace meltania.Proxies.CAPronto
         public string NrConta { get; set; }
     }
 
-    public class ConsultaContaDetalhe_CCO_PorAdesaoParticularOutput
+    public class ConsultaContaDetalhe_CCO_PorAdesaoParticularOutput : MethodOutput
     {
         public string NrConta { get; set; }
         public string Classe { get; set; }

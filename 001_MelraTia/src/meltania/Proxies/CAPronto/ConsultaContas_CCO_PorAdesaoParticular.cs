@@ -16,7 +16,7 @@ namespace meltania.Proxies.CAPronto
     {
     }
 
-    public class ConsultaContas_CCO_PorAdesaoParticularOutput
+    public class ConsultaContas_CCO_PorAdesaoParticularOutput : MethodOutput
     {
         public List<ContaCCOPorAdesaoParticularDetalhe> Contas { get; set; }
         public string MORE { get; set; }

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using AlriTo.Core.Framework.Proxies.ObsaBex;
+using meltania.Proxies;
 
 namespace AlriTo.Core.Framework.Proxies.CAPronto
 {
@@ -19,7 +20,7 @@ namespace AlriTo.Core.Framework.Proxies.CAPronto
         public string Nif { get; set; }
     }
 
-    public class ConsultaDadosCRCOutput
+    public class ConsultaDadosCRCOutput : MethodOutput
     {
         public DateTime DataInformacao { get; set; }
         public string SectorInstitucional { get; set; }

@@ -19,7 +19,7 @@ namespace meltania.Proxies.CAPronto
         public string Canal { get; set; }
     }
 
-    public class ConsultaLimiteCreditoPreAprovadoOutput
+    public class ConsultaLimiteCreditoPreAprovadoOutput : MethodOutput
     {
         public List<ConsultaLimiteCreditoPreAprovadoOutputListaProdutos> ListaProdutos { get; set; }
     }

@@ -23,7 +23,7 @@ namespace meltania.Proxies.CAPronto
         public List<Account> Accounts { get; set; }
     }
 
-    public class CreateProposalOutput
+    public class CreateProposalOutput : MethodOutput
     {
         public Int64 ProposalId { get; set; }
     }

@@ -19,7 +19,7 @@ namespace meltania.Proxies.CAPronto
         public string CreditFamily { get; set; }
     }
 
-    public class DefaultValuesOutput
+    public class DefaultValuesOutput : MethodOutput
     {
         public double Rate { get; set; }
         public double EntrMinPer { get; set; }

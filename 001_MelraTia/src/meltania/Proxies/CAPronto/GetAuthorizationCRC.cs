@@ -16,7 +16,7 @@ namespace meltania.Proxies.CAPronto
     {
     }
 
-    public class GetAuthorizationCRCOutput
+    public class GetAuthorizationCRCOutput : MethodOutput
     {
         public List<AuthorizationCRC> AuthorizationCRC { get; set; }
     }

@@ -18,7 +18,7 @@ namespace meltania.Proxies.CAPronto
         public string SubscriptionId { get; set; }
     }
 
-    public class GetCustomerContextOutput
+    public class GetCustomerContextOutput : MethodOutput
     {
         public string ClientNumber { get; set; }
         public string ClientName { get; set; }

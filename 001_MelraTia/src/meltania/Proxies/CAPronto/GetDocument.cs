@@ -18,7 +18,7 @@ namespace meltania.Proxies.CAPronto
         public string ClientNumber { get; set; }
     }
 
-    public class GetDocumentOutput
+    public class GetDocumentOutput : MethodOutput
     {
         public string FileName { get; set; }
         public string FileContent { get; set; }

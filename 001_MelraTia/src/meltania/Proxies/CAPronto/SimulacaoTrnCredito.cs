@@ -22,7 +22,7 @@ namespace meltania.Proxies.CAPronto
         public decimal Montante { get; set; }
     }
 
-    public class SimulacaoTrnCreditoOutput
+    public class SimulacaoTrnCreditoOutput : MethodOutput
     {
         public string TipoPagamento { get; set; }
         public DateTime DataTransaccao { get; set; }

@@ -1,3 +1,5 @@
+using meltania.Proxies;
+
 namespace AlriTo.Core.Framework.Proxies.CardWallets
 {
     public class ConsultaCartoesWalletMobileInput
@@ -16,7 +18,7 @@ namespace AlriTo.Core.Framework.Proxies.CardWallets
         public string NrCartao { get; set; }
     }
 
-    public class ConsultaCartoesWalletOutput
+    public class ConsultaCartoesWalletOutput : MethodOutput
     {
         public string NrCliente { get; set; }
         public int NrLinhas { get; set; }

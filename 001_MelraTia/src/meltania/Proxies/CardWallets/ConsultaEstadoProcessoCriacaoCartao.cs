@@ -1,3 +1,5 @@
+using meltania.Proxies;
+
 namespace AlriTo.Core.Framework.Proxies.CardWallets
 {
     public class ConsultaEstadoProcessoCriacaoCartaoMobileInput
@@ -15,7 +17,7 @@ namespace AlriTo.Core.Framework.Proxies.CardWallets
         public string Wallet { get; set; }
     }
 
-    public class ConsultaEstadoProcessoCriacaoCartaoOutput
+    public class ConsultaEstadoProcessoCriacaoCartaoOutput : MethodOutput
     {
         public AlriTo.Core.Framework.Proxies.CardWallets.CriacaoCartaoProcesso[] Processos { get; set; }
     }

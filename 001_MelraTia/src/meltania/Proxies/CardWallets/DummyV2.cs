@@ -1,6 +1,8 @@
+using meltania.Proxies;
+
 namespace AlriTo.Core.Framework.Proxies.CardWallets
 {
-    public class DummyV2Output
+    public class DummyV2Output : MethodOutput
     {
     }
 }

@@ -1,4 +1,5 @@
 using Newtonsoft.Json;
+using meltania.Proxies;
 
 namespace AlriTo.Core.Framework.Proxies.CardWallets
 {
@@ -20,7 +21,7 @@ namespace AlriTo.Core.Framework.Proxies.CardWallets
         public string CorrelationId { get; set; }
     }
 
-    public class GetCardSecurityOutput
+    public class GetCardSecurityOutput : MethodOutput
     {
         [JsonProperty("security")]
         public string Security { get; set; }

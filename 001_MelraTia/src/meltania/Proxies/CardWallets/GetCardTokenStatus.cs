@@ -1,3 +1,5 @@
+using meltania.Proxies;
+
 namespace AlriTo.Core.Framework.Proxies.CardWallets
 {
     public class GetCardTokenStatusMobileInput
@@ -16,7 +18,7 @@ namespace AlriTo.Core.Framework.Proxies.CardWallets
         public string Wallet { get; set; }
     }
 
-    public class GetCardTokenStatusOutput
+    public class GetCardTokenStatusOutput : MethodOutput
     {
         public string CardTokenStatus { get; set; }
     }

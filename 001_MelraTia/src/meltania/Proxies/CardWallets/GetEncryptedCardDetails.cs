@@ -1,4 +1,5 @@
 using Newtonsoft.Json;
+using meltania.Proxies;
 
 namespace AlriTo.Core.Framework.Proxies.CardWallets
 {
@@ -18,7 +19,7 @@ namespace AlriTo.Core.Framework.Proxies.CardWallets
         public object CardNumber { get; set; }
     }
 
-    public class GetEncryptedCardDetailsOutput
+    public class GetEncryptedCardDetailsOutput : MethodOutput
     {
         public string PublicKeyFingerprint { get; set; }
         public string EncryptedKey { get; set; }

@@ -1,4 +1,5 @@
 using System;
+using meltania.Proxies;
 
 namespace AlriTo.Core.Framework.Proxies.CardWallets
 {
@@ -17,7 +18,7 @@ namespace AlriTo.Core.Framework.Proxies.CardWallets
         public string AccountNumber { get; set; }
     }
 
-    public class PedidoCartaoVirtualOutput
+    public class PedidoCartaoVirtualOutput : MethodOutput
     {
         public string CardNumber { get; set; }
         public string CardRequestReference { get; set; }

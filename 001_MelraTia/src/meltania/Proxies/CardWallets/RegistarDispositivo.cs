@@ -1,3 +1,5 @@
+using meltania.Proxies;
+
 namespace AlriTo.Core.Framework.Proxies.CardWallets
 {
     public class RegistarDispositivoMobileInput
@@ -18,7 +20,7 @@ namespace AlriTo.Core.Framework.Proxies.CardWallets
         public DeviceStore Store { get; set; }
     }
 
-    public class RegistarDispositivoOutput
+    public class RegistarDispositivoOutput : MethodOutput
     {
         public string IdRegisto { get; set; }
     }

@@ -1,3 +1,5 @@
+using meltania.Proxies;
+
 namespace AlriTo.Core.Framework.Proxies.CardWallets
 {
     public class SetCardPinMobileInput
@@ -15,7 +17,7 @@ namespace AlriTo.Core.Framework.Proxies.CardWallets
         public SetCardPinCard Card { get; set; }
     }
 
-    public class SetCardPinOutput
+    public class SetCardPinOutput : MethodOutput
     {
     }
 }

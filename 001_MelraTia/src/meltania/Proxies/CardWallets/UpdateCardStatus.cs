@@ -1,3 +1,5 @@
+using meltania.Proxies;
+
 namespace AlriTo.Core.Framework.Proxies.CardWallets
 {
     public class UpdateCardStatusMobileInput
@@ -15,7 +17,7 @@ namespace AlriTo.Core.Framework.Proxies.CardWallets
         public UpdateCardStatusCard Card { get; set; }
     }
 
-    public class UpdateCardStatusOutput
+    public class UpdateCardStatusOutput : MethodOutput
     {
     }
 }

@@ -1,3 +1,5 @@
+using meltania.Proxies;
+
 namespace AlriTo.Core.Framework.Proxies.Cartoes
 {
     public class ConsultaEstadoPedidoCartaoMobileInput
@@ -17,7 +19,7 @@ namespace AlriTo.Core.Framework.Proxies.Cartoes
         public string TipoCartao { get; set; }
     }
 
-    public class ConsultaEstadoPedidoCartaoOutput
+    public class ConsultaEstadoPedidoCartaoOutput : MethodOutput
     {
         public string TipoCartao { get; set; }
         public string Estado { get; set; }

@@ -15,7 +15,7 @@ namespace meltania.Proxies.Cartoes
         public CardPinRequest card { get; set; }
     }
 
-    public class CreateCardPinRequestOutput
+    public class CreateCardPinRequestOutput : MethodOutput
     {
     }
 }

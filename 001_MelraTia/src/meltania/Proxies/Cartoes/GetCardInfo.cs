@@ -15,7 +15,7 @@ namespace meltania.Proxies.Cartoes
         public GetCardInfoDetails card { get; set; }
     }
 
-    public class GetCardInfoOutput
+    public class GetCardInfoOutput : MethodOutput
     {
         public string SubscriptionId { get; set; }
         public string card_number { get; set; }

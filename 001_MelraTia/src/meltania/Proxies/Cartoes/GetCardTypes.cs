@@ -18,7 +18,7 @@ namespace meltania.Proxies.Cartoes
         public string CardType { get; set; }
     }
 
-    public class GetCardTypesOutput
+    public class GetCardTypesOutput : MethodOutput
     {
         public List<meltania.Proxies.Cartoes.CardType> CardTypes { get; set; }
         public string Dummy { get; set; }

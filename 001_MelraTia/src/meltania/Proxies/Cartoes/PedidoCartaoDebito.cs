@@ -26,7 +26,7 @@ namespace meltania.Proxies.Cartoes
         public string SubscriptionId { get; set; }
     }
 
-    public class PedidoCartaoDebitoOutput
+    public class PedidoCartaoDebitoOutput : MethodOutput
     {
         public string ReferenciaPedido { get; set; }
         public string TipoCartao { get; set; }

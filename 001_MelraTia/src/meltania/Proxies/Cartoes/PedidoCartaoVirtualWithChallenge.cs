@@ -19,7 +19,7 @@ namespace meltania.Proxies.Cartoes
         public string Scope { get; set; }
     }
 
-    public class PedidoCartaoVirtualWithChallengeOutput
+    public class PedidoCartaoVirtualWithChallengeOutput : MethodOutput
     {
         public string card_number { get; set; }
         public string card_request_reference { get; set; }

@@ -18,7 +18,7 @@ namespace meltania.Proxies.Cartoes
         public string correlation_id { get; set; }
     }
 
-    public class UpdateCardTransactionControlOutput
+    public class UpdateCardTransactionControlOutput : MethodOutput
     {
         public string SubscriptionId { get; set; }
         public string card_number { get; set; }

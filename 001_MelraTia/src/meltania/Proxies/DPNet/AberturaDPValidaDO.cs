@@ -1,4 +1,5 @@
 using System;
+using meltania.Proxies;
 
 namespace AlriTo.Core.Framework.Proxies.DPNet
 {
@@ -18,7 +19,7 @@ namespace AlriTo.Core.Framework.Proxies.DPNet
         public String NrConta { get; set; }
     }
 
-    public class AberturaDPValidaDOOutput
+    public class AberturaDPValidaDOOutput : MethodOutput
     {
         public string NrConta { get; set; }
     }

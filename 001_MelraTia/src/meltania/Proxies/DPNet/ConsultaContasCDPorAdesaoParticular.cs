@@ -1,3 +1,5 @@
+using meltania.Proxies;
+
 namespace AlriTo.Core.Framework.Proxies.DPNet
 {
     public class ConsultaContasCDPorAdesaoParticularMobileInput
@@ -14,7 +16,7 @@ namespace AlriTo.Core.Framework.Proxies.DPNet
     {
     }
 
-    public class ConsultaContasCDPorAdesaoParticularOutput
+    public class ConsultaContasCDPorAdesaoParticularOutput : MethodOutput
     {
         public ContaCDPorAdesaoParticularDetalhe[] Contas { get; set; }
         public string MORE { get; set; }

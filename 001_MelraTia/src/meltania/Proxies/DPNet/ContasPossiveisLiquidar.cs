@@ -1,3 +1,5 @@
+using meltania.Proxies;
+
 namespace AlriTo.Core.Framework.Proxies.DPNet
 {
     public class ContasPossiveisLiquidarMobileInput
@@ -15,7 +17,7 @@ namespace AlriTo.Core.Framework.Proxies.DPNet
         public string SubscriptionId { get; set; }
     }
 
-    public class ContasPossiveisLiquidarOutput
+    public class ContasPossiveisLiquidarOutput : MethodOutput
     {
         public string Dummy { get; set; }
         public ContasPossiveisLiquidarOutputListaContas[] ListaContas { get; set; }

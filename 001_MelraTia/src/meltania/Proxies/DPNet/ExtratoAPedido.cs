@@ -1,4 +1,5 @@
 using System;
+using meltania.Proxies;
 
 namespace AlriTo.Core.Framework.Proxies.DPNet
 {
@@ -27,7 +28,7 @@ namespace AlriTo.Core.Framework.Proxies.DPNet
         public string SubscriptionId { get; set; }
     }
 
-    public class ExtratoAPedidoOutput
+    public class ExtratoAPedidoOutput : MethodOutput
     {
         public ClienteDetalhe Cliente { get; set; }
         public MovimentoDetalhe[] Movimentos { get; set; }

@@ -1,4 +1,5 @@
 using System;
+using meltania.Proxies;
 
 namespace AlriTo.Core.Framework.Proxies.DPNet
 {
@@ -12,7 +13,7 @@ namespace AlriTo.Core.Framework.Proxies.DPNet
         public MelraTia.Core.ReforcoDPInput Input { get; set; }
     }
 
-    public class ReforcoDPOutput
+    public class ReforcoDPOutput : MethodOutput
     {
         public decimal SaldoDisponivel { get; set; }
         public string NrCtaDO { get; set; }

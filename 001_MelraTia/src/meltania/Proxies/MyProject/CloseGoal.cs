@@ -15,7 +15,7 @@ namespace meltania.Proxies.MyProject
         public string Id { get; set; }
     }
 
-    public class CloseGoalOutput
+    public class CloseGoalOutput : MethodOutput
     {
     }
 }

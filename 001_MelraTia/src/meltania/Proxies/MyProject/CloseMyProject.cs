@@ -14,7 +14,7 @@ namespace meltania.Proxies.MyProject
     {
     }
 
-    public class CloseMyProjectOutput
+    public class CloseMyProjectOutput : MethodOutput
     {
     }
 }

@@ -17,7 +17,7 @@ namespace meltania.Proxies.MyProject
         public string NrConta { get; set; }
     }
 
-    public class ConsultaCompletaOutput
+    public class ConsultaCompletaOutput : MethodOutput
     {
         public string Produto { get; set; }
         public string DescricaoProduto { get; set; }

@@ -16,7 +16,7 @@ namespace meltania.Proxies.MyProject
     {
     }
 
-    public class ConsultaContasSAVPorAdesaoParticularOutput
+    public class ConsultaContasSAVPorAdesaoParticularOutput : MethodOutput
     {
         public List<ContaSAVPorAdesaoParticularDetalhe> Contas { get; set; }
         public string More { get; set; }

@@ -23,7 +23,7 @@ namespace meltania.Proxies.MyProject
         public string NrContaDepositoPrazo { get; set; }
     }
 
-    public class ConsultaFINOutput
+    public class ConsultaFINOutput : MethodOutput
     {
         public string Produto { get; set; }
         public string DescritivoProduto { get; set; }

@@ -15,7 +15,7 @@ namespace meltania.Proxies.MyProject
         public string NrContaPoupanca { get; set; }
     }
 
-    public class ConsultaFinPoupancaOutput
+    public class ConsultaFinPoupancaOutput : MethodOutput
     {
         public FinPoupancasOutputDetalhe Detalhe { get; set; }
     }

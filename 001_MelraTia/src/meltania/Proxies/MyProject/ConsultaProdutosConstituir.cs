@@ -16,7 +16,7 @@ namespace meltania.Proxies.MyProject
     {
     }
 
-    public class ConsultaProdutosConstituirOutput
+    public class ConsultaProdutosConstituirOutput : MethodOutput
     {
         public string Dummy { get; set; }
         public List<ConsultaProdutosConstituirProdutoDto> ListaProdutos { get; set; }

@@ -19,7 +19,7 @@ namespace meltania.Proxies.MyProject
         public string Base64Photo { get; set; }
     }
 
-    public class CreateGoalOutput
+    public class CreateGoalOutput : MethodOutput
     {
     }
 }

@@ -19,7 +19,7 @@ namespace meltania.Proxies.MyProject
         public GoalCreateDto Goal { get; set; }
     }
 
-    public class CreateMyProjectOutput
+    public class CreateMyProjectOutput : MethodOutput
     {
         public string SavingAccountId { get; set; }
         public List<DocumentDto> Documents { get; set; }

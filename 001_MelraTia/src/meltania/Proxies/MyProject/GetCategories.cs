@@ -16,7 +16,7 @@ namespace meltania.Proxies.MyProject
     {
     }
 
-    public class GetCategoriesOutput
+    public class GetCategoriesOutput : MethodOutput
     {
         public System.Collections.Generic.List<CategoryDto> CategoryDto { get; set; }
     }

@@ -17,7 +17,7 @@ namespace meltania.Proxies.MyProject
         public string GoalId { get; set; }
     }
 
-    public class GetGoalDetailOutput
+    public class GetGoalDetailOutput : MethodOutput
     {
         public GoalDto Goal { get; set; }
         public List<GoalTransactionVisionDto> History { get; set; }

@@ -15,7 +15,7 @@ namespace meltania.Proxies.MyProject
         public string GoalId { get; set; }
     }
 
-    public class GetGoalPhotoOutput
+    public class GetGoalPhotoOutput : MethodOutput
     {
         public string GoalPhoto { get; set; }
     }

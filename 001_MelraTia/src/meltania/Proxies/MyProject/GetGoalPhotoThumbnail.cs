@@ -16,7 +16,7 @@ namespace meltania.Proxies.MyProject
         public PhotoThumbnailSize ThumbnailSize { get; set; }
     }
 
-    public class GetGoalPhotoThumbnailOutput
+    public class GetGoalPhotoThumbnailOutput : MethodOutput
     {
         public string GoalPhoto { get; set; }
     }

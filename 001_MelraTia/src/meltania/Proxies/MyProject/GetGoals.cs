@@ -16,7 +16,7 @@ namespace meltania.Proxies.MyProject
     {
     }
 
-    public class GetGoalsOutput
+    public class GetGoalsOutput : MethodOutput
     {
         public string SavingAccountId { get; set; }
         public decimal? TotalBalance { get; set; }

@@ -16,7 +16,7 @@ namespace meltania.Proxies.MyProject
     {
     }
 
-    public class GetGoalsVisionOutput
+    public class GetGoalsVisionOutput : MethodOutput
     {
         public string SavingsAccountId { get; set; }
         public decimal? TotalBalance { get; set; }

@@ -16,7 +16,7 @@ namespace meltania.Proxies.MyProject
     {
     }
 
-    public class GetMyProjectInfoOutput
+    public class GetMyProjectInfoOutput : MethodOutput
     {
         public string SavingsName { get; set; }
         public decimal? InterestRate { get; set; }

@@ -17,7 +17,7 @@ namespace meltania.Proxies.MyProject
         public string GoalId { get; set; }
     }
 
-    public class GetTransferGoalTargetsOutput
+    public class GetTransferGoalTargetsOutput : MethodOutput
     {
         public List<string> GoalIds { get; set; }
     }

@@ -17,7 +17,7 @@ namespace meltania.Proxies.MyProject
         public List<GoalReinforcementDto> GoalReinforcementDto { get; set; }
     }
 
-    public class ReinforceGoalsOutput
+    public class ReinforceGoalsOutput : MethodOutput
     {
     }
 }

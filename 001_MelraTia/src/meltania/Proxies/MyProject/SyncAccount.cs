@@ -15,7 +15,7 @@ namespace meltania.Proxies.MyProject
         public decimal? SavingsAccountBalance { get; set; }
     }
 
-    public class SyncAccountOutput
+    public class SyncAccountOutput : MethodOutput
     {
         public bool Result { get; set; }
     }

@@ -17,7 +17,7 @@ namespace meltania.Proxies.MyProject
         public decimal? TransferAmount { get; set; }
     }
 
-    public class TransferGoalBalanceOutput
+    public class TransferGoalBalanceOutput : MethodOutput
     {
     }
 }

@@ -19,7 +19,7 @@ namespace meltania.Proxies.MyProject
         public GoalSettingsUpdateDto GoalSettings { get; set; }
     }
 
-    public class UpdateGoalOutput
+    public class UpdateGoalOutput : MethodOutput
     {
     }
 }

@@ -17,7 +17,7 @@ namespace meltania.Proxies.MyProject
         public bool CloseGoal { get; set; }
     }
 
-    public class WithdrawFromGoalOutput
+    public class WithdrawFromGoalOutput : MethodOutput
     {
     }
 }

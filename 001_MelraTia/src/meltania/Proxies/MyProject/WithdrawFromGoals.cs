@@ -17,7 +17,7 @@ namespace meltania.Proxies.MyProject
         public List<GoalWithdrawDto> GoalWithdrawDto { get; set; }
     }
 
-    public class WithdrawFromGoalsOutput
+    public class WithdrawFromGoalsOutput : MethodOutput
     {
     }
 }

@@ -19,7 +19,7 @@ namespace AlriTo.Core.Framework.Proxies.ValmeLix
         public String SecureHash { get; set; }
     }
 
-    public class ConsultarMobile3DSOutput
+    public class ConsultarMobile3DSOutput : MethodOutput
     {
         public string Dummy { get; set; }
         public CardMobile3DS[] Cartoes { get; set; }

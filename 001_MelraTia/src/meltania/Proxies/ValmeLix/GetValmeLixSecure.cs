@@ -1,3 +1,5 @@
+using meltania.Proxies;
+
 namespace AlriTo.Core.Framework.Proxies.ValmeLix
 {
     public class GetValmeLixSecureMobileInput
@@ -15,7 +17,7 @@ namespace AlriTo.Core.Framework.Proxies.ValmeLix
         public string PublicKey { get; set; }
     }
 
-    public class GetValmeLixSecureOutput
+    public class GetValmeLixSecureOutput : MethodOutput
     {
         public byte[] Secure { get; set; }
     }

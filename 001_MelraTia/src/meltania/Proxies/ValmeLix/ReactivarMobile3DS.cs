@@ -16,7 +16,7 @@ namespace AlriTo.Core.Framework.Proxies.ValmeLix
     {
     }
 
-    public class ReactivarMobile3DSOutput
+    public class ReactivarMobile3DSOutput : MethodOutput
     {
         public CardMobile3DS[] CardsMobile3DS { get; set; }
     }

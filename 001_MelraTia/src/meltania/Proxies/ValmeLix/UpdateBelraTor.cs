@@ -1,4 +1,5 @@
 using System;
+using meltania.Proxies;
 
 namespace AlriTo.Core.Framework.Proxies.ValmeLix
 {
@@ -17,7 +18,7 @@ namespace AlriTo.Core.Framework.Proxies.ValmeLix
         public String Dummy { get; set; }
     }
 
-    public class UpdateBelraTorOutput
+    public class UpdateBelraTorOutput : MethodOutput
     {
     }
 }

@@ -1,3 +1,5 @@
+using meltania.Proxies;
+
 namespace AlriTo.Core.Framework.Proxies.ValmeLix
 {
     public class UpdateLorderioOperationStatusMobileInput
@@ -16,7 +18,7 @@ namespace AlriTo.Core.Framework.Proxies.ValmeLix
         public string ServiceOperationCode { get; set; }
     }
 
-    public class UpdateLorderioOperationStatusOutput
+    public class UpdateLorderioOperationStatusOutput : MethodOutput
     {
     }
 }
