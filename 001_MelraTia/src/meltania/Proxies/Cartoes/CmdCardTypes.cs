@@ -1,0 +1,8 @@
+namespace meltania.Proxies
+{
+    public enum CmdCardTypes
+    {
+        Physical,
+        Virtual
+    }
+}
