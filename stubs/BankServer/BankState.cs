@@ -35,7 +35,10 @@ namespace BankServer
         [JsonIgnore] public Dictionary<long, byte[]> SavedDocuments = new Dictionary<long, byte[]>();
 
         [JsonIgnore] public Dictionary<string, Session> Sessions = new Dictionary<string, Session>();
+        public List<Citizen> Citizens = new List<Citizen>();
         [JsonIgnore] public Dictionary<string, OpeningProcess> OpeningProcesses = new Dictionary<string, OpeningProcess>();
+        [JsonIgnore] public HashSet<string> OpeningTokens = new HashSet<string>();
+        [JsonIgnore] public Dictionary<string, Citizen> AmaTokens = new Dictionary<string, Citizen>();
         [JsonIgnore] public TimeSpan SessionTimeout = TimeSpan.FromMinutes(10);
 
         public static string DefaultDataFile => Path.Combine(AppContext.BaseDirectory, "bankdata.json");
@@ -202,8 +205,24 @@ namespace BankServer
 
     public class OpeningProcess
     {
-        public string ProcessId, DeviceId, Status = "STARTED", Mobile, Email, EmailCode, MobileCode, Pin, Password, SmsToken;
+        public string ProcessId, DeviceId, Email, EmailCode, MobileCode, Pin, Password, SmsToken;
+        public OpeningStatus Status = OpeningStatus.Started;
+        public Citizen Citizen;
         public Dictionary<string, Newtonsoft.Json.Linq.JToken> Steps = new Dictionary<string, Newtonsoft.Json.Linq.JToken>();
         public string CustomerNumber, AccountNumber, SubscriptionId;
+    }
+
+    /// <summary>A holder of the digital ID, as the identity provider knows them.</summary>
+    public class Citizen
+    {
+        public string Nif, Pin, Name, Surname, Genre, Nationality, BirthPlace, DocumentType, DocumentNumber, MobileNumber, Email, Niss;
+        public DateTime BirthDate, ExpirationDate;
+        public Address Address = new Address();
+        public Employer Employer;
+    }
+
+    public class Employer
+    {
+        public string Name, TaxNumber;
     }
 }
