@@ -127,7 +127,7 @@ namespace BankServer
 
     public class Card
     {
-        public string CardNumber, AccountNumber, CustomerNumber, Name, Type, Status = "ACTIVE";
+        public string CardNumber, CardAccount, AccountNumber, CustomerNumber, Name, Type, Status = "ACTIVE";
         public decimal Limit, Debt;
     }
 

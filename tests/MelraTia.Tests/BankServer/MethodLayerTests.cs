@@ -56,6 +56,20 @@ namespace MelraTia.Tests.Bank
             Assert.Contains(payee.Movements, m => m.DC == "1" && m.Amount == 100m && m.PayerName == "Ana Maria Sousa");
         }
 
+        [Fact]
+        public async Task CreditCardPayment_LowersTheCardDebtAndTheAccountBalance()
+        {
+            await StartSession(await RegisterDevice("1234"), "1234");
+            var method = new CAPagamentoCtaCartaoV2Method();
+            var input = (PagamentoCtaCartaoV2MobileInput)method.Input;
+            (input.Input.NrCtaCartao, input.Input.NrCtaDO, input.Input.Montante) = ("91000000505", "40000000101", 120.40m);
+            input.MobileCredentials = Answer(await MethodManager.Current.CallMethodAsync(method));
+            await MethodManager.Current.CallMethodAsync(method);
+
+            Assert.Equal(200m, _state.Cards.Single(c => c.CardAccount == "91000000505").Debt);
+            Assert.Equal(2379.60m, _state.Account("40000000101").Balance);
+        }
+
         async Task<string> RegisterDevice(string pin)
         {
             CAOnlineSession.Current.Invalidate();
