@@ -29,26 +29,25 @@ namespace BankServer
                 ("CriarAdiantamento", "PAYMENT"), ("CriarAgendamentoTesouraria", "PAYMENT"), ("CriarAntecipacao", "PAYMENT"), ("PedidoLivroCheques", "CHEQUES") })
                 MethodLayer.Add("CAPrecarioDadosComissao" + operation, Access.Session, call => PriceList(call, kind));
             MethodLayer.Add("JalriRoenciaInterbancaria", Access.Session, call =>
-                Transfer(call, "INTERBANK", call.Str("accountNumber"), call.Str("nib"), call.Str("nomeBeneficiario"), call.Dec("amount"), call.Str("description")));
+                Ledger.Receipt(Transfer(call, "INTERBANK", call.Str("accountNumber"), call.Str("nib"), call.Str("nomeBeneficiario"), call.Dec("amount"), call.Str("description"))));
             MethodLayer.Add("JalriRoenciaSepa", Access.Session, call =>
-                Transfer(call, "SEPA", call.Str("ContaDO"), call.Str("IBANContaBeneficiario"), call.Str("NomeBenificiario"), call.Dec("Montante"), call.Str("InformacaoComplementar")));
+                Ledger.Receipt(Transfer(call, "SEPA", call.Str("ContaDO"), call.Str("IBANContaBeneficiario"), call.Str("NomeBenificiario"), call.Dec("Montante"), call.Str("InformacaoComplementar"))));
             MethodLayer.Add("JalriRoenciaNacional", Access.Session, call =>
             {
                 var payer = call.Input["dadosOrdenante"];
                 var payee = call.Input["dadosBeneficiario"];
                 var operation = call.Input["dadosOperacao"];
-                return Transfer(call, "SEPA", (string)payer?["ContaOrdenante"], (string)payee?["IBANContaBeneficiario"], (string)payee?["NomeBenificiario"],
-                    (decimal?)operation?["Montante"] ?? 0, (string)operation?["InformacaoComplementar"]);
+                return Ledger.Receipt(Transfer(call, "SEPA", (string)payer?["ContaOrdenante"], (string)payee?["IBANContaBeneficiario"], (string)payee?["NomeBenificiario"],
+                    (decimal?)operation?["Montante"] ?? 0, (string)operation?["InformacaoComplementar"]));
             });
             MethodLayer.Add("CAListPreProcessedOperations", Access.Session, call => new
             {
-                List = call.State.PreProcessedOperations.Where(o => o.SubscriptionId == call.Subscription.SubscriptionId && (call.Find("IsTemplate") == null || (bool)call.Find("IsTemplate") == o.IsTemplate))
-                    .Select(o => new
-                    {
-                        o.ReferenceNumber, PreProcessedOperationId = o.ReferenceNumber, o.SubscriptionId, o.TemplateId, o.FriendlyName, o.IsTemplate, o.CreationDate, o.EndDate,
-                        o.ExecutionCount, o.LastExecutionDate, o.DefaultAmount, UseDefaultAmount = o.DefaultAmount > 0, MinAmount = 0.01m, MaxAmount = 100000m,
-                        HasMobile = true, HasHomeBanking = true, HasAcceptedConditions = true, TransactionBody = o.TransactionBody.ToString(Newtonsoft.Json.Formatting.None)
-                    }).ToArray()
+                List = call.State.PreProcessedOperations.Select((o, index) => new
+                {
+                    o.ReferenceNumber, PreProcessedOperationId = index + 1, o.SubscriptionId, o.TemplateId, o.FriendlyName, o.IsTemplate, o.CreationDate, o.EndDate,
+                    o.ExecutionCount, o.LastExecutionDate, o.DefaultAmount, UseDefaultAmount = o.DefaultAmount > 0, MinAmount = 0.01m, MaxAmount = 100000m,
+                    HasMobile = true, HasHomeBanking = true, HasAcceptedConditions = true, TransactionBody = o.TransactionBody.ToString(Newtonsoft.Json.Formatting.None)
+                }).Where(o => o.SubscriptionId == call.Subscription.SubscriptionId).ToArray()
             });
             MethodLayer.Add("CAExecutePreAuthenticatedOperation", Access.Session, ExecutePreProcessed);
         }
@@ -64,7 +63,7 @@ namespace BankServer
         }
 
         /// <summary>To an account of this bank (by NIB/IBAN or number) the money is credited there; to another bank it leaves with the interbank fee.</summary>
-        public static object Transfer(MethodCall call, string kind, string fromNumber, string destination, string name, decimal amount, string description, bool challenge = true)
+        public static Transaction Transfer(MethodCall call, string kind, string fromNumber, string destination, string name, decimal amount, string description, bool challenge = true)
         {
             var from = call.OwnAccount(fromNumber);
             if (string.IsNullOrWhiteSpace(destination))
@@ -76,25 +75,31 @@ namespace BankServer
             Ledger.Check(from, amount, fee);
             if (challenge)
                 call.Challenge();
-            return Ledger.Receipt(Ledger.Post(call, from, amount, fee, to != null ? "CA" : kind, description ?? "TRANSFERENCIA", to, destination, name));
+            return Ledger.Post(call, from, amount, fee, to != null ? "CA" : kind, description ?? "TRANSFERENCIA", to, destination, name);
         }
 
-        /// <summary>Runs a prepared transfer or payment with the amount given (the template's body says where the money goes).</summary>
+        /// <summary>
+        /// Runs a prepared transfer or payment with the amount given: the template's body (the app's TransferenciaInterbancariaInput
+        /// or PagamentoServicosInput) says where the money goes, and the transaction is recorded under the template's kind.
+        /// </summary>
         static object ExecutePreProcessed(MethodCall call)
         {
             var operation = call.State.PreProcessedOperations.FirstOrDefault(o => o.SubscriptionId == call.Subscription.SubscriptionId && o.ReferenceNumber == call.Str("ReferenceNumber"))
                 ?? throw new BankError("INVALID_OPERATION", "Operação pré-preparada inexistente.");
             if (operation.EndDate < DateTime.Now)
                 throw new BankError("OPERATION_EXPIRED", "A operação pré-preparada expirou.");
-            var body = operation.TransactionBody;
+            var body = (JObject)operation.TransactionBody.DeepClone();
             var amount = call.Find("Amount") != null ? call.Dec("Amount") : operation.DefaultAmount;
             string Field(string field) => (string)body.GetValue(field, StringComparison.OrdinalIgnoreCase);
-            var receipt = Field("Entidade") != null
-                ? PaymentMethods.ServicePayment(call, Field("NrConta") ?? Field("accountNumber"), Field("Entidade"), Field("Referencia"), amount, false)
+            var payment = Field("ENTIDAD") != null;
+            body[payment ? "TAMT" : "amount"] = amount;
+            var transaction = payment
+                ? PaymentMethods.ServicePayment(call, Field("CID"), Field("ENTIDAD"), Field("REFPAG"), amount, false)
                 : Transfer(call, "INTERBANK", Field("accountNumber"), Field("nib"), Field("nomeBeneficiario") ?? operation.FriendlyName, amount, Field("description"), false);
+            (transaction.WebMethodName, transaction.Body) = (operation.TemplateId, body.ToString(Newtonsoft.Json.Formatting.None));
             operation.ExecutionCount++;
             operation.LastExecutionDate = DateTime.Now;
-            return receipt;
+            return Ledger.Receipt(transaction);
         }
     }
 }
