@@ -125,10 +125,30 @@ namespace BankServer
         public string DC, Description, Type, Reference, PayerName, PayerNib, BeneficiaryName, TransactionId;
     }
 
+    /// <summary>A card (Type D debit, C credit, V virtual); a credit card has its card account, an instalment account and a payment mode.</summary>
     public class Card
     {
-        public string CardNumber, CardAccount, AccountNumber, CustomerNumber, Name, Type, Status = "ACTIVE";
-        public decimal Limit, Debt;
+        public string CardNumber, CardAccount, AccountNumber, CustomerNumber, Name, Type, Status = "ACTIVE", PaymentMode = "100%", InstalmentAccount, Pin;
+        public decimal Limit, Debt, InstalmentDebt;
+        public DateTime ValidUntil = DateTime.Today.AddYears(3);
+        public List<CardMovement> Movements = new List<CardMovement>();
+        public List<CardCampaign> Campaigns = new List<CardCampaign>();
+        public Dictionary<string, string> Controls = new Dictionary<string, string>();
+        public List<string> PinRequests = new List<string>();
+    }
+
+    public class CardMovement
+    {
+        public DateTime Date;
+        public string DC, Description;
+        public decimal Amount;
+    }
+
+    public class CardCampaign
+    {
+        public string Name, Account;
+        public DateTime Start, End;
+        public decimal Total, Debt, Instalment;
     }
 
     public class PaymentEntity

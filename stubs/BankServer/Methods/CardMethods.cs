@@ -1,4 +1,7 @@
-// Stands in for the bank's servers: the customer's cards and the payment of a credit card's debt.
+// Stands in for the bank's servers: cards (list, detail, account data, movements, statements, campaign accounts, credit-card
+// payment, transfers from the card account, payment mode, black list, replacement, controls, PIN and new-card requests).
+using System;
+using System.Globalization;
 using System.Linq;
 
 namespace BankServer
@@ -10,14 +13,214 @@ namespace BankServer
             MethodLayer.Add("CAConsultaCartoes", Access.Session, call => new
             {
                 NrCliente = call.Customer.CustomerNumber,
-                Cartoes = call.State.Cards.Where(c => c.CustomerNumber == call.Subscription.CustomerNumber).Select(c => new
+                Cartoes = call.State.Cards.Where(c => c.CustomerNumber == call.Subscription.CustomerNumber && (call.Find("TipoCartao") == null || (int)call.Find("TipoCartao") == 0 || TypeCode(c) == (int)call.Find("TipoCartao")))
+                    .Select(c => new
+                    {
+                        NrConta = c.AccountNumber, NrCartao = c.CardNumber, NrContaCartao = c.CardAccount, DesignacaoCartao = c.Name, NomeCliente = call.Customer.Name,
+                        CodigoSituacaoCartao = c.Status, DataValidade = c.ValidUntil, TipoCartao = c.Type, IsVirtualCard = c.Type == "V", LimiteCredito = c.Limit, Divida = c.Debt
+                    }).ToArray()
+            });
+            MethodLayer.Add("CAConsultaDetalheContaCartaoCredito", Access.Session, call =>
+            {
+                var card = CreditCard(call, call.Str("NrContaCartao"));
+                var closing = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1).AddDays(-1);
+                var due = closing.AddDays(25);
+                return new
                 {
-                    NrConta = c.AccountNumber, NrCartao = c.CardNumber, NrContaCartao = c.CardAccount, DesignacaoCartao = c.Name, NomeCliente = call.Customer.Name,
-                    CodigoSituacaoCartao = c.Status, TipoCartao = c.Type, IsVirtualCard = c.Type == "V", LimiteCredito = c.Limit, Divida = c.Debt
-                }).ToArray()
+                    Detalhe = new
+                    {
+                        NIBLiquidacao = call.State.Account(card.AccountNumber)?.Nib, NrConta = card.AccountNumber,
+                        LimiteCreditoContaGlobal = card.Limit, LimiteCreditoContaCartao = card.Limit, LimiteCreditoContaPrestacao = card.Limit,
+                        SaldoDividaContaCartao = card.Debt, SaldoDividaContaPrestacaoes = card.InstalmentDebt,
+                        SaldoDisponivelContaCartao = Available(card), SaldoDisponivelContaPrestacaoes = Available(card),
+                        ModalidadeActualPagamento = card.PaymentMode, PagamentoMinimoObrigatorio = MinimumPayment(card), DataLimitePagamento = due,
+                        EntidadeMB = "10500", ReferenciaMB = card.CardAccount.Substring(card.CardAccount.Length - 9), PagamentoAtraso = 0m,
+                        DataProximoPagamento = due, ValorProximoPagamento = MinimumPayment(card), DataUltimoFecho = closing
+                    }
+                };
+            });
+            MethodLayer.Add("CADadosContaCartao", Access.Session, call =>
+            {
+                var card = CreditCard(call, call.Str("NrContaCartao"));
+                return new
+                {
+                    Dados = new
+                    {
+                        ContaDO = card.AccountNumber, ContaPermanente = card.InstalmentAccount, LimiteCreditoContaCartao = card.Limit, LimiteCreditoContaGlobal = card.Limit,
+                        LimiteCreditoContaPrestacoes = card.Limit, ModalidadePagamento = card.PaymentMode, SaldoDisponivelContaCartao = Available(card),
+                        SaldoDisponivelContaGlobal = Available(card), SaldoDisponivelContaPrestacoes = Available(card), SaldoDividaContaCartao = card.Debt,
+                        SaldoDividaContaPrestacoes = card.InstalmentDebt
+                    }
+                };
+            });
+            MethodLayer.Add("CAConsultaMovimentosCartao", Access.Session, call =>
+            {
+                var card = OwnCard(call, call.Str("NrCartao"));
+                var (from, to) = (call.Date("DataInicio"), call.Date("DataFim"));
+                return new
+                {
+                    NrCartao = card.CardNumber, NrConta = card.AccountNumber, NrCliente = card.CustomerNumber, DataInicio = from, DataFim = to,
+                    Movimentos = Between(card, from, to).Select(m => new { DataMovimento = m.Date, DataValor = m.Date, m.DC, Descritivo1 = m.Description, Montante = m.Amount, MontanteOriginal = m.Amount, MoedaOriginal = "EUR" }).ToArray()
+                };
+            });
+            MethodLayer.Add("CAConsultaMovimentosCartaoCredito", Access.Session, call =>
+            {
+                var card = CreditCard(call, call.Str("NrContaCartao"));
+                return new
+                {
+                    NrContaCartao = card.CardAccount,
+                    Movimentos = Between(card, call.Date("DataInicial"), call.Date("DataFim"))
+                        .Select(m => new { DataMovimento = m.Date, DataEfectivaMovimento = m.Date, m.DC, LinhaDescritivo1 = m.Description, Montante = m.Amount, MontanteOriginal = m.Amount, MoedaOriginal = "EUR" }).ToArray()
+                };
+            });
+            MethodLayer.Add("CAResumoExtractoContaCartao", Access.Session, call =>
+            {
+                var card = CreditCard(call, call.Str("NrContaCartao"));
+                var month = DateTime.TryParseExact(call.Str("NrExtracto"), "MM/yyyy", CultureInfo.InvariantCulture, DateTimeStyles.None, out var m) ? m : new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1);
+                return new
+                {
+                    ContaCartao = card.CardAccount,
+                    ExtractoConta = Between(card, month, month.AddMonths(1).AddDays(-1))
+                        .Select(e => new { DataMovimento = e.Date, DataEfectivaMovimento = e.Date, LinhaDescritivo1 = e.Description, Montante = e.Amount, IndicadorDebitoCredito = e.DC }).ToArray()
+                };
+            });
+            MethodLayer.Add("CAConsultaDetalheContasCampanha", Access.Session, call =>
+            {
+                var card = CreditCard(call, call.Str("NrContaCartao"));
+                return new
+                {
+                    MontanteTotalProximoPagamento = card.Campaigns.Sum(c => Math.Min(c.Instalment, c.Debt)),
+                    DetalheContas = card.Campaigns.Select(c => new
+                    {
+                        DataInicio = c.Start, DataVencimento = c.End, DataProximoPagamento = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1).AddMonths(1).AddDays(24),
+                        NomeCampanha = c.Name, ContaCampanha = c.Account, ValorTotal = c.Total, SaldoDivida = c.Debt, ValorPrestacao = c.Instalment
+                    }).ToArray()
+                };
             });
             MethodLayer.Add("CAPagamentoCtaCartaoV2", Access.Session, PayCreditCard);
+            MethodLayer.Add("JalriRoenciaCtaCartaoCtaDO", Access.Session, CashAdvance);
+            MethodLayer.Add("JalriRoenciaDividaCtaCartaoCtaPermanente", Access.Session, call =>
+            {
+                var card = CreditCard(call, call.Str("ContaCartao"));
+                var amount = call.Dec("Montante");
+                if (amount <= 0 || amount > card.Debt)
+                    throw new BankError("INVALID_AMOUNT", "O montante tem de ser positivo e não superior à dívida do cartão.");
+                call.Challenge();
+                card.Debt -= amount;
+                card.InstalmentDebt += amount;
+                Move(card, amount, "C", "TRANSF. PARA CONTA PRESTACOES");
+                return Ledger.Receipt(Ledger.Post(call, null, amount, (0m, 0m), "CARD", "TRANSF. DIVIDA PARA PRESTACOES", toText: card.InstalmentAccount, toName: card.Name));
+            });
+            MethodLayer.Add("CAAlteracaoModalidadePagamentoCartaoCredito", Access.Session, call =>
+            {
+                var card = CreditCard(call, call.Str("NrContaCartao"));
+                var mode = call.Str("ModalidadePagamento");
+                if (string.IsNullOrWhiteSpace(mode))
+                    throw new BankError("INVALID_PAYMENT_MODE", "Indique a modalidade de pagamento.");
+                call.Challenge();
+                card.PaymentMode = mode.Trim();
+                return Ledger.Receipt(Ledger.Post(call, null, 0m, (0m, 0m), "CARD", "ALTERACAO MODALIDADE " + card.PaymentMode, toText: card.CardAccount));
+            });
+            MethodLayer.Add("CAInserirRetirarCartaoListaNegra", Access.Session, call =>
+            {
+                var card = OwnCard(call, call.Str("NrCartao"));
+                var action = call.Str("AccaoPretendida");
+                if (action != "01" && action != "02")
+                    throw new BankError("INVALID_ACTION", "Ação pedida desconhecida.");
+                call.Challenge();
+                card.Status = action == "01" ? "BLOCKED" : "ACTIVE";
+                return Ledger.Receipt(Ledger.Post(call, null, 0m, (0m, 0m), "CARD", (action == "01" ? "BLOQUEIO CARTAO " : "ATIVACAO CARTAO ") + card.CardNumber, toText: card.CardNumber));
+            });
+            MethodLayer.Add("ReplaceCard", Access.Session, call =>
+            {
+                var request = call.Find("card");
+                var old = OwnCard(call, (string)request?["old_card_number"]);
+                call.Challenge();
+                old.Status = "REPLACED";
+                var replacement = new Card
+                {
+                    CardNumber = NewCardNumber(call.State, old.CardNumber.Substring(0, 6)), CardAccount = old.CardAccount, AccountNumber = old.AccountNumber, CustomerNumber = old.CustomerNumber,
+                    Name = old.Name, Type = old.Type, Status = "ORDERED", PaymentMode = old.PaymentMode, InstalmentAccount = old.InstalmentAccount, Limit = old.Limit, Debt = old.Debt, InstalmentDebt = old.InstalmentDebt
+                };
+                call.State.Cards.Add(replacement);
+                return Ledger.Receipt(Ledger.Post(call, null, 0m, (0m, 0m), "CARD", $"SUBSTITUICAO CARTAO {old.CardNumber} -> {replacement.CardNumber}", toText: (string)request?["mailing_address_line_1"]));
+            });
+            MethodLayer.Add("GetCardInfo", Access.Session, call =>
+            {
+                var card = OwnCard(call, (string)call.Find("card")?["card_number"]);
+                return new
+                {
+                    call.Subscription.SubscriptionId, card_number = card.CardNumber,
+                    card_limit_ecommerce_control_collection = card.Controls.Select(c => new { code = c.Key, enable_indicator = c.Value }).ToArray()
+                };
+            });
+            MethodLayer.Add("UpdateCardTransactionControl", Access.Session, call =>
+            {
+                var card = OwnCard(call, call.Str("card_number"));
+                foreach (var control in call.Find("limit_codes") ?? new Newtonsoft.Json.Linq.JArray())
+                    card.Controls[(string)control["limit_code"]] = (string)control["status"];
+                return new { call.Subscription.SubscriptionId, card_number = card.CardNumber };
+            });
+            MethodLayer.Add("CreateCardPinRequest", Access.Session, call =>
+            {
+                var request = call.Find("card");
+                var card = OwnCard(call, (string)request?["card_number"]);
+                if (card.Type == "V")
+                    throw new BankError("VIRTUAL_CARD", "Um cartão virtual não tem PIN físico.");
+                card.PinRequests.Add((string)request["pin_token"] ?? DateTime.Now.ToString("s"));
+                return null;
+            });
+            MethodLayer.Add("GetCardTypes", Access.Session, call => new { CardTypes = call.State.CardResources.Where(c => c.IsEligible).Select(c => new { CardTypeCode = c.Key }).ToArray() });
+            MethodLayer.Add("PedidoCartaoDebito", Access.Session, call =>
+            {
+                var account = call.OwnAccount(call.Str("NrConta"));
+                var type = call.State.CardResources.FirstOrDefault(c => c.Key == (call.Str("TipoDeCartao") ?? "D")) ?? throw new BankError("INVALID_CARD_TYPE", "Tipo de cartão inexistente.");
+                var fee = (type.CommissionValue, Math.Round(type.CommissionValue * 0.04m, 2));
+                if (account.Balance < fee.Item1 + fee.Item2)
+                    throw new BankError("INSUFFICIENT_FUNDS", "Saldo insuficiente para a anuidade do cartão.");
+                call.Challenge();
+                var card = new Card
+                {
+                    CardNumber = NewCardNumber(call.State, "412345"), AccountNumber = account.AccountNumber, CustomerNumber = account.CustomerNumber,
+                    Name = call.Str("NomeNoCartao") ?? call.Customer.Name, Type = "D", Status = "ORDERED"
+                };
+                call.State.Cards.Add(card);
+                var transaction = Ledger.Post(call, account, 0m, fee, "CARD", "ANUIDADE " + type.Description, toText: card.CardNumber);
+                return new { ReferenciaPedido = transaction.TransactionId, TipoCartao = type.Key, DescricaoTipoCartao = type.Description, MensagemErro = "" };
+            });
+            MethodLayer.Add("ConsultaEstadoPedidoCartao", Access.Session, call =>
+            {
+                var card = call.State.Cards.LastOrDefault(c => c.AccountNumber == call.Str("NrConta") && c.CustomerNumber == call.Subscription.CustomerNumber)
+                    ?? throw new BankError("NO_CARD_REQUEST", "Não há pedido de cartão para esta conta.");
+                return new { TipoCartao = card.Type, Estado = card.Status, NrCartao = card.CardNumber, CodigoSituacaoCartao = card.Status, NomeCliente = call.Customer.Name };
+            });
         }
+
+        public static Card OwnCard(MethodCall call, string number) =>
+            call.State.Cards.FirstOrDefault(c => c.CustomerNumber == call.Subscription.CustomerNumber && (c.CardNumber == number || (c.CardAccount != null && c.CardAccount == number)))
+            ?? throw new BankError("INVALID_CARD", "Cartão inexistente.");
+
+        static Card CreditCard(MethodCall call, string cardAccount)
+        {
+            var card = OwnCard(call, cardAccount);
+            return card.Type == "C" ? card : throw new BankError("INVALID_CARD", "O cartão não é de crédito.");
+        }
+
+        static int TypeCode(Card card) => card.Type == "D" ? 1 : card.Type == "C" ? 2 : 3;
+
+        static decimal Available(Card card) => card.Limit - card.Debt - card.InstalmentDebt;
+
+        /// <summary>The share of the debt the payment mode asks for ("100%", "25%", …).</summary>
+        static decimal MinimumPayment(Card card) =>
+            Math.Round(card.Debt * (decimal.TryParse(card.PaymentMode.TrimEnd('%'), NumberStyles.Number, CultureInfo.InvariantCulture, out var percent) ? percent / 100 : 1), 2);
+
+        static System.Collections.Generic.IEnumerable<CardMovement> Between(Card card, DateTime? from, DateTime? to) =>
+            card.Movements.Where(m => (from == null || m.Date.Date >= from.Value.Date) && (to == null || m.Date.Date <= to.Value.Date)).OrderByDescending(m => m.Date);
+
+        static void Move(Card card, decimal amount, string dc, string description) =>
+            card.Movements.Add(new CardMovement { Date = DateTime.Now, Amount = amount, DC = dc, Description = description });
+
+        static string NewCardNumber(BankState state, string prefix) => prefix + (state.Cards.Count + 1).ToString("0000000000");
 
         /// <summary>Pays (part of) the card's debt from a current account of the holder.</summary>
         static object PayCreditCard(MethodCall call)
@@ -33,7 +236,22 @@ namespace BankServer
             call.Challenge();
             var transaction = Ledger.Post(call, from, amount, fee, "CARD", "PAG CARTAO " + card.CardNumber.Substring(card.CardNumber.Length - 4), toText: card.CardAccount, toName: card.Name);
             card.Debt -= amount;
+            Move(card, amount, "C", "PAGAMENTO RECEBIDO");
             return Ledger.Receipt(transaction);
+        }
+
+        /// <summary>Money from the credit card's available balance into its current account: the card's debt grows by it and the fee.</summary>
+        static object CashAdvance(MethodCall call)
+        {
+            var card = CreditCard(call, call.Str("ContaCartao"));
+            var amount = call.Dec("Montante");
+            var fee = Ledger.Fee(call.State, "CASH_ADVANCE");
+            if (amount <= 0 || amount + fee.Commission + fee.Tax > Available(card))
+                throw new BankError("INSUFFICIENT_CREDIT", "O crédito disponível do cartão não cobre esta transferência.");
+            call.Challenge();
+            card.Debt += amount + fee.Commission + fee.Tax;
+            Move(card, amount + fee.Commission + fee.Tax, "D", "TRANSF. PARA CONTA " + card.AccountNumber);
+            return Ledger.Receipt(Ledger.Post(call, null, amount, fee, "CASH_ADVANCE", "TRANSF. CARTAO CREDITO", call.State.Account(card.AccountNumber), toName: card.Name));
         }
     }
 }

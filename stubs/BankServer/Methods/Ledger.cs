@@ -21,7 +21,10 @@ namespace BankServer
                 throw new BankError("INSUFFICIENT_FUNDS", "Saldo insuficiente para esta operação.");
         }
 
-        /// <summary>Debits the account (amount, fee and tax), credits the target account when it is of this bank, and records the transaction.</summary>
+        /// <summary>
+        /// Debits the account (amount, fee and tax) when there is one (a card account is booked by its caller), credits the target
+        /// account when it is of this bank, and records the transaction.
+        /// </summary>
         public static Transaction Post(MethodCall call, Account from, decimal amount, (decimal Commission, decimal Tax) fee, string kind, string description,
             Account to = null, string toText = null, string toName = null, string entity = null, string reference = null)
         {
@@ -29,16 +32,17 @@ namespace BankServer
             var transaction = new Transaction
             {
                 TransactionId = (100001 + state.Transactions.Count).ToString(), Kind = kind, SubscriptionId = call.Subscription.SubscriptionId,
-                FromAccount = from.AccountNumber, ToAccount = to?.AccountNumber ?? toText, ToName = toName ?? (to == null ? null : state.Customer(to.CustomerNumber)?.Name),
+                FromAccount = from?.AccountNumber, ToAccount = to?.AccountNumber ?? toText, ToName = toName ?? (to == null ? null : state.Customer(to.CustomerNumber)?.Name),
                 Description = description, Entity = entity, Reference = reference, Amount = amount, Commission = fee.Commission, Tax = fee.Tax, Date = DateTime.Now,
                 WebMethodName = call.Operation.StartsWith("CA") ? call.Operation.Substring(2) : call.Operation.Replace("JalriRoencia", "Transferencia"),
                 Body = (call.Input ?? call.Body).ToString(Newtonsoft.Json.Formatting.None)
             };
-            Book(from, -amount, description ?? kind, kind, transaction, m => m.BeneficiaryName = transaction.ToName);
-            if (fee.Commission + fee.Tax > 0)
+            if (from != null)
+                Book(from, -amount, description ?? kind, kind, transaction, m => m.BeneficiaryName = transaction.ToName);
+            if (from != null && fee.Commission + fee.Tax > 0)
                 Book(from, -(fee.Commission + fee.Tax), "COMISSAO " + kind, "COM", transaction, null);
             if (to != null)
-                Book(to, amount, description ?? kind, kind, transaction, m => { m.PayerName = call.Customer.Name; m.PayerNib = from.Nib; });
+                Book(to, amount, description ?? kind, kind, transaction, m => { m.PayerName = call.Customer.Name; m.PayerNib = from?.Nib; });
             state.Transactions.Add(transaction);
             return transaction;
         }
