@@ -39,6 +39,8 @@ namespace BankServer
         [JsonIgnore] public Dictionary<string, OpeningProcess> OpeningProcesses = new Dictionary<string, OpeningProcess>();
         [JsonIgnore] public HashSet<string> OpeningTokens = new HashSet<string>();
         [JsonIgnore] public Dictionary<string, Citizen> AmaTokens = new Dictionary<string, Citizen>();
+        [JsonIgnore] public System.Security.Cryptography.RSA WalletKey = System.Security.Cryptography.RSA.Create(2048);
+        [JsonIgnore] public Dictionary<string, string> RegisteredDevices = new Dictionary<string, string>();
         [JsonIgnore] public TimeSpan SessionTimeout = TimeSpan.FromMinutes(10);
 
         public static string DefaultDataFile => Path.Combine(AppContext.BaseDirectory, "bankdata.json");
@@ -135,6 +137,8 @@ namespace BankServer
         public List<CardCampaign> Campaigns = new List<CardCampaign>();
         public Dictionary<string, string> Controls = new Dictionary<string, string>();
         public List<string> PinRequests = new List<string>();
+        public string Cvv = "000";
+        public Dictionary<string, string> WalletTokens = new Dictionary<string, string>();
     }
 
     public class CardMovement
