@@ -23,6 +23,7 @@ namespace BankServer
         public List<MobileOperator> MobileOperators = new List<MobileOperator>();
         public List<Branch> Branches = new List<Branch>();
         public List<Product> Products = new List<Product>();
+        public List<DepositProduct> DepositProducts = new List<DepositProduct>();
         public Dictionary<string, decimal> Commissions = new Dictionary<string, decimal>();
         public Dictionary<string, List<string>> ReferenceLists = new Dictionary<string, List<string>>();
         public List<string> UnavailableOperations = new List<string>();
@@ -98,12 +99,15 @@ namespace BankServer
         public DateTime LastUse;
     }
 
+    /// <summary>An account: Kind DO (current), SAV (savings) or DP (term deposit, with its product's rate and term and its linked current account).</summary>
     public class Account
     {
-        public string AccountNumber, CustomerNumber, Product, BranchCode, NickName;
-        public decimal Balance;
+        public string AccountNumber, CustomerNumber, Product, BranchCode, NickName, Kind = "DO", ProductCode, LinkedAccount, Renewal, Capitalisation;
+        public decimal Balance, Rate, MinimumBalance;
+        public int Units;
         public DateTime OpenedOn;
-        public bool OpenedInApp, Preferred;
+        public DateTime? Maturity;
+        public bool OpenedInApp, Preferred, Closed;
         public List<Movement> Movements = new List<Movement>();
 
         /// <summary>Bank, branch, 11-digit account and the two check digits (ISO 7064 mod 97-10).</summary>
@@ -182,6 +186,14 @@ namespace BankServer
     {
         public string Code, Name, Street, PostalCode, Locality, Phone;
         public double Latitude, Longitude;
+    }
+
+    public class DepositProduct
+    {
+        public string Code, Description, TermDescription;
+        public int Units;
+        public decimal Rate, Minimum, Maximum, MinimumBalance;
+        public bool Reinforcement;
     }
 
     public class Campaign

@@ -99,6 +99,7 @@ namespace BankServer
             DocumentMethods.Register();
             CardMethods.Register();
             WalletMethods.Register();
+            DepositMethods.Register();
         }
 
         public static async Task Handle(HttpContext context, BankState state)

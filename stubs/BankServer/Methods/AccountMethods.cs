@@ -104,7 +104,7 @@ namespace BankServer
                 CustomerTitle = customer.Title,
                 customer.Nif,
                 Alerts = new object[0],
-                ContasList = state.Accounts.Where(a => a.CustomerNumber == customer.CustomerNumber).Select(a => new
+                ContasList = state.Accounts.Where(a => a.CustomerNumber == customer.CustomerNumber && a.Kind != "DP" && !a.Closed).Select(a => new
                 {
                     a.AccountNumber,
                     a.NickName,
@@ -167,7 +167,7 @@ namespace BankServer
         static object IntegratedPosition(MethodCall call)
         {
             var number = call.Subscription.CustomerNumber;
-            var deposits = call.State.Accounts.Where(a => a.CustomerNumber == number).GroupBy(a => a.Product.Contains("Poupan") ? "POUP" : "DO")
+            var deposits = call.State.Accounts.Where(a => a.CustomerNumber == number && !a.Closed).GroupBy(a => a.Kind)
                 .Select(g => (Group: g.Key, Total: g.Sum(a => a.Balance))).ToList();
             var debt = call.State.Cards.Where(c => c.CustomerNumber == number && c.Type == "C").Sum(c => c.Debt);
             var totalDeposits = deposits.Sum(d => d.Total);
