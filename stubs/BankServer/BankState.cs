@@ -24,6 +24,8 @@ namespace BankServer
         public List<Branch> Branches = new List<Branch>();
         public List<Product> Products = new List<Product>();
         public List<DepositProduct> DepositProducts = new List<DepositProduct>();
+        public List<SavingsProject> SavingsProjects = new List<SavingsProject>();
+        public Dictionary<string, string> GoalCategories = new Dictionary<string, string>();
         public Dictionary<string, decimal> Commissions = new Dictionary<string, decimal>();
         public Dictionary<string, List<string>> ReferenceLists = new Dictionary<string, List<string>>();
         public List<string> UnavailableOperations = new List<string>();
@@ -188,12 +190,29 @@ namespace BankServer
         public double Latitude, Longitude;
     }
 
+    /// <summary>A term-deposit product, or (Savings) a savings-account product.</summary>
     public class DepositProduct
     {
         public string Code, Description, TermDescription;
         public int Units;
         public decimal Rate, Minimum, Maximum, MinimumBalance;
-        public bool Reinforcement;
+        public bool Reinforcement, Savings;
+    }
+
+    /// <summary>MyProject: a savings account split into goals.</summary>
+    public class SavingsProject
+    {
+        public string CustomerNumber, SavingsAccount, CurrentAccount;
+        public List<Goal> Goals = new List<Goal>();
+    }
+
+    public class Goal
+    {
+        public string Id, Name, CategoryId, Photo;
+        public decimal Balance;
+        public bool Closed;
+        public Newtonsoft.Json.Linq.JObject Settings;
+        public List<Movement> History = new List<Movement>();
     }
 
     public class Campaign

@@ -100,6 +100,7 @@ namespace BankServer
             CardMethods.Register();
             WalletMethods.Register();
             DepositMethods.Register();
+            MyProjectMethods.Register();
         }
 
         public static async Task Handle(HttpContext context, BankState state)

@@ -1,0 +1,283 @@
+// Stands in for the bank's servers: MyProject (a savings account split into goals: create, reinforce, move between goals,
+// withdraw, close, photos) and the savings accounts under it (opening, information sheets, transfers in and out, liquidation).
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Newtonsoft.Json.Linq;
+
+namespace BankServer
+{
+    static class MyProjectMethods
+    {
+        const int GoalsLimit = 10;
+
+        public static void Register()
+        {
+            MethodLayer.Add("GetCategories", Access.Session, call => new { CategoryDto = call.State.GoalCategories.Select(c => new { Id = c.Key, Type = c.Value }).ToList() });
+            MethodLayer.Add("CreateMyProject", Access.Session, CreateProject);
+            MethodLayer.Add("GetMyProjectInfo", Access.Session, call =>
+            {
+                var savings = call.State.Account(Project(call).SavingsAccount);
+                return new { SavingsName = savings.Product, InterestRate = savings.Rate, DocumentDtOs = new object[0] };
+            });
+            MethodLayer.Add("GetGoals", Access.Session, call =>
+            {
+                var project = Project(call);
+                return new { SavingAccountId = project.SavingsAccount, TotalBalance = Open(project).Sum(g => g.Balance), Goals = Open(project).Select(Dto).ToList() };
+            });
+            MethodLayer.Add("GetGoalsVision", Access.Session, call =>
+            {
+                var project = Project(call);
+                return new
+                {
+                    SavingsAccountId = project.SavingsAccount, TotalBalance = Open(project).Sum(g => g.Balance), GoalsCount = Open(project).Count(), GoalsCountLimit = GoalsLimit,
+                    Categories = Open(project).GroupBy(g => g.CategoryId).Select(c => new { Id = c.Key, Type = call.State.GoalCategories.GetValueOrDefault(c.Key), Balance = c.Sum(g => g.Balance) }).ToList()
+                };
+            });
+            MethodLayer.Add("GetGoalDetail", Access.Session, call =>
+            {
+                var goal = GoalOf(call, call.Str("GoalId"));
+                return new { Goal = Dto(goal), History = goal.History.OrderByDescending(m => m.OperationDate).Select(m => new { Date = m.OperationDate, m.Amount, m.DC, m.Description }).ToList() };
+            });
+            MethodLayer.Add("GetGoalPhoto", Access.Session, call => new { GoalPhoto = GoalOf(call, call.Str("GoalId")).Photo });
+            MethodLayer.Add("GetGoalPhotoThumbnail", Access.Session, call => new { GoalPhoto = GoalOf(call, call.Str("GoalId")).Photo });
+            MethodLayer.Add("CreateGoal", Access.Session, call => { AddGoal(call, Project(call), call.Input); return null; });
+            MethodLayer.Add("UpdateGoal", Access.Session, call =>
+            {
+                var goal = GoalOf(call, call.Str("Id"));
+                goal.Name = call.Str("Name") ?? goal.Name;
+                goal.CategoryId = Category(call, call.Str("CategoryId") ?? goal.CategoryId);
+                goal.Photo = call.Str("Base64Photo") ?? goal.Photo;
+                goal.Settings = call.Find("GoalSettings") as JObject ?? goal.Settings;
+                return null;
+            });
+            MethodLayer.Add("ReinforceGoals", Access.Session, call =>
+            {
+                var project = Project(call);
+                var parts = (call.Find("GoalReinforcementDto") as JArray ?? new JArray()).Select(r => (Goal: GoalOf(call, (string)r["GoalId"]), Amount: (decimal)r["Amount"])).ToList();
+                var from = call.State.Account(project.CurrentAccount);
+                Ledger.Check(from, parts.Sum(p => p.Amount), (0m, 0m));
+                foreach (var (goal, amount) in parts)
+                    Fund(call, project, goal, amount, "REFORCO OBJETIVO " + goal.Name);
+                return null;
+            });
+            MethodLayer.Add("WithdrawFromGoal", Access.Session, call => { Withdraw(call, call.Str("GoalId"), call.Dec("Amount"), (bool?)call.Find("CloseGoal") == true); return null; });
+            MethodLayer.Add("WithdrawFromGoals", Access.Session, call =>
+            {
+                foreach (var w in call.Find("GoalWithdrawDto") as JArray ?? new JArray())
+                    Withdraw(call, (string)w["GoalId"], (decimal)w["Amount"], (bool?)w["CloseGoal"] == true);
+                return null;
+            });
+            MethodLayer.Add("CloseGoal", Access.Session, call => { var goal = GoalOf(call, call.Str("Id")); Withdraw(call, goal.Id, goal.Balance, true); return null; });
+            MethodLayer.Add("TransferGoalBalance", Access.Session, call =>
+            {
+                var (source, target) = (GoalOf(call, call.Str("SourceGoalId")), GoalOf(call, call.Str("TargetGoalId")));
+                var amount = call.Find("TransferAmount")?.Type == JTokenType.Null || call.Find("TransferAmount") == null ? source.Balance : call.Dec("TransferAmount");
+                if (source == target || amount <= 0 || amount > source.Balance)
+                    throw new BankError("INVALID_AMOUNT", "O montante não está disponível no objetivo de origem.");
+                source.Balance -= amount;
+                target.Balance += amount;
+                Note(source, -amount, "TRANSF. PARA " + target.Name);
+                Note(target, amount, "TRANSF. DE " + source.Name);
+                return null;
+            });
+            MethodLayer.Add("GetTransferGoalTargets", Access.Session, call =>
+            {
+                var goal = GoalOf(call, call.Str("GoalId"));
+                return new { GoalIds = Open(Project(call)).Where(g => g != goal).Select(g => g.Id).ToList() };
+            });
+            MethodLayer.Add("SyncAccount", Access.Session, call =>
+            {
+                var project = Project(call);
+                return new { Result = call.State.Account(project.SavingsAccount).Balance == Open(project).Sum(g => g.Balance) };
+            });
+            MethodLayer.Add("CloseMyProject", Access.Session, call =>
+            {
+                var project = Project(call);
+                foreach (var goal in Open(project).ToList())
+                    Withdraw(call, goal.Id, goal.Balance, true);
+                call.State.Account(project.SavingsAccount).Closed = true;
+                call.State.SavingsProjects.Remove(project);
+                return null;
+            });
+            MethodLayer.Add("ConsultaContasSAVPorAdesaoParticular", Access.Session, call => new
+            {
+                Contas = Savings(call).Select(a => new { Conta = a.AccountNumber, Produto = a.ProductCode, ContaProduto = a.Product, SaldoContabilistico = a.Balance, DataVencimento = a.Maturity }).ToList(),
+                More = "N"
+            });
+            MethodLayer.Add("AberturaPoupanca", Access.Session, call =>
+            {
+                var product = call.State.DepositProducts.FirstOrDefault(p => p.Savings && p.Code == call.Str("Produto")) ?? throw new BankError("INVALID_PRODUCT", "Produto de poupança inexistente.");
+                var account = OpenSavings(call, product, call.OwnAccount(call.Str("DoAssociada")));
+                return new { PmcLogEntryID = 0L, NrContaDepositoPrazo = account.AccountNumber };
+            });
+            MethodLayer.Add("ConsultaCompleta", Access.Session, call =>
+            {
+                var a = SavingsAccount(call, call.Str("NrConta"));
+                var last = a.Movements.OrderByDescending(m => m.OperationDate);
+                return new
+                {
+                    Produto = a.ProductCode, DescricaoProduto = a.Product, NrConta = a.AccountNumber, NrCliente = a.CustomerNumber, Nome = call.Customer.Name, Titulo = call.Customer.Title,
+                    Balcao = a.BranchCode, DataAbertura = a.OpenedOn, Situacao = a.Closed ? "FECHADA" : "ACTIVA", ContaAssociada = a.LinkedAccount, ContaLancamento = a.LinkedAccount,
+                    ValorUltimoDeposito = last.FirstOrDefault(m => m.DC == "1")?.Amount ?? 0, DataUltimoDeposito = last.FirstOrDefault(m => m.DC == "1")?.OperationDate,
+                    ValorUltimoLevantamento = last.FirstOrDefault(m => m.DC == "0")?.Amount ?? 0, DataUltimoLevantamento = last.FirstOrDefault(m => m.DC == "0")?.OperationDate,
+                    SaldoMinimo = a.MinimumBalance, Taxa = a.Rate, TaxaInicial = a.Rate, SaldoContabilistico = a.Balance
+                };
+            });
+            MethodLayer.Add("ConsultaFIN", Access.Session, call =>
+            {
+                var product = call.State.DepositProducts.FirstOrDefault(p => p.Code == call.Str("Produto")) ?? throw new BankError("INVALID_PRODUCT", "Produto inexistente.");
+                return new
+                {
+                    Produto = product.Code, DescritivoProduto = product.Description, NomeCliente = call.Customer.Name, NrCliente = call.Customer.CustomerNumber, NrConta = call.Str("NrDOAssociada"),
+                    Prazo = product.TermDescription, DataInicio = DateTime.Today.ToString("yyyy-MM-dd"), DataVencimento = DateTime.Today.AddMonths(product.Units).ToString("yyyy-MM-dd"),
+                    Renovacao = call.Str("Renovacao"), MontanteMinimoAbertura = product.Minimum.ToString("0.00"), MontanteMaximoAbertura = product.Maximum.ToString("0.00"),
+                    SaldoMinimoManutencao = product.MinimumBalance.ToString("0.00"), RetencaoImposto = "28%",
+                    TaxaFixa = new[] { new { Escalao = "1", TaxaAnualNominalBruta = product.Rate.ToString("0.000"), TaxaAnualNominalLiquida = (product.Rate * 0.72m).ToString("0.000") } }
+                };
+            });
+            MethodLayer.Add("ConsultaFinPoupanca", Access.Session, call =>
+            {
+                var account = SavingsAccount(call, call.Str("NrContaPoupanca"));
+                var product = call.State.DepositProducts.FirstOrDefault(p => p.Code == account.ProductCode);
+                return new
+                {
+                    Detalhe = new
+                    {
+                        N_Conta = account.AccountNumber, Montante_Minimo_Abertura = product?.Minimum ?? 0, Montante_Maximo = product?.Maximum ?? 0, Retencao_De_Imposto = "28%",
+                        Taxa_Fixa = new[] { new { Taxa = account.Rate } }, Nome_Da_Caixa = "MelraTia"
+                    }
+                };
+            });
+            MethodLayer.Add("TransferenciaPP", Access.Session, call =>
+            {
+                var savings = SavingsAccount(call, call.Str("NrCtaPp"));
+                var from = call.OwnAccount(call.Str("NrCtaContrapartida") ?? savings.LinkedAccount);
+                var amount = call.Dec("Montante");
+                Ledger.Check(from, amount, (0m, 0m));
+                var transaction = Ledger.Post(call, from, amount, (0m, 0m), "PP", "REFORCO POUPANCA", savings);
+                return new { PmcLogEntryID = long.Parse(transaction.TransactionId), NrCtaDoAssociada = from.AccountNumber, SaldoDisponivel = from.Balance, CodigoProduto = savings.ProductCode,
+                    TaxaJuro = savings.Rate, SaldoContabilisticoFinal = savings.Balance, DescricaoProduto = savings.Product, NomeTitular = call.Customer.Name, DataInicio = savings.OpenedOn, IndConstituicaoReforco = "R" };
+            });
+            MethodLayer.Add("LevantamentoPP", Access.Session, call =>
+            {
+                var savings = SavingsAccount(call, call.Str("NrContaPp"));
+                var amount = call.Dec("Montante");
+                Ledger.Check(savings, amount, (0m, 0m));
+                call.Challenge();
+                return Ledger.Receipt(Ledger.Post(call, savings, amount, (0m, 0m), "PP", "LEVANTAMENTO POUPANCA", call.OwnAccount(call.Str("NrDoAssociada") ?? savings.LinkedAccount)));
+            });
+            MethodLayer.Add("LiquidacaoTotalPoupanca", Access.Session, call =>
+            {
+                var savings = SavingsAccount(call, call.Str("NrCtaPP"));
+                call.Challenge();
+                var transaction = Ledger.Post(call, savings, savings.Balance, (0m, 0m), "PP", "LIQUIDACAO POUPANCA", call.OwnAccount(savings.LinkedAccount));
+                savings.Closed = true;
+                call.State.SavingsProjects.RemoveAll(p => p.SavingsAccount == savings.AccountNumber);
+                return new { PmcLogEntryID = long.Parse(transaction.TransactionId), DataInicio = savings.OpenedOn };
+            });
+        }
+
+        static SavingsProject Project(MethodCall call) =>
+            call.State.SavingsProjects.FirstOrDefault(p => p.CustomerNumber == call.Subscription.CustomerNumber) ?? throw new BankError("NO_MYPROJECT", "O cliente não tem MyProject.");
+
+        static IEnumerable<Goal> Open(SavingsProject project) => project.Goals.Where(g => !g.Closed);
+
+        static Goal GoalOf(MethodCall call, string id) => Open(Project(call)).FirstOrDefault(g => g.Id == id) ?? throw new BankError("INVALID_GOAL", "Objetivo inexistente.");
+
+        static string Category(MethodCall call, string id) => call.State.GoalCategories.ContainsKey(id ?? "") ? id : throw new BankError("INVALID_CATEGORY", "Categoria inexistente.");
+
+        static IEnumerable<Account> Savings(MethodCall call) => call.State.Accounts.Where(a => a.CustomerNumber == call.Subscription.CustomerNumber && a.Kind == "SAV" && !a.Closed);
+
+        static Account SavingsAccount(MethodCall call, string number) =>
+            Savings(call).FirstOrDefault(a => a.AccountNumber == number) ?? throw new BankError("INVALID_ACCOUNT", "Conta poupança inexistente.");
+
+        /// <summary>What the app shows of a goal: how much of the target it holds and how long it still needs at its reinforcement pace.</summary>
+        static object Dto(Goal g)
+        {
+            var target = (decimal?)g.Settings?["TargetAmount"];
+            var increment = (decimal?)g.Settings?["IncrementAmount"];
+            var missing = target == null ? (decimal?)null : Math.Max(0, target.Value - g.Balance);
+            return new
+            {
+                g.Id, g.Name, g.CategoryId, Balance = (decimal?)g.Balance, CompletionRatio = target > 0 ? Math.Min(1, g.Balance / target.Value) : (decimal?)null, MissingAmount = missing,
+                RemainingMonths = missing > 0 && increment > 0 ? (int?)Math.Ceiling(missing.Value / increment.Value) : null,
+                ScheduledReinforcementDate = g.Settings?["IncrementDay"] is JToken day && day.Type == JTokenType.Integer ? (DateTime?)NextDay((int)day) : null, GoalSettings = g.Settings
+            };
+        }
+
+        static DateTime NextDay(int day)
+        {
+            var date = new DateTime(DateTime.Today.Year, DateTime.Today.Month, Math.Min(day, 28));
+            return date > DateTime.Today ? date : date.AddMonths(1);
+        }
+
+        static void Note(Goal goal, decimal signed, string description) =>
+            goal.History.Add(new Movement { OperationDate = DateTime.Now, ValueDate = DateTime.Today, Amount = Math.Abs(signed), DC = signed < 0 ? "0" : "1", Description = description, BalanceAfterOperation = goal.Balance });
+
+        /// <summary>Money from the current account into the savings account, allocated to the goal.</summary>
+        static void Fund(MethodCall call, SavingsProject project, Goal goal, decimal amount, string description)
+        {
+            if (amount <= 0)
+                return;
+            var from = call.State.Account(project.CurrentAccount);
+            Ledger.Check(from, amount, (0m, 0m));
+            Ledger.Post(call, from, amount, (0m, 0m), "MYPROJECT", description, call.State.Account(project.SavingsAccount));
+            goal.Balance += amount;
+            Note(goal, amount, description);
+        }
+
+        static void Withdraw(MethodCall call, string goalId, decimal amount, bool close)
+        {
+            var project = Project(call);
+            var goal = GoalOf(call, goalId);
+            if (amount < 0 || amount > goal.Balance)
+                throw new BankError("INVALID_AMOUNT", "O montante é superior ao saldo do objetivo.");
+            if (amount > 0)
+                Ledger.Post(call, call.State.Account(project.SavingsAccount), amount, (0m, 0m), "MYPROJECT", "LEVANTAMENTO OBJETIVO " + goal.Name, call.State.Account(project.CurrentAccount));
+            goal.Balance -= amount;
+            Note(goal, -amount, "LEVANTAMENTO");
+            goal.Closed = close;
+        }
+
+        static Goal AddGoal(MethodCall call, SavingsProject project, JObject request)
+        {
+            if (Open(project).Count() >= GoalsLimit)
+                throw new BankError("GOALS_LIMIT", $"O MyProject admite até {GoalsLimit} objetivos.");
+            var goal = new Goal
+            {
+                Id = Guid.NewGuid().ToString("N"), Name = (string)request["Name"] ?? throw new BankError("INVALID_GOAL", "Indique o nome do objetivo."),
+                CategoryId = Category(call, (string)request["CategoryId"]), Photo = (string)request["Base64Photo"], Settings = request["GoalSettings"] as JObject
+            };
+            project.Goals.Add(goal);
+            Fund(call, project, goal, (decimal?)request["InitialAmount"] ?? 0, "CONSTITUICAO OBJETIVO " + goal.Name);
+            return goal;
+        }
+
+        static Account OpenSavings(MethodCall call, DepositProduct product, Account current)
+        {
+            var account = new Account
+            {
+                AccountNumber = (40000000000L + (call.State.Accounts.Count + 1) * 101).ToString(), CustomerNumber = current.CustomerNumber, Product = product.Description, Kind = "SAV",
+                ProductCode = product.Code, BranchCode = current.BranchCode, Rate = product.Rate, LinkedAccount = current.AccountNumber, OpenedOn = DateTime.Today, OpenedInApp = true
+            };
+            call.State.Accounts.Add(account);
+            return account;
+        }
+
+        static object CreateProject(MethodCall call)
+        {
+            if (call.State.SavingsProjects.Any(p => p.CustomerNumber == call.Subscription.CustomerNumber))
+                throw new BankError("MYPROJECT_EXISTS", "O cliente já tem MyProject.");
+            var current = call.OwnAccount(call.Str("AccountNumber"));
+            var savings = string.IsNullOrEmpty(call.Str("SavingsAccountNumber"))
+                ? OpenSavings(call, call.State.DepositProducts.First(p => p.Savings), current)
+                : SavingsAccount(call, call.Str("SavingsAccountNumber"));
+            var project = new SavingsProject { CustomerNumber = current.CustomerNumber, SavingsAccount = savings.AccountNumber, CurrentAccount = current.AccountNumber };
+            call.State.SavingsProjects.Add(project);
+            if (call.Find("Goal") is JObject goal)
+                AddGoal(call, project, goal);
+            return new { SavingAccountId = savings.AccountNumber, Documents = new object[0] };
+        }
+    }
+}
