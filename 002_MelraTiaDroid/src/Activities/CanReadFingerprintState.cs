@@ -11,7 +11,6 @@ using Java.Lang;
 using AlriTo.Core.Data;
 using MelraTia.App.Services.Repositories;
 using MelraTia.App.Managers;
-using BugFraudSdkAndroidBinding;
 
 namespace MelraTia.Droid.Activities
 {

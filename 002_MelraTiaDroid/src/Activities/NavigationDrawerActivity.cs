@@ -4,7 +4,6 @@ using Android.Views;
 using Android.OS;
 using Android.Support.V4.App;
 using Android.Support.V4.Widget;
-using Android.Support.V7.App;
 using Android.Support.V7.Widget;
 using Activity = Android.App.Activity;
 using Fragment = Android.Support.V4.App.Fragment;

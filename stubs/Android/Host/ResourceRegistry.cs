@@ -74,18 +74,21 @@ namespace Android.Runtime
         {
             foreach (var e in doc.Root?.Elements() ?? Enumerable.Empty<XElement>())
             {
-                var name = (string)e.Attribute("name");
+                var name = ((string)e.Attribute("name"))?.Replace('.', '_');
                 if (name == null) continue;
                 var kind = e.Name.LocalName == "item" ? (string)e.Attribute("type") ?? "item" : e.Name.LocalName;
                 _values.TryAdd((kind, name), e.Value);
             }
         }
 
-        /// <summary>Registers the Resource class of the assembly (a type named Resource with a nested Layout class).</summary>
+        /// <summary>Registers the Resource class of the assembly (a type named Resource with a nested Layout class),
+        /// with its XML from <paramref name="resourcesDirectory"/>, else from a "Resources" folder beside the
+        /// assembly, else embedded in it.</summary>
         public static void RegisterAssembly(Assembly assembly, string resourcesDirectory = null)
         {
             var res = assembly.GetTypes().FirstOrDefault(t => t.Name == "Resource" && t.GetNestedType("Layout") != null);
-            if (res != null) Register(res, resourcesDirectory);
+            var beside = Path.Combine(Path.GetDirectoryName(assembly.Location), "Resources");
+            if (res != null) Register(res, resourcesDirectory ?? (Directory.Exists(beside) ? beside : null));
         }
 
         public static int GetId(string kind, string name) => _ids.TryGetValue((kind, name), out var id) ? id : 0;

@@ -57,8 +57,6 @@ namespace Com.Bumptech.Glide
     }
 }
 
-namespace Com.Bumptech.Glide.Request { }
-namespace Com.Bumptech.Glide.Load { }
 
 namespace Com.Bumptech.Glide.Request.Target
 {
@@ -164,7 +162,16 @@ namespace Syncfusion.SfPdfViewer.Android
     }
 }
 
-namespace Syncfusion.SfBusyIndicator.Android { }
+namespace Syncfusion.SfBusyIndicator.Android
+{
+    public class SfBusyIndicator : global::Android.Widget.FrameLayout
+    {
+        public SfBusyIndicator(Context context) : base(context) { }
+        public SfBusyIndicator(Context context, IAttributeSet attrs) : base(context, attrs) { }
+        public bool IsBusy { get; set; }
+        public string Title { get; set; }
+    }
+}
 
 namespace OxyPlot.Xamarin.Android
 {
@@ -243,8 +250,6 @@ namespace Xamarin.Essentials
     }
 }
 
-namespace Xamarin.Forms { }
-namespace Xamarin.Forms.Platform.Android { }
 
 namespace SplashscreenTK.Droid
 {
@@ -273,7 +278,6 @@ namespace Com.Buguroo.Bugfraudsdklib
     }
 }
 
-namespace BugFraudSdkAndroidBinding { }
 
 namespace Microsoft.AppCenter
 {

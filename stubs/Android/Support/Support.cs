@@ -190,8 +190,6 @@ namespace Android.Support.V7.Widget
     }
 }
 
-namespace Android.Support.V7.App { }
-namespace Android.Support.V7.Widget.Helper { }
 
 namespace Android.Support.V4.Content
 {
@@ -223,10 +221,34 @@ namespace Android.Support.V4.Text
 
 namespace Android.Support.V4.App
 {
+    using View = Android.Views.View;
+
     public static class ActivityCompat
     {
         public static void RequestPermissions(Activity activity, string[] permissions, int requestCode) => activity.RequestPermissions(permissions, requestCode);
         public static bool ShouldShowRequestPermissionRationale(Activity activity, string permission) => false;
+    }
+
+    /// <summary>Opens and closes the drawer from the action bar's home button and passes the drawer's changes on.</summary>
+    public class ActionBarDrawerToggle : Java.Lang.Object, Android.Support.V4.Widget.DrawerLayout.IDrawerListener
+    {
+        readonly Android.Support.V4.Widget.DrawerLayout _drawer;
+        public ActionBarDrawerToggle(Activity activity, Android.Support.V4.Widget.DrawerLayout drawerLayout, int drawerImageRes, int openDrawerContentDescRes, int closeDrawerContentDescRes)
+        { _drawer = drawerLayout; }
+        public bool DrawerIndicatorEnabled { get; set; } = true;
+        public bool IsOpen => _drawer.IsDrawerOpen((int)GravityFlags.Start);
+        public virtual void OnDrawerOpened(View drawerView) { }
+        public virtual void OnDrawerClosed(View drawerView) { }
+        public virtual void OnDrawerSlide(View drawerView, float slideOffset) { }
+        public virtual void OnDrawerStateChanged(int newState) { }
+        public void SyncState() { }
+        public void OnConfigurationChanged(Android.Content.Res.Configuration newConfig) { }
+        public bool OnOptionsItemSelected(IMenuItem item)
+        {
+            if (item == null || item.ItemId != Android.Resource.Id.Home || !DrawerIndicatorEnabled) return false;
+            if (IsOpen) _drawer.CloseDrawer((int)GravityFlags.Start); else _drawer.OpenDrawer((int)GravityFlags.Start);
+            return true;
+        }
     }
 
     public class NotificationCompat
@@ -261,12 +283,15 @@ namespace Android.Support.V4.Widget
         public void AddDrawerListener(IDrawerListener listener) => _listeners.Add(listener);
         public bool IsDrawerOpen(int gravity) => _open.Contains(gravity);
         public void OpenDrawer(int gravity) { if (_open.Add(gravity)) foreach (var l in _listeners.ToArray()) l.OnDrawerOpened(this); }
+        public void OpenDrawer(View drawerView) => OpenDrawer((int)GravityFlags.Start);
         public void CloseDrawer(int gravity) { if (_open.Remove(gravity)) foreach (var l in _listeners.ToArray()) l.OnDrawerClosed(this); }
         public void CloseDrawer(View drawerView) => CloseDrawer((int)GravityFlags.Start);
         public interface IDrawerListener
         {
             void OnDrawerOpened(View drawerView);
             void OnDrawerClosed(View drawerView);
+            void OnDrawerSlide(View drawerView, float slideOffset);
+            void OnDrawerStateChanged(int newState);
         }
     }
 }

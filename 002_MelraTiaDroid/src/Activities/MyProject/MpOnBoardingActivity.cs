@@ -4,7 +4,6 @@ using Android.OS;
 using Android.Support.V4.App;
 using Android.Support.V4.Content;
 using Android.Support.V4.View;
-using Android.Support.V7.App;
 using Android.Util;
 using Android.Views;
 using Android.Widget;

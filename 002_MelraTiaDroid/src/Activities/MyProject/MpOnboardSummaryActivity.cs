@@ -2,7 +2,6 @@ using Android.App;
 using Android.Content;
 using Android.OS;
 using Android.Support.V4.Content;
-using Android.Support.V7.App;
 using Android.Widget;
 using AlriTo.Core.ViewModel;
 using MelraTia.App;

@@ -3,7 +3,6 @@ using Android.Content;
 using Android.OS;
 using Android.Preferences;
 using Android.Support.V4.Content;
-using Android.Support.V7.App;
 using Android.Util;
 using Android.Views;
 using Android.Widget;

@@ -13,7 +13,6 @@ using MelraTia.Droid.Activities.MyProject;
 using MelraTia.Droid.Helpers;
 using Com.Bumptech.Glide;
 using Com.Bumptech.Glide.Request.Target;
-using Android.Graphics.Drawables.Shapes;
 using Android.Support.V4.Content;
 using Android.Support.V4.Content.Res;
 

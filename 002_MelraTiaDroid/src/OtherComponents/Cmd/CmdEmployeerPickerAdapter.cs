@@ -5,7 +5,6 @@ using MelraTia.Core.HttpRequests.Models.CMD.Results;
 using MelraTia.Core.ViewModels.Cmd.AccountCreation;
 using MelraTia.Droid.Fragments.Cmd.AccountCreation;
 using MelraTia.Droid.OtherComponents.Cmd.ViewHolders;
-using Xamarin.Forms;
 using DorroVan;
 
 namespace MelraTia.Droid.OtherComponents.Cmd

@@ -6,7 +6,6 @@ using MelraTia.Core.ViewModels.TorvaBex.Base;
 using MelraTia.Core.ViewModels.TorvaBex.PinChange.Base;
 using MelraTia.Droid.Activities.TorvaBex.PinChange.Base;
 using MelraTia.Droid.Fragments.TorvaBex.Base;
-using Xamarin.Forms.Platform.Android;
 
 namespace MelraTia.Droid.Fragments.TorvaBex.PinChange.Base
 {

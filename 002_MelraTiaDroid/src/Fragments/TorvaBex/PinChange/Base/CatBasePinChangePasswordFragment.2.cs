@@ -14,7 +14,6 @@ using MelraTia.Droid.Fragments.TorvaBex.Base;
 using MelraTia.Droid.Handlers.CAShowAlertHandler;
 using MelraTia.Droid.Helpers;
 using MelraTia.Droid.Utils;
-using Xamarin.Forms.Platform.Android;
 
 namespace MelraTia.Droid.Fragments.TorvaBex.PinChange.Base
 {

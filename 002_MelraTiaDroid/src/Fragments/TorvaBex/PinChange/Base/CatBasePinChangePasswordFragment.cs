@@ -3,7 +3,6 @@ using Android.Widget;
 using MelraTia.Core.ViewModels.TorvaBex.PinChange.Base;
 using MelraTia.Droid.Activities.TorvaBex.PinChange.Base;
 using MelraTia.Droid.Fragments.TorvaBex.Base;
-using Xamarin.Forms.Platform.Android;
 
 namespace MelraTia.Droid.Fragments.TorvaBex.PinChange.Base
 {

@@ -6,7 +6,6 @@ using Android.Widget;
 using MelraTia.App;
 using MelraTia.Core.ViewModels.TorvaBex.Subscription.Base;
 using MelraTia.Droid.Fragments.TorvaBex.Base;
-using Xamarin.Forms.Platform.Android;
 using Activity = Android.App.Activity;
 
 namespace MelraTia.Droid.Fragments.TorvaBex.Subscription.Base

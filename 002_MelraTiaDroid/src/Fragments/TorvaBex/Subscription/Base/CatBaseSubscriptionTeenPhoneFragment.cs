@@ -9,7 +9,6 @@ using MelraTia.Core.ViewModels.TorvaBex.Subscription.Base;
 using MelraTia.Droid.Activities.TorvaBex.Subscription.CardOperations;
 using MelraTia.Droid.Activities.TorvaBex.Subscription.TeensList;
 using MelraTia.Droid.Fragments.TorvaBex.Base;
-using Xamarin.Forms.Platform.Android;
 using Activity = Android.App.Activity;
 
 namespace MelraTia.Droid.Fragments.TorvaBex.Subscription.Base

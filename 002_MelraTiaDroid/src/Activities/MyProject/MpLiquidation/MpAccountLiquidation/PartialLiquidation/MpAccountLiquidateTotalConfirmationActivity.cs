@@ -3,7 +3,6 @@ using Android.OS;
 using MelraTia.Core.ViewModels.MyProject.MpConfirmation;
 using MelraTia.Core.ViewModels.MyProject.Base;
 using Android.Widget;
-using Android.Support.V7.App;
 using Android.Views;
 
 namespace MelraTia.Droid.Activities.MyProject.MpLiquidation.MpAccountLiquidation.PartialLiquidation
