@@ -2,14 +2,15 @@ using System.Threading.Tasks;
 using AlriTo.Core.Framework.Methods.MyProject;
 using AlriTo.Core.Services;
 using AlriTo.Core.Utils;
-using casmartbanking.Proxies.MyProject;
+using meltania.Proxies.MyProject;
 using MelraTia.Core.Input.MyProject;
 using MelraTia.Core.Output.MyProject;
-using Input = MelraTia.Core.Input.MyProject.ConsultaProdutosConstituirInputData;
-using Output = MelraTia.Core.Output.MyProject.ConsultaProdutosConstituirOutputData;
 
 namespace MelraTia.Core.Services.MyProject 
 {    
+   using Input = MelraTia.Core.Input.MyProject.ConsultaProdutosConstituirInputData;
+   using Output = MelraTia.Core.Output.MyProject.ConsultaProdutosConstituirOutputData;
+
    /// <summary>
    /// Queries the products that can be set up; follows the shared copy-in, call, copy-out pattern.
    /// </summary>

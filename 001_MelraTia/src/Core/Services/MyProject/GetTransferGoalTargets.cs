@@ -2,14 +2,15 @@ using System.Threading.Tasks;
 using AlriTo.Core.Framework.Methods.MyProject;
 using AlriTo.Core.Services;
 using AlriTo.Core.Utils;
-using casmartbanking.Proxies.MyProject;
+using meltania.Proxies.MyProject;
 using MelraTia.Core.Input.MyProject;
 using MelraTia.Core.Output.MyProject;
-using Input = MelraTia.Core.Input.MyProject.GetTransferGoalTargetsInputData;
-using Output = MelraTia.Core.Output.MyProject.GetTransferGoalTargetsOutputData;
 
 namespace MelraTia.Core.Services.MyProject 
 {    
+   using Input = MelraTia.Core.Input.MyProject.GetTransferGoalTargetsInputData;
+   using Output = MelraTia.Core.Output.MyProject.GetTransferGoalTargetsOutputData;
+
    /// <summary>
    /// Lists the targets a goal transfer can go to; the reply is mapped onto the app output.
    /// </summary>
