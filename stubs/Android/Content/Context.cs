@@ -37,6 +37,13 @@ namespace Android.Content
 
         public virtual Java.Lang.Object GetSystemService(string name) => Android.Runtime.Phone.GetSystemService(this, name);
 
+        public Java.Lang.Object GetSystemService(Java.Lang.Class serviceClass)
+        {
+            foreach (var name in new[] { InputMethodService, LayoutInflaterService, ClipboardService, ConnectivityService, LocationService, NotificationService, FingerprintService, KeyguardService })
+                if (GetSystemService(name) is Java.Lang.Object service && Java.Lang.Class.FromType(service.GetType()).Name == serviceClass.Name) return service;
+            return null;
+        }
+
         public virtual void StartActivity(Intent intent) => Android.Runtime.Phone.StartActivity(this as Activity, intent, -1);
 
         public virtual void StartActivity(Type type) => StartActivity(new Intent(this, type));

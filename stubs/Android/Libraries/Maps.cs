@@ -166,6 +166,7 @@ namespace Android.Gms.Maps
         public static CameraUpdate NewLatLng(LatLng latLng) => new CameraUpdate(c => new CameraPosition(latLng, c.Zoom));
         public static CameraUpdate NewLatLngZoom(LatLng latLng, float zoom) => new CameraUpdate(c => new CameraPosition(latLng, zoom));
         public static CameraUpdate NewLatLngBounds(LatLngBounds bounds, int padding) => new CameraUpdate(c => new CameraPosition(bounds.Center, c.Zoom));
+        public static CameraUpdate NewLatLngBounds(LatLngBounds bounds, int width, int height, int padding) => NewLatLngBounds(bounds, padding);
         public static CameraUpdate ZoomTo(float zoom) => new CameraUpdate(c => new CameraPosition(c.Target, zoom));
     }
 
@@ -185,6 +186,12 @@ namespace Android.Gms.Maps
         public void Clear() => _markers.Clear();
         public void MoveCamera(CameraUpdate update) { CameraPosition = update.Apply(CameraPosition); _cameraListener?.OnCameraChange(CameraPosition); }
         public void AnimateCamera(CameraUpdate update) => MoveCamera(update);
+        public void AnimateCamera(CameraUpdate update, int durationMs, ICancelableCallback callback)
+        {
+            MoveCamera(update);
+            if (callback != null) Looper.MainLooper.Post(callback.OnFinish, durationMs);
+        }
+        public interface ICancelableCallback { void OnCancel(); void OnFinish(); }
         public void SetOnCameraChangeListener(IOnCameraChangeListener listener) => _cameraListener = listener;
         public void SetOnMapLoadedCallback(IOnMapLoadedCallback callback) => Looper.MainLooper.Post(() => callback?.OnMapLoaded());
         public void ClickInfoWindow(Marker marker) => InfoWindowClick?.Invoke(this, new InfoWindowClickEventArgs(marker));

@@ -111,8 +111,8 @@ namespace Syncfusion.SfPdfViewer.Android
 
     public class DocumentSaveInitiatedEventArgs : EventArgs
     {
-        public DocumentSaveInitiatedEventArgs(Stream saveStream) { SaveStream = saveStream; }
-        public Stream SaveStream { get; }
+        public DocumentSaveInitiatedEventArgs(Stream savedStream) { SavedStream = savedStream; }
+        public Stream SavedStream { get; }
     }
 
     public class Toolbar : Java.Lang.Object

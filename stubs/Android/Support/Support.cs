@@ -337,6 +337,7 @@ namespace Android.Support.Constraints
         readonly Dictionary<(int id, int side), (int target, int targetSide)> _constraints = new Dictionary<(int, int), (int, int)>();
         public void Clone(ConstraintLayout layout) { _constraints.Clear(); foreach (var kv in layout.Constraints) _constraints[kv.Key] = kv.Value; }
         public void Connect(int startId, int startSide, int endId, int endSide) => _constraints[(startId, startSide)] = (endId, endSide);
+        public void Connect(int startId, int startSide, int endId, int endSide, int margin) => Connect(startId, startSide, endId, endSide);
         public void ApplyTo(ConstraintLayout layout) { layout.Constraints.Clear(); foreach (var kv in _constraints) layout.Constraints[kv.Key] = kv.Value; }
     }
 }
