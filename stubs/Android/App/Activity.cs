@@ -99,18 +99,8 @@ namespace Android.App
 
         public void SetResult(Result resultCode, Intent data) { ResultCode = resultCode; ResultData = data; }
 
-        public void SetContentView(int layoutResId)
-        {
-            Window.ContentFrame.RemoveAllViews();
-            LayoutInflater.Inflate(layoutResId, Window.ContentFrame, true);
-        }
-
-        public void SetContentView(View view)
-        {
-            Window.ContentFrame.RemoveAllViews();
-            Window.ContentFrame.AddView(view);
-        }
-
+        public void SetContentView(int layoutResId) => Window.SetContentView(layoutResId);
+        public void SetContentView(View view) => Window.SetContentView(view);
         public View FindViewById(int id) => Window.DecorView.FindViewById(id);
 
         public T FindViewById<T>(int id) where T : View => Window.DecorView.FindViewById<T>(id);

@@ -38,18 +38,8 @@ namespace Android.App
         public bool RequestWindowFeature(int featureId) => true;
         public bool RequestWindowFeature(WindowFeatures featureId) => true;
 
-        public void SetContentView(int layoutResId)
-        {
-            Window.ContentFrame.RemoveAllViews();
-            LayoutInflater.Inflate(layoutResId, Window.ContentFrame, true);
-        }
-
-        public void SetContentView(View view)
-        {
-            Window.ContentFrame.RemoveAllViews();
-            Window.ContentFrame.AddView(view);
-        }
-
+        public void SetContentView(int layoutResId) => Window.SetContentView(layoutResId);
+        public void SetContentView(View view) => Window.SetContentView(view);
         public View FindViewById(int id) => Window.DecorView.FindViewById(id);
         public T FindViewById<T>(int id) where T : View => Window.DecorView.FindViewById<T>(id);
 
@@ -102,7 +92,7 @@ namespace Android.App
         public IEnumerable<DialogButtonType> ButtonTypes => _buttons.Keys;
 
         public void SetMessage(string message) => Message = message;
-        public void SetView(View view) { View = view; Window.ContentFrame.RemoveAllViews(); if (view != null) Window.ContentFrame.AddView(view); }
+        public void SetView(View view) { View = view; Window.SetContentView(view); }
 
         public void SetButton(int whichButton, string text, EventHandler<DialogClickEventArgs> handler)
             => _buttons[(DialogButtonType)whichButton] = (text, handler);

@@ -118,15 +118,20 @@ namespace Android.Views
             return args.Handled;
         }
 
-        /// <summary>Delivers a touch the way Android does: the touch listener first, then the Touch event.</summary>
+        /// <summary>Delivers a touch the way Android does: the touch listener, then the Touch event, then OnTouchEvent.</summary>
         public bool DispatchTouchEvent(MotionEvent e)
         {
             if (_touchListener != null && _touchListener.OnTouch(this, e)) return true;
-            if (Touch == null) return false;
-            var args = new TouchEventArgs(true, e);
-            Touch(this, args);
-            return args.Handled;
+            if (Touch != null)
+            {
+                var args = new TouchEventArgs(true, e);
+                Touch(this, args);
+                if (args.Handled) return true;
+            }
+            return OnTouchEvent(e);
         }
+
+        public virtual bool OnTouchEvent(MotionEvent e) => false;
 
         public bool DispatchKeyEvent(KeyEvent e)
         {
@@ -356,9 +361,13 @@ namespace Android.Views
 
     public sealed class MotionEvent : Java.Lang.Object
     {
-        public MotionEvent(MotionEventActions action) { Action = action; }
+        public MotionEvent(MotionEventActions action, float x = 0, float y = 0) { Action = action; X = x; Y = y; }
         public MotionEventActions Action { get; }
-        public static MotionEvent Obtain(long downTime, long eventTime, MotionEventActions action, float x, float y, int metaState) => new MotionEvent(action);
+        public float X { get; }
+        public float Y { get; }
+        public float GetX() => X;
+        public float GetY() => Y;
+        public static MotionEvent Obtain(long downTime, long eventTime, MotionEventActions action, float x, float y, int metaState) => new MotionEvent(action, x, y);
     }
 
     public enum KeyEventActions { Down = 0, Up = 1 }

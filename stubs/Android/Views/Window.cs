@@ -45,6 +45,18 @@ namespace Android.Views
         /// <summary>The frame that holds the content (id android.R.id.content).</summary>
         public ViewGroup ContentFrame => DecorView;
 
+        public void SetContentView(int layoutResId)
+        {
+            ContentFrame.RemoveAllViews();
+            LayoutInflater.From(Context).Inflate(layoutResId, ContentFrame, true);
+        }
+
+        public void SetContentView(View view)
+        {
+            ContentFrame.RemoveAllViews();
+            if (view != null) ContentFrame.AddView(view);
+        }
+
         public bool RequestFeature(WindowFeatures feature) => true;
         public void AddFlags(WindowManagerFlags flags) => Attributes.Flags |= flags;
         public void ClearFlags(WindowManagerFlags flags) => Attributes.Flags &= ~flags;
