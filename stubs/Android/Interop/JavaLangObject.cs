@@ -37,6 +37,7 @@ namespace Java.Lang
 		protected void SetHandle (IntPtr value, JniHandleOwnership transfer)
 		{
 			Handle = value == IntPtr.Zero || transfer != JniHandleOwnership.DoNotTransfer ? value : JavaVM.NewRef (JavaVM.Deref (value));
+			JavaVM.Adopt (Handle, this);
 		}
 
 		public void Dispose ()
@@ -51,14 +52,19 @@ namespace Java.Lang
 		{
 		}
 
+		// A peer is its own Java object; any other Java object (a string, a box, a stand-in's instance) compares as itself.
 		public override bool Equals (object obj)
 		{
-			return obj is Object other ? ReferenceEquals (JavaVM.Deref (Handle), JavaVM.Deref (other.Handle)) : false;
+			object java = JavaVM.Deref (Handle);
+			if (ReferenceEquals (this, obj) || java == null || java == this)
+				return ReferenceEquals (this, obj);
+			return obj is Object other && java.Equals (JavaVM.Deref (other.Handle));
 		}
 
 		public override int GetHashCode ()
 		{
-			return System.Runtime.CompilerServices.RuntimeHelpers.GetHashCode (JavaVM.Deref (Handle) ?? this);
+			object java = JavaVM.Deref (Handle);
+			return java == null || java == this ? base.GetHashCode () : java.GetHashCode ();
 		}
 
 		public override string ToString ()

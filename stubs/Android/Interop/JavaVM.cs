@@ -37,6 +37,18 @@ namespace Java.Interop
 			public string Signature { get; }
 		}
 
+		// The Java object of a managed class (its Android callable wrapper, "mono/..."), until its peer takes its place.
+		sealed class CallableWrapper
+		{
+		}
+
+		public static void Adopt (IntPtr handle, object peer)
+		{
+			lock (refs)
+				if (refs.TryGetValue (handle, out object java) && java is CallableWrapper)
+					refs [handle] = peer;
+		}
+
 		// Its public members answer Java's calls by the Java names; statics are the class's static members.
 		public static void RegisterClass (string jniName, Type standIn)
 		{
@@ -97,6 +109,9 @@ namespace Java.Interop
 
 		public static object New (string className, string signature, object [] args)
 		{
+			lock (classes)
+				if (className.StartsWith ("mono/") && !classes.ContainsKey (className))
+					return new CallableWrapper ();
 			ConstructorInfo ctor = StandIn (className).GetConstructors ().FirstOrDefault (c => c.GetParameters ().Length == args.Length)
 				?? throw new Java.Lang.Throwable ($"java.lang.NoSuchMethodError: {className}.<init>{signature}");
 			return Invoke (ctor, null, args);

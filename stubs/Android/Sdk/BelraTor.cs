@@ -162,7 +162,8 @@ namespace Sdk.Belrator
 		public string getDescription () => description;
 	}
 
-	// What a pending operation shows when its authorisation is requested; the amount is in cents.
+	// What a pending operation shows when its authorisation is requested; the currency code's last digit is the
+	// number of decimals of the amount.
 	public sealed class OperationData
 	{
 		readonly PendingOperation operation;
@@ -173,7 +174,11 @@ namespace Sdk.Belrator
 		public int getCurrencyCode () => operation.CurrencyCode;
 		public string getMerchantName () => operation.getMerchantName ();
 		public string getOperationDescription () => operation.getDescription ();
-		public string getAmount () => (operation.getAmount () / 100m).ToString ("0.00", CultureInfo.InvariantCulture);
+		public string getAmount ()
+		{
+			int decimals = operation.CurrencyCode % 10;
+			return (operation.getAmount () / (decimal) Math.Pow (10, decimals)).ToString ("F" + decimals, CultureInfo.InvariantCulture);
+		}
 	}
 
 	public sealed class EnumSdkEnv

@@ -1,26 +1,11 @@
 using System;
 using Android.Runtime;
-using Java.Interop;
 
 namespace Lorderio.Elvetix.SW.Belrator.Model {
 
 	// Metadata.xml XPath class reference: path="/api/package[@name='lorderio.elvetix.sw.belrator.model']/class[@name='EnumSdkFileType']"
 	[global::Android.Runtime.Register ("lorderio/elvetix/sw/belrator/model/EnumSdkFileType", DoNotGenerateAcw=true)]
 	public sealed class EnumSdkFileType : global::Java.Lang.Enum {
-		static readonly JniPeerMembers _members = new XAPeerMembers ("lorderio/elvetix/sw/belrator/model/EnumSdkFileType", typeof (EnumSdkFileType));
-
-		public override global::Java.Interop.JniPeerMembers JniPeerMembers {
-			get { return _members; }
-		}
-
-		protected override IntPtr ThresholdClass {
-			get { return _members.JniPeerType.PeerReference.Handle; }
-		}
-
-		protected override global::System.Type ThresholdType {
-			get { return _members.ManagedPeerType; }
-		}
-
 		internal EnumSdkFileType (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
 	}
 }

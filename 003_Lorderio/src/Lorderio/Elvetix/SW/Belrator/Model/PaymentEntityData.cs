@@ -1,26 +1,11 @@
 using System;
 using Android.Runtime;
-using Java.Interop;
 
 namespace Lorderio.Elvetix.SW.Belrator.Model {
 
 	// Metadata.xml XPath class reference: path="/api/package[@name='lorderio.elvetix.sw.belrator.model']/class[@name='PaymentEntityData']"
 	[global::Android.Runtime.Register ("lorderio/elvetix/sw/belrator/model/PaymentEntityData", DoNotGenerateAcw=true)]
 	public partial class PaymentEntityData : global::Java.Lang.Object {
-		static readonly JniPeerMembers _members = new XAPeerMembers ("lorderio/elvetix/sw/belrator/model/PaymentEntityData", typeof (PaymentEntityData));
-
-		public override global::Java.Interop.JniPeerMembers JniPeerMembers {
-			get { return _members; }
-		}
-
-		protected override IntPtr ThresholdClass {
-			get { return _members.JniPeerType.PeerReference.Handle; }
-		}
-
-		protected override global::System.Type ThresholdType {
-			get { return _members.ManagedPeerType; }
-		}
-
 		protected PaymentEntityData (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
 	}
 }

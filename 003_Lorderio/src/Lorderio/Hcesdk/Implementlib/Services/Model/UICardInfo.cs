@@ -1,26 +1,11 @@
 using System;
 using Android.Runtime;
-using Java.Interop;
 
 namespace Lorderio.Hcesdk.Implementlib.Services.Model {
 
 	// Metadata.xml XPath class reference: path="/api/package[@name='lorderio.hcesdk.implementlib.services.model']/class[@name='UICardInfo']"
 	[global::Android.Runtime.Register ("lorderio/hcesdk/implementlib/services/model/UICardInfo", DoNotGenerateAcw=true)]
 	public partial class UICardInfo : global::Java.Lang.Object {
-		static readonly JniPeerMembers _members = new XAPeerMembers ("lorderio/hcesdk/implementlib/services/model/UICardInfo", typeof (UICardInfo));
-
-		public override global::Java.Interop.JniPeerMembers JniPeerMembers {
-			get { return _members; }
-		}
-
-		protected override IntPtr ThresholdClass {
-			get { return _members.JniPeerType.PeerReference.Handle; }
-		}
-
-		protected override global::System.Type ThresholdType {
-			get { return _members.ManagedPeerType; }
-		}
-
 		protected UICardInfo (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
 	}
 }

@@ -1,26 +1,11 @@
 using System;
 using Android.Runtime;
-using Java.Interop;
 
 namespace Lorderio.Elvetix.SW.Belrator.Implementation.Services.Model {
 
 	// Metadata.xml XPath class reference: path="/api/package[@name='lorderio.elvetix.sw.belrator.implementation.services.model']/class[@name='ValmelixFileObject']"
 	[global::Android.Runtime.Register ("lorderio/elvetix/sw/belrator/implementation/services/model/ValmelixFileObject", DoNotGenerateAcw=true)]
 	public partial class ValmelixFileObject : global::Java.Lang.Object {
-		static readonly JniPeerMembers _members = new XAPeerMembers ("lorderio/elvetix/sw/belrator/implementation/services/model/ValmelixFileObject", typeof (ValmelixFileObject));
-
-		public override global::Java.Interop.JniPeerMembers JniPeerMembers {
-			get { return _members; }
-		}
-
-		protected override IntPtr ThresholdClass {
-			get { return _members.JniPeerType.PeerReference.Handle; }
-		}
-
-		protected override global::System.Type ThresholdType {
-			get { return _members.ManagedPeerType; }
-		}
-
 		protected ValmelixFileObject (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
 	}
 }
