@@ -35,7 +35,8 @@ namespace Sdk.Belrator
 			JavaVM.RegisterClass ("lorderio/elvetix/sw/belrator/implementation/utils/CONST$EnumSdkEnv", typeof (EnumSdkEnv));
 		}
 
-		// A merchant's purchase that waits for the customer's authorisation (what the SDK's server pushes).
+		// A merchant's purchase that waits for the customer's authorisation (what the SDK's server pushes), known to the
+		// SDK by its id: the bank's service operation code past its first ten characters.
 		public static void AddPendingOperation (string serviceOperationCode, int amount, int currencyCode, string merchantName, string description)
 		{
 			lock (gate)
