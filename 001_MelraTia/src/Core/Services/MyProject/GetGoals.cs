@@ -2,14 +2,15 @@ using System.Threading.Tasks;
 using AlriTo.Core.Framework.Methods.MyProject;
 using AlriTo.Core.Services;
 using AlriTo.Core.Utils;
-using casmartbanking.Proxies.MyProject;
+using meltania.Proxies.MyProject;
 using MelraTia.Core.Input.MyProject;
 using MelraTia.Core.Output.MyProject;
-using Input = MelraTia.Core.Input.MyProject.GetGoalsInputData;
-using Output = MelraTia.Core.Output.MyProject.GetGoalsOutputData;
 
 namespace MelraTia.Core.Services.MyProject 
 {    
+   using Input = MelraTia.Core.Input.MyProject.GetGoalsInputData;
+   using Output = MelraTia.Core.Output.MyProject.GetGoalsOutputData;
+
    /// <summary>
    /// Lists the goals; maps the caller's request onto the proxy input and copies the reply back.
    /// </summary>

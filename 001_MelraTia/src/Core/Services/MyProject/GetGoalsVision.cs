@@ -3,14 +3,15 @@ using System.Threading.Tasks;
 using AlriTo.Core.Framework.Methods.MyProject;
 using AlriTo.Core.Services;
 using AlriTo.Core.Utils;
-using casmartbanking.Proxies.MyProject;
+using meltania.Proxies.MyProject;
 using MelraTia.Core.Input.MyProject;
 using MelraTia.Core.Output.MyProject;
-using Input = MelraTia.Core.Input.MyProject.GetGoalsVisionInputData;
-using Output = MelraTia.Core.Output.MyProject.GetGoalsVisionOutputData;
 
 namespace MelraTia.Core.Services.MyProject 
 {
+    using Input = MelraTia.Core.Input.MyProject.GetGoalsVisionInputData;
+    using Output = MelraTia.Core.Output.MyProject.GetGoalsVisionOutputData;
+
     /// <summary>
     /// Reads the goals overview and makes sure Categories is never null when a reply arrives.
     /// </summary>

@@ -4,15 +4,16 @@ using AlriTo.Core.Framework.Methods.MyProject;
 using AlriTo.Core.Services;
 using MelraTia.Core.Input.MyProject;
 using MelraTia.Core.Output.MyProject;
-using casmartbanking.Methods;
-using Proxies = casmartbanking.Proxies;
-using Utils = AlriTo.Core.Utils.PropertyCopier;
+using meltania.Methods;
+using Proxies = meltania.Proxies;
 using DorroVan;
-using Input = MelraTia.Core.Input.MyProject.LevantamentoPpInputData;
-using Output = MelraTia.Core.Output.MyProject.LevantamentoPpOutputData;
 
 namespace MelraTia.Core.Services.MyProject 
 {   
+    using Utils = AlriTo.Core.Utils.PropertyCopier;
+    using Input = MelraTia.Core.Input.MyProject.LevantamentoPpInputData;
+    using Output = MelraTia.Core.Output.MyProject.LevantamentoPpOutputData;
+
     /// <summary>
     /// Withdrawal runs in two passes. With no challenge data it asks which positions to challenge;
     /// with challenge data it performs the withdrawal and builds a PDF receipt.
