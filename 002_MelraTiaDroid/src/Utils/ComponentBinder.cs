@@ -33,7 +33,7 @@ namespace MelraTia.Droid.Utils
         /// component leaves the view untouched. Updates are dropped when the view's context is not
         /// an Activity, because there is no UI thread to post to.
         /// </summary>
-        public static void Bind(TextView textView, VMUIComponentLabel component)
+        public static void Bind(this TextView textView, VMUIComponentLabel component)
         {
             var activity = textView.Context as Activity;
             if (component == null) return;
@@ -256,7 +256,7 @@ namespace MelraTia.Droid.Utils
         /// Button state is always applied through RunOnUiThread, so the button's context must be an
         /// Activity.
         /// </summary>
-        public static void Bind(Button button, VMUIComponentButton component, EventHandler onClickEvent = null)
+        public static void Bind(this Button button, VMUIComponentButton component, EventHandler onClickEvent = null)
         {
             var activity = button.Context as Activity;
             Action updateComponentAction = () =>
@@ -545,7 +545,7 @@ namespace MelraTia.Droid.Utils
             return percentage * 100;
         }
 
-        internal static void Bind(WebView webView, VMUIComponentWebView viewModelComponentWebView)
+        internal static void Bind(this WebView webView, VMUIComponentWebView viewModelComponentWebView)
         {
             webView.Settings.SetSupportZoom(true);
             webView.Settings.BuiltInZoomControls = true;
