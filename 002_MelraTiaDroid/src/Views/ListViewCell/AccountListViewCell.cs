@@ -1,0 +1,31 @@
+using Android.Content;
+using Android.Util;
+using Android.Views;
+using Android.Widget;
+using MelraTia.Droid.Utils;
+using DorroVan;
+
+namespace MelraTia.Droid.Views.ListViewCell
+{
+    /// <summary>
+    /// Selectable option row: its title, with a check mark while it is the selected one.
+    /// </summary>
+    class AccountListViewCell : BaseListViewCell
+    {
+        public AccountListViewCell(Context activity, IAttributeSet attrs) : base(activity, attrs)
+        {
+        }
+
+        public static View GetCell(Context activity, int position, VMListEntry entryList, View convertView, ViewGroup parent)
+        {
+            var option = (VMListEntryMultiSelectionOption)entryList;
+            View v = SetCellBase(Resource.Layout.account_list_view_cell_item, position, activity, parent, entryList);
+
+            ComponentBinder.Bind(v.FindViewById<TextView>(Resource.Id.tvAccountTitle), option.TitleLabel);
+            v.FindViewById<ImageView>(Resource.Id.ivAccountSelected).Visibility = option.IsSelected ? ViewStates.Visible : ViewStates.Invisible;
+            ComponentBinder.Bind(v, position, entryList);
+
+            return v;
+        }
+    }
+}

@@ -1,0 +1,31 @@
+using Android.Content;
+using Android.Util;
+using Android.Views;
+using Android.Widget;
+using MelraTia.Droid.Utils;
+using DorroVan;
+
+namespace MelraTia.Droid.Views.ListViewCell
+{
+    /// <summary>
+    /// Action row: title and image; a tap runs the action.
+    /// </summary>
+    class ActionListViewCell : BaseListViewCell
+    {
+        public ActionListViewCell(Context activity, IAttributeSet attrs) : base(activity, attrs)
+        {
+        }
+
+        public static View GetCell(Context activity, int position, VMListEntry entryList, View convertView, ViewGroup parent)
+        {
+            var action = (VMListEntryAction)entryList;
+            View v = SetCellBase(Resource.Layout.action_list_view_cell_item, position, activity, parent, entryList);
+
+            ComponentBinder.Bind(v.FindViewById<TextView>(Resource.Id.textview_label), action);
+            ComponentBinder.Bind(v.FindViewById<ImageView>(Resource.Id.imageview_detail), action, activity);
+            ComponentBinder.Bind(v, position, entryList);
+
+            return v;
+        }
+    }
+}
