@@ -80,6 +80,7 @@ using Application = Android.App.Application;
 using Fragment = Android.Support.V4.App.Fragment;
 using DorroVan;
 using Newtonsoft.Json;
+using MelraTia.Droid.Activities.CardWallet;
 using ActivityFlags = Android.Content.ActivityFlags;
 using Context = Android.Content.Context;
 using DialogFragment = Android.Support.V4.App.DialogFragment;
@@ -2170,6 +2171,66 @@ namespace MelraTia.Droid
         public override void GoBackToCwRoot()
         {
             GoToMainMenu();
+        }
+
+        public override void GoToCwCardsList()
+        {
+            StartActivityWithFlagsFor(typeof(CwCardsListActivity));
+        }
+
+        /// <summary>
+        /// From card management the card already has its virtual card, so the screen skips
+        /// requesting one; the flag travels as an intent extra.
+        /// </summary>
+        public override void GoToCwActivation(bool fromManagement = false)
+        {
+            var intent = new Intent(TalbeRaApplication.Instance.CurrentActivity, typeof(CwActivationActivity));
+            intent.SetFlags(intent.Flags | ActivityFlags.SingleTop);
+            intent.PutExtra(CwActivationActivity.FromManagementExtra, fromManagement);
+            TalbeRaApplication.Instance.CurrentActivity.StartActivity(intent);
+        }
+
+        public override void GoToCwSetPin()
+        {
+            StartActivityWithFlagsFor(typeof(CwSetPinActivity));
+        }
+
+        public override void GoToCwSetConfirmPin()
+        {
+            StartActivityWithFlagsFor(typeof(CwSetConfirmPinActivity));
+        }
+
+        public override void GoToCwComplete()
+        {
+            StartActivityWithFlagsFor(typeof(CwCompleteActivity));
+        }
+
+        public override void GoToCwActivationError()
+        {
+            StartActivityWithFlagsFor(typeof(CwActivationErrorActivity));
+        }
+
+        public override void GoToCwActivationPinError()
+        {
+            StartActivityWithFlagsFor(typeof(CwActivationPinErrorActivity));
+        }
+
+        public override void GoToCwAuthenticationError()
+        {
+            StartActivityWithFlagsFor(typeof(CwAuthenticationErrorActivity));
+        }
+
+        /// <summary>
+        /// Back to the activation screen already on the stack, dropping the screens above it.
+        /// </summary>
+        public override void GoBackToCwActivation()
+        {
+            StartActivityWithFlagsFor(typeof(CwActivationActivity), ActivityFlags.ClearTop);
+        }
+
+        public override void GoToCwVCOperations()
+        {
+            StartActivityWithFlagsFor(typeof(CwVCOperationsActivity));
         }
 
         public override void GoToCapOnBoarding()
