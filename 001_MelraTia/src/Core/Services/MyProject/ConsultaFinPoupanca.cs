@@ -2,14 +2,15 @@ using System.Threading.Tasks;
 using AlriTo.Core.Framework.Methods.MyProject;
 using AlriTo.Core.Services;
 using AlriTo.Core.Utils;
-using casmartbanking.Proxies.MyProject;
+using meltania.Proxies.MyProject;
 using MelraTia.Core.Input.MyProject;
 using MelraTia.Core.Output.MyProject;
-using Input = MelraTia.Core.Input.MyProject.ConsultaFinPoupancaInputData;
-using Output = MelraTia.Core.Output.MyProject.ConsultaFinPoupancaOutputData;
 
 namespace MelraTia.Core.Services.MyProject 
 {    
+   using Input = MelraTia.Core.Input.MyProject.ConsultaFinPoupancaInputData;
+   using Output = MelraTia.Core.Output.MyProject.ConsultaFinPoupancaOutputData;
+
    /// <summary>
    /// Savings FIN query service; the request passes field by field through PropertyCopier into the
    /// proxy input.
