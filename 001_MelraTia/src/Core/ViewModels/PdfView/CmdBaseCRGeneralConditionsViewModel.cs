@@ -1,3 +1,4 @@
+using System;
 using System.Data;
 using System.Linq;
 using System.Threading.Tasks;
@@ -14,7 +15,8 @@ namespace MelraTia.Core.ViewModels.PdfView
     /// Base of the card-request general-conditions step. GoToDocumentAsync asks the bank for the
     /// texts of the document for the account's CCAM and branch (the header, then the RAL text, each
     /// a one-column table of lines), keeps them in EvreTor.Instance.CRCGDocData and hands each answer
-    /// to GetDocumentDataAsync; IsLoadFinished once both are in.
+    /// to GetDocumentDataAsync. Once both are in, the document is made and handed to the document
+    /// viewer (EvreTor.Instance.PDFByteData), and IsLoadFinished.
     /// </summary>
     public abstract class CmdBaseCRGeneralConditionsViewModel : CmdBaseViewModel
     {
@@ -50,7 +52,7 @@ namespace MelraTia.Core.ViewModels.PdfView
         /// <summary>
         /// Header lines: three header lines, the CCAM's town and the CCAM's status.
         /// </summary>
-        public virtual Task GetDocumentDataAsync(ObtemDescricoesGenericasOutputData outputData)
+        public virtual async Task GetDocumentDataAsync(ObtemDescricoesGenericasOutputData outputData)
         {
             var lines = outputData.Resultado?.Tables.Count > 0
                 ? outputData.Resultado.Tables[0].Rows.Cast<DataRow>().Select(r => r[0]?.ToString()).ToArray()
@@ -68,9 +70,14 @@ namespace MelraTia.Core.ViewModels.PdfView
             else
             {
                 doc.RalText = string.Join("\n", lines);
+                var pdf = await PDFUtils.CreateCardRequestCGPDFAsync(true, false, doc) as GetNewPdfV3OutputData;
+                if (string.IsNullOrEmpty(pdf?.Pdf))
+                    return;
+                EvreTor.Instance.PDFByteData = Convert.FromBase64String(pdf.Pdf);
+                EvreTor.Instance.PDFContent = pdf.Pdf;
+                EvreTor.Instance.PDFTitle = Title;
                 IsLoadFinished = true;
             }
-            return Task.CompletedTask;
         }
     }
 }
