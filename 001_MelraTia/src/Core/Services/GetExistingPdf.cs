@@ -14,7 +14,6 @@ using AlriTo.Core.Data;
 using MelraTia.Core.Output;
 using meltania.Proxies;
 using AlriTo.Core.Services;
-using AlriTo.Core.Utils;
 using MelraTia.Core.Input;
 using MelraTia.Core.Language;
 using AlriTo.Core.Framework.Methods.Particulares;

@@ -1129,6 +1129,16 @@ namespace meltania.Proxies
         public decimal SaldoDisponivelAposTransaccao { get; set; }
     }
 
+    public enum tipoDescricao
+    {
+    }
+
+    public enum BeneficiaryType
+    {
+        Account,
+        CAAccountNumber
+    }
+
     public class PagamentoDUCMobileInput : MobileInputWithCredentials<PagamentoDUCInput> { }
 
     public class PagamentoDUCInput
@@ -1189,7 +1199,7 @@ namespace meltania.Proxies
     public class ObtemDescricoesSibalInput
     {
         public string Codigo { get; set; }
-        public MelraTia.Core.tipoDescricao Tipo { get; set; }
+        public tipoDescricao Tipo { get; set; }
     }
 
     public class ObtemDescricoesSibalOutput : MethodOutput
