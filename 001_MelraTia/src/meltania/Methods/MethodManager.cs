@@ -44,12 +44,15 @@ namespace meltania.Methods
                 Content = new StringContent(body, Encoding.UTF8, "application/json")
             };
             var session = CAOnlineSession.Current;
-            request.Headers.Add("X-Subscription-Id", session.SubscriptionId ?? string.Empty);
-            request.Headers.Add("X-Device-Id", session.DeviceID ?? string.Empty);
-            if (!string.IsNullOrEmpty(session.SessionID))
-                request.Headers.Add("X-Session-Id", session.SessionID);
-            if (session.EncryptionProvider != null)
-                request.Headers.Add("X-Signature", session.EncryptionProvider.Sign(body));
+            void AddHeader(string name, string value)
+            {
+                if (!string.IsNullOrEmpty(value))
+                    request.Headers.Add(name, value);
+            }
+            AddHeader("X-Subscription-Id", session.SubscriptionId);
+            AddHeader("X-Device-Id", session.DeviceID);
+            AddHeader("X-Session-Id", session.SessionID);
+            AddHeader("X-Signature", session.EncryptionProvider?.Sign(body));
 
             string answer;
             try
