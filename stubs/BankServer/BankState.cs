@@ -23,6 +23,9 @@ namespace BankServer
         public List<MobileOperator> MobileOperators = new List<MobileOperator>();
         public List<Branch> Branches = new List<Branch>();
         public List<Product> Products = new List<Product>();
+        public List<DepositProduct> DepositProducts = new List<DepositProduct>();
+        public List<SavingsProject> SavingsProjects = new List<SavingsProject>();
+        public Dictionary<string, string> GoalCategories = new Dictionary<string, string>();
         public Dictionary<string, decimal> Commissions = new Dictionary<string, decimal>();
         public Dictionary<string, List<string>> ReferenceLists = new Dictionary<string, List<string>>();
         public List<string> UnavailableOperations = new List<string>();
@@ -35,7 +38,12 @@ namespace BankServer
         [JsonIgnore] public Dictionary<long, byte[]> SavedDocuments = new Dictionary<long, byte[]>();
 
         [JsonIgnore] public Dictionary<string, Session> Sessions = new Dictionary<string, Session>();
+        public List<Citizen> Citizens = new List<Citizen>();
         [JsonIgnore] public Dictionary<string, OpeningProcess> OpeningProcesses = new Dictionary<string, OpeningProcess>();
+        [JsonIgnore] public HashSet<string> OpeningTokens = new HashSet<string>();
+        [JsonIgnore] public Dictionary<string, Citizen> AmaTokens = new Dictionary<string, Citizen>();
+        [JsonIgnore] public System.Security.Cryptography.RSA WalletKey = System.Security.Cryptography.RSA.Create(2048);
+        [JsonIgnore] public Dictionary<string, string> RegisteredDevices = new Dictionary<string, string>();
         [JsonIgnore] public TimeSpan SessionTimeout = TimeSpan.FromMinutes(10);
 
         public static string DefaultDataFile => Path.Combine(AppContext.BaseDirectory, "bankdata.json");
@@ -93,12 +101,15 @@ namespace BankServer
         public DateTime LastUse;
     }
 
+    /// <summary>An account: Kind DO (current), SAV (savings) or DP (term deposit, with its product's rate and term and its linked current account).</summary>
     public class Account
     {
-        public string AccountNumber, CustomerNumber, Product, BranchCode, NickName;
-        public decimal Balance;
+        public string AccountNumber, CustomerNumber, Product, BranchCode, NickName, Kind = "DO", ProductCode, LinkedAccount, Renewal, Capitalisation;
+        public decimal Balance, Rate, MinimumBalance;
+        public int Units;
         public DateTime OpenedOn;
-        public bool OpenedInApp, Preferred;
+        public DateTime? Maturity;
+        public bool OpenedInApp, Preferred, Closed;
         public List<Movement> Movements = new List<Movement>();
 
         /// <summary>Bank, branch, 11-digit account and the two check digits (ISO 7064 mod 97-10).</summary>
@@ -122,10 +133,32 @@ namespace BankServer
         public string DC, Description, Type, Reference, PayerName, PayerNib, BeneficiaryName, TransactionId;
     }
 
+    /// <summary>A card (Type D debit, C credit, V virtual); a credit card has its card account, an instalment account and a payment mode.</summary>
     public class Card
     {
-        public string CardNumber, AccountNumber, CustomerNumber, Name, Type, Status = "ACTIVE";
-        public decimal Limit, Debt;
+        public string CardNumber, CardAccount, AccountNumber, CustomerNumber, Name, Type, Status = "ACTIVE", PaymentMode = "100%", InstalmentAccount, Pin;
+        public decimal Limit, Debt, InstalmentDebt;
+        public DateTime ValidUntil = DateTime.Today.AddYears(3);
+        public List<CardMovement> Movements = new List<CardMovement>();
+        public List<CardCampaign> Campaigns = new List<CardCampaign>();
+        public Dictionary<string, string> Controls = new Dictionary<string, string>();
+        public List<string> PinRequests = new List<string>();
+        public string Cvv = "000";
+        public Dictionary<string, string> WalletTokens = new Dictionary<string, string>();
+    }
+
+    public class CardMovement
+    {
+        public DateTime Date;
+        public string DC, Description;
+        public decimal Amount;
+    }
+
+    public class CardCampaign
+    {
+        public string Name, Account;
+        public DateTime Start, End;
+        public decimal Total, Debt, Instalment;
     }
 
     public class PaymentEntity
@@ -155,6 +188,31 @@ namespace BankServer
     {
         public string Code, Name, Street, PostalCode, Locality, Phone;
         public double Latitude, Longitude;
+    }
+
+    /// <summary>A term-deposit product, or (Savings) a savings-account product.</summary>
+    public class DepositProduct
+    {
+        public string Code, Description, TermDescription;
+        public int Units;
+        public decimal Rate, Minimum, Maximum, MinimumBalance;
+        public bool Reinforcement, Savings;
+    }
+
+    /// <summary>MyProject: a savings account split into goals.</summary>
+    public class SavingsProject
+    {
+        public string CustomerNumber, SavingsAccount, CurrentAccount;
+        public List<Goal> Goals = new List<Goal>();
+    }
+
+    public class Goal
+    {
+        public string Id, Name, CategoryId, Photo;
+        public decimal Balance;
+        public bool Closed;
+        public Newtonsoft.Json.Linq.JObject Settings;
+        public List<Movement> History = new List<Movement>();
     }
 
     public class Campaign
@@ -202,8 +260,24 @@ namespace BankServer
 
     public class OpeningProcess
     {
-        public string ProcessId, DeviceId, Status = "STARTED", Mobile, Email, EmailCode, MobileCode, Pin, Password, SmsToken;
+        public string ProcessId, DeviceId, Email, EmailCode, MobileCode, Pin, Password, SmsToken;
+        public OpeningStatus Status = OpeningStatus.Started;
+        public Citizen Citizen;
         public Dictionary<string, Newtonsoft.Json.Linq.JToken> Steps = new Dictionary<string, Newtonsoft.Json.Linq.JToken>();
         public string CustomerNumber, AccountNumber, SubscriptionId;
+    }
+
+    /// <summary>A holder of the digital ID, as the identity provider knows them.</summary>
+    public class Citizen
+    {
+        public string Nif, Pin, Name, Surname, Genre, Nationality, BirthPlace, DocumentType, DocumentNumber, MobileNumber, Email, Niss;
+        public DateTime BirthDate, ExpirationDate;
+        public Address Address = new Address();
+        public Employer Employer;
+    }
+
+    public class Employer
+    {
+        public string Name, TaxNumber;
     }
 }

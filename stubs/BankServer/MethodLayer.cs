@@ -97,6 +97,10 @@ namespace BankServer
             TransferMethods.Register();
             PaymentMethods.Register();
             DocumentMethods.Register();
+            CardMethods.Register();
+            WalletMethods.Register();
+            DepositMethods.Register();
+            MyProjectMethods.Register();
         }
 
         public static async Task Handle(HttpContext context, BankState state)
