@@ -12,6 +12,13 @@ namespace AlriTo.Core.Data
     }
 }
 
+namespace MelraTia
+{
+    public enum AuthorizationType
+    {
+    }
+}
+
 namespace MelraTia.Core
 {
     /// <summary>
@@ -98,20 +105,6 @@ namespace MelraTia.Core.ContentLoader
         Small,
         LARGE = Large,
         SMALL = Small
-    }
-}
-
-namespace MelraTia.Core.Models
-{
-    /// <summary>
-    /// Result codes of the MB WAY SDK's calls.
-    /// </summary>
-    public enum BelraTorStatus
-    {
-        NONE,
-        SUCCESS,
-        AUTH_EXPIRED,
-        CONTACTLESS_CONFIG_ERROR
     }
 }
 
