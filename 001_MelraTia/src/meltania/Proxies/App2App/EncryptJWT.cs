@@ -3,15 +3,7 @@ using meltania.Proxies;
 
 namespace AlriTo.Core.Framework.Methods.App2App
 {
-    public class EncryptJWTMobileInput
-    {
-        public EncryptJWTMobileInput()
-        {
-            Input = new EncryptJWTInput();
-        }
-
-        public EncryptJWTInput Input { get; set; }
-    }
+    public class EncryptJWTMobileInput : MobileInput<EncryptJWTInput> { }
 
     public class EncryptJWTOutput : MethodOutput
     {

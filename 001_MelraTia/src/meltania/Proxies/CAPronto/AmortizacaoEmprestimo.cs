@@ -2,15 +2,7 @@ using AlriTo.Core.Framework.Proxies.CardWallets;
 
 namespace meltania.Proxies.CAPronto
 {
-    public class AmortizacaoEmprestimoMobileInput : MethodInputWithCredentialsHeader
-    {
-        public AmortizacaoEmprestimoMobileInput()
-        {
-            Input = new AmortizacaoEmprestimoInput();
-        }
-
-        public AmortizacaoEmprestimoInput Input { get; set; }
-    }
+    public class AmortizacaoEmprestimoMobileInput : MobileInputWithCredentials<AmortizacaoEmprestimoInput> { }
 
     public class AmortizacaoEmprestimoInput
     {

@@ -2,15 +2,7 @@ using System;
 
 namespace meltania.Proxies.CAPronto
 {
-    public class CalculateMobileInput
-    {
-        public CalculateMobileInput()
-        {
-            Input = new CalculateInput();
-        }
-
-        public CalculateInput Input { get; set; }
-    }
+    public class CalculateMobileInput : MobileInput<CalculateInput> { }
 
     public class CalculateInput
     {

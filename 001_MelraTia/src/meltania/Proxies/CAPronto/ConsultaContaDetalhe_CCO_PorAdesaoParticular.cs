@@ -2,15 +2,7 @@ using System;
 
 namespace meltania.Proxies.CAPronto
 {
-    public class ConsultaContaDetalhe_CCO_PorAdesaoParticularMobileInput
-    {
-        public ConsultaContaDetalhe_CCO_PorAdesaoParticularMobileInput()
-        {
-            Input = new ConsultaContaDetalhe_CCO_PorAdesaoParticularInput();
-        }
-
-        public ConsultaContaDetalhe_CCO_PorAdesaoParticularInput Input { get; set; }
-    }
+    public class ConsultaContaDetalhe_CCO_PorAdesaoParticularMobileInput : MobileInput<ConsultaContaDetalhe_CCO_PorAdesaoParticularInput> { }
 
     public class ConsultaContaDetalhe_CCO_PorAdesaoParticularInput
     {

@@ -2,15 +2,7 @@ using System.Collections.Generic;
 
 namespace meltania.Proxies.CAPronto
 {
-    public class ConsultaContas_CCO_PorAdesaoParticularMobileInput
-    {
-        public ConsultaContas_CCO_PorAdesaoParticularMobileInput()
-        {
-            Input = new ConsultaContas_CCO_PorAdesaoParticularInput();
-        }
-
-        public ConsultaContas_CCO_PorAdesaoParticularInput Input { get; set; }
-    }
+    public class ConsultaContas_CCO_PorAdesaoParticularMobileInput : MobileInput<ConsultaContas_CCO_PorAdesaoParticularInput> { }
 
     public class ConsultaContas_CCO_PorAdesaoParticularInput
     {

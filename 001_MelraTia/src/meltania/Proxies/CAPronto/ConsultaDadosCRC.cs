@@ -5,15 +5,7 @@ using meltania.Proxies;
 
 namespace AlriTo.Core.Framework.Proxies.CAPronto
 {
-    public class ConsultaDadosCRCMobileInput
-    {
-        public ConsultaDadosCRCMobileInput()
-        {
-            Input = new ConsultaDadosCRCInput();
-        }
-
-        public ConsultaDadosCRCInput Input { get; set; }
-    }
+    public class ConsultaDadosCRCMobileInput : MobileInput<ConsultaDadosCRCInput> { }
 
     public class ConsultaDadosCRCInput
     {

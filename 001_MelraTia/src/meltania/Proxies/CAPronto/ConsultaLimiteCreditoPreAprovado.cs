@@ -2,15 +2,7 @@ using System.Collections.Generic;
 
 namespace meltania.Proxies.CAPronto
 {
-    public class ConsultaLimiteCreditoPreAprovadoMobileInput
-    {
-        public ConsultaLimiteCreditoPreAprovadoMobileInput()
-        {
-            Input = new ConsultaLimiteCreditoPreAprovadoInput();
-        }
-
-        public ConsultaLimiteCreditoPreAprovadoInput Input { get; set; }
-    }
+    public class ConsultaLimiteCreditoPreAprovadoMobileInput : MobileInput<ConsultaLimiteCreditoPreAprovadoInput> { }
 
     public class ConsultaLimiteCreditoPreAprovadoInput
     {

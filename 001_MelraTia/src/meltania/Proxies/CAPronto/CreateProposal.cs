@@ -3,15 +3,7 @@ using System.Collections.Generic;
 
 namespace meltania.Proxies.CAPronto
 {
-    public class CreateProposalMobileInput
-    {
-        public CreateProposalMobileInput()
-        {
-            Input = new CreateProposalInput();
-        }
-
-        public CreateProposalInput Input { get; set; }
-    }
+    public class CreateProposalMobileInput : MobileInput<CreateProposalInput> { }
 
     public class CreateProposalInput
     {

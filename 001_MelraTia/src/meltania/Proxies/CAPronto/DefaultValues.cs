@@ -2,15 +2,7 @@ using System.Collections.Generic;
 
 namespace meltania.Proxies.CAPronto
 {
-    public class DefaultValuesMobileInput
-    {
-        public DefaultValuesMobileInput()
-        {
-            Input = new DefaultValuesInput();
-        }
-
-        public DefaultValuesInput Input { get; set; }
-    }
+    public class DefaultValuesMobileInput : MobileInput<DefaultValuesInput> { }
 
     public class DefaultValuesInput
     {

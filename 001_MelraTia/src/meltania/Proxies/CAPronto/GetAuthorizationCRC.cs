@@ -2,15 +2,7 @@ using System.Collections.Generic;
 
 namespace meltania.Proxies.CAPronto
 {
-    public class GetAuthorizationCRCMobileInput
-    {
-        public GetAuthorizationCRCMobileInput()
-        {
-            Input = new GetAuthorizationCRCInput();
-        }
-
-        public GetAuthorizationCRCInput Input { get; set; }
-    }
+    public class GetAuthorizationCRCMobileInput : MobileInput<GetAuthorizationCRCInput> { }
 
     public class GetAuthorizationCRCInput
     {

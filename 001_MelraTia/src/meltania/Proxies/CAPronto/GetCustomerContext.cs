@@ -3,15 +3,7 @@ using System.Collections.Generic;
 
 namespace meltania.Proxies.CAPronto
 {
-    public class GetCustomerContextMobileInput
-    {
-        public GetCustomerContextMobileInput()
-        {
-            Input = new GetCustomerContextInput();
-        }
-
-        public GetCustomerContextInput Input { get; set; }
-    }
+    public class GetCustomerContextMobileInput : MobileInput<GetCustomerContextInput> { }
 
     public class GetCustomerContextInput
     {

@@ -1,14 +1,6 @@
 namespace meltania.Proxies.CAPronto
 {
-    public class GetDocumentMobileInput
-    {
-        public GetDocumentMobileInput()
-        {
-            Input = new GetDocumentInput();
-        }
-
-        public GetDocumentInput Input { get; set; }
-    }
+    public class GetDocumentMobileInput : MobileInput<GetDocumentInput> { }
 
     public class GetDocumentInput
     {

@@ -1,14 +1,6 @@
 namespace meltania.Proxies.CAPronto
 {
-    public class LiquidacaoAntecipadaEmprestimoMobileInput : MethodInputWithCredentialsHeader
-    {
-        public LiquidacaoAntecipadaEmprestimoMobileInput()
-        {
-            Input = new LiquidacaoAntecipadaEmprestimoInput();
-        }
-
-        public LiquidacaoAntecipadaEmprestimoInput Input { get; set; }
-    }
+    public class LiquidacaoAntecipadaEmprestimoMobileInput : MobileInputWithCredentials<LiquidacaoAntecipadaEmprestimoInput> { }
 
     public class LiquidacaoAntecipadaEmprestimoInput
     {

@@ -4,15 +4,7 @@ using MelraTia.Core.Output.ObsaBex;
 
 namespace meltania.Proxies.CAPronto
 {
-    public class PedidoRevogacaoEmprestimoMobileInput
-    {
-        public PedidoRevogacaoEmprestimoMobileInput()
-        {
-            Input = new PedidoRevogacaoEmprestimoInput();
-        }
-
-        public PedidoRevogacaoEmprestimoInput Input { get; set; }
-    }
+    public class PedidoRevogacaoEmprestimoMobileInput : MobileInput<PedidoRevogacaoEmprestimoInput> { }
 
     public class PedidoRevogacaoEmprestimoInput
     {

@@ -1,14 +1,6 @@
 namespace meltania.Proxies.CAPronto
 {
-    public class RevogacaoEmprestimoMobileInput : MethodInputWithCredentialsHeader
-    {
-        public RevogacaoEmprestimoMobileInput()
-        {
-            Input = new RevogacaoEmprestimoInput();
-        }
-
-        public RevogacaoEmprestimoInput Input { get; set; }
-    }
+    public class RevogacaoEmprestimoMobileInput : MobileInputWithCredentials<RevogacaoEmprestimoInput> { }
 
     public class RevogacaoEmprestimoInput
     {

@@ -4,15 +4,7 @@ using AlriTo.Core.Framework.Proxies.ObsaBex;
 
 namespace meltania.Proxies.CAPronto
 {
-    public class SimulacaoTrnCreditoMobileInput
-    {
-        public SimulacaoTrnCreditoMobileInput()
-        {
-            Input = new SimulacaoTrnCreditoInput();
-        }
-
-        public SimulacaoTrnCreditoInput Input { get; set; }
-    }
+    public class SimulacaoTrnCreditoMobileInput : MobileInput<SimulacaoTrnCreditoInput> { }
 
     public class SimulacaoTrnCreditoInput
     {

@@ -1,14 +1,6 @@
 namespace meltania.Proxies.CAPronto
 {
-    public class UpdatePreAprovedLimitsMobileInput : MethodInputWithCredentialsHeader
-    {
-        public UpdatePreAprovedLimitsMobileInput()
-        {
-            Input = new UpdatePreAprovedLimitsInput();
-        }
-
-        public UpdatePreAprovedLimitsInput Input { get; set; }
-    }
+    public class UpdatePreAprovedLimitsMobileInput : MobileInputWithCredentials<UpdatePreAprovedLimitsInput> { }
 
     public class UpdatePreAprovedLimitsInput
     {

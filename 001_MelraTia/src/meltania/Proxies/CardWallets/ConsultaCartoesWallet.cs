@@ -2,15 +2,7 @@ using meltania.Proxies;
 
 namespace AlriTo.Core.Framework.Proxies.CardWallets
 {
-    public class ConsultaCartoesWalletMobileInput
-    {
-        public ConsultaCartoesWalletMobileInput()
-        {
-            Input = new ConsultaCartoesWalletInput();
-        }
-
-        public ConsultaCartoesWalletInput Input { get; set; }
-    }
+    public class ConsultaCartoesWalletMobileInput : MobileInput<ConsultaCartoesWalletInput> { }
 
     public class ConsultaCartoesWalletInput
     {

@@ -2,15 +2,7 @@ using meltania.Proxies;
 
 namespace AlriTo.Core.Framework.Proxies.CardWallets
 {
-    public class ConsultaEstadoProcessoCriacaoCartaoMobileInput
-    {
-        public ConsultaEstadoProcessoCriacaoCartaoMobileInput()
-        {
-            Input = new ConsultaEstadoProcessoCriacaoCartaoInput();
-        }
-
-        public ConsultaEstadoProcessoCriacaoCartaoInput Input { get; set; }
-    }
+    public class ConsultaEstadoProcessoCriacaoCartaoMobileInput : MobileInput<ConsultaEstadoProcessoCriacaoCartaoInput> { }
 
     public class ConsultaEstadoProcessoCriacaoCartaoInput
     {

@@ -3,15 +3,7 @@ using meltania.Proxies;
 
 namespace AlriTo.Core.Framework.Proxies.CardWallets
 {
-    public class GetCardSecurityMobileInput
-    {
-        public GetCardSecurityMobileInput()
-        {
-            Input = new GetCardSecurityInput();
-        }
-
-        public GetCardSecurityInput Input { get; set; }
-    }
+    public class GetCardSecurityMobileInput : MobileInput<GetCardSecurityInput> { }
 
     public class GetCardSecurityInput
     {

@@ -2,15 +2,7 @@ using meltania.Proxies;
 
 namespace AlriTo.Core.Framework.Proxies.CardWallets
 {
-    public class GetCardTokenStatusMobileInput
-    {
-        public GetCardTokenStatusMobileInput()
-        {
-            Input = new GetCardTokenStatusInput();
-        }
-
-        public GetCardTokenStatusInput Input { get; set; }
-    }
+    public class GetCardTokenStatusMobileInput : MobileInput<GetCardTokenStatusInput> { }
 
     public class GetCardTokenStatusInput
     {

@@ -3,15 +3,7 @@ using meltania.Proxies;
 
 namespace AlriTo.Core.Framework.Proxies.CardWallets
 {
-    public class GetEncryptedCardDetailsMobileInput
-    {
-        public GetEncryptedCardDetailsMobileInput()
-        {
-            Input = new GetEncryptedCardDetailsInput();
-        }
-
-        public GetEncryptedCardDetailsInput Input { get; set; }
-    }
+    public class GetEncryptedCardDetailsMobileInput : MobileInput<GetEncryptedCardDetailsInput> { }
 
     public class GetEncryptedCardDetailsInput
     {

@@ -3,15 +3,7 @@ using meltania.Proxies;
 
 namespace AlriTo.Core.Framework.Proxies.CardWallets
 {
-    public class PedidoCartaoVirtualMobileInput
-    {
-        public PedidoCartaoVirtualMobileInput()
-        {
-            Input = new PedidoCartaoVirtualInput();
-        }
-
-        public PedidoCartaoVirtualInput Input { get; set; }
-    }
+    public class PedidoCartaoVirtualMobileInput : MobileInput<PedidoCartaoVirtualInput> { }
 
     public class PedidoCartaoVirtualInput
     {

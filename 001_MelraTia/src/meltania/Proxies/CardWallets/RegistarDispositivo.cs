@@ -2,15 +2,7 @@ using meltania.Proxies;
 
 namespace AlriTo.Core.Framework.Proxies.CardWallets
 {
-    public class RegistarDispositivoMobileInput
-    {
-        public RegistarDispositivoMobileInput()
-        {
-            Input = new RegistarDispositivoInput();
-        }
-
-        public RegistarDispositivoInput Input { get; set; }
-    }
+    public class RegistarDispositivoMobileInput : MobileInput<RegistarDispositivoInput> { }
 
     public class RegistarDispositivoInput
     {

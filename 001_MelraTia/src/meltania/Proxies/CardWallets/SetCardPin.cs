@@ -2,15 +2,7 @@ using meltania.Proxies;
 
 namespace AlriTo.Core.Framework.Proxies.CardWallets
 {
-    public class SetCardPinMobileInput
-    {
-        public SetCardPinMobileInput()
-        {
-            Input = new SetCardPinInput();
-        }
-
-        public SetCardPinInput Input { get; set; }
-    }
+    public class SetCardPinMobileInput : MobileInput<SetCardPinInput> { }
 
     public class SetCardPinInput
     {

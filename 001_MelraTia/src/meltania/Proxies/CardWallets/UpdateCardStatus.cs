@@ -2,15 +2,7 @@ using meltania.Proxies;
 
 namespace AlriTo.Core.Framework.Proxies.CardWallets
 {
-    public class UpdateCardStatusMobileInput
-    {
-        public UpdateCardStatusMobileInput()
-        {
-            Input = new UpdateCardStatusInput();
-        }
-
-        public UpdateCardStatusInput Input { get; set; }
-    }
+    public class UpdateCardStatusMobileInput : MobileInput<UpdateCardStatusInput> { }
 
     public class UpdateCardStatusInput
     {

@@ -2,15 +2,7 @@ using meltania.Proxies;
 
 namespace AlriTo.Core.Framework.Proxies.Cartoes
 {
-    public class ConsultaEstadoPedidoCartaoMobileInput
-    {
-        public ConsultaEstadoPedidoCartaoMobileInput()
-        {
-            Input = new ConsultaEstadoPedidoCartaoInput();
-        }
-
-        public ConsultaEstadoPedidoCartaoInput Input { get; set; }
-    }
+    public class ConsultaEstadoPedidoCartaoMobileInput : MobileInput<ConsultaEstadoPedidoCartaoInput> { }
 
     public class ConsultaEstadoPedidoCartaoInput
     {

@@ -1,14 +1,6 @@
 namespace meltania.Proxies.Cartoes
 {
-    public class CreateCardPinRequestMobileInput
-    {
-        public CreateCardPinRequestMobileInput()
-        {
-            Input = new CreateCardPinRequestInput();
-        }
-
-        public CreateCardPinRequestInput Input { get; set; }
-    }
+    public class CreateCardPinRequestMobileInput : MobileInput<CreateCardPinRequestInput> { }
 
     public class CreateCardPinRequestInput
     {

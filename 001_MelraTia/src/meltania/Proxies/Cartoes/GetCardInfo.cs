@@ -1,14 +1,6 @@
 namespace meltania.Proxies.Cartoes
 {
-    public class GetCardInfoMobileInput
-    {
-        public GetCardInfoMobileInput()
-        {
-            Input = new GetCardInfoInput();
-        }
-
-        public GetCardInfoInput Input { get; set; }
-    }
+    public class GetCardInfoMobileInput : MobileInput<GetCardInfoInput> { }
 
     public class GetCardInfoInput
     {

@@ -2,15 +2,7 @@ using System.Collections.Generic;
 
 namespace meltania.Proxies.Cartoes
 {
-    public class GetCardTypesMobileInput
-    {
-        public GetCardTypesMobileInput()
-        {
-            Input = new GetCardTypesInput();
-        }
-
-        public GetCardTypesInput Input { get; set; }
-    }
+    public class GetCardTypesMobileInput : MobileInput<GetCardTypesInput> { }
 
     public class GetCardTypesInput
     {

@@ -2,15 +2,7 @@ using System;
 
 namespace meltania.Proxies.Cartoes
 {
-    public class PedidoCartaoDebitoMobileInput : MethodInputWithCredentialsHeader
-    {
-        public PedidoCartaoDebitoMobileInput()
-        {
-            Input = new PedidoCartaoDebitoInput();
-        }
-
-        public PedidoCartaoDebitoInput Input { get; set; }
-    }
+    public class PedidoCartaoDebitoMobileInput : MobileInputWithCredentials<PedidoCartaoDebitoInput> { }
 
     public class PedidoCartaoDebitoInput
     {

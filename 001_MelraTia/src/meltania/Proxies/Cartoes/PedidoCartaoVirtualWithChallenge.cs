@@ -2,15 +2,7 @@ using System;
 
 namespace meltania.Proxies.Cartoes
 {
-    public class PedidoCartaoVirtualWithChallengeMobileInput : MethodInputWithCredentialsHeader
-    {
-        public PedidoCartaoVirtualWithChallengeMobileInput()
-        {
-            Input = new PedidoCartaoVirtualWithChallengeInput();
-        }
-
-        public PedidoCartaoVirtualWithChallengeInput Input { get; set; }
-    }
+    public class PedidoCartaoVirtualWithChallengeMobileInput : MobileInputWithCredentials<PedidoCartaoVirtualWithChallengeInput> { }
 
     public class PedidoCartaoVirtualWithChallengeInput
     {

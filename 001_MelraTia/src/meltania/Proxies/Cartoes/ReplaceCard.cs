@@ -1,14 +1,6 @@
 namespace meltania.Proxies.Cartoes
 {
-    public class ReplaceCardMobileInput : MethodInputWithCredentialsHeader
-    {
-        public ReplaceCardMobileInput()
-        {
-            Input = new ReplaceCardInput();
-        }
-
-        public ReplaceCardInput Input { get; set; }
-    }
+    public class ReplaceCardMobileInput : MobileInputWithCredentials<ReplaceCardInput> { }
 
     public class ReplaceCardInput
     {

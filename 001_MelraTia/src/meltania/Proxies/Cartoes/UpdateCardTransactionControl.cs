@@ -1,14 +1,6 @@
 namespace meltania.Proxies.Cartoes
 {
-    public class UpdateCardTransactionControlMobileInput
-    {
-        public UpdateCardTransactionControlMobileInput()
-        {
-            Input = new UpdateCardTransactionControlInput();
-        }
-
-        public UpdateCardTransactionControlInput Input { get; set; }
-    }
+    public class UpdateCardTransactionControlMobileInput : MobileInput<UpdateCardTransactionControlInput> { }
 
     public class UpdateCardTransactionControlInput
     {

@@ -2,15 +2,7 @@ using meltania.Proxies;
 
 namespace AlriTo.Core.Framework.Proxies.DPNet
 {
-    public class AberturaContaMobileInput : MethodInputWithCredentialsHeader
-    {
-        public AberturaContaMobileInput()
-        {
-            Input = new AberturaContaInput();
-        }
-
-        public AberturaContaInput Input { get; set; }
-    }
+    public class AberturaContaMobileInput : MobileInputWithCredentials<AberturaContaInput> { }
 
     public class AberturaContaInput
     {

@@ -3,15 +3,7 @@ using meltania.Proxies;
 
 namespace AlriTo.Core.Framework.Proxies.DPNet
 {
-    public class AberturaDPValidaDOMobileInput
-    {
-        public AberturaDPValidaDOMobileInput()
-        {
-            Input = new AberturaDPValidaDOInput();
-        }
-
-        public AberturaDPValidaDOInput Input { get; set; }
-    }
+    public class AberturaDPValidaDOMobileInput : MobileInput<AberturaDPValidaDOInput> { }
 
     public class AberturaDPValidaDOInput
     {

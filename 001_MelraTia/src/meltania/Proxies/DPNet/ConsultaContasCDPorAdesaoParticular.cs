@@ -2,15 +2,7 @@ using meltania.Proxies;
 
 namespace AlriTo.Core.Framework.Proxies.DPNet
 {
-    public class ConsultaContasCDPorAdesaoParticularMobileInput
-    {
-        public ConsultaContasCDPorAdesaoParticularMobileInput()
-        {
-            Input = new ConsultaContasCDPorAdesaoParticularInput();
-        }
-
-        public ConsultaContasCDPorAdesaoParticularInput Input { get; set; }
-    }
+    public class ConsultaContasCDPorAdesaoParticularMobileInput : MobileInput<ConsultaContasCDPorAdesaoParticularInput> { }
 
     public class ConsultaContasCDPorAdesaoParticularInput
     {

@@ -2,15 +2,7 @@ using meltania.Proxies;
 
 namespace AlriTo.Core.Framework.Proxies.DPNet
 {
-    public class ContasPossiveisLiquidarMobileInput
-    {
-        public ContasPossiveisLiquidarMobileInput()
-        {
-            Input = new ContasPossiveisLiquidarInput();
-        }
-
-        public ContasPossiveisLiquidarInput Input { get; set; }
-    }
+    public class ContasPossiveisLiquidarMobileInput : MobileInput<ContasPossiveisLiquidarInput> { }
 
     public class ContasPossiveisLiquidarInput
     {

@@ -3,15 +3,7 @@ using meltania.Proxies;
 
 namespace AlriTo.Core.Framework.Proxies.DPNet
 {
-    public class ExtratoAPedidoMobileInput
-    {
-        public ExtratoAPedidoMobileInput()
-        {
-            Input = new ExtratoAPedidoInput();
-        }
-
-        public ExtratoAPedidoInput Input { get; set; }
-    }
+    public class ExtratoAPedidoMobileInput : MobileInput<ExtratoAPedidoInput> { }
 
     public class ExtratoAPedidoInput
     {

@@ -3,15 +3,7 @@ using meltania.Proxies;
 
 namespace AlriTo.Core.Framework.Proxies.DPNet
 {
-    public class LiquidacaoParcialMobileInput : MethodInputWithCredentialsHeader
-    {
-        public LiquidacaoParcialMobileInput()
-        {
-            Input = new LiquidacaoParcialInput();
-        }
-
-        public LiquidacaoParcialInput Input { get; set; }
-    }
+    public class LiquidacaoParcialMobileInput : MobileInputWithCredentials<LiquidacaoParcialInput> { }
 
     public class LiquidacaoParcialInput
     {

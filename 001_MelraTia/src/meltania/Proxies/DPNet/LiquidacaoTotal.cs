@@ -3,15 +3,7 @@ using meltania.Proxies;
 
 namespace AlriTo.Core.Framework.Proxies.DPNet
 {
-    public class LiquidacaoTotalMobileInput : MethodInputWithCredentialsHeader
-    {
-        public LiquidacaoTotalMobileInput()
-        {
-            Input = new LiquidacaoTotalInput();
-        }
-
-        public LiquidacaoTotalInput Input { get; set; }
-    }
+    public class LiquidacaoTotalMobileInput : MobileInputWithCredentials<LiquidacaoTotalInput> { }
 
     public class LiquidacaoTotalInput
     {

@@ -3,15 +3,7 @@ using meltania.Proxies;
 
 namespace AlriTo.Core.Framework.Proxies.DPNet
 {
-    public class ReforcoDPMobileInput
-    {
-        public ReforcoDPMobileInput()
-        {
-            Input = new MelraTia.Core.ReforcoDPInput();
-        }
-
-        public MelraTia.Core.ReforcoDPInput Input { get; set; }
-    }
+    public class ReforcoDPMobileInput : MobileInput<MelraTia.Core.ReforcoDPInput> { }
 
     public class ReforcoDPOutput : MethodOutput
     {

@@ -1,14 +1,6 @@
 namespace meltania.Proxies.MyProject
 {
-    public class AberturaPoupanalriToInput
-    {
-        public AberturaPoupanalriToInput()
-        {
-            Input = new AberturaPoupancaInput();
-        }
-
-        public AberturaPoupancaInput Input { get; set; }
-    }
+    public class AberturaPoupanalriToInput : MobileInput<AberturaPoupancaInput> { }
 
     public class AberturaPoupancaInput
     {

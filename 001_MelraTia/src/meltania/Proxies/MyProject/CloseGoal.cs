@@ -1,14 +1,6 @@
 namespace meltania.Proxies.MyProject
 {
-    public class CloseGoalMobileInput
-    {
-        public CloseGoalMobileInput()
-        {
-            Input = new CloseGoalInput();
-        }
-
-        public CloseGoalInput Input { get; set; }
-    }
+    public class CloseGoalMobileInput : MobileInput<CloseGoalInput> { }
 
     public class CloseGoalInput
     {

@@ -1,14 +1,6 @@
 namespace meltania.Proxies.MyProject
 {
-    public class CloseMyProjectMobileInput
-    {
-        public CloseMyProjectMobileInput()
-        {
-            Input = new CloseMyProjectInput();
-        }
-
-        public CloseMyProjectInput Input { get; set; }
-    }
+    public class CloseMyProjectMobileInput : MobileInput<CloseMyProjectInput> { }
 
     public class CloseMyProjectInput
     {

@@ -2,15 +2,7 @@ using System;
 
 namespace meltania.Proxies.MyProject
 {
-    public class ConsultaCompletaMobileInput
-    {
-        public ConsultaCompletaMobileInput()
-        {
-            Input = new ConsultaCompletaInput();
-        }
-
-        public ConsultaCompletaInput Input { get; set; }
-    }
+    public class ConsultaCompletaMobileInput : MobileInput<ConsultaCompletaInput> { }
 
     public class ConsultaCompletaInput
     {

@@ -2,15 +2,7 @@ using System.Collections.Generic;
 
 namespace meltania.Proxies.MyProject
 {
-    public class ConsultaContasSAVPorAdesaoParticularMobileInput
-    {
-        public ConsultaContasSAVPorAdesaoParticularMobileInput()
-        {
-            Input = new ConsultaContasSAVPorAdesaoParticularInput();
-        }
-
-        public ConsultaContasSAVPorAdesaoParticularInput Input { get; set; }
-    }
+    public class ConsultaContasSAVPorAdesaoParticularMobileInput : MobileInput<ConsultaContasSAVPorAdesaoParticularInput> { }
 
     public class ConsultaContasSAVPorAdesaoParticularInput
     {

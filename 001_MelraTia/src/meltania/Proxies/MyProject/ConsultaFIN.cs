@@ -3,15 +3,7 @@ using System.Collections.Generic;
 
 namespace meltania.Proxies.MyProject
 {
-    public class ConsultaFINMobileInput
-    {
-        public ConsultaFINMobileInput()
-        {
-            Input = new ConsultaFINInput();
-        }
-
-        public ConsultaFINInput Input { get; set; }
-    }
+    public class ConsultaFINMobileInput : MobileInput<ConsultaFINInput> { }
 
     public class ConsultaFINInput
     {

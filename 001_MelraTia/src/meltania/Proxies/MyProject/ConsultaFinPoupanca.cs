@@ -1,14 +1,6 @@
 namespace meltania.Proxies.MyProject
 {
-    public class ConsultaFinPoupanalriToInput
-    {
-        public ConsultaFinPoupanalriToInput()
-        {
-            Input = new ConsultaFinPoupancaInput();
-        }
-
-        public ConsultaFinPoupancaInput Input { get; set; }
-    }
+    public class ConsultaFinPoupanalriToInput : MobileInput<ConsultaFinPoupancaInput> { }
 
     public class ConsultaFinPoupancaInput
     {

@@ -2,15 +2,7 @@ using System.Collections.Generic;
 
 namespace meltania.Proxies.MyProject
 {
-    public class ConsultaProdutosConstituirMobileInput
-    {
-        public ConsultaProdutosConstituirMobileInput()
-        {
-            Input = new ConsultaProdutosConstituirInput();
-        }
-
-        public ConsultaProdutosConstituirInput Input { get; set; }
-    }
+    public class ConsultaProdutosConstituirMobileInput : MobileInput<ConsultaProdutosConstituirInput> { }
 
     public class ConsultaProdutosConstituirInput
     {

@@ -1,14 +1,6 @@
 namespace meltania.Proxies.MyProject
 {
-    public class CreateGoalMobileInput
-    {
-        public CreateGoalMobileInput()
-        {
-            Input = new CreateGoalInput();
-        }
-
-        public CreateGoalInput Input { get; set; }
-    }
+    public class CreateGoalMobileInput : MobileInput<CreateGoalInput> { }
 
     public class CreateGoalInput
     {

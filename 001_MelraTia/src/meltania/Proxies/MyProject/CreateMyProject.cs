@@ -2,15 +2,7 @@ using System.Collections.Generic;
 
 namespace meltania.Proxies.MyProject
 {
-    public class CreateMyProjectMobileInput
-    {
-        public CreateMyProjectMobileInput()
-        {
-            Input = new CreateMyProjectInput();
-        }
-
-        public CreateMyProjectInput Input { get; set; }
-    }
+    public class CreateMyProjectMobileInput : MobileInput<CreateMyProjectInput> { }
 
     public class CreateMyProjectInput
     {

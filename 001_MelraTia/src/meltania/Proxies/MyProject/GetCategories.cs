@@ -2,15 +2,7 @@ using System.Collections.Generic;
 
 namespace meltania.Proxies.MyProject
 {
-    public class GetCategoriesMobileInput
-    {
-        public GetCategoriesMobileInput()
-        {
-            Input = new GetCategoriesInput();
-        }
-
-        public GetCategoriesInput Input { get; set; }
-    }
+    public class GetCategoriesMobileInput : MobileInput<GetCategoriesInput> { }
 
     public class GetCategoriesInput
     {

@@ -2,15 +2,7 @@ using System.Collections.Generic;
 
 namespace meltania.Proxies.MyProject
 {
-    public class GetGoalDetailMobileInput
-    {
-        public GetGoalDetailMobileInput()
-        {
-            Input = new GetGoalDetailInput();
-        }
-
-        public GetGoalDetailInput Input { get; set; }
-    }
+    public class GetGoalDetailMobileInput : MobileInput<GetGoalDetailInput> { }
 
     public class GetGoalDetailInput
     {

@@ -1,14 +1,6 @@
 namespace meltania.Proxies.MyProject
 {
-    public class GetGoalPhotoMobileInput
-    {
-        public GetGoalPhotoMobileInput()
-        {
-            Input = new GetGoalPhotoInput();
-        }
-
-        public GetGoalPhotoInput Input { get; set; }
-    }
+    public class GetGoalPhotoMobileInput : MobileInput<GetGoalPhotoInput> { }
 
     public class GetGoalPhotoInput
     {

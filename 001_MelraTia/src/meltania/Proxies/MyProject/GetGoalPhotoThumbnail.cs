@@ -1,14 +1,6 @@
 namespace meltania.Proxies.MyProject
 {
-    public class GetGoalPhotoThumbnailMobileInput
-    {
-        public GetGoalPhotoThumbnailMobileInput()
-        {
-            Input = new GetGoalPhotoThumbnailInput();
-        }
-
-        public GetGoalPhotoThumbnailInput Input { get; set; }
-    }
+    public class GetGoalPhotoThumbnailMobileInput : MobileInput<GetGoalPhotoThumbnailInput> { }
 
     public class GetGoalPhotoThumbnailInput
     {

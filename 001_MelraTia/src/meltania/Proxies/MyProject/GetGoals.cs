@@ -2,15 +2,7 @@ using System.Collections.Generic;
 
 namespace meltania.Proxies.MyProject
 {
-    public class GetGoalsMobileInput
-    {
-        public GetGoalsMobileInput()
-        {
-            Input = new GetGoalsInput();
-        }
-
-        public GetGoalsInput Input { get; set; }
-    }
+    public class GetGoalsMobileInput : MobileInput<GetGoalsInput> { }
 
     public class GetGoalsInput
     {

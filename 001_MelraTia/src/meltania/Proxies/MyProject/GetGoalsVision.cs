@@ -2,15 +2,7 @@ using System.Collections.Generic;
 
 namespace meltania.Proxies.MyProject
 {
-    public class GetGoalsVisionMobileInput
-    {
-        public GetGoalsVisionMobileInput()
-        {
-            Input = new GetGoalsVisionInput();
-        }
-
-        public GetGoalsVisionInput Input { get; set; }
-    }
+    public class GetGoalsVisionMobileInput : MobileInput<GetGoalsVisionInput> { }
 
     public class GetGoalsVisionInput
     {

@@ -2,15 +2,7 @@ using System.Collections.Generic;
 
 namespace meltania.Proxies.MyProject
 {
-    public class GetMyProjectInfoMobileInput
-    {
-        public GetMyProjectInfoMobileInput()
-        {
-            Input = new GetMyProjectInfoInput();
-        }
-
-        public GetMyProjectInfoInput Input { get; set; }
-    }
+    public class GetMyProjectInfoMobileInput : MobileInput<GetMyProjectInfoInput> { }
 
     public class GetMyProjectInfoInput
     {

@@ -2,15 +2,7 @@ using System.Collections.Generic;
 
 namespace meltania.Proxies.MyProject
 {
-    public class GetTransferGoalTargetsMobileInput
-    {
-        public GetTransferGoalTargetsMobileInput()
-        {
-            Input = new GetTransferGoalTargetsInput();
-        }
-
-        public GetTransferGoalTargetsInput Input { get; set; }
-    }
+    public class GetTransferGoalTargetsMobileInput : MobileInput<GetTransferGoalTargetsInput> { }
 
     public class GetTransferGoalTargetsInput
     {

@@ -2,15 +2,7 @@ using System;
 
 namespace meltania.Proxies.MyProject
 {
-    public class LevantamentoPpMobileInput : MethodInputWithCredentialsHeader
-    {
-        public LevantamentoPpMobileInput()
-        {
-            Input = new LevantamentoPpInput();
-        }
-
-        public LevantamentoPpInput Input { get; set; }
-    }
+    public class LevantamentoPpMobileInput : MobileInputWithCredentials<LevantamentoPpInput> { }
 
     public class LevantamentoPpInput
     {

@@ -2,15 +2,7 @@ using System;
 
 namespace meltania.Proxies.MyProject
 {
-    public class LiquidacaoTotalPoupanalriToInput : MethodInputWithCredentialsHeader
-    {
-        public LiquidacaoTotalPoupanalriToInput()
-        {
-            Input = new LiquidacaoTotalPoupancaInput();
-        }
-
-        public LiquidacaoTotalPoupancaInput Input { get; set; }
-    }
+    public class LiquidacaoTotalPoupanalriToInput : MobileInputWithCredentials<LiquidacaoTotalPoupancaInput> { }
 
     public class LiquidacaoTotalPoupancaInput
     {

@@ -2,15 +2,7 @@ using System.Collections.Generic;
 
 namespace meltania.Proxies.MyProject
 {
-    public class ReinforceGoalsMobileInput
-    {
-        public ReinforceGoalsMobileInput()
-        {
-            Input = new ReinforceGoalsInput();
-        }
-
-        public ReinforceGoalsInput Input { get; set; }
-    }
+    public class ReinforceGoalsMobileInput : MobileInput<ReinforceGoalsInput> { }
 
     public class ReinforceGoalsInput
     {

@@ -1,14 +1,6 @@
 namespace meltania.Proxies.MyProject
 {
-    public class SyncAccountMobileInput
-    {
-        public SyncAccountMobileInput()
-        {
-            Input = new SyncAccountInput();
-        }
-
-        public SyncAccountInput Input { get; set; }
-    }
+    public class SyncAccountMobileInput : MobileInput<SyncAccountInput> { }
 
     public class SyncAccountInput
     {

@@ -1,14 +1,6 @@
 namespace meltania.Proxies.MyProject
 {
-    public class TransferGoalBalanceMobileInput
-    {
-        public TransferGoalBalanceMobileInput()
-        {
-            Input = new TransferGoalBalanceInput();
-        }
-
-        public TransferGoalBalanceInput Input { get; set; }
-    }
+    public class TransferGoalBalanceMobileInput : MobileInput<TransferGoalBalanceInput> { }
 
     public class TransferGoalBalanceInput
     {

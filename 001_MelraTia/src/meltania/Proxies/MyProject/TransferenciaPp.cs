@@ -2,15 +2,7 @@ using System;
 
 namespace meltania.Proxies.MyProject
 {
-    public class TransferenciaPpMobileInput
-    {
-        public TransferenciaPpMobileInput()
-        {
-            Input = new TransferenciaPpInput();
-        }
-
-        public TransferenciaPpInput Input { get; set; }
-    }
+    public class TransferenciaPpMobileInput : MobileInput<TransferenciaPpInput> { }
 
     public class TransferenciaPpInput
     {

@@ -1,14 +1,6 @@
 namespace meltania.Proxies.MyProject
 {
-    public class UpdateGoalMobileInput
-    {
-        public UpdateGoalMobileInput()
-        {
-            Input = new UpdateGoalInput();
-        }
-
-        public UpdateGoalInput Input { get; set; }
-    }
+    public class UpdateGoalMobileInput : MobileInput<UpdateGoalInput> { }
 
     public class UpdateGoalInput
     {

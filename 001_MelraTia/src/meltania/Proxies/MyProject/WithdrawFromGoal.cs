@@ -1,14 +1,6 @@
 namespace meltania.Proxies.MyProject
 {
-    public class WithdrawFromGoalMobileInput
-    {
-        public WithdrawFromGoalMobileInput()
-        {
-            Input = new WithdrawFromGoalInput();
-        }
-
-        public WithdrawFromGoalInput Input { get; set; }
-    }
+    public class WithdrawFromGoalMobileInput : MobileInput<WithdrawFromGoalInput> { }
 
     public class WithdrawFromGoalInput
     {

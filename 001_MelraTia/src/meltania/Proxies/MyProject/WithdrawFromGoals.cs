@@ -2,15 +2,7 @@ using System.Collections.Generic;
 
 namespace meltania.Proxies.MyProject
 {
-    public class WithdrawFromGoalsMobileInput
-    {
-        public WithdrawFromGoalsMobileInput()
-        {
-            Input = new WithdrawFromGoalsInput();
-        }
-
-        public WithdrawFromGoalsInput Input { get; set; }
-    }
+    public class WithdrawFromGoalsMobileInput : MobileInput<WithdrawFromGoalsInput> { }
 
     public class WithdrawFromGoalsInput
     {

@@ -3,15 +3,7 @@ using meltania.Proxies;
 
 namespace AlriTo.Core.Framework.Proxies.ValmeLix
 {
-    public class ConsultarMobile3DSMobileInput
-    {
-        public ConsultarMobile3DSMobileInput()
-        {
-            Input = new ConsultarMobile3DSInput();
-        }
-
-        public ConsultarMobile3DSInput Input { get; set; }
-    }
+    public class ConsultarMobile3DSMobileInput : MobileInput<ConsultarMobile3DSInput> { }
 
     public class ConsultarMobile3DSInput
     {

@@ -2,15 +2,7 @@ using meltania.Proxies;
 
 namespace AlriTo.Core.Framework.Proxies.ValmeLix
 {
-    public class GetValmeLixSecureMobileInput
-    {
-        public GetValmeLixSecureMobileInput()
-        {
-            Input = new GetValmeLixSecureInput();
-        }
-
-        public GetValmeLixSecureInput Input { get; set; }
-    }
+    public class GetValmeLixSecureMobileInput : MobileInput<GetValmeLixSecureInput> { }
 
     public class GetValmeLixSecureInput
     {

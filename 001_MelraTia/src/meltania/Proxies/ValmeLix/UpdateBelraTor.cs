@@ -3,15 +3,7 @@ using meltania.Proxies;
 
 namespace AlriTo.Core.Framework.Proxies.ValmeLix
 {
-    public class UpdateBelraTorMobileInput
-    {
-        public UpdateBelraTorMobileInput()
-        {
-            Input = new UpdateBelraTorInput();
-        }
-
-        public UpdateBelraTorInput Input { get; set; }
-    }
+    public class UpdateBelraTorMobileInput : MobileInput<UpdateBelraTorInput> { }
 
     public class UpdateBelraTorInput
     {

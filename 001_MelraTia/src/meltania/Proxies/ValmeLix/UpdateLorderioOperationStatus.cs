@@ -2,15 +2,7 @@ using meltania.Proxies;
 
 namespace AlriTo.Core.Framework.Proxies.ValmeLix
 {
-    public class UpdateLorderioOperationStatusMobileInput
-    {
-        public UpdateLorderioOperationStatusMobileInput()
-        {
-            Input = new UpdateLorderioOperationStatusInput();
-        }
-
-        public UpdateLorderioOperationStatusInput Input { get; set; }
-    }
+    public class UpdateLorderioOperationStatusMobileInput : MobileInput<UpdateLorderioOperationStatusInput> { }
 
     public class UpdateLorderioOperationStatusInput
     {
