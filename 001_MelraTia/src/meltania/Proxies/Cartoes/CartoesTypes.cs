@@ -11,7 +11,7 @@ namespace meltania.Proxies.Cartoes
     {
         public string card_number { get; set; }
         public string card_processor_id { get; set; }
-        public string card_type_indicator { get; set; }
+        public int card_type_indicator { get; set; }
     }
 
     public class card_limit

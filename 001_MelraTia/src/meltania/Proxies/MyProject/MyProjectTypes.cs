@@ -22,8 +22,8 @@ namespace meltania.Proxies.MyProject
         public IncrementPeriodsEnum IncrementPeriod { get; set; }
         public decimal? IncrementAmount { get; set; }
         public int? IncrementDay { get; set; }
-        public decimal? TargetAmount { get; set; }
-        public int? TargetMonthSpan { get; set; }
+        public decimal TargetAmount { get; set; }
+        public int TargetMonthSpan { get; set; }
     }
 
     public class GoalSettingsUpdateDto
@@ -31,8 +31,8 @@ namespace meltania.Proxies.MyProject
         public int IncrementPeriod { get; set; }
         public decimal? IncrementAmount { get; set; }
         public int? IncrementDay { get; set; }
-        public decimal? TargetAmount { get; set; }
-        public int? TargetMonthSpan { get; set; }
+        public decimal TargetAmount { get; set; }
+        public int TargetMonthSpan { get; set; }
     }
 
     public class GoalCreateDto
