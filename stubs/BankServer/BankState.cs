@@ -25,6 +25,9 @@ namespace BankServer
         public List<Product> Products = new List<Product>();
         public List<DepositProduct> DepositProducts = new List<DepositProduct>();
         public List<SavingsProject> SavingsProjects = new List<SavingsProject>();
+        public Dictionary<string, decimal> PreApprovedCredit = new Dictionary<string, decimal>();
+        public CreditTerms Credit = new CreditTerms();
+        [JsonIgnore] public Dictionary<long, CreditSimulation> CreditSimulations = new Dictionary<long, CreditSimulation>();
         public Dictionary<string, string> GoalCategories = new Dictionary<string, string>();
         public Dictionary<string, decimal> Commissions = new Dictionary<string, decimal>();
         public Dictionary<string, List<string>> ReferenceLists = new Dictionary<string, List<string>>();
@@ -101,11 +104,14 @@ namespace BankServer
         public DateTime LastUse;
     }
 
-    /// <summary>An account: Kind DO (current), SAV (savings) or DP (term deposit, with its product's rate and term and its linked current account).</summary>
+    /// <summary>
+    /// An account: Kind DO (current), SAV (savings), DP (term deposit, with its product's rate and term and its linked current account)
+    /// or CCO (a personal loan: Balance is the capital owed, Instalment the monthly payment).
+    /// </summary>
     public class Account
     {
         public string AccountNumber, CustomerNumber, Product, BranchCode, NickName, Kind = "DO", ProductCode, LinkedAccount, Renewal, Capitalisation;
-        public decimal Balance, Rate, MinimumBalance;
+        public decimal Balance, Rate, MinimumBalance, Instalment;
         public int Units;
         public DateTime OpenedOn;
         public DateTime? Maturity;
@@ -197,6 +203,22 @@ namespace BankServer
         public int Units;
         public decimal Rate, Minimum, Maximum, MinimumBalance;
         public bool Reinforcement, Savings;
+    }
+
+    /// <summary>The pre-approved personal credit's terms: nominal rate, amount and term bounds, opening fee, early-repayment fee.</summary>
+    public class CreditTerms
+    {
+        public decimal Rate = 7.5m, MinAmount = 500, MaxAmount = 15000, OpeningFee = 50, EarlyRepaymentRate = 0.5m;
+        public int MinTerm = 6, MaxTerm = 84, RevocationDays = 14;
+    }
+
+    public class CreditSimulation
+    {
+        public long Id, ProposalId;
+        public string CustomerNumber, Account, Destination;
+        public decimal Amount, Instalment, Rate, Fee;
+        public int Term;
+        public bool Hired;
     }
 
     /// <summary>MyProject: a savings account split into goals.</summary>

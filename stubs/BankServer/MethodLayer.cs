@@ -101,6 +101,7 @@ namespace BankServer
             WalletMethods.Register();
             DepositMethods.Register();
             MyProjectMethods.Register();
+            CreditMethods.Register();
         }
 
         public static async Task Handle(HttpContext context, BankState state)

@@ -163,17 +163,19 @@ namespace BankServer
             };
         }
 
-        /// <summary>Deposits (class D, by product) against liabilities (class L: the credit cards' debt).</summary>
+        /// <summary>Deposits (class D, by kind of account) against liabilities (class L: the credit cards' debt and the loans).</summary>
         static object IntegratedPosition(MethodCall call)
         {
             var number = call.Subscription.CustomerNumber;
-            var deposits = call.State.Accounts.Where(a => a.CustomerNumber == number && !a.Closed).GroupBy(a => a.Kind)
+            var deposits = call.State.Accounts.Where(a => a.CustomerNumber == number && !a.Closed && a.Kind != "CCO").GroupBy(a => a.Kind)
                 .Select(g => (Group: g.Key, Total: g.Sum(a => a.Balance))).ToList();
-            var debt = call.State.Cards.Where(c => c.CustomerNumber == number && c.Type == "C").Sum(c => c.Debt);
+            var cardDebt = call.State.Cards.Where(c => c.CustomerNumber == number && c.Type == "C").Sum(c => c.Debt + c.InstalmentDebt);
+            var loans = call.State.Accounts.Where(a => a.CustomerNumber == number && !a.Closed && a.Kind == "CCO").Sum(a => a.Balance);
+            var debt = cardDebt + loans;
             var totalDeposits = deposits.Sum(d => d.Total);
             var contas = deposits.Select(d => new { CodigoClasse = "D", CodigoGrupo = d.Group, SaldoTotal = d.Total, Percentagem = totalDeposits == 0 ? 0 : d.Total / totalDeposits * 100 }).ToList();
-            if (debt > 0)
-                contas.Add(new { CodigoClasse = "L", CodigoGrupo = "CC", SaldoTotal = debt, Percentagem = 100m });
+            foreach (var (group, total) in new[] { ("CC", cardDebt), ("CCO", loans) }.Where(l => l.Item2 > 0))
+                contas.Add(new { CodigoClasse = "L", CodigoGrupo = group, SaldoTotal = total, Percentagem = total / debt * 100 });
             return new { TotalDepositos = totalDeposits, TotalResponsabilidades = debt, Contas = contas };
         }
 
