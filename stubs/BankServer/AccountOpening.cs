@@ -1,6 +1,7 @@
 // Stands in for the bank's servers: the account-opening REST API ({Product}/{Version}/…, bearer token from connect/token,
 // each step kept per process id, the SMS challenge as HTTP 406, the opening that creates customer, account and subscription)
 // and, as a plain sign-in stand-in, the digital-ID (AMA) authorisation that hands the citizen's identity to the process.
+// The same token route answers the App2App identity call (grant_type username_pin: the subscription and its PIN).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -38,10 +39,22 @@ namespace BankServer
                     await Reply(context, 400, new { error = "invalid_client" });
                     return;
                 }
-                var token = Convert.ToBase64String(RandomNumberGenerator.GetBytes(24));
+                string token = null;
                 lock (state)
-                    state.OpeningTokens.Add(token);
-                await Reply(context, 200, new { access_token = token, token_type = "Bearer", expires_in = 3600 });
+                {
+                    if (form["grant_type"] == "username_pin")
+                    {
+                        var subscription = state.Subscription(form["username"]);
+                        if (subscription != null && subscription.State == "ACTIVE" && subscription.Pin != null && subscription.Pin == form["pin"])
+                            token = SecureMethods.IssueToken(state, subscription, form["scope"]);
+                    }
+                    else
+                        state.OpeningTokens.Add(token = Convert.ToBase64String(RandomNumberGenerator.GetBytes(24)));
+                }
+                if (token == null)
+                    await Reply(context, 400, new { error = "invalid_grant" });
+                else
+                    await Reply(context, 200, new { access_token = token, token_type = "Bearer", expires_in = form["grant_type"] == "username_pin" ? 600 : 3600 });
             });
             app.MapMethods("/{product}/{version}/{**path}", new[] { "GET", "PUT", "POST" }, async context =>
             {

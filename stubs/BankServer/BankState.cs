@@ -25,6 +25,10 @@ namespace BankServer
         public List<Product> Products = new List<Product>();
         public List<DepositProduct> DepositProducts = new List<DepositProduct>();
         public List<SavingsProject> SavingsProjects = new List<SavingsProject>();
+        public List<Teen> Teens = new List<Teen>();
+        public List<Fund> Funds = new List<Fund>();
+        public string App2AppKey = "";
+        [JsonIgnore] public byte[] IdentityKey = System.Security.Cryptography.RandomNumberGenerator.GetBytes(32);
         public Dictionary<string, decimal> PreApprovedCredit = new Dictionary<string, decimal>();
         public CreditTerms Credit = new CreditTerms();
         [JsonIgnore] public Dictionary<long, CreditSimulation> CreditSimulations = new Dictionary<long, CreditSimulation>();
@@ -89,6 +93,8 @@ namespace BankServer
         public string Pin, DeviceId, DeviceUID, PendingDeviceId;
         public DeviceDetails Device;
         public bool ContractSigned;
+        public string SecurePin;
+        public Dictionary<string, string> SecureOperations = new Dictionary<string, string>();
         [JsonIgnore] public int[] PendingChallenge;
     }
 
@@ -221,6 +227,21 @@ namespace BankServer
         public bool Hired;
     }
 
+    /// <summary>A teen client under a parent customer, with the subscription the parent manages for them.</summary>
+    public class Teen
+    {
+        public string ClientNumber, Name, Email, Phone, ParentCustomerNumber, CardNumber, SubscriptionId, AesKey;
+        public DateTime BirthDate, AesKeyExpiry;
+        public bool GeneralConditionsAccepted;
+        public Dictionary<int, bool> Permissions = new Dictionary<int, bool>();
+    }
+
+    public class Fund
+    {
+        public string Code, Name, Type;
+        public decimal Price, MinimumSubscription, AnnualReturn, SubscriptionFee;
+    }
+
     /// <summary>MyProject: a savings account split into goals.</summary>
     public class SavingsProject
     {
@@ -256,10 +277,12 @@ namespace BankServer
         public Dictionary<string, Dictionary<string, string>> Texts = new Dictionary<string, Dictionary<string, string>>();
     }
 
+    /// <summary>A fund holding (PolicyType 0) or an insurance policy (PolicyType 1) of a customer.</summary>
     public class Product
     {
-        public string Code, Name, Type, CustomerNumber, PolicyType;
-        public decimal Balance;
+        public string Code, Name, Type, CustomerNumber, PolicyType, Periodicity, InsuredObject;
+        public decimal Balance, Premium;
+        public DateTime StartDate;
     }
 
     public class Transaction

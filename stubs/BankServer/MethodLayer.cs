@@ -102,6 +102,9 @@ namespace BankServer
             DepositMethods.Register();
             MyProjectMethods.Register();
             CreditMethods.Register();
+            TeenMethods.Register();
+            InvestmentMethods.Register();
+            SecureMethods.Register();
         }
 
         public static async Task Handle(HttpContext context, BankState state)
