@@ -35,6 +35,15 @@ namespace BankServer
             });
             MethodLayer.Add("GetExistingPdf", Access.Session, call =>
                 new { Pdf = call.State.SavedDocuments.TryGetValue((long)call.Find("ReportInstanceId"), out var pdf) ? pdf : throw new BankError("INVALID_DOCUMENT", "Documento inexistente.") });
+            MethodLayer.Add("CAConsultaDocumentosDigitais", Access.Session, call =>
+            {
+                var (from, to) = (call.Date("DataInicio") ?? DateTime.MinValue, call.Date("DataFim") ?? DateTime.MaxValue);
+                return new
+                {
+                    Documentos = call.State.Transactions.Where(t => t.SubscriptionId == call.Subscription.SubscriptionId && t.Date >= from && t.Date <= to)
+                        .Select(t => new { LogEntryId = long.Parse(t.TransactionId), t.Date, Descricao = t.Description }).ToArray()
+                };
+            });
             MethodLayer.Add("CAGetDocumentPDF", Access.Session, call =>
             {
                 var lines = new List<string>();

@@ -50,6 +50,11 @@ namespace BankServer
                 }).Where(o => o.SubscriptionId == call.Subscription.SubscriptionId).ToArray()
             });
             MethodLayer.Add("CAExecutePreAuthenticatedOperation", Access.Session, ExecutePreProcessed);
+            MethodLayer.Add("CAConsultaTransferenciaSepa", Access.Session, call => new
+            {
+                Transferencias = call.State.Transactions.Where(t => t.SubscriptionId == call.Subscription.SubscriptionId && t.Kind == "SEPA")
+                    .Select(t => new { PmcLogEntryID = long.Parse(t.TransactionId), t.Date, ContaDO = t.FromAccount, IBANContaBeneficiario = t.ToAccount, NomeBenificiario = t.ToName, Montante = t.Amount }).ToArray()
+            });
         }
 
         static object PriceList(MethodCall call, string kind)

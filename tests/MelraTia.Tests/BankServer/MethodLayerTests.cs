@@ -70,6 +70,102 @@ namespace MelraTia.Tests.Bank
             Assert.Equal(2379.60m, _state.Account("40000000101").Balance);
         }
 
+        [Fact]
+        public async Task GoalReinforcement_MovesMoneyFromTheCurrentAccountIntoTheGoal()
+        {
+            await StartSession(await RegisterDevice("1234"), "1234");
+            await Call("ReinforceGoals", new { Input = new { GoalReinforcementDto = new[] { new { GoalId = "G1", Amount = 200m } } } });
+
+            Assert.Equal(1700m, _state.SavingsProjects[0].Goals.Single(g => g.Id == "G1").Balance);
+            Assert.Equal(6200m, _state.Account("40000000202").Balance);
+            Assert.Equal(2300m, _state.Account("40000000101").Balance);
+        }
+
+        [Fact]
+        public async Task TermDepositLiquidatedBeforeMaturity_ReturnsTheCapitalWithoutInterest()
+        {
+            await StartSession(await RegisterDevice("1234"), "1234");
+            await Call("LiquidacaoTotal", new { Input = new { ContaDP = "45000000404", NrDoAssociada = "40000000101" } }, true);
+
+            Assert.True(_state.Account("45000000404").Closed);
+            Assert.Equal(5500m, _state.Account("40000000101").Balance);
+        }
+
+        [Fact]
+        public async Task PreApprovedCredit_HiredFromASimulation_CreditsTheAccountLessTheOpeningFee()
+        {
+            await StartSession(await RegisterDevice("1234"), "1234");
+            await Call("Calculate", new { Input = new { Ammount = 2000, Term = 24 } });
+            await Call("CreateProposal", new { Input = new { IdSimulation = 1, Nib = _state.Account("40000000101").Nib } });
+            await Call("UpdatePreAprovedLimits", new { Input = new { ProposalId = 700001 } }, true);
+
+            Assert.Equal(4450m, _state.Account("40000000101").Balance);
+            Assert.Equal(2000m, _state.Accounts.Single(a => a.Kind == "CCO").Balance);
+            var refused = await Assert.ThrowsAsync<ServiceException>(() => Call("Calculate", new { Input = new { Ammount = 6500, Term = 24 } }));
+            Assert.Equal("INVALID_AMOUNT", refused.Code);
+        }
+
+        [Fact]
+        public async Task CardPin_SentAsAnIsoFormat0Block_IsStoredInClear()
+        {
+            await StartSession(await RegisterDevice("1234"), "1234");
+            // PIN field 041234FFFFFFFFFF XOR card field 0000345000000123 (the 12 digits before the check digit)
+            await Call("SetCardPin", new { Input = new { Card = new { CardNumber = "4123450000001234", Pin = "041200AFFFFFFEDC" } } });
+
+            Assert.Equal("1234", _state.Cards.Single(c => c.CardNumber == "4123450000001234").Pin);
+        }
+
+        [Fact]
+        public async Task TeenSubscription_ActivatesOnlyWithItsPinAndConditions()
+        {
+            await StartSession(await RegisterDevice("1234"), "1234");
+            await Call("CreateSubscriptionTorvaBex", new { Input = new { NrClienteTorvaBex = "1000101" } });
+            var teen = _state.Teens.Single();
+            var early = await Assert.ThrowsAsync<ServiceException>(() => Call("SetSubscriptionStateToActivated", new { Input = new { NrAdesaoTorvaBex = teen.SubscriptionId } }));
+            Assert.Equal("SUBSCRIPTION_INCOMPLETE", early.Code);
+
+            await Call("SetClientPin", new { Input = new { NrClienteTorvaBex = "1000101", NewMobilePin = "5678", NewMobilePinConfirmation = "5678" } });
+            await Call("SetClientGeneralConditions", new { Input = new { NrClienteTorvaBex = "1000101", AcceptedGeneralConditions = true } });
+            await Call("SetSubscriptionStateToActivated", new { Input = new { NrAdesaoTorvaBex = teen.SubscriptionId } });
+            Assert.Equal("ACTIVE", _state.Subscription(teen.SubscriptionId).State);
+        }
+
+        [Fact]
+        public async Task App2App_EncryptsOnlyTheIdentityTokenTheBankIssuedForThisSubscription()
+        {
+            await StartSession(await RegisterDevice("1234"), "1234");
+            using var http = new System.Net.Http.HttpClient();
+            System.Net.Http.HttpResponseMessage Token(string pin) => http.PostAsync(_url + "/Core/connect/token", new System.Net.Http.FormUrlEncodedContent(new System.Collections.Generic.Dictionary<string, string>
+                { ["client_id"] = "app", ["grant_type"] = "username_pin", ["scope"] = "openid", ["username"] = Subscription, ["pin"] = pin })).Result;
+            Assert.Equal(System.Net.HttpStatusCode.BadRequest, Token("9999").StatusCode);
+            var jwt = (string)Newtonsoft.Json.Linq.JObject.Parse(await Token("1234").Content.ReadAsStringAsync())["access_token"];
+
+            var forged = await Assert.ThrowsAsync<ServiceException>(() => Call("EncryptJWT", new { Input = new { Jwt = jwt + "x" } }));
+            Assert.Equal("INVALID_TOKEN", forged.Code);
+            await Call("EncryptJWT", new { Input = new { Jwt = jwt } });
+        }
+
+        /// <summary>An operation by name through the app's MethodManager, answering the challenge when the server asks.</summary>
+        async Task Call(string operation, object input, bool challenge = false)
+        {
+            var method = new Operation(operation, Newtonsoft.Json.Linq.JObject.FromObject(input));
+            var result = await MethodManager.Current.CallMethodAsync(method);
+            Assert.Equal(challenge, result is AlriToChallengeMethod);
+            if (challenge)
+            {
+                ((Newtonsoft.Json.Linq.JObject)method.Input)["MobileCredentials"] = Newtonsoft.Json.Linq.JObject.FromObject(Answer(result));
+                await MethodManager.Current.CallMethodAsync(method);
+            }
+        }
+
+        class Operation : AlriToMethod
+        {
+            readonly string _name;
+            public Operation(string name, object input) { _name = name; Input = input; }
+            public override string OperationName => _name;
+            public override Type OutputType => typeof(MethodOutput);
+        }
+
         async Task<string> RegisterDevice(string pin)
         {
             CAOnlineSession.Current.Invalidate();
