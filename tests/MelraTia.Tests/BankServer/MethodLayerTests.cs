@@ -51,9 +51,30 @@ namespace MelraTia.Tests.Bank
             Assert.Equal("INSUFFICIENT_FUNDS", refused.Code);
             await Transfer(payee.Nib, 100);
 
-            Assert.Equal(2400m, _state.Account("40000000101").Balance);
+            var balance = (AlriTo.Core.Data.SaldoData)await new MelraTia.Core.Services.ConsultaSaldo { Input1 = new AlriTo.Core.Data.AccountNumberData("40000000101") }._Invoke();
+            var movements = (AlriTo.Core.Data.MovimentosData)await new MelraTia.Core.Services.ConsultaMovimentos { Input1 = new AlriTo.Core.Data.AccountNumberData("40000000101") }._Invoke();
+            Assert.Equal(2400m, balance.availableBalance);
+            Assert.Equal(-100m, movements.Movimentos[0].Amount);
+            Assert.Equal("Rui Pedro Costa", movements.Movimentos[0].BeneficiaryName);
             Assert.Equal(440.50m, payee.Balance);
             Assert.Contains(payee.Movements, m => m.DC == "1" && m.Amount == 100m && m.PayerName == "Ana Maria Sousa");
+        }
+
+        [Fact]
+        public async Task Payments_OfEachKind_DebitTheAccountAndADucIsPaidOnce()
+        {
+            await StartSession(await RegisterDevice("1234"), "1234");
+            var duc = (AlriTo.Core.Data.DUCData)await new MelraTia.Core.Services.ReferenciaDUC { Input1 = new AlriTo.Core.Data.ReferenciaDUCData { DUC = "156123456789012", NrConta = "40000000101" } }._Invoke();
+            Assert.Equal("Taxa de portagem", duc.DescImposto);
+
+            await Call("CAPagamentoServicos", new { Input = new { CID = "40000000101", ENTIDAD = "10001", REFPAG = "123456789", TAMT = 12.50m } }, true);
+            await Call("CAPagamentoDUC", new { Input = new { NrContaDO = "40000000101", DUC = "156123456789012", Montante = duc.Montante } }, true);
+            await Call("CAPagamentosSegSocial", new { Input = new { Account = "40000000101", SsId = "12345678901", MonthlyRemunerationValue = 600m, PaymentUnit = "001", Amount = 169.80m } }, true);
+            await Call("CACarregamentoTelemovelInternet", new { Input = new { account = "40000000101", entityId = "21800", reference = "912345678", amount = 15m } });
+
+            Assert.Equal(2257.50m, _state.Account("40000000101").Balance);
+            var again = await Assert.ThrowsAsync<ServiceException>(() => Call("CAPagamentoDUC", new { Input = new { NrContaDO = "40000000101", DUC = "156123456789012" } }));
+            Assert.Equal("DUC_PAID", again.Code);
         }
 
         [Fact]
