@@ -159,6 +159,8 @@ namespace BankServer
         {
             var state = call.State;
             var subscription = state.Subscription(header("X-Subscription-Id"));
+            if (subscription != null && (subscription.State == "INACTIVE" || subscription.State == "PENDING"))
+                throw new BankError("INACTIVE", "A subscrição não está ativa.", "INACTIVE");
             if (subscription == null || subscription.State != "ACTIVE" || subscription.Pin == null || subscription.DeviceId != call.DeviceId)
                 throw new BankError("INVALIDATE_APPLICATON", "A aplicação não está ativa neste dispositivo.", "INVALID_APP_INVALID_SUBSCRIPTION");
             call.Subscription = subscription;
