@@ -17,12 +17,18 @@ using Newtonsoft.Json.Linq;
 
 namespace BankServer
 {
-    /// <summary>Where an opening process stands (status_id on the wire).</summary>
+    /// <summary>Where an opening process stands: status_id on the wire is the position in this list.</summary>
     public enum OpeningStatus
     {
-        NotStarted = 0, Started = 1, AMAAuthentication = 2, AMAReturned = 3, AlreadyClient = 4, NotInAdulthood = 5, OtherNationality = 6,
-        HasForeignTaxObligations = 7, EmailPendingValidation = 8, EmailVerified = 9, PINSelected = 10, PasswordSelected = 11,
-        GeneralConditionsAccepted = 12, AwaitingForChallenge = 13, AccountCreationSuccess = 14, Finished = 15, Abandoned = 16
+        NotStarted, Started, AuthorizeAccessCga, AMAAuthentication, AMAValidation, AMAFetchingData, AMAReturned,
+        RequestEmployerDataOnAMA, EmailMissing, EmailInformed, EmailPendingValidation, EmailVerified, EmailReturned,
+        TaxObligationsChosen, AnsweredQuestions, GDPRAnswered, GettingEmployerData, ConsultEmployer,
+        ConsultEmployerForbidden, ConsultEmployerOutdated, EmployerDataReturned, EmployerDataUpdated,
+        EmployerDataCompleted, AgencySelected, GeneralConditionsAccepted, PasswordSelected, PINSelected,
+        AwaitingForChallenge, ChallengeAnswered, OpeningCodeEntered, CredentialsConfired, WaitForAccountCreation,
+        CreatingAccount, AccountCreationOngoing, ProcessUnderAnalysis, AccountCreationSuccess, Finished,
+        CMDError, InsufficientData, AlreadyClient, NotACustomer, RejectedNationality, OtherNationality,
+        NotInAdulthood, HasForeignTaxObligations, AccountCreationFailed, Abandoned, AMATokenExpired, ProcessTimeout
     }
 
     static class AccountOpening
@@ -158,7 +164,7 @@ namespace BankServer
                     return (200, new { });
                 case "PUT service/email/open":
                     var emailProcess = Current();
-                    emailProcess.Email = (string)request["email"];
+                    (emailProcess.Email, emailProcess.EmailVerified) = ((string)request["email"], false);
                     emailProcess.EmailCode = AccountMethods.SendCode(emailProcess.Email);
                     emailProcess.Status = OpeningStatus.EmailPendingValidation;
                     return (200, new { });
@@ -166,7 +172,7 @@ namespace BankServer
                     var validating = Current();
                     var valid = validating.EmailCode != null && validating.EmailCode == (string)request["token"];
                     if (valid)
-                        validating.Status = OpeningStatus.EmailVerified;
+                        (validating.Status, validating.EmailVerified) = (OpeningStatus.EmailVerified, true);
                     return (200, new { is_valid = valid });
                 case "GET service/email/open":
                     return (200, new { email = Current(Tail(3)).Email });
@@ -276,7 +282,7 @@ namespace BankServer
             if (process.AccountNumber != null)
                 throw new BankError("ALREADY_OPENED", "A conta já foi aberta.");
             var missing = new[] { "branch", "general_terms", "general_data_protection" }.Where(s => !process.Steps.ContainsKey(s))
-                .Concat(process.Pin == null ? new[] { "pin" } : new string[0]).Concat(process.Email == null || process.EmailCode == null && process.Status < OpeningStatus.EmailVerified ? new[] { "email" } : new string[0])
+                .Concat(process.Pin == null ? new[] { "pin" } : new string[0]).Concat(process.EmailVerified ? new string[0] : new[] { "email" })
                 .Concat(process.Steps.TryGetValue("general_terms", out var terms) && (bool?)terms["general_terms"] != true ? new[] { "general_terms" } : new string[0]).ToList();
             if (process.Status == OpeningStatus.OtherNationality || process.Status == OpeningStatus.HasForeignTaxObligations || process.Status == OpeningStatus.AlreadyClient || process.Status == OpeningStatus.NotInAdulthood)
                 throw new BankError("NOT_ELIGIBLE", "Este processo não permite abrir conta na aplicação: " + process.Status);

@@ -271,9 +271,11 @@ namespace BankServer
         public bool IsEligible;
     }
 
+    /// <summary>A language file: its Windows language code (2070 Portuguese, 2057 English), version and text resources.</summary>
     public class LanguageFile
     {
-        public string Version, Description;
+        public int Code, Version;
+        public string Description;
         public Dictionary<string, Dictionary<string, string>> Texts = new Dictionary<string, Dictionary<string, string>>();
     }
 
@@ -307,6 +309,7 @@ namespace BankServer
     {
         public string ProcessId, DeviceId, Email, EmailCode, MobileCode, Pin, Password, SmsToken;
         public OpeningStatus Status = OpeningStatus.Started;
+        public bool EmailVerified;
         public Citizen Citizen;
         public Dictionary<string, Newtonsoft.Json.Linq.JToken> Steps = new Dictionary<string, Newtonsoft.Json.Linq.JToken>();
         public string CustomerNumber, AccountNumber, SubscriptionId;
