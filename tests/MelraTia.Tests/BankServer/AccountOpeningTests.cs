@@ -29,7 +29,7 @@ namespace MelraTia.Tests.Bank
         public Task DisposeAsync() => BankServerHost.StopAsync(_url);
 
         [Fact]
-        public async Task Opening_FromTokenToChallenge_CreatesTheCustomerAccountAndSubscription()
+        public async Task Opening_FromTokenToChallenge_CreatesACustomerWhoCanRegisterTheApp()
         {
             var token = await _client.PostAsync(_url + "/cmd/connect/token", new FormUrlEncodedContent(new Dictionary<string, string>
                 { ["client_id"] = "app", ["client_secret"] = "secret", ["grant_type"] = "client_credentials", ["scope"] = "cmd" }));
@@ -59,6 +59,8 @@ namespace MelraTia.Tests.Bank
             Assert.Equal(customer.CustomerNumber, (string)opened["customer_number"]);
             Assert.Equal("0202", _state.Accounts.Single(a => a.CustomerNumber == customer.CustomerNumber).BranchCode);
             Assert.Equal(customer.CustomerNumber, _state.Subscription((string)opened["subscription_id"]).CustomerNumber);
+            var register = await _client.PostAsync(_url + "/methods/CAGetMobileDeviceId", new StringContent("{\"Input\":{\"SubscriptionId\":\"" + (string)opened["subscription_id"] + "\"}}", Encoding.UTF8, "application/json"));
+            Assert.NotNull(JObject.Parse(await register.Content.ReadAsStringAsync())["Challenge"]);
         }
 
         async Task<JObject> Call(string method, string path, object body, HttpStatusCode expected = HttpStatusCode.OK)
