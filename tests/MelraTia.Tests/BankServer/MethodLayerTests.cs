@@ -42,6 +42,26 @@ namespace MelraTia.Tests.Bank
         }
 
         [Fact]
+        public async Task IdleSession_ExpiresAndTheClientRaisesTheSessionExpiredState()
+        {
+            await StartSession(await RegisterDevice("1234"), "1234");
+            _state.SessionTimeout = TimeSpan.Zero;
+            var states = new System.Collections.Generic.List<MethodManager.ServerApplicationErrorState>();
+            Action<MethodManager.ServerApplicationErrorState> record = states.Add;
+            MethodManager.Current.OnApplicationErrorStateEvent += record;
+            try
+            {
+                var expired = await Assert.ThrowsAsync<ServiceException>(() => Call("CAConsultaSaldo", new { Input = new { AccountNumber = "40000000101" } }));
+                Assert.Equal("SESSION_EXPIRED", expired.Code);
+            }
+            finally
+            {
+                MethodManager.Current.OnApplicationErrorStateEvent -= record;
+            }
+            Assert.Contains(MethodManager.ServerApplicationErrorState.SESSION_EXPIRED, states);
+        }
+
+        [Fact]
         public async Task Transfer_MovesTheMoneyToTheOtherCustomerAndIsRefusedBeyondTheBalance()
         {
             await StartSession(await RegisterDevice("1234"), "1234");
