@@ -3,6 +3,7 @@
 using System;
 using System.Globalization;
 using System.Linq;
+using Newtonsoft.Json.Linq;
 
 namespace BankServer
 {
@@ -56,7 +57,7 @@ namespace BankServer
             MethodLayer.Add("CAConsultaMovimentosCartao", Access.Session, call =>
             {
                 var card = OwnCard(call, call.Str("NrCartao"));
-                var (from, to) = (call.Date("DataInicio"), call.Date("DataFim"));
+                var (from, to) = (call.Date("DataInicio") ?? DateTime.Today.AddMonths(-1), call.Date("DataFim") ?? DateTime.Today);
                 return new
                 {
                     NrCartao = card.CardNumber, NrConta = card.AccountNumber, NrCliente = card.CustomerNumber, DataInicio = from, DataFim = to,
@@ -109,7 +110,9 @@ namespace BankServer
                 card.Debt -= amount;
                 card.InstalmentDebt += amount;
                 Move(card, amount, "C", "TRANSF. PARA CONTA PRESTACOES");
-                return Ledger.Receipt(Ledger.Post(call, null, amount, (0m, 0m), "CARD", "TRANSF. DIVIDA PARA PRESTACOES", toText: card.InstalmentAccount, toName: card.Name));
+                var receipt = JObject.FromObject(Ledger.Receipt(Ledger.Post(call, null, amount, (0m, 0m), "CARD", "TRANSF. DIVIDA PARA PRESTACOES", toText: card.InstalmentAccount, toName: card.Name)));
+                (receipt["NomeTitular"], receipt["ContaCartao"]) = (call.Customer.Name, card.CardAccount);
+                return receipt;
             });
             MethodLayer.Add("CAAlteracaoModalidadePagamentoCartaoCredito", Access.Session, call =>
             {
@@ -251,7 +254,9 @@ namespace BankServer
             call.Challenge();
             card.Debt += amount + fee.Commission + fee.Tax;
             Move(card, amount + fee.Commission + fee.Tax, "D", "TRANSF. PARA CONTA " + card.AccountNumber);
-            return Ledger.Receipt(Ledger.Post(call, null, amount, fee, "CASH_ADVANCE", "TRANSF. CARTAO CREDITO", call.State.Account(card.AccountNumber), toName: card.Name));
+            var receipt = JObject.FromObject(Ledger.Receipt(Ledger.Post(call, null, amount, fee, "CASH_ADVANCE", "TRANSF. CARTAO CREDITO", call.State.Account(card.AccountNumber), toName: card.Name)));
+            (receipt["NomeTitular"], receipt["NrContaDO"]) = (call.Customer.Name, card.AccountNumber);
+            return receipt;
         }
     }
 }

@@ -113,16 +113,15 @@ namespace BankServer
                 Ledger.Post(call, null, net, (0m, 0m), "DP", "JUROS DEPOSITO " + deposit.AccountNumber, to);
             deposit.Closed = total;
             var receipt = Newtonsoft.Json.Linq.JObject.FromObject(Details(call, deposit, to));
-            receipt["PmcLogEntryID"] = long.Parse(call.State.Transactions.Last().TransactionId);
+            (receipt["PmcLogEntryID"], receipt["name"]) = (long.Parse(call.State.Transactions.Last().TransactionId), call.Customer.Name);
             (receipt["JuroBruto"], receipt["JuroLiquido"], receipt["MontantePenalizacao"], receipt["MontanteImposto"]) = (gross, net, penalty, tax);
-            receipt["Estado"] = total ? "LIQUIDADO" : "ACTIVO";
             return receipt;
         }
 
         static object Details(MethodCall call, Account deposit, Account current) => new
         {
             SaldoDisponivel = current.Balance, NrCtaDO = current.AccountNumber, NrContaDOAssociada = deposit.LinkedAccount, NomeAbrev = call.Customer.Name, NomeTitular = call.Customer.Name,
-            NomeCompleto = call.Customer.Name, LinhaMorada1 = call.Customer.Address.Street, Localidade = call.Customer.Address.Locality, CodigoPostal = call.Customer.Address.PostalCode,
+            NomeCompleto = call.Customer.Name, LinhaMorada1 = call.Customer.Address.Street, LinhaMorada2 = "", Estado = deposit.Closed ? "LIQUIDADO" : "ACTIVO", Localidade = call.Customer.Address.Locality, CodigoPostal = call.Customer.Address.PostalCode,
             Pais = call.Customer.Address.Country, CodigoProduto = deposit.ProductCode, DescricaoProduto = deposit.Product, DescricaoProdutoExtrato = deposit.Product, TaxaJuro = deposit.Rate,
             DataAbertura = deposit.OpenedOn, DataInicio = deposit.OpenedOn, DataVencimento = deposit.Maturity, PrazoVencimento = deposit.Units + " meses", CodigoRenovacao = deposit.Renewal,
             CodigoCapitalizacao = deposit.Capitalisation, CodIRS_IRC = "28", SaldoContabilistico = deposit.Balance, SaldoContabilisticoFinal = deposit.Balance, MoedaConta = "EUR"

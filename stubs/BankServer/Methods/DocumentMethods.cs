@@ -17,7 +17,7 @@ namespace BankServer
                 return new
                 {
                     LogEntryId = long.Parse(t.TransactionId), t.Date, AccountNumber = t.FromAccount, t.Amount, BusinessUser = t.SubscriptionId, BusinessUserName = call.Customer.Name,
-                    t.WebMethodName, WebMethodNameSpace = "", MessageBody = t.Body, MessageBodyOutput = t.Body
+                    t.WebMethodName, WebMethodNameSpace = "", MessageBody = t.Body, MessageBodyOutput = t.Body, ProcessingStatus = "Processed", FinalStatus = "Executed"
                 };
             });
             MethodLayer.Add("CAGetNewPdfV3", Access.Session, call =>

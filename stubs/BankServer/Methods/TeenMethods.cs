@@ -15,7 +15,7 @@ namespace BankServer
                 ClientsTorvaBexData = call.State.Teens.Where(t => t.ParentCustomerNumber == call.Subscription.CustomerNumber).Select(t => new
                 {
                     NrClienteTorvaBex = t.ClientNumber, NomeClienteTorvaBex = t.Name, DataNascimento = t.BirthDate, t.Email, NrTelemovel = t.Phone, NrCartao = t.CardNumber,
-                    NrAdesaoTorvaBex = t.SubscriptionId, EstadoAdesaoTorvaBex = t.SubscriptionId == null ? "SEM_ADESAO" : call.State.Subscription(t.SubscriptionId).State
+                    NrAdesaoTorvaBex = t.SubscriptionId, EstadoAdesaoTorvaBex = AppState(t.SubscriptionId == null ? null : call.State.Subscription(t.SubscriptionId))
                 }).ToList()
             });
             MethodLayer.Add("CreateSubscriptionTorvaBex", Access.Session, call =>
@@ -86,6 +86,10 @@ namespace BankServer
                     return null;
                 });
         }
+
+        /// <summary>The subscription's state as the app names it: none yet (Create), waiting or inactive (Pending), active (INSIDE_GR8).</summary>
+        static string AppState(Subscription subscription) =>
+            subscription == null || subscription.State == "CANCELLED" ? "Create" : subscription.State == "ACTIVE" ? "INSIDE_GR8" : "Pending";
 
         static Teen TeenByClient(MethodCall call, string clientNumber) =>
             call.State.Teens.FirstOrDefault(t => t.ParentCustomerNumber == call.Subscription.CustomerNumber && t.ClientNumber == clientNumber)

@@ -82,7 +82,10 @@ namespace BankServer
             {
                 ("card_number", card.CardNumber), ("card_request_reference", (call.State.Cards.Count).ToString("000000")), ("card_type", "V"), ("embossed_name", call.Customer.Name.ToUpperInvariant()),
                 ("account_number", account.AccountNumber), ("card_status", card.Status), ("card_status_date", DateTime.Now), ("card_issuing_date", DateTime.Today.ToString("yyyy-MM-dd")),
-                ("card_expiry_date", card.ValidUntil.ToString("MM/yy")), ("is_virtual_card_indicator", 1), ("is_physical_card_indicator", 0), ("request_date", DateTime.Today.ToString("yyyy-MM-dd"))
+                ("card_expiry_date", card.ValidUntil.ToString("MM/yy")), ("is_virtual_card_indicator", 1), ("is_physical_card_indicator", 0), ("request_date", DateTime.Today.ToString("yyyy-MM-dd")),
+                ("account_type", account.Kind), ("contactless_enabled_indicator", "N"), ("activation_date", DateTime.Today.ToString("yyyy-MM-dd")), ("card_processor_id", "MC"),
+                ("mailing_address_line_1", call.Customer.Address.Street), ("mailing_city", call.Customer.Address.Locality), ("mailing_zip_code", call.Customer.Address.PostalCode),
+                ("mailing_country_code", call.Customer.Address.Country)
             };
             var output = new Newtonsoft.Json.Linq.JObject();
             foreach (var (name, value) in fields)
