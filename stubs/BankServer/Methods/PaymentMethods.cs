@@ -9,6 +9,9 @@ namespace BankServer
         /// <summary>Contribution rate of the social-security payments (worker and employer).</summary>
         const decimal SocialSecurityRate = 0.283m;
 
+        /// <summary>The payment entity of social security.</summary>
+        const string SocialSecurityEntity = "20999";
+
         public static void Register()
         {
             MethodLayer.Add("CAPagamentoServicos", Access.Session, call =>
@@ -17,36 +20,37 @@ namespace BankServer
                 return new { PmcLogEntryID = long.Parse(transaction.TransactionId), Name = transaction.ToName, name = transaction.ToName, DESCENT = transaction.ToName,
                     ENTIDAD = transaction.Entity, REFPAG = transaction.Reference, TAMT = transaction.Amount, DataOperacao = transaction.Date };
             });
-            foreach (var name in new[] { "CAConsultaDesignacaoEntidade", "ConsultaDesignacaoEntidade" })
-                MethodLayer.Add(name, Access.Session, call =>
-                {
-                    var entity = Entity(call, call.Str("ENTIDAD") ?? call.Str("Entidade"));
-                    return new { ENTIDAD = entity.Entity, DESCENT = entity.Name, Designacao = entity.Name };
-                });
+            MethodLayer.Add("CAConsultaDesignacaoEntidade", Access.Session, call =>
+            {
+                var entity = Entity(call, call.Str("Entidade"));
+                return new { Entidade = entity.Entity, Designacao = entity.Name };
+            });
             MethodLayer.Add("CAReferenciaDUC", Access.Session, call =>
             {
                 call.OwnAccount(call.Str("NrConta"));
                 var duc = Duc(call, call.Str("DUC"));
                 return new { TipoRecolha = "DUC", DataLimite = DateTime.Today.AddDays(30), DescImposto = Sibal(call, duc.SibalCode), Montante = duc.Amount, TipoDUC = duc.SibalCode, TipoImposto = duc.SibalCode };
             });
-            foreach (var name in new[] { "CAPagamentoDUC", "PagamentoDUC" })
-                MethodLayer.Add(name, Access.Session, call =>
-                {
-                    var duc = Duc(call, call.Str("DUC"));
-                    if (call.Find("Montante") != null && call.Dec("Montante") != duc.Amount)
-                        throw new BankError("INVALID_AMOUNT", "O montante não corresponde ao do DUC.");
-                    var transaction = Pay(call, call.Str("NrContaDO"), duc.Amount, "DUC", Sibal(call, duc.SibalCode), "DUC", duc.Reference, true);
-                    duc.Paid = true;
-                    return Ledger.Receipt(transaction);
-                });
-            foreach (var name in new[] { "CAObtemDescricoesSibal", "ObtemDescricoesSibal" })
-                MethodLayer.Add(name, Access.Session, call => new { Detalhe = call.State.SibalDescriptions.Select(d => new { Codigo = d.Key, Descricao = d.Value }).ToArray() });
-            foreach (var name in new[] { "CAConsultaPagamentosSegSocial", "ConsultaPagamentosSegSocial" })
-                MethodLayer.Add(name, Access.Session, call =>
-                {
-                    var insured = Insured(call);
-                    return new { Amount = Contribution(call), Name = insured.Name, SsId = insured.Niss };
-                });
+            MethodLayer.Add("CAPagamentoDUC", Access.Session, call =>
+            {
+                var duc = Duc(call, call.Str("DUC"));
+                if (call.Find("Montante") != null && call.Dec("Montante") != duc.Amount)
+                    throw new BankError("INVALID_AMOUNT", "O montante não corresponde ao do DUC.");
+                var transaction = Pay(call, call.Str("NrContaDO"), duc.Amount, "DUC", Sibal(call, duc.SibalCode), "DUC", duc.Reference, true);
+                duc.Paid = true;
+                return Ledger.Receipt(transaction);
+            });
+            MethodLayer.Add("ObtemDescricoesSibal", Access.Session, call => new
+            {
+                Detalhe = call.State.SibalDescriptions.Where(d => string.IsNullOrEmpty(call.Str("Codigo")) || d.Key == call.Str("Codigo")).Select(d => new { Codigo = d.Key, Descricao = d.Value }).ToArray()
+            });
+            MethodLayer.Add("CAConsultaPagamentosSegSocial", Access.Session, call =>
+            {
+                Insured(call);
+                var answer = new Newtonsoft.Json.Linq.JObject(call.Input);
+                (answer["amount"], answer["entityId"], answer["codeMsg"]) = (Contribution(call), SocialSecurityEntity, "OK");
+                return answer;
+            });
             MethodLayer.Add("CAPagamentosSegSocial", Access.Session, call =>
             {
                 var insured = Insured(call);
@@ -54,10 +58,9 @@ namespace BankServer
                 if (call.Find("Amount") != null && call.Dec("Amount") != amount)
                     throw new BankError("INVALID_AMOUNT", "O montante não corresponde à contribuição calculada.");
                 var period = $"{call.Str("YearPayment")}-{call.Str("MonthPayment")}";
-                return Ledger.Receipt(Pay(call, call.Str("Account"), amount, "SS", "SEGURANCA SOCIAL " + insured.Name, "SS", insured.Niss + " " + period, true));
+                return Ledger.Receipt(Pay(call, call.Str("Account"), amount, "SS", "SEGURANCA SOCIAL " + insured.Name, SocialSecurityEntity, insured.Niss + " " + period, true));
             });
-            foreach (var name in new[] { "CACarregamentoTelemovelInternet", "CarregamentoTelemovelInternet", "CACarregamentoTelemovel", "CarregamentoTelemovel" })
-                MethodLayer.Add(name, Access.Session, TopUp);
+            MethodLayer.Add("CACarregamentoTelemovelInternet", Access.Session, TopUp);
         }
 
         static PaymentEntity Entity(MethodCall call, string code) =>
@@ -106,7 +109,7 @@ namespace BankServer
 
         static object TopUp(MethodCall call)
         {
-            var entityId = call.Str("entityId");
+            var entityId = call.Str("entityId") ?? call.Str("Entidade");
             var mobileOperator = call.State.MobileOperators.FirstOrDefault(o => o.Entity == entityId || o.Code == call.Str("Service"))
                 ?? throw new BankError("INVALID_OPERATOR", "Operador inexistente.");
             var phone = (call.Str("reference") ?? "").Trim();

@@ -86,10 +86,15 @@ namespace MelraTia.Tests.Bank
             await StartSession(await RegisterDevice("1234"), "1234");
             var duc = (AlriTo.Core.Data.DUCData)await new MelraTia.Core.Services.ReferenciaDUC { Input1 = new AlriTo.Core.Data.ReferenciaDUCData { DUC = "156123456789012", NrConta = "40000000101" } }._Invoke();
             Assert.Equal("Taxa de portagem", duc.DescImposto);
+            var entity = (AlriTo.Core.Data.EntityDescriptionData)await new MelraTia.Core.Services.ConsultaDesignacaoEntidade { Input1 = new AlriTo.Core.Data.PagamentoServicosData { ENTIDAD = "10001" } }._Invoke();
+            Assert.Equal("EDP Comercial", entity.EntityDescription);
+            var contribution = (AlriTo.Core.Data.ConsultaPagamentoSegSocialOutputData)await new MelraTia.Core.Services.ConsultaPagamentosSegSocial
+                { Input1 = new AlriTo.Core.Data.ConsultaPagamentoSegSocialData { account = "40000000101", ssId = "12345678901", monthlyRemunerationValue = 600m, paymentUnit = "001" } }._Invoke();
+            Assert.Equal(169.80m, contribution.amount);
 
             await Call("CAPagamentoServicos", new { Input = new { CID = "40000000101", ENTIDAD = "10001", REFPAG = "123456789", TAMT = 12.50m } }, true);
             await Call("CAPagamentoDUC", new { Input = new { NrContaDO = "40000000101", DUC = "156123456789012", Montante = duc.Montante } }, true);
-            await Call("CAPagamentosSegSocial", new { Input = new { Account = "40000000101", SsId = "12345678901", MonthlyRemunerationValue = 600m, PaymentUnit = "001", Amount = 169.80m } }, true);
+            await Call("CAPagamentosSegSocial", new { Input = new { Account = "40000000101", SsId = "12345678901", MonthlyRemunerationValue = 600m, PaymentUnit = "001", Amount = contribution.amount } }, true);
             await Call("CACarregamentoTelemovelInternet", new { Input = new { account = "40000000101", entityId = "21800", reference = "912345678", amount = 15m } });
 
             Assert.Equal(2257.50m, _state.Account("40000000101").Balance);
