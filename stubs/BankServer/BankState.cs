@@ -37,11 +37,13 @@ namespace BankServer
         public Dictionary<string, List<string>> ReferenceLists = new Dictionary<string, List<string>>();
         public List<string> UnavailableOperations = new List<string>();
         public string MinimumAppVersion = "1.0.0", Disclaimer = "";
+        public List<string> GeneralConditions = new List<string>();
         public List<Campaign> Campaigns = new List<Campaign>();
         public List<CardResource> CardResources = new List<CardResource>();
         public Dictionary<string, LanguageFile> Languages = new Dictionary<string, LanguageFile>();
         public List<Transaction> Transactions = new List<Transaction>();
         public List<PreProcessedOperation> PreProcessedOperations = new List<PreProcessedOperation>();
+        public List<Beneficiary> Beneficiaries = new List<Beneficiary>();
         [JsonIgnore] public Dictionary<long, byte[]> SavedDocuments = new Dictionary<long, byte[]>();
 
         [JsonIgnore] public Dictionary<string, Session> Sessions = new Dictionary<string, Session>();
@@ -292,6 +294,14 @@ namespace BankServer
         public string TransactionId, Kind, SubscriptionId, FromAccount, ToAccount, ToName, Description, Reference, Entity, WebMethodName, Body;
         public decimal Amount, Commission, Tax;
         public DateTime Date;
+    }
+
+    /// <summary>A payee the customer keeps in home banking: Type Account (Data is a NIB) or CAAccountNumber (Data is an account of this bank).</summary>
+    public class Beneficiary
+    {
+        public int Id;
+        public string SubscriptionId, Type, Data, Name, Email, Phone, Address;
+        public DateTime CreationDate;
     }
 
     /// <summary>An operation prepared in another channel: a template (a beneficiary, a frequent payment) or one waiting to run.</summary>

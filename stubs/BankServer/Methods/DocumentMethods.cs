@@ -35,6 +35,7 @@ namespace BankServer
             });
             MethodLayer.Add("GetExistingPdf", Access.Session, call =>
                 new { Pdf = call.State.SavedDocuments.TryGetValue((long)call.Find("ReportInstanceId"), out var pdf) ? pdf : throw new BankError("INVALID_DOCUMENT", "Documento inexistente.") });
+            MethodLayer.Add("ObtemDescricoesGenericas", Access.Session, GenericDescriptions);
             MethodLayer.Add("CAConsultaDocumentosDigitais", Access.Session, call =>
             {
                 var (from, to) = (call.Date("DataInicio") ?? DateTime.MinValue, call.Date("DataFim") ?? DateTime.MaxValue);
@@ -54,6 +55,23 @@ namespace BankServer
                 }
                 return new { Pdf = Pdf.Build("Extrato - " + call.Customer.Name, lines) };
             });
+        }
+
+        /// <summary>
+        /// Text for a document as a one-column table: "Header" gives the bank's three header lines, the branch's town and its
+        /// state (Parametros: bank code, branch code); "RAL" the general conditions' lines.
+        /// </summary>
+        static object GenericDescriptions(MethodCall call)
+        {
+            var parameters = call.Find("Parametros")?.ToObject<string[]>() ?? new string[0];
+            var branch = call.State.Branches.FirstOrDefault(b => parameters.Length > 1 && b.Code == parameters[1]?.PadLeft(4, '0')) ?? call.State.Branches.First(b => b.Code == call.Customer.BranchCode);
+            var lines = call.Str("Codigo") switch
+            {
+                "Header" => new[] { "MelraTia", $"Balcão {branch.Name}", $"{branch.Street}, {branch.PostalCode} {branch.Locality}", branch.Locality, "ATIVA" },
+                "RAL" => call.State.GeneralConditions.ToArray(),
+                _ => throw new BankError("INVALID_CODE", "Código de descrição desconhecido.")
+            };
+            return new { Resultado = new { Table = lines.Select(l => new { Linha = l }) } };
         }
 
         static Transaction OwnTransaction(MethodCall call, string id) =>

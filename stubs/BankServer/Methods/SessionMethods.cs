@@ -15,6 +15,7 @@ namespace BankServer
             MethodLayer.Add("CAStartSessionMobile", Access.Device, StartSession);
             MethodLayer.Add("CAEndSessionMobile", Access.Session, call => { call.State.Sessions.Remove(call.Subscription.SubscriptionId); return null; });
             MethodLayer.Add("CASignContractV2", Access.Session, call => { call.Subscription.ContractSigned = true; return null; });
+            MethodLayer.Add("DummyV2", Access.Session, call => null);
         }
 
         static Subscription Known(MethodCall call)

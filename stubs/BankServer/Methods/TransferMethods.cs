@@ -50,6 +50,18 @@ namespace BankServer
                 }).Where(o => o.SubscriptionId == call.Subscription.SubscriptionId).ToArray()
             });
             MethodLayer.Add("CAExecutePreAuthenticatedOperation", Access.Session, ExecutePreProcessed);
+            MethodLayer.Add("CAGetBeneficiariesHMBonly", Access.Session, call =>
+            {
+                var type = call.Find("BeneficiaryTypeId");
+                var name = type?.Type == JTokenType.Integer ? ((int)type == 0 ? "Account" : "CAAccountNumber") : (string)type;
+                return new
+                {
+                    Beneficiaries = call.State.Beneficiaries.Where(b => b.SubscriptionId == call.Subscription.SubscriptionId && (name == null || b.Type == name)).Select(b => new
+                    {
+                        BeneficiaryId = b.Id, b.SubscriptionId, BeneficiaryTypeId = b.Type, b.Data, b.CreationDate, LastUpdateDate = b.CreationDate, b.Address, b.Email, b.Phone, BeneficiaryName = b.Name
+                    }).ToArray()
+                };
+            });
             MethodLayer.Add("CAConsultaTransferenciaSepa", Access.Session, call => new
             {
                 Transferencias = call.State.Transactions.Where(t => t.SubscriptionId == call.Subscription.SubscriptionId && t.Kind == "SEPA")
