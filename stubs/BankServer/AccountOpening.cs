@@ -1,6 +1,7 @@
 // Stands in for the bank's servers: the account-opening REST API ({Product}/{Version}/…, bearer token from connect/token,
 // each step kept per process id, the SMS challenge as HTTP 406, the opening that creates customer, account and subscription)
 // and, as a plain sign-in stand-in, the digital-ID (AMA) authorisation that hands the citizen's identity to the process.
+// The same token route answers the App2App identity call (grant_type username_pin: the subscription and its PIN).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -16,12 +17,18 @@ using Newtonsoft.Json.Linq;
 
 namespace BankServer
 {
-    /// <summary>Where an opening process stands (status_id on the wire).</summary>
+    /// <summary>Where an opening process stands: status_id on the wire is the position in this list.</summary>
     public enum OpeningStatus
     {
-        NotStarted = 0, Started = 1, AMAAuthentication = 2, AMAReturned = 3, AlreadyClient = 4, NotInAdulthood = 5, OtherNationality = 6,
-        HasForeignTaxObligations = 7, EmailPendingValidation = 8, EmailVerified = 9, PINSelected = 10, PasswordSelected = 11,
-        GeneralConditionsAccepted = 12, AwaitingForChallenge = 13, AccountCreationSuccess = 14, Finished = 15, Abandoned = 16
+        NotStarted, Started, AuthorizeAccessCga, AMAAuthentication, AMAValidation, AMAFetchingData, AMAReturned,
+        RequestEmployerDataOnAMA, EmailMissing, EmailInformed, EmailPendingValidation, EmailVerified, EmailReturned,
+        TaxObligationsChosen, AnsweredQuestions, GDPRAnswered, GettingEmployerData, ConsultEmployer,
+        ConsultEmployerForbidden, ConsultEmployerOutdated, EmployerDataReturned, EmployerDataUpdated,
+        EmployerDataCompleted, AgencySelected, GeneralConditionsAccepted, PasswordSelected, PINSelected,
+        AwaitingForChallenge, ChallengeAnswered, OpeningCodeEntered, CredentialsConfired, WaitForAccountCreation,
+        CreatingAccount, AccountCreationOngoing, ProcessUnderAnalysis, AccountCreationSuccess, Finished,
+        CMDError, InsufficientData, AlreadyClient, NotACustomer, RejectedNationality, OtherNationality,
+        NotInAdulthood, HasForeignTaxObligations, AccountCreationFailed, Abandoned, AMATokenExpired, ProcessTimeout
     }
 
     static class AccountOpening
@@ -38,10 +45,22 @@ namespace BankServer
                     await Reply(context, 400, new { error = "invalid_client" });
                     return;
                 }
-                var token = Convert.ToBase64String(RandomNumberGenerator.GetBytes(24));
+                string token = null;
                 lock (state)
-                    state.OpeningTokens.Add(token);
-                await Reply(context, 200, new { access_token = token, token_type = "Bearer", expires_in = 3600 });
+                {
+                    if (form["grant_type"] == "username_pin")
+                    {
+                        var subscription = state.Subscription(form["username"]);
+                        if (subscription != null && subscription.State == "ACTIVE" && subscription.Pin != null && subscription.Pin == form["pin"])
+                            token = SecureMethods.IssueToken(state, subscription, form["scope"]);
+                    }
+                    else
+                        state.OpeningTokens.Add(token = Convert.ToBase64String(RandomNumberGenerator.GetBytes(24)));
+                }
+                if (token == null)
+                    await Reply(context, 400, new { error = "invalid_grant" });
+                else
+                    await Reply(context, 200, new { access_token = token, token_type = "Bearer", expires_in = form["grant_type"] == "username_pin" ? 600 : 3600 });
             });
             app.MapMethods("/{product}/{version}/{**path}", new[] { "GET", "PUT", "POST" }, async context =>
             {
@@ -145,7 +164,7 @@ namespace BankServer
                     return (200, new { });
                 case "PUT service/email/open":
                     var emailProcess = Current();
-                    emailProcess.Email = (string)request["email"];
+                    (emailProcess.Email, emailProcess.EmailVerified) = ((string)request["email"], false);
                     emailProcess.EmailCode = AccountMethods.SendCode(emailProcess.Email);
                     emailProcess.Status = OpeningStatus.EmailPendingValidation;
                     return (200, new { });
@@ -153,7 +172,7 @@ namespace BankServer
                     var validating = Current();
                     var valid = validating.EmailCode != null && validating.EmailCode == (string)request["token"];
                     if (valid)
-                        validating.Status = OpeningStatus.EmailVerified;
+                        (validating.Status, validating.EmailVerified) = (OpeningStatus.EmailVerified, true);
                     return (200, new { is_valid = valid });
                 case "GET service/email/open":
                     return (200, new { email = Current(Tail(3)).Email });
@@ -263,7 +282,7 @@ namespace BankServer
             if (process.AccountNumber != null)
                 throw new BankError("ALREADY_OPENED", "A conta já foi aberta.");
             var missing = new[] { "branch", "general_terms", "general_data_protection" }.Where(s => !process.Steps.ContainsKey(s))
-                .Concat(process.Pin == null ? new[] { "pin" } : new string[0]).Concat(process.Email == null || process.EmailCode == null && process.Status < OpeningStatus.EmailVerified ? new[] { "email" } : new string[0])
+                .Concat(process.Pin == null ? new[] { "pin" } : new string[0]).Concat(process.EmailVerified ? new string[0] : new[] { "email" })
                 .Concat(process.Steps.TryGetValue("general_terms", out var terms) && (bool?)terms["general_terms"] != true ? new[] { "general_terms" } : new string[0]).ToList();
             if (process.Status == OpeningStatus.OtherNationality || process.Status == OpeningStatus.HasForeignTaxObligations || process.Status == OpeningStatus.AlreadyClient || process.Status == OpeningStatus.NotInAdulthood)
                 throw new BankError("NOT_ELIGIBLE", "Este processo não permite abrir conta na aplicação: " + process.Status);
