@@ -181,6 +181,7 @@ namespace Android.App
     public class Service : ContextWrapper
     {
         public Service() { }
+        public Service(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
         public virtual void OnCreate() { }
         public virtual void OnDestroy() { }
     }

@@ -72,7 +72,7 @@ namespace Android.Content.Res
 
 namespace Android.Content
 {
-    public interface ISharedPreferences
+    public interface ISharedPreferences : Android.Runtime.IJavaObject
     {
         bool Contains(string key);
         string GetString(string key, string defValue);
