@@ -88,12 +88,14 @@ namespace Android.Runtime
 
         // ---- activity stack ----
 
-        internal static void StartActivity(Activity caller, Intent intent, int requestCode)
+        /// <summary>Asks for an activity (from any thread); it starts on the UI thread. An intent that names no
+        /// activity goes to the app's activity whose intent filter takes its action, else out of the app.</summary>
+        internal static void StartActivity(Activity caller, Intent intent, int requestCode) => Looper.MainLooper.Post(() =>
         {
             if (intent.ComponentType == null) intent.ComponentType = ResolveAction(intent);
-            if (intent.ComponentType == null) { _external.Add(intent); return; }
-            Looper.MainLooper.Post(() => Launch(caller, intent, requestCode));
-        }
+            if (intent.ComponentType == null) _external.Add(intent);
+            else Launch(caller, intent, requestCode);
+        });
 
         static Type ResolveAction(Intent intent)
         {
@@ -154,7 +156,8 @@ namespace Android.Runtime
             Looper.MainLooper.Post(() => { while (_stack.Count > 0) Remove(_stack[_stack.Count - 1], true); });
         }
 
-        /// <summary>Takes an activity off the stack; when it was on top the one below comes back (with its result).</summary>
+        /// <summary>Takes an activity off the stack; when it was on top the one below comes back (with its result)
+        /// unless an activity started meanwhile is on top by then; the removed one is then destroyed.</summary>
         static void Remove(Activity activity, bool resumeNext)
         {
             var index = _stack.IndexOf(activity);
@@ -167,8 +170,12 @@ namespace Android.Runtime
             _menus.Remove(activity);
             if (activity.Caller != null && activity.RequestCode >= 0 && _stack.Contains(activity.Caller))
                 activity.Caller.ActivityResult(activity.RequestCode, activity.ResultCode, activity.ResultData);
-            if (wasTop && resumeNext && CurrentActivity != null) Move(CurrentActivity, Activity.State.Resumed);
-            Move(activity, Activity.State.Destroyed);
+            if (!wasTop || !resumeNext) { Move(activity, Activity.State.Destroyed); return; }
+            Looper.MainLooper.Post(() =>
+            {
+                if (CurrentActivity != null) Move(CurrentActivity, Activity.State.Resumed);
+                Move(activity, Activity.State.Destroyed);
+            });
         }
 
         /// <summary>Runs lifecycle methods until the activity reaches <paramref name="target"/>.</summary>
