@@ -1,7 +1,6 @@
 using AlriTo.Core.Data;
 using AlriTo.Core.Exceptions;
 using AlriTo.Core.Framework.Utils;
-using AlriTo.Core.Handlers;
 using AlriTo.Core.Services;
 using AlriTo.Core.Utils;
 using meltania.Methods;
@@ -68,7 +67,7 @@ namespace MelraTia.Core.Services
 
             input.Input.DeviceUID = representantDeviceUid;
 
-            input.Input.DeviceInfo = new DeviceInfo()
+            input.Input.DeviceInfo = new meltania.Proxies.DeviceInfo()
             {
                 DeviceId = amdInput.DeviceId,
                 Brand = string.Format("{0}|{1}", Environment.DeviceInfo.GetDeviceInfo().Brand, Environment.GetDeviceStore()),
