@@ -63,6 +63,7 @@ namespace Android.Widget
         public ProgressBar(Context context, IAttributeSet attrs, int defStyleAttr) : base(context, attrs) { }
 
         public bool Indeterminate { get; set; }
+        public Drawable ProgressDrawable { get; set; }
 
         public virtual int Max { get => _max; set { _max = Math.Max(value, _min); if (_progress > _max) Progress = _max; } }
         public virtual int Min { get => _min; set { _min = Math.Min(value, _max); if (_progress < _min) Progress = _min; } }
