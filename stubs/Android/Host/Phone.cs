@@ -327,18 +327,25 @@ namespace Android.Runtime
             edit.SetSelection(edit.Length());
         }
 
-        /// <summary>Taps a view: a touch, then its click (compound buttons toggle). A list row taps its list's item.</summary>
+        /// <summary>Taps a view as a finger does: the touch goes to the view, then up to its parents until one takes
+        /// it (a touch handler, a click handler, a compound button's toggle, or a list row's item click).</summary>
         public static void Tap(View view)
         {
             EnsureUsable(view);
-            if (view.DispatchTouchEvent(new MotionEvent(MotionEventActions.Down))) return;
-            view.DispatchTouchEvent(new MotionEvent(MotionEventActions.Up));
-            if (view.Focusable && view.FocusableInTouchMode) view.RequestFocus();
-            if (view.PerformClick()) return;
-            if (view.Parent is AdapterView list)
+            for (var v = view; v != null && v.Enabled; v = v.Parent as View)
             {
-                var row = list.Rows.FirstOrDefault(r => r.view == view);
-                if (row.view != null) list.PerformItemClick(view, row.position, list.ItemIdAt(row.position));
+                if (v.DispatchTouchEvent(new MotionEvent(MotionEventActions.Down)))
+                {
+                    v.DispatchTouchEvent(new MotionEvent(MotionEventActions.Up));
+                    return;
+                }
+                if (v.Focusable && v.FocusableInTouchMode) v.RequestFocus();
+                if (v.PerformClick()) return;
+                if (v.Parent is AdapterView list && list.Rows.FirstOrDefault(r => r.view == v) is var row && row.view != null)
+                {
+                    list.PerformItemClick(v, row.position, list.ItemIdAt(row.position));
+                    return;
+                }
             }
         }
 
