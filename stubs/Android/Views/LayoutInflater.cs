@@ -15,6 +15,7 @@ namespace Android.Views
     public class LayoutInflater : Java.Lang.Object
     {
         static Dictionary<string, Type> _types;
+        static int _assemblies;
         static readonly (string java, string dotnet)[] Packages =
         {
             ("android.support.constraint.", "android.support.constraints."),
@@ -109,10 +110,12 @@ namespace Android.Views
         public static Type FindType(string tag)
         {
             if (tag == null) return null;
-            if (_types == null)
+            var loaded = AppDomain.CurrentDomain.GetAssemblies();
+            if (_types == null || _assemblies != loaded.Length)
             {
+                _assemblies = loaded.Length;
                 var all = new Dictionary<string, Type>();
-                foreach (var asm in AppDomain.CurrentDomain.GetAssemblies())
+                foreach (var asm in loaded)
                 {
                     Type[] types;
                     try { types = asm.GetTypes(); } catch (ReflectionTypeLoadException ex) { types = ex.Types.Where(t => t != null).ToArray(); }
@@ -133,9 +136,6 @@ namespace Android.Views
             var matches = _types.Where(kv => kv.Key.EndsWith(simple)).Select(kv => kv.Value).Distinct().ToList();
             return matches.Count == 1 ? matches[0] : null;
         }
-
-        /// <summary>Forgets the tag → type table (assemblies loaded later are then seen).</summary>
-        internal static void Reset() => _types = null;
     }
 
     public class InflateException : Android.Util.AndroidRuntimeException
