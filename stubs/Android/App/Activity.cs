@@ -53,15 +53,16 @@ namespace Android.App
 
         public override Context ApplicationContext => Phone.Application;
 
-        protected virtual void OnCreate(Bundle savedInstanceState) { }
+        // As on Android, the base methods tell the Application's lifecycle callbacks.
+        protected virtual void OnCreate(Bundle savedInstanceState) => Phone.Application?.Dispatch(c => c.OnActivityCreated(this, savedInstanceState));
         protected virtual void OnPostCreate(Bundle savedInstanceState) { }
-        protected virtual void OnStart() { }
+        protected virtual void OnStart() => Phone.Application?.Dispatch(c => c.OnActivityStarted(this));
         protected virtual void OnRestart() { }
-        protected virtual void OnResume() { }
+        protected virtual void OnResume() => Phone.Application?.Dispatch(c => c.OnActivityResumed(this));
         protected virtual void OnPostResume() { }
-        protected virtual void OnPause() { }
-        protected virtual void OnStop() { }
-        protected virtual void OnDestroy() { }
+        protected virtual void OnPause() => Phone.Application?.Dispatch(c => c.OnActivityPaused(this));
+        protected virtual void OnStop() => Phone.Application?.Dispatch(c => c.OnActivityStopped(this));
+        protected virtual void OnDestroy() => Phone.Application?.Dispatch(c => c.OnActivityDestroyed(this));
         protected virtual void OnSaveInstanceState(Bundle outState) { }
         protected virtual void OnNewIntent(Intent intent) { }
         protected virtual void OnActivityResult(int requestCode, Result resultCode, Intent data) { }

@@ -187,43 +187,43 @@ namespace Android.Runtime
                 {
                     case Activity.State.Initial:
                         a.Create();
-                        Set(a, Activity.State.Created, c => c.OnActivityCreated(a, null));
+                        Set(a, Activity.State.Created);
                         break;
                     case Activity.State.Created:
                         if (target == Activity.State.Destroyed) { Destroy(a); break; }
                         a.Start();
-                        Set(a, Activity.State.Started, c => c.OnActivityStarted(a));
+                        Set(a, Activity.State.Started);
                         Foreground(+1);
                         break;
                     case Activity.State.Started:
                         if (target == Activity.State.Resumed)
                         {
                             a.Resume();
-                            Set(a, Activity.State.Resumed, c => c.OnActivityResumed(a));
+                            Set(a, Activity.State.Resumed);
                             a.OnWindowFocusChanged(true);
                         }
                         else
                         {
                             a.Stop();
-                            Set(a, Activity.State.Stopped, c => c.OnActivityStopped(a));
+                            Set(a, Activity.State.Stopped);
                             Foreground(-1);
                         }
                         break;
                     case Activity.State.Resumed:
                         a.Pause();
-                        Set(a, Activity.State.Paused, c => c.OnActivityPaused(a));
+                        Set(a, Activity.State.Paused);
                         a.OnWindowFocusChanged(false);
                         break;
                     case Activity.State.Paused:
                         if (target == Activity.State.Resumed)
                         {
                             a.Resume();
-                            Set(a, Activity.State.Resumed, c => c.OnActivityResumed(a));
+                            Set(a, Activity.State.Resumed);
                         }
                         else
                         {
                             a.Stop();
-                            Set(a, Activity.State.Stopped, c => c.OnActivityStopped(a));
+                            Set(a, Activity.State.Stopped);
                             Foreground(-1);
                         }
                         break;
@@ -231,7 +231,7 @@ namespace Android.Runtime
                         if (target == Activity.State.Destroyed) { Destroy(a); break; }
                         a.Restart();
                         a.Start();
-                        Set(a, Activity.State.Started, c => c.OnActivityStarted(a));
+                        Set(a, Activity.State.Started);
                         Foreground(+1);
                         break;
                 }
@@ -241,14 +241,13 @@ namespace Android.Runtime
         static void Destroy(Activity a)
         {
             a.Destroy();
-            Set(a, Activity.State.Destroyed, c => c.OnActivityDestroyed(a));
+            Set(a, Activity.State.Destroyed);
         }
 
-        static void Set(Activity a, Activity.State state, Action<Application.IActivityLifecycleCallbacks> callback)
+        static void Set(Activity a, Activity.State state)
         {
             a.LifeState = state;
             a.DispatchState(state);
-            Application?.Dispatch(callback);
         }
 
         static void Foreground(int delta)
