@@ -413,6 +413,19 @@ namespace Android.Runtime
             onClick(item);
         }
 
+        /// <summary>The current screen as text: the activity and its title, an open alert, a popup's items, then
+        /// each shown view on a line with its index in <see cref="Views"/>.</summary>
+        public static string DescribeScreen()
+        {
+            var lines = new List<string> { CurrentActivity == null ? "(no activity)" : CurrentActivity.GetType().Name + " \"" + CurrentActivity.Title + "\"" };
+            if (CurrentDialog is AlertDialog d)
+                lines.Add("dialog \"" + d.Title + "\" " + d.Message + " [" + string.Join(", ", d.ButtonTypes.Select(b => b + ": " + d.GetButtonText(b))) + "]");
+            if (Popup is Android.Views.Menu popup)
+                lines.Add("popup [" + string.Join(", ", popup.Items.Select(i => ResourceRegistry.GetName(i.ItemId) + ": " + i.TitleFormatted)) + "]");
+            lines.AddRange(Views().Select((v, i) => "  [" + i + "] " + Describe(v)));
+            return string.Join("\n", lines);
+        }
+
         /// <summary>One line for a view: type, id name, state and text.</summary>
         public static string Describe(View v)
         {
