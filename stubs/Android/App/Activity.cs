@@ -13,7 +13,7 @@ using Android.Views;
 
 namespace Android.App
 {
-    public enum Result { Canceled = 0, Ok = -1, FirstUser = 1 }
+    public enum Result { Canceled = 0, Ok = -1 }
 
     public class Activity : ContextThemeWrapper
     {
@@ -39,7 +39,6 @@ namespace Android.App
         public Application Application => Phone.Application;
         public View CurrentFocus => Window.CurrentFocus;
         public bool IsFinishing { get; internal set; }
-        public bool IsDestroyed => LifeState == State.Destroyed;
         public ScreenOrientation RequestedOrientation { get; set; }
         public LayoutInflater LayoutInflater => LayoutInflater.From(this);
         public virtual MenuInflater MenuInflater => new MenuInflater(this);
@@ -156,11 +155,8 @@ namespace Android.App
 
         public virtual void OnCreate() { }
         public virtual void OnTrimMemory(TrimMemory level) { }
-        public virtual void OnLowMemory() { }
-        public virtual void OnTerminate() { }
 
         public void RegisterActivityLifecycleCallbacks(IActivityLifecycleCallbacks callback) => _callbacks.Add(callback);
-        public void UnregisterActivityLifecycleCallbacks(IActivityLifecycleCallbacks callback) => _callbacks.Remove(callback);
 
         internal void Dispatch(Action<IActivityLifecycleCallbacks> call)
         {

@@ -31,7 +31,6 @@ namespace Android.App
     public sealed class ServiceAttribute : Attribute
     {
         public string Name { get; set; }
-        public bool Exported { get; set; }
     }
 
     [AttributeUsage(AttributeTargets.Class, AllowMultiple = true)]
@@ -95,7 +94,7 @@ namespace Android.App
     }
 
     [Flags]
-    public enum PendingIntentFlags { OneShot = 0x40000000, UpdateCurrent = 0x08000000, Immutable = 0x04000000 }
+    public enum PendingIntentFlags { OneShot = 0x40000000 }
 
     public class PendingIntent : Java.Lang.Object
     {
@@ -124,7 +123,6 @@ namespace Android
             public const string AccessFineLocation = "android.permission.ACCESS_FINE_LOCATION";
             public const string UseFingerprint = "android.permission.USE_FINGERPRINT";
             public const string WriteExternalStorage = "android.permission.WRITE_EXTERNAL_STORAGE";
-            public const string Camera = "android.permission.CAMERA";
         }
     }
 }
@@ -141,7 +139,6 @@ namespace Android.Arch.Lifecycle
         readonly List<ILifecycleObserver> _observers = new List<ILifecycleObserver>();
 
         public void AddObserver(ILifecycleObserver observer) => _observers.Add(observer);
-        public void RemoveObserver(ILifecycleObserver observer) => _observers.Remove(observer);
 
         internal void Dispatch(Type eventAttribute)
         {

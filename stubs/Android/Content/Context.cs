@@ -102,7 +102,7 @@ namespace Android.Content.PM
 {
     public enum Permission { Denied = -1, Granted = 0 }
 
-    public enum ScreenOrientation { Unspecified = -1, Landscape = 0, Portrait = 1 }
+    public enum ScreenOrientation { Unspecified = -1, Portrait = 1 }
 
     public sealed class PackageInfo : Java.Lang.Object
     {
@@ -111,7 +111,7 @@ namespace Android.Content.PM
     }
 
     [Flags]
-    public enum PackageInfoFlags { Activities = 1, MetaData = 128 }
+    public enum PackageInfoFlags { Activities = 1 }
 
     public class PackageManager : Java.Lang.Object
     {

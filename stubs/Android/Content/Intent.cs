@@ -49,37 +49,24 @@ namespace Android.Content
         public Intent PutExtra(string name, string value) { Put(name, value); return this; }
         public Intent PutExtra(string name, string[] value) { Put(name, value); return this; }
         public Intent PutExtra(string name, int value) { Put(name, value); return this; }
-        public Intent PutExtra(string name, long value) { Put(name, value); return this; }
         public Intent PutExtra(string name, bool value) { Put(name, value); return this; }
         public Intent PutExtra(string name, double value) { Put(name, value); return this; }
-        public Intent PutExtra(string name, float value) { Put(name, value); return this; }
-        public Intent PutExtra(string name, decimal value) { Put(name, value.ToString(System.Globalization.CultureInfo.InvariantCulture)); return this; }
-        public Intent PutExtra(string name, Bundle value) { Put(name, value); return this; }
-        public Intent PutExtra(string name, Intent value) { Put(name, value); return this; }
-        public Intent PutExtras(Bundle extras) { foreach (var k in extras.KeySet()) Put(k, extras.Get(k)); return this; }
 
         public bool HasExtra(string name) => _extras != null && _extras.ContainsKey(name);
         public string GetStringExtra(string name) => _extras?.GetString(name);
-        public string[] GetStringArrayExtra(string name) => _extras?.Get(name) as string[];
         public int GetIntExtra(string name, int defaultValue) => _extras?.Get(name) is int v ? v : defaultValue;
-        public long GetLongExtra(string name, long defaultValue) => _extras?.Get(name) is long v ? v : defaultValue;
         public bool GetBooleanExtra(string name, bool defaultValue) => _extras?.Get(name) is bool v ? v : defaultValue;
-        public double GetDoubleExtra(string name, double defaultValue) => _extras?.Get(name) is double v ? v : defaultValue;
-        public Bundle GetBundleExtra(string name) => _extras?.Get(name) as Bundle;
-        public void RemoveExtra(string name) => _extras?.Remove(name);
 
         public Intent AddFlags(ActivityFlags flags) { Flags |= flags; return this; }
         public Intent SetFlags(ActivityFlags flags) { Flags = flags; return this; }
         public Intent AddCategory(string category) { _categories.Add(category); return this; }
         public Intent SetData(Android.Net.Uri data) { Data = data; Type = null; return this; }
         public Intent SetType(string type) { Type = type; Data = null; return this; }
-        public Intent SetAction(string action) { Action = action; return this; }
-        public Intent SetDataAndType(Android.Net.Uri data, string type) { Data = data; Type = type; return this; }
 
         public static Intent CreateChooser(Intent target, string title)
         {
             var chooser = new Intent(ActionChooser);
-            chooser.PutExtra(ExtraIntent, target);
+            chooser.Put(ExtraIntent, target);
             chooser.PutExtra(ExtraTitle, title);
             return chooser;
         }
@@ -100,27 +87,20 @@ namespace Android.OS
         public int GetInt(string key, int defaultValue = 0) => Get(key) is int v ? v : defaultValue;
         public long GetLong(string key, long defaultValue = 0) => Get(key) is long v ? v : defaultValue;
         public bool GetBoolean(string key, bool defaultValue = false) => Get(key) is bool v ? v : defaultValue;
-        public double GetDouble(string key, double defaultValue = 0) => Get(key) is double v ? v : defaultValue;
         public bool ContainsKey(string key) => Map.ContainsKey(key);
         public ICollection<string> KeySet() => new List<string>(Map.Keys);
         public void Remove(string key) => Map.Remove(key);
-        public bool IsEmpty => Map.Count == 0;
         public int Size() => Map.Count;
 
         public void PutString(string key, string value) => Put(key, value);
         public void PutInt(string key, int value) => Put(key, value);
         public void PutLong(string key, long value) => Put(key, value);
         public void PutBoolean(string key, bool value) => Put(key, value);
-        public void PutDouble(string key, double value) => Put(key, value);
-        public void PutStringArray(string key, string[] value) => Put(key, value);
     }
 
     public sealed class Bundle : BaseBundle
     {
         public Bundle() { }
         public Bundle(Bundle other) { foreach (var kv in other.Map) Map[kv.Key] = kv.Value; }
-
-        public void PutBundle(string key, Bundle value) => Put(key, value);
-        public Bundle GetBundle(string key) => Get(key) as Bundle;
     }
 }

@@ -11,12 +11,7 @@ using Android.Util;
 
 namespace Android.Content.Res
 {
-    public class Configuration : Java.Lang.Object
-    {
-        public float FontScale { get; set; } = 1f;
-    }
-
-    public class AssetManager : Java.Lang.Object { }
+    public class Configuration : Java.Lang.Object { }
 
     public class Resources : Java.Lang.Object
     {
@@ -54,8 +49,6 @@ namespace Android.Content.Res
         }
 
         public int GetDimensionPixelSize(int id) => (int)Math.Round(GetDimension(id));
-
-        public int GetInteger(int id) => int.Parse(ResourceRegistry.GetValue(id) ?? throw NotFound(id), CultureInfo.InvariantCulture);
 
         public Android.Graphics.Drawables.Drawable GetDrawable(int id) => new Android.Graphics.Drawables.ResourceDrawable(id);
 

@@ -46,11 +46,6 @@ namespace Android.OS
             }
         }
 
-        internal void RemoveAll(Func<Action, bool> match)
-        {
-            lock (_lock) _queue.RemoveAll(m => match(m.action));
-        }
-
         Action TakeDue(out long waitMillis)
         {
             lock (_lock)
@@ -145,6 +140,5 @@ namespace Android.OS
         public Looper Looper => _looper;
         public bool Post(Action action) { _looper.Post(action); return true; }
         public bool PostDelayed(Action action, long delayMillis) { _looper.Post(action, delayMillis); return true; }
-        public void RemoveCallbacks(Action action) => _looper.RemoveAll(a => a == action);
     }
 }

@@ -58,7 +58,6 @@ namespace Android.Locations
             if (GetLastKnownLocation(provider) is Location l) looper.Post(() => listener.OnLocationChanged(l));
         }
 
-        public void RemoveUpdates(ILocationListener listener) { }
     }
 }
 
@@ -67,7 +66,6 @@ namespace Android.Gms.Common
     public class ConnectionResult : Java.Lang.Object
     {
         public const int Success = 0;
-        public const int ServiceMissing = 1;
     }
 
     public class GoogleApiAvailability : Java.Lang.Object
@@ -84,7 +82,6 @@ namespace Android.Gms.Tasks
     {
         public Task(Java.Lang.Object result) { Result = result; }
         public Java.Lang.Object Result { get; }
-        public bool IsSuccessful => true;
     }
 }
 
@@ -209,7 +206,6 @@ namespace Android.Gms.Maps
     public class SupportMapFragment : Android.Support.V4.App.Fragment
     {
         readonly GoogleMap _map = new GoogleMap();
-        public static SupportMapFragment NewInstance() => new SupportMapFragment();
         public override Android.Views.View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState) => new Android.Widget.FrameLayout(Activity);
         public void GetMapAsync(IOnMapReadyCallback callback) => Looper.MainLooper.Post(() => callback.OnMapReady(_map));
     }

@@ -33,7 +33,6 @@ namespace Android.Webkit
     {
         public bool JavaScriptEnabled { get; set; }
         public bool BuiltInZoomControls { get; set; }
-        public bool DomStorageEnabled { get; set; }
         public bool SupportZoom { get; private set; } = true;
         public void SetSupportZoom(bool support) => SupportZoom = support;
     }

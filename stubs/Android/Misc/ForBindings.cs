@@ -22,8 +22,6 @@ namespace Android.Locations
         public Address () { }
         public string Locality { get; set; }
         public string PostalCode { get; set; }
-        public string CountryName { get; set; }
-        public string GetAddressLine (int index) => index == 0 ? Locality : null;
     }
 }
 
@@ -32,7 +30,6 @@ namespace Android.Gms.Location
     [Register ("com/google/android/gms/location/DetectedActivity", DoNotGenerateAcw = true)]
     public class DetectedActivity : Java.Lang.Object
     {
-        public const int InVehicle = 0, OnBicycle = 1, OnFoot = 2, Still = 3, Unknown = 4;
         public DetectedActivity (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
         public DetectedActivity (int activityType, int confidence) { Type = activityType; Confidence = confidence; }
         public int Type { get; }
@@ -57,7 +54,5 @@ namespace Android.Nfc.CardEmulators
         protected HostApduService (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
         public abstract byte[] ProcessCommandApdu (byte[] commandApdu, Bundle extras);
         public abstract void OnDeactivated ([GeneratedEnum] DeactivationReason reason);
-        public byte[] LastResponse { get; private set; }
-        public void SendResponseApdu (byte[] responseApdu) => LastResponse = responseApdu;
     }
 }

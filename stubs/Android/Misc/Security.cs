@@ -151,7 +151,7 @@ namespace Android.Hardware.Fingerprints
 {
     public enum FingerprintAuthenticationFlags { None = 0 }
 
-    public enum FingerprintState { ErrorHwUnavailable = 1, ErrorUnableToProcess = 2, ErrorTimeout = 3, ErrorNoSpace = 4, ErrorCanceled = 5, ErrorLockout = 7 }
+    public enum FingerprintState { ErrorHwUnavailable = 1, ErrorUnableToProcess = 2, ErrorTimeout = 3, ErrorNoSpace = 4, ErrorLockout = 7 }
 
     /// <summary>The fingerprint sensor: present and enrolled as the host says; Touch answers the pending authentication.</summary>
     public class FingerprintManager : Java.Lang.Object

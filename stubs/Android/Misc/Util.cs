@@ -42,9 +42,6 @@ namespace Android.Util
     public static class Log
     {
         public static int Error(string tag, string msg) { Console.Error.WriteLine("E/" + tag + ": " + msg); return 0; }
-        public static int Warn(string tag, string msg) { Console.Error.WriteLine("W/" + tag + ": " + msg); return 0; }
-        public static int Debug(string tag, string msg) { System.Diagnostics.Debug.WriteLine("D/" + tag + ": " + msg); return 0; }
-        public static int Info(string tag, string msg) { System.Diagnostics.Debug.WriteLine("I/" + tag + ": " + msg); return 0; }
     }
 
     public class AndroidException : Java.Lang.Exception

@@ -46,7 +46,6 @@ namespace Android.OS
         public static Java.IO.File ExternalStorageDirectory
             => new Java.IO.File(System.IO.Path.Combine(Android.Runtime.Phone.DataDirectory ?? System.IO.Path.GetTempPath(), "sdcard"));
         public static bool IsExternalStorageEmulated => true;
-        public const string DirectoryDownloads = "Download";
     }
 }
 
@@ -59,7 +58,6 @@ namespace Android.Net
         Uri(string text) { _text = text; }
 
         public static Uri Parse(string uriString) => new Uri(uriString ?? throw new Java.Lang.NullPointerException("uriString"));
-        public static Uri FromFile(Java.IO.File file) => new Uri("file://" + file.AbsolutePath);
 
         int SchemeEnd => _text.IndexOf(':') is int i && i > 0 && _text.IndexOf('/') is int s && (s < 0 || i < s) ? i : -1;
         public string Scheme => SchemeEnd < 0 ? null : _text.Substring(0, SchemeEnd);
@@ -95,8 +93,6 @@ namespace Android.Net
                 return System.Uri.UnescapeDataString(h < 0 ? _text.Substring(q + 1) : _text.Substring(q + 1, h - q - 1));
             }
         }
-        public string GetQueryParameter(string key)
-            => Query?.Split('&').Select(p => p.Split(new[] { '=' }, 2)).FirstOrDefault(p => p[0] == key) is string[] kv ? (kv.Length > 1 ? kv[1] : "") : null;
         public override string ToString() => _text;
     }
 

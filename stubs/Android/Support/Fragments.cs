@@ -22,13 +22,6 @@ namespace Android.Support.V4.App
 
         public FragmentManager SupportFragmentManager => _fragments ??= new FragmentManager(this, null);
 
-        /// <summary>Pops the fragment back stack first, as the support library does.</summary>
-        public override void OnBackPressed()
-        {
-            if (SupportFragmentManager.PopBackStackImmediate()) return;
-            base.OnBackPressed();
-        }
-
         internal override void DispatchState(State state) => SupportFragmentManager.HostStateChanged(state switch
         {
             State.Created => Fragment.FragmentState.ViewCreated,
@@ -67,7 +60,6 @@ namespace Android.Support.V4.App
         public bool IsResumed => State == FragmentState.Resumed;
         public bool IsHidden { get; internal set; }
         public bool IsVisible => IsAdded && !IsHidden && View != null;
-        public bool UserVisibleHint { get; set; } = true;
         public LayoutInflater LayoutInflater => LayoutInflater.From(Activity);
 
         public virtual void OnAttach(Context context) { if (context is Activity a) OnAttach(a); }
@@ -155,7 +147,6 @@ namespace Android.Support.V4.App
     public class FragmentManager : Java.Lang.Object
     {
         readonly List<Fragment> _added = new List<Fragment>();
-        readonly List<List<FragmentTransaction.Op>> _backStack = new List<List<FragmentTransaction.Op>>();
         readonly Dictionary<Fragment, ViewGroup> _layoutFrames = new Dictionary<Fragment, ViewGroup>();
         Fragment.FragmentState _state;
 
@@ -165,30 +156,9 @@ namespace Android.Support.V4.App
         internal Fragment ParentFragment { get; }
 
         public IList<Fragment> Fragments => _added.ToList();
-        public int BackStackEntryCount => _backStack.Count;
 
         public FragmentTransaction BeginTransaction() => new FragmentTransaction(this);
         public Fragment FindFragmentById(int id) => _added.LastOrDefault(f => f.ContainerId == id);
-        public Fragment FindFragmentByTag(string tag) => _added.LastOrDefault(f => f.Tag == tag);
-
-        public void PopBackStack() => Looper.MainLooper.Post(() => PopBackStackImmediate());
-
-        public bool PopBackStackImmediate()
-        {
-            if (_backStack.Count == 0) return false;
-            var ops = _backStack[_backStack.Count - 1];
-            _backStack.RemoveAt(_backStack.Count - 1);
-            for (int i = ops.Count - 1; i >= 0; i--)
-            {
-                var op = ops[i];
-                if (op.Kind == FragmentTransaction.OpKind.Add) Remove(op.Fragment);
-                else if (op.Kind == FragmentTransaction.OpKind.Remove) Add(op.Fragment, op.ContainerId, op.Tag);
-                else SetHidden(op.Fragment, op.Kind == FragmentTransaction.OpKind.Show);
-            }
-            return true;
-        }
-
-        public bool ExecutePendingTransactions() { Looper.MainLooper.RunUntilIdle(TimeSpan.Zero, TimeSpan.Zero); return true; }
 
         internal ViewGroup Container(int id)
         {
@@ -212,28 +182,16 @@ namespace Android.Support.V4.App
             if (fragment.State == Fragment.FragmentState.Created) fragment.MoveTo(Fragment.FragmentState.ViewCreated);
         }
 
-        internal void Execute(List<FragmentTransaction.Op> ops, bool addToBackStack)
+        internal void Execute(List<FragmentTransaction.Op> ops)
         {
-            var done = new List<FragmentTransaction.Op>();
             foreach (var op in ops)
             {
                 if (op.Kind == FragmentTransaction.OpKind.Replace)
-                {
-                    foreach (var old in _added.Where(f => f.ContainerId == op.ContainerId).ToList())
-                    {
-                        Remove(old);
-                        done.Add(new FragmentTransaction.Op(FragmentTransaction.OpKind.Remove, old, old.ContainerId, old.Tag));
-                    }
-                    Add(op.Fragment, op.ContainerId, op.Tag);
-                    done.Add(new FragmentTransaction.Op(FragmentTransaction.OpKind.Add, op.Fragment, op.ContainerId, op.Tag));
-                    continue;
-                }
-                if (op.Kind == FragmentTransaction.OpKind.Add) Add(op.Fragment, op.ContainerId, op.Tag);
+                    foreach (var old in _added.Where(f => f.ContainerId == op.ContainerId).ToList()) Remove(old);
+                if (op.Kind == FragmentTransaction.OpKind.Add || op.Kind == FragmentTransaction.OpKind.Replace) Add(op.Fragment, op.ContainerId, op.Tag);
                 else if (op.Kind == FragmentTransaction.OpKind.Remove) Remove(op.Fragment);
                 else SetHidden(op.Fragment, op.Kind == FragmentTransaction.OpKind.Hide);
-                done.Add(op);
             }
-            if (addToBackStack) _backStack.Add(done);
         }
 
         void Add(Fragment f, int containerId, string tag)
@@ -291,7 +249,7 @@ namespace Android.Support.V4.App
 
         readonly FragmentManager _manager;
         readonly List<Op> _ops = new List<Op>();
-        bool _addToBackStack, _committed;
+        bool _committed;
 
         internal FragmentTransaction(FragmentManager manager) { _manager = manager; }
 
@@ -305,7 +263,6 @@ namespace Android.Support.V4.App
         public FragmentTransaction Remove(Fragment fragment) => With(OpKind.Remove, fragment, fragment.ContainerId, fragment.Tag);
         public FragmentTransaction Hide(Fragment fragment) => With(OpKind.Hide, fragment);
         public FragmentTransaction Show(Fragment fragment) => With(OpKind.Show, fragment);
-        public FragmentTransaction AddToBackStack(string name) { _addToBackStack = true; return this; }
         public FragmentTransaction SetCustomAnimations(int enter, int exit) => this;
         public FragmentTransaction SetCustomAnimations(int enter, int exit, int popEnter, int popExit) => this;
         public FragmentTransaction SetTransition(int transit) => this;
@@ -315,7 +272,7 @@ namespace Android.Support.V4.App
         {
             if (_committed) throw new Java.Lang.IllegalStateException("commit already called");
             _committed = true;
-            Looper.MainLooper.Post(() => _manager.Execute(_ops, _addToBackStack));
+            Looper.MainLooper.Post(() => _manager.Execute(_ops));
             return 0;
         }
 
@@ -324,15 +281,13 @@ namespace Android.Support.V4.App
         public void CommitNow()
         {
             _committed = true;
-            _manager.Execute(_ops, _addToBackStack);
+            _manager.Execute(_ops);
         }
     }
 
     /// <summary>A fragment shown in its own dialog (its view is the dialog's content).</summary>
     public class DialogFragment : Fragment
     {
-        public const int StyleNormal = 0, StyleNoTitle = 1, StyleNoFrame = 2;
-
         public Dialog Dialog { get; private set; }
         public bool Cancelable { get; set; } = true;
         public int Theme { get; private set; }

@@ -30,7 +30,6 @@ namespace Android.Support.V7.Widget
         public RecyclerView(Context context, IAttributeSet attrs) : base(context, attrs) { }
         public RecyclerView(Context context, IAttributeSet attrs, int defStyleAttr) : base(context, attrs) { }
 
-        public LayoutManager GetLayoutManager() => Layout;
         internal LayoutManager Layout { get; private set; }
         public Adapter GetAdapter() => _adapter;
         public void SetLayoutManager(LayoutManager layout) { Layout = layout; RequestRows(); }
@@ -47,7 +46,6 @@ namespace Android.Support.V7.Widget
         }
 
         public void AddOnScrollListener(OnScrollListener listener) => _scrollListeners.Add(listener);
-        public void RemoveOnScrollListener(OnScrollListener listener) => _scrollListeners.Remove(listener);
 
         public override bool CanScrollVertically(int direction) => direction < 0 ? ScrollY > 0 : ScrollY < _holders.Count - 1;
 
@@ -106,9 +104,6 @@ namespace Android.Support.V7.Widget
             public virtual void OnViewRecycled(Java.Lang.Object holder) { }
             public void NotifyDataSetChanged() { foreach (var o in Owners) o.RequestRows(); }
             public void NotifyItemChanged(int position) { foreach (var o in Owners) o.ItemChanged(position); }
-            public void NotifyItemInserted(int position) => NotifyDataSetChanged();
-            public void NotifyItemRemoved(int position) => NotifyDataSetChanged();
-            public void NotifyItemRangeChanged(int positionStart, int itemCount) => NotifyDataSetChanged();
         }
 
         public abstract class ViewHolder : Java.Lang.Object
@@ -120,8 +115,6 @@ namespace Android.Support.V7.Widget
 
             public View ItemView { get; }
             public int AdapterPosition => Owner != null && Owner._holders.Contains(this) ? Owner._holders.IndexOf(this) : -1;
-            public int LayoutPosition => AdapterPosition;
-            public int ItemViewType => Owner?._adapter?.GetItemViewType(Position) ?? 0;
         }
 
         public abstract class OnScrollListener : Java.Lang.Object
@@ -333,7 +326,7 @@ namespace Android.Support.Constraints
     /// <summary>Constraints between views by id and side, copied from and applied to a ConstraintLayout.</summary>
     public class ConstraintSet : Java.Lang.Object
     {
-        public const int Top = 3, Bottom = 4, Left = 1, Right = 2, ParentId = 0;
+        public const int Top = 3, Bottom = 4, Left = 1, Right = 2;
         readonly Dictionary<(int id, int side), (int target, int targetSide)> _constraints = new Dictionary<(int, int), (int, int)>();
         public void Clone(ConstraintLayout layout) { _constraints.Clear(); foreach (var kv in layout.Constraints) _constraints[kv.Key] = kv.Value; }
         public void Connect(int startId, int startSide, int endId, int endSide) => _constraints[(startId, startSide)] = (endId, endSide);

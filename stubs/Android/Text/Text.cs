@@ -40,7 +40,6 @@ namespace Android.Text
         public int Length() => Value.Length;
         public char CharAt(int index) => Value[index];
         public void SetSpan(Java.Lang.Object what, int start, int end, SpanTypes flags) => _spans.Add((what, start, end));
-        public IEnumerable<T> GetSpans<T>() => _spans.Select(s => s.what).OfType<T>();
         public override string ToString() => Value;
         public IEnumerator<char> GetEnumerator() => Value.GetEnumerator();
         IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();

@@ -93,7 +93,6 @@ namespace Android.Views.Animations
         internal Animation(int resId) { ResourceId = resId; }
         public int ResourceId { get; }
         public long Duration { get; set; }
-        public bool FillAfter { get; set; }
         public event EventHandler<AnimationStartEventArgs> AnimationStart;
         public event EventHandler<AnimationEndEventArgs> AnimationEnd;
 

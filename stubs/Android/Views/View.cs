@@ -88,10 +88,7 @@ namespace Android.Views
             get { View v = this; while (v.Parent is View p) v = p; return v; }
         }
 
-        public View RootView => Root;
-
         public bool HasFocus => _hasFocus;
-        public bool IsFocused => _hasFocus;
 
         public event EventHandler Click;
         public event EventHandler<LongClickEventArgs> LongClick;
@@ -108,14 +105,6 @@ namespace Android.Views
             if (Click == null) return false;
             Click(this, EventArgs.Empty);
             return true;
-        }
-
-        public bool PerformLongClick()
-        {
-            if (LongClick == null) return false;
-            var args = new LongClickEventArgs(true);
-            LongClick(this, args);
-            return args.Handled;
         }
 
         /// <summary>Delivers a touch the way Android does: the touch listener, then the Touch event, then OnTouchEvent.</summary>
@@ -189,7 +178,6 @@ namespace Android.Views
         public void SetPadding(int left, int top, int right, int bottom) { PaddingLeft = left; PaddingTop = top; PaddingRight = right; PaddingBottom = bottom; }
         public void SetMinimumHeight(int minHeight) => MinimumHeight = minHeight;
         public void SetX(float x) => TranslationX = x;
-        public void SetY(float y) => TranslationY = y;
         public void SetBackgroundColor(Android.Graphics.Color color) => Background = new ColorDrawable(color);
         public void SetBackgroundResource(int resid) => Background = resid == 0 ? null : new ResourceDrawable(resid);
         public void SetBackgroundDrawable(Drawable d) => Background = d;
@@ -253,6 +241,11 @@ namespace Android.Views
             public bool HasFocus { get; }
         }
 
+        public static class MeasureSpec
+        {
+            public static int MakeMeasureSpec(int size, MeasureSpecMode mode) => size;
+        }
+
         public class ScrollChangeEventArgs : EventArgs
         {
             public ScrollChangeEventArgs(View v, int scrollX, int scrollY, int oldScrollX, int oldScrollY)
@@ -262,11 +255,6 @@ namespace Android.Views
             public int ScrollY { get; }
             public int OldScrollX { get; }
             public int OldScrollY { get; }
-        }
-
-        public static class MeasureSpec
-        {
-            public static int MakeMeasureSpec(int size, MeasureSpecMode mode) => size;
         }
     }
 
@@ -308,8 +296,6 @@ namespace Android.Views
             if (_children.Remove(child)) { child.ClearFocus(); child.Parent = null; }
         }
 
-        public void RemoveViewAt(int index) => RemoveView(_children[index]);
-
         public virtual void RemoveAllViews()
         {
             foreach (var c in _children.ToList()) RemoveView(c);
@@ -347,7 +333,6 @@ namespace Android.Views
             public int TopMargin { get; set; }
             public int RightMargin { get; set; }
             public int BottomMargin { get; set; }
-            public void SetMargins(int left, int top, int right, int bottom) { LeftMargin = left; TopMargin = top; RightMargin = right; BottomMargin = bottom; }
         }
     }
 
@@ -372,7 +357,7 @@ namespace Android.Views
 
     public enum KeyEventActions { Down = 0, Up = 1 }
 
-    public enum Keycode { Unknown = 0, Back = 4, Num0 = 7, Num1, Num2, Num3, Num4, Num5, Num6, Num7, Num8, Num9, Del = 67, Enter = 66 }
+    public enum Keycode { Unknown = 0, Back = 4, Enter = 66 }
 
     public sealed class KeyEvent : Java.Lang.Object
     {

@@ -93,7 +93,6 @@ namespace Android.Views
         protected ContextThemeWrapper() { }
         public ContextThemeWrapper(Context baseContext, int themeResId) { _base = baseContext; ThemeResId = themeResId; }
         public int ThemeResId { get; }
-        public Context BaseContext => _base;
         public override Android.Content.Res.Resources Resources => _base?.Resources ?? base.Resources;
     }
 }

@@ -33,7 +33,6 @@ namespace Android.Widget
         public abstract long GetItemId(int position);
         public abstract View GetView(int position, View convertView, ViewGroup parent);
         public virtual bool HasStableIds => false;
-        public virtual int ViewTypeCount => 1;
         public virtual int GetItemViewType(int position) => 0;
         public void RegisterDataSetObserver(DataSetObserver observer) => _observers.RegisterObserver(observer);
         public void UnregisterDataSetObserver(DataSetObserver observer) => _observers.UnregisterObserver(observer);
@@ -192,7 +191,6 @@ namespace Android.Widget
     {
         public GridView(Context context) : base(context) { }
         public GridView(Context context, IAttributeSet attrs) : base(context, attrs) { }
-        public int NumColumns { get; set; }
     }
 
     public class ExpandableListView : ListView
@@ -206,7 +204,6 @@ namespace Android.Widget
         public event EventHandler<GroupClickEventArgs> GroupClick;
         public event EventHandler<ChildClickEventArgs> ChildClick;
 
-        public IExpandableListAdapter ExpandableListAdapter => _expandable;
         public Android.Graphics.Drawables.Drawable GroupIndicator { get; private set; }
 
         public void SetAdapter(IExpandableListAdapter adapter)
@@ -297,7 +294,6 @@ namespace Android.Database
     public abstract class DataSetObserver : Java.Lang.Object
     {
         public virtual void OnChanged() { }
-        public virtual void OnInvalidated() { }
     }
 
     public class DataSetObservable : Java.Lang.Object

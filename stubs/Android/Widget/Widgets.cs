@@ -42,8 +42,6 @@ namespace Android.Widget
             public string Name { get; }
             public static readonly ScaleType Center = new ScaleType("CENTER");
             public static readonly ScaleType CenterCrop = new ScaleType("CENTER_CROP");
-            public static readonly ScaleType CenterInside = new ScaleType("CENTER_INSIDE");
-            public static readonly ScaleType FitCenter = new ScaleType("FIT_CENTER");
             public static readonly ScaleType FitXy = new ScaleType("FIT_XY");
         }
     }
@@ -179,7 +177,6 @@ namespace Android.Widget
             readonly Dictionary<LayoutRules, int> _rules = new Dictionary<LayoutRules, int>();
             public void AddRule(LayoutRules verb) => _rules[verb] = -1;
             public void AddRule(LayoutRules verb, int subject) => _rules[verb] = subject;
-            public void RemoveRule(LayoutRules verb) => _rules.Remove(verb);
         }
     }
 
@@ -189,11 +186,7 @@ namespace Android.Widget
     {
         public ScrollView(Context context) : base(context) { }
         public ScrollView(Context context, IAttributeSet attrs) : base(context, attrs) { }
-        public void FullScroll(FocusSearchDirection direction) => ScrollTo(0, direction == FocusSearchDirection.Down ? int.MaxValue : 0);
-        public void SmoothScrollTo(int x, int y) => ScrollTo(x, y);
     }
-
-    public enum FocusSearchDirection { Up = 33, Down = 130 }
 
     public class HorizontalScrollView : FrameLayout
     {
@@ -221,21 +214,15 @@ namespace Android.Widget
         public SearchView(Context context, IAttributeSet attrs) : base(context, attrs) { }
 
         public string Query { get; private set; } = "";
-        public string QueryHint { get; set; }
 
         public event EventHandler<QueryTextChangeEventArgs> QueryTextChange;
         public event EventHandler<QueryTextSubmitEventArgs> QueryTextSubmit;
 
-        IOnQueryTextListener _listener;
-        public void SetOnQueryTextListener(IOnQueryTextListener listener) => _listener = listener;
-
         public void SetQuery(string query, bool submit)
         {
             Query = query ?? "";
-            if (_listener == null || !_listener.OnQueryTextChange(Query))
-                QueryTextChange?.Invoke(this, new QueryTextChangeEventArgs(true, Query));
-            if (submit && (_listener == null || !_listener.OnQueryTextSubmit(Query)))
-                QueryTextSubmit?.Invoke(this, new QueryTextSubmitEventArgs(true, Query));
+            QueryTextChange?.Invoke(this, new QueryTextChangeEventArgs(true, Query));
+            if (submit) QueryTextSubmit?.Invoke(this, new QueryTextSubmitEventArgs(true, Query));
         }
 
         public interface IOnQueryTextListener
