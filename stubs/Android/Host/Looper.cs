@@ -4,6 +4,7 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.Linq;
 using System.Threading;
 
 namespace Android.OS
@@ -71,9 +72,12 @@ namespace Android.OS
             finally { System.Threading.SynchronizationContext.SetSynchronizationContext(old); }
         }
 
+        /// <summary>A delayed message due further ahead than this (a timer, a session timeout) does not keep the queue busy.</summary>
+        public static readonly TimeSpan LongDelay = TimeSpan.FromSeconds(10);
+
         /// <summary>
         /// Runs messages on the calling thread (which becomes the UI thread) until nothing is queued, no delayed
-        /// message is due within <paramref name="timeout"/>, and nothing new was posted for <paramref name="settle"/>
+        /// message is due within <see cref="LongDelay"/>, and nothing new was posted for <paramref name="settle"/>
         /// (work on other threads, e.g. a web call, posts its continuation within that time). Returns false on timeout.
         /// </summary>
         public bool RunUntilIdle(TimeSpan settle, TimeSpan timeout)
@@ -82,19 +86,18 @@ namespace Android.OS
             var end = _clock.ElapsedMilliseconds + (long)timeout.TotalMilliseconds;
             while (true)
             {
-                var action = TakeDue(out var wait);
+                var action = TakeDue(out _);
                 if (action != null) { Run(action); continue; }
                 var left = end - _clock.ElapsedMilliseconds;
                 if (left <= 0) return false;
-                var nap = wait < 0 ? (long)settle.TotalMilliseconds : Math.Min(wait, left);
                 lock (_lock)
                 {
-                    if (_queue.Count == 0 || wait >= 0)
-                    {
-                        var posted = _seq;
-                        Monitor.Wait(_lock, (int)Math.Min(nap, left));
-                        if (wait < 0 && _seq == posted && _queue.Count == 0) return true;
-                    }
+                    var next = _queue.Count == 0 ? -1 : _queue.Min(m => m.due) - _clock.ElapsedMilliseconds;
+                    if (_queue.Count > 0 && next <= 0) continue;
+                    if (next > 0 && next <= LongDelay.TotalMilliseconds) { Monitor.Wait(_lock, (int)Math.Min(next, left)); continue; }
+                    var posted = _seq;
+                    Monitor.Wait(_lock, (int)Math.Min((long)settle.TotalMilliseconds, left));
+                    if (_seq == posted) return true;
                 }
             }
         }
