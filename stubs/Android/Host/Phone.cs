@@ -88,12 +88,14 @@ namespace Android.Runtime
 
         // ---- activity stack ----
 
-        internal static void StartActivity(Activity caller, Intent intent, int requestCode)
+        /// <summary>Asks for an activity (from any thread); it starts on the UI thread. An intent that names no
+        /// activity goes to the app's activity whose intent filter takes its action, else out of the app.</summary>
+        internal static void StartActivity(Activity caller, Intent intent, int requestCode) => Looper.MainLooper.Post(() =>
         {
             if (intent.ComponentType == null) intent.ComponentType = ResolveAction(intent);
-            if (intent.ComponentType == null) { _external.Add(intent); return; }
-            Looper.MainLooper.Post(() => Launch(caller, intent, requestCode));
-        }
+            if (intent.ComponentType == null) _external.Add(intent);
+            else Launch(caller, intent, requestCode);
+        });
 
         static Type ResolveAction(Intent intent)
         {
@@ -154,7 +156,8 @@ namespace Android.Runtime
             Looper.MainLooper.Post(() => { while (_stack.Count > 0) Remove(_stack[_stack.Count - 1], true); });
         }
 
-        /// <summary>Takes an activity off the stack; when it was on top the one below comes back (with its result).</summary>
+        /// <summary>Takes an activity off the stack; when it was on top the one below comes back (with its result)
+        /// unless an activity started meanwhile is on top by then; the removed one is then destroyed.</summary>
         static void Remove(Activity activity, bool resumeNext)
         {
             var index = _stack.IndexOf(activity);
@@ -167,8 +170,12 @@ namespace Android.Runtime
             _menus.Remove(activity);
             if (activity.Caller != null && activity.RequestCode >= 0 && _stack.Contains(activity.Caller))
                 activity.Caller.ActivityResult(activity.RequestCode, activity.ResultCode, activity.ResultData);
-            if (wasTop && resumeNext && CurrentActivity != null) Move(CurrentActivity, Activity.State.Resumed);
-            Move(activity, Activity.State.Destroyed);
+            if (!wasTop || !resumeNext) { Move(activity, Activity.State.Destroyed); return; }
+            Looper.MainLooper.Post(() =>
+            {
+                if (CurrentActivity != null) Move(CurrentActivity, Activity.State.Resumed);
+                Move(activity, Activity.State.Destroyed);
+            });
         }
 
         /// <summary>Runs lifecycle methods until the activity reaches <paramref name="target"/>.</summary>
@@ -180,43 +187,43 @@ namespace Android.Runtime
                 {
                     case Activity.State.Initial:
                         a.Create();
-                        Set(a, Activity.State.Created, c => c.OnActivityCreated(a, null));
+                        Set(a, Activity.State.Created);
                         break;
                     case Activity.State.Created:
                         if (target == Activity.State.Destroyed) { Destroy(a); break; }
                         a.Start();
-                        Set(a, Activity.State.Started, c => c.OnActivityStarted(a));
+                        Set(a, Activity.State.Started);
                         Foreground(+1);
                         break;
                     case Activity.State.Started:
                         if (target == Activity.State.Resumed)
                         {
                             a.Resume();
-                            Set(a, Activity.State.Resumed, c => c.OnActivityResumed(a));
+                            Set(a, Activity.State.Resumed);
                             a.OnWindowFocusChanged(true);
                         }
                         else
                         {
                             a.Stop();
-                            Set(a, Activity.State.Stopped, c => c.OnActivityStopped(a));
+                            Set(a, Activity.State.Stopped);
                             Foreground(-1);
                         }
                         break;
                     case Activity.State.Resumed:
                         a.Pause();
-                        Set(a, Activity.State.Paused, c => c.OnActivityPaused(a));
+                        Set(a, Activity.State.Paused);
                         a.OnWindowFocusChanged(false);
                         break;
                     case Activity.State.Paused:
                         if (target == Activity.State.Resumed)
                         {
                             a.Resume();
-                            Set(a, Activity.State.Resumed, c => c.OnActivityResumed(a));
+                            Set(a, Activity.State.Resumed);
                         }
                         else
                         {
                             a.Stop();
-                            Set(a, Activity.State.Stopped, c => c.OnActivityStopped(a));
+                            Set(a, Activity.State.Stopped);
                             Foreground(-1);
                         }
                         break;
@@ -224,7 +231,7 @@ namespace Android.Runtime
                         if (target == Activity.State.Destroyed) { Destroy(a); break; }
                         a.Restart();
                         a.Start();
-                        Set(a, Activity.State.Started, c => c.OnActivityStarted(a));
+                        Set(a, Activity.State.Started);
                         Foreground(+1);
                         break;
                 }
@@ -234,14 +241,13 @@ namespace Android.Runtime
         static void Destroy(Activity a)
         {
             a.Destroy();
-            Set(a, Activity.State.Destroyed, c => c.OnActivityDestroyed(a));
+            Set(a, Activity.State.Destroyed);
         }
 
-        static void Set(Activity a, Activity.State state, Action<Application.IActivityLifecycleCallbacks> callback)
+        static void Set(Activity a, Activity.State state)
         {
             a.LifeState = state;
             a.DispatchState(state);
-            Application?.Dispatch(callback);
         }
 
         static void Foreground(int delta)
@@ -320,18 +326,25 @@ namespace Android.Runtime
             edit.SetSelection(edit.Length());
         }
 
-        /// <summary>Taps a view: a touch, then its click (compound buttons toggle). A list row taps its list's item.</summary>
+        /// <summary>Taps a view as a finger does: the touch goes to the view, then up to its parents until one takes
+        /// it (a touch handler, a click handler, a compound button's toggle, or a list row's item click).</summary>
         public static void Tap(View view)
         {
             EnsureUsable(view);
-            if (view.DispatchTouchEvent(new MotionEvent(MotionEventActions.Down))) return;
-            view.DispatchTouchEvent(new MotionEvent(MotionEventActions.Up));
-            if (view.Focusable && view.FocusableInTouchMode) view.RequestFocus();
-            if (view.PerformClick()) return;
-            if (view.Parent is AdapterView list)
+            for (var v = view; v != null && v.Enabled; v = v.Parent as View)
             {
-                var row = list.Rows.FirstOrDefault(r => r.view == view);
-                if (row.view != null) list.PerformItemClick(view, row.position, list.ItemIdAt(row.position));
+                if (v.DispatchTouchEvent(new MotionEvent(MotionEventActions.Down)))
+                {
+                    v.DispatchTouchEvent(new MotionEvent(MotionEventActions.Up));
+                    return;
+                }
+                if (v.Focusable && v.FocusableInTouchMode) v.RequestFocus();
+                if (v.PerformClick()) return;
+                if (v.Parent is AdapterView list && list.Rows.FirstOrDefault(r => r.view == v) is var row && row.view != null)
+                {
+                    list.PerformItemClick(v, row.position, list.ItemIdAt(row.position));
+                    return;
+                }
             }
         }
 
@@ -398,6 +411,19 @@ namespace Android.Runtime
             var item = menu?.FindItem(itemId) ?? throw new InvalidOperationException("No open popup has item " + itemId);
             _popup = default;
             onClick(item);
+        }
+
+        /// <summary>The current screen as text: the activity and its title, an open alert, a popup's items, then
+        /// each shown view on a line with its index in <see cref="Views"/>.</summary>
+        public static string DescribeScreen()
+        {
+            var lines = new List<string> { CurrentActivity == null ? "(no activity)" : CurrentActivity.GetType().Name + " \"" + CurrentActivity.Title + "\"" };
+            if (CurrentDialog is AlertDialog d)
+                lines.Add("dialog \"" + d.Title + "\" " + d.Message + " [" + string.Join(", ", d.ButtonTypes.Select(b => b + ": " + d.GetButtonText(b))) + "]");
+            if (Popup is Android.Views.Menu popup)
+                lines.Add("popup [" + string.Join(", ", popup.Items.Select(i => ResourceRegistry.GetName(i.ItemId) + ": " + i.TitleFormatted)) + "]");
+            lines.AddRange(Views().Select((v, i) => "  [" + i + "] " + Describe(v)));
+            return string.Join("\n", lines);
         }
 
         /// <summary>One line for a view: type, id name, state and text.</summary>
