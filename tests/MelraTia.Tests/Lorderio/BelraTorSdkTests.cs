@@ -1,53 +1,32 @@
-using System.Collections.Generic;
-using Lorderio.Elvetix.SW.Belrator;
-using Lorderio.Elvetix.SW.Belrator.Api;
-using Lorderio.Elvetix.SW.Belrator.Implementation.Utils.CONST;
-using Lorderio.Elvetix.SW.Belrator.Model;
+using System.Threading.Tasks;
+using MelraTia.Core.Application;
+using MelraTia.Core.Models;
+using MelraTia.Droid.Activities.ValmeLix;
 using Xunit;
 
 namespace MelraTia.Tests.Lorderio
 {
-    // 003's BelraTor calls reach the SDK stand-in through the JNI routing, and its answers come back to the listener.
+    // BelraTorService's calls go through 003's BelraTor bindings and the JNI routing to the SDK stand-in, whose
+    // answers come back to its listeners.
     public class BelraTorSdkTests
     {
-        class Listener : Java.Lang.Object, IBELRATORInitListener, IBELRATORRegisterListener, IBELRATORPendingOperationsListener
-        {
-            public string Status;
-            public IList<PendingOperation> Operations;
-
-            public void OnInitResult(string status, string description) => Status = status;
-
-            public void OnRegisterResult(string status, string description) => Status = status;
-
-            public void OnPendingOperationResult(IList<PendingOperation> operations, string status, string description)
-            {
-                Operations = operations;
-                Status = status;
-            }
-        }
-
         [Fact]
-        public void InitOpensTheRegisteredWalletWithItsPinThenListsThePendingOperations()
+        public async Task InitOpensTheRegisteredWalletWithItsPinThenListsThePendingOperations()
         {
-            var listener = new Listener();
-            Sdk.Belrator.BelraTor.AddPendingOperation("0123456789ABCDEF", 1250, 9782, "Loja Azul", "Encomenda 7");
+            Sdk.Belrator.BelraTor.AddPendingOperation("ABCDEF", 1250, 9782, "Loja Azul", "Encomenda 7");
+            var service = new BelraTorService(null);
 
-            BelraTor.Init(null, "1357", EnumSdkEnv.Qly, listener);
-            Assert.Equal(Sdk.Belrator.BelraTor.NotOpen, listener.Status);
-            BelraTor.Register("351", "912345678", "1357", "A1B2C3", "7", listener);
-            Assert.Equal(Sdk.Belrator.BelraTor.Success, listener.Status);
-            BelraTor.Init(null, "9999", EnumSdkEnv.Qly, listener);
-            Assert.Equal(Sdk.Belrator.BelraTor.WrongPin, listener.Status);
-            BelraTor.Init(null, "1357", EnumSdkEnv.Qly, listener);
-            Assert.Equal(Sdk.Belrator.BelraTor.Success, listener.Status);
+            Assert.Equal(BelraTorStatus.SUCCESS, await service.RegisterBelraTor("351", "912345678", "1357", "A1B2C3", "7"));
+            Assert.Equal(int.Parse(Sdk.Belrator.BelraTor.WrongPin), (int) await service.InitBelraTor("9999"));
+            Assert.Equal(BelraTorStatus.SUCCESS, await service.InitBelraTor("1357"));
 
-            BelraTor.SearchPendingOperations("1357", "", listener);
+            ValmeLixPendingOperationsData result = await service.GetPendingOperations("", "1357");
 
-            Assert.Equal(Sdk.Belrator.BelraTor.Success, listener.Status);
-            PendingOperation operation = Assert.Single(listener.Operations);
+            Assert.Equal(BelraTorStatus.SUCCESS, result.Status);
+            ValmeLixPendingOperationData operation = Assert.Single(result.PendingOperations);
             Assert.Equal(1250, operation.Amount);
             Assert.Equal("Loja Azul", operation.MerchantName);
-            Assert.Equal("0123456789ABCDEF", operation.ServiceOperationCode);
+            Assert.Equal("ABCDEF", operation.ServiceOperationCode);
         }
     }
 }

@@ -62,6 +62,6 @@ namespace AlriTo.Core.Utils
 
     public enum EnvironmentType
     {
-        PRODUCTION, PREPRODUCTION, UAT, QL, HMG, MOCK, Test, Dev, Development, Local, MiratixValidacao, CMD_STAGING, Production, LIVE
+        PRODUCTION, PREPRODUCTION, UAT, QL, HMG, MOCK, Test, Dev, Development, Local, MiratixValidacao, CMD_STAGING, Production, LIVE, Approval, Mob
     }
 }
