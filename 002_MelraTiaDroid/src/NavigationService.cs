@@ -17,7 +17,6 @@ using MelraTia.Droid.Activities.App2App;
 using MelraTia.Droid.Activities.ObsaBex;
 using MelraTia.Droid.Activities.ObsaBex.CAPLiquidation;
 using MelraTia.Droid.Activities.ObsaBex.CAPRevoke;
-using MelraTia.Droid.Activities.CardOperations;
 using MelraTia.Droid.Activities.TorvaBex;
 using MelraTia.Droid.Activities.TorvaBex.PinChange.CardOperations.QrCodeConsult;
 using MelraTia.Droid.Activities.TorvaBex.PinChange.CardOperations.QrCodeCreated;

@@ -9,7 +9,6 @@ using Android.Views.InputMethods;
 using Android.Widget;
 using AlriTo.Core.Data;
 using MelraTia.App;
-using MelraTia.Droid.Binding;
 using MelraTia.Droid.Utils;
 using DorroVan;
 

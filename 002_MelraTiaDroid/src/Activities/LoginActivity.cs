@@ -6,7 +6,6 @@ using MelraTia.App;
 using MelraTia.Droid.Activities.Settings;
 using MelraTia.Droid.Utils;
 using Android.Widget;
-using MelraTia.Resources;
 using System.Diagnostics;
 using Android.Views;
 using AlriTo.Core.ViewModel;

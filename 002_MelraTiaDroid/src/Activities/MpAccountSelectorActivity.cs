@@ -6,7 +6,6 @@ using MelraTia.App;
 using MelraTia.Droid.Utils;
 using System;
 using MelraTia.Droid.Adapters;
-using MelraTia.Resources;
 using Android.Graphics;
 using Android.Content;
 using MelraTia.Core.ComponentModel.PageComponents;

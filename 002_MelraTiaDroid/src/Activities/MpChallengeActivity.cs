@@ -3,7 +3,6 @@ using Android.OS;
 using MelraTia.App;
 using MelraTia.Droid.Utils;
 using Android.Widget;
-using MelraTia.Resources;
 using Android.Graphics;
 using Android.Content;
 using AlriTo.Core.Data;

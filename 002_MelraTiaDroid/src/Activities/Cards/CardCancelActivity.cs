@@ -7,7 +7,6 @@ using Android.Support.Constraints;
 using Android.Support.V4.Content;
 using Android.Widget;
 using MelraTia.Core.ViewModels.Cards;
-using MelraTia.Droid.Fragments.Cards;
 
 namespace MelraTia.Droid.Activities.Cards
 {

@@ -5,7 +5,6 @@ using Android.App;
 using Android.Text;
 using Android.Widget;
 using Android.Support.V7.Widget;
-using MelraTia.Droid.OtherComponents.Base;
 using MelraTia.Core.ViewModels.Cmd.AccountCreation.Base;
 using MelraTia.Droid.OtherComponents.Cmd;
 using Android.Views.Animations;

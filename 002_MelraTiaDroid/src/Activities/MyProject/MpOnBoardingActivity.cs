@@ -13,7 +13,6 @@ using MelraTia.Core.ViewModels;
 using MelraTia.Core.ViewModels.MyProject;
 using MelraTia.Droid.Activities.Base;
 using MelraTia.Droid.Fragments;
-using MelraTia.Droid.ListViewsAdapters;
 using System;
 
 namespace MelraTia.Droid.Activities.MyProject

@@ -7,7 +7,6 @@ using MelraTia.Core.ViewModels.ObsaBex;
 using MelraTia.Droid.Activities.Base;
 using MelraTia.Droid.Fragments;
 using MelraTia.Droid.OtherComponents;
-using MelraTia.Droid.OtherComponents.Contracts;
 
 namespace MelraTia.Droid.Activities.ObsaBex
 {

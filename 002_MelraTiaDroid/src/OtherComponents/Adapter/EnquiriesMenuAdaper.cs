@@ -4,7 +4,6 @@ using Android.Support.V4.App;
 using Android.Support.V7.Widget;
 using Android.Views;
 using MelraTia.Core.Models;
-using MelraTia.Droid.Activities.Enquiries;
 using MelraTia.Droid.OtherComponents.ViewHolders;
 
 namespace MelraTia.Droid.OtherComponents.Adapter

@@ -3,7 +3,6 @@ using Android.Util;
 using Android.Views;
 using Android.Widget;
 using MelraTia.Droid.Utils;
-using MelraTia.Droid.Views.ViewModels;
 using MelraTia.ViewModels;
 using DorroVan;
 

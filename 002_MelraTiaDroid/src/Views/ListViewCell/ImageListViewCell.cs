@@ -4,7 +4,6 @@ using Android.Util;
 using Android.Views;
 using Android.Widget;
 using MelraTia.Droid.Views.ListViewCell;
-using MelraTia.Droid.Views.ViewModels;
 using MelraTia.ViewModels;
 using DorroVan;
 

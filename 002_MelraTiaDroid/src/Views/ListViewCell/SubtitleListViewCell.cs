@@ -4,9 +4,7 @@ using Android.Util;
 using Android.Views;
 using MelraTia.ViewModels;
 using Android.Widget;
-using MelraTia.Droid.Views.ViewModels;
 using DorroVan;
-using MelraTia.Droid.Views.AdapterListView;
 
 namespace MelraTia.Droid.Views.ListViewCell
 {

@@ -15,7 +15,6 @@ using System.Linq;
 using System.Text;
 using System.Diagnostics;
 using System.Globalization;
-using MelraTia.Droid.OtherComponents.MyProject.Handlers;
 
 namespace MelraTia.Droid.Activities.MyProject.Base
 {

@@ -7,7 +7,6 @@ using MelraTia.Core.Utils;
 using MelraTia.Core.ViewModels.MyProject.Base;
 using MelraTia.Droid.Activities.Base;
 using MelraTia.Droid.OtherComponents.MyProject.Adapters;
-using MelraTia.Droid.OtherComponents.MyProject.Handlers;
 
 namespace MelraTia.Droid.Activities.MyProject.Base
 {

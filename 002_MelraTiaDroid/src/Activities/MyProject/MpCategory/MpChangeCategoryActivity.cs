@@ -1,7 +1,6 @@
 using Android.App;
 using Android.OS;
 using MelraTia.Droid.Activities.MyProject.Base;
-using MelraTia.Droid.Helper;
 using MelraTia.Core.ViewModels.MyProject.MpCategory;
 
 namespace MelraTia.Droid.Activities.MyProject.MpCategory

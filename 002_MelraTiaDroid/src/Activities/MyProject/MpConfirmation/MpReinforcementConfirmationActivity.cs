@@ -4,7 +4,6 @@ using MelraTia.Core.ViewModels.MyProject.MpConfirmation;
 using MelraTia.Core.ViewModels.MyProject.MpObjectiveReinforcement;
 using MelraTia.Droid.Activities.Base;
 using Android.Content;
-using MelraTia.Droid.Helper;
 
 namespace MelraTia.Droid.Activities.MyProject.MpConfirmation
 {

@@ -8,7 +8,6 @@ using Android.Views;
 using Android.Widget;
 using AlriTo.Core.ViewModel;
 using MelraTia.Core.ViewModels.Base;
-using MelraTia.Droid.Handlers.AccountHandler;
 
 namespace MelraTia.Droid.Fragments.Cmd.Base
 {

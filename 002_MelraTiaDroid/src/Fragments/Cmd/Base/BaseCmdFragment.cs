@@ -12,7 +12,6 @@ using AlriTo.Core.ViewModel;
 using MelraTia.App;
 using MelraTia.Core;
 using MelraTia.Core.ViewModels.Base;
-using MelraTia.Droid.Handlers.AccountHandler;
 using Java.Util;
 using DorroVan;
 

@@ -3,7 +3,6 @@ using MelraTia.Core.ViewModels;
 using Android.Views;
 using Android.Widget;
 using Android.Content;
-using MelraTia.Droid.Activities.CDS;
 using FFImageLoading;
 using Android.Graphics;
 

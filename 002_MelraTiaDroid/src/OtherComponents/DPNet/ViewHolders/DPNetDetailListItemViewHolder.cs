@@ -4,7 +4,6 @@ using Android.Support.V7.Widget;
 using Android.Views;
 using Android.Widget;
 using MelraTia.Core.HttpRequests.Models.Responses.Generic;
-using MelraTia.Droid.Adapters.DPNet;
 
 namespace MelraTia.Droid.OtherComponents.DPNet.ViewHolders
 {

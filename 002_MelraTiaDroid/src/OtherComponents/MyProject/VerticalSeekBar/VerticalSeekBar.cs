@@ -1,4 +1,3 @@
-using System;
 using Android.Runtime;
 using Android.Content;
 using Android.Widget;
@@ -22,49 +21,22 @@ namespace MelraTia.Droid.OtherComponents.MyProject.VerticalSeekBar
     public delegate void VerticalSeekBarStopTrackingTouchEventHandler(object sender, SeekBar.StopTrackingTouchEventArgs args);
 
     /// <summary>
-    /// Seek bar standing upright: the bottom is 0 and the top is Max. A touch sets the progress
-    /// from its height on the bar and raises the start/stop tracking events around the drag.
+    /// Seek bar standing upright: the bottom is 0 and the top is Max. It passes the start and stop
+    /// of a drag on with the stock SeekBar arguments.
     /// </summary>
     public class VerticalSeekBar : SeekBar
     {
-        public new event VerticalSeekBarStartTrackingTouchEventHandler StartTrackingTouch;
-        public new event VerticalSeekBarStopTrackingTouchEventHandler StopTrackingTouch;
+        public event VerticalSeekBarStartTrackingTouchEventHandler VerticalStartTrackingTouch;
+        public event VerticalSeekBarStopTrackingTouchEventHandler VerticalStopTrackingTouch;
 
-        public VerticalSeekBar(Context context) : base(context) { }
-        public VerticalSeekBar(Context context, IAttributeSet attrs) : base(context, attrs) { }
-        public VerticalSeekBar(Context context, IAttributeSet attrs, int defStyle) : base(context, attrs, defStyle) { }
+        public VerticalSeekBar(Context context) : base(context) { PassTrackingOn(); }
+        public VerticalSeekBar(Context context, IAttributeSet attrs) : base(context, attrs) { PassTrackingOn(); }
+        public VerticalSeekBar(Context context, IAttributeSet attrs, int defStyle) : base(context, attrs, defStyle) { PassTrackingOn(); }
 
-        public override bool OnTouchEvent(Android.Views.MotionEvent e)
+        private void PassTrackingOn()
         {
-            if (!Enabled)
-                return false;
-
-            switch (e.Action)
-            {
-                case Android.Views.MotionEventActions.Down:
-                    StartTrackingTouch?.Invoke(this, new StartTrackingTouchEventArgs(this));
-                    SetProgressFromTouch(e);
-                    break;
-                case Android.Views.MotionEventActions.Move:
-                    SetProgressFromTouch(e);
-                    break;
-                case Android.Views.MotionEventActions.Up:
-                    SetProgressFromTouch(e);
-                    StopTrackingTouch?.Invoke(this, new StopTrackingTouchEventArgs(this));
-                    break;
-                case Android.Views.MotionEventActions.Cancel:
-                    StopTrackingTouch?.Invoke(this, new StopTrackingTouchEventArgs(this));
-                    break;
-            }
-            return true;
-        }
-
-        private void SetProgressFromTouch(Android.Views.MotionEvent e)
-        {
-            if (Height <= 0)
-                return;
-            var progress = Max - (int)(Max * e.GetY() / Height);
-            Progress = Math.Max(0, Math.Min(Max, progress));
+            StartTrackingTouch += (sender, args) => VerticalStartTrackingTouch?.Invoke(this, args);
+            StopTrackingTouch += (sender, args) => VerticalStopTrackingTouch?.Invoke(this, args);
         }
     }
 }

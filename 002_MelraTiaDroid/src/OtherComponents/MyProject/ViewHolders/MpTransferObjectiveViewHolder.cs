@@ -5,7 +5,6 @@ using Android.Support.V4.Content;
 using Android.Views;
 using Android.Widget;
 using MelraTia.Core.ViewModels.MyProject.MpTransfer;
-using MelraTia.Droid.Helpers.FontAwesome;
 
 namespace MelraTia.Droid.OtherComponents.MyProject.ViewHolders
 {

@@ -75,6 +75,33 @@ namespace MelraTia.Droid.Activities.MyProject.MpObjectiveLiquidation.PartialLiqu
             _backButton.Click += BackButtonOnClick;
         }
 
+        public override void UpdateContent()
+        {
+            _title.Text = ViewModel.SubtitleText;
+            _goalName.Text = ViewModel.GoalName;
+            _goalBarName.Text = ViewModel.GoalName;
+            _accountLabel.Text = ViewModel.AccountText;
+            _accountNumber.Text = ViewModel.AccountNumber;
+            _liquidateAmount.Text = VMFormatter.ToAmountFormat(ViewModel.LiquidatedAmount);
+            _liquidateDescription.Text = ViewModel.InformationText;
+            _goalStateLabel.Text = ViewModel.AfterTitleText;
+            _afterProgressBarText.Text = ViewModel.AfterProgressBarText;
+            _continueButton.Text = ViewModel.ButtonText;
+
+            // The bars show the balance before and after the withdrawal as shares of the target;
+            // a goal without a target has no bars to fill.
+            var target = ViewModel.SelectedGoal?.GoalSettings?.TargetAmount ?? 0;
+            if (target <= 0)
+                return;
+            var balance = ViewModel.SelectedGoal.Balance ?? 0;
+            var remaining = balance - (ViewModel.LiquidatedAmount ?? 0);
+            int widthSpec = View.MeasureSpec.MakeMeasureSpec(Resources.DisplayMetrics.WidthPixels, MeasureSpecMode.Exactly);
+            _secondMarkerText.Text = VMFormatter.ToAmountFormat(balance);
+            _firstMarkerText.Text = VMFormatter.ToAmountFormat(remaining);
+            UpdateProgressBar(_liquidatedBalanceBar, Math.Min(balance / target, 1), widthSpec, _secondMarker, _secondMarkerText);
+            UpdateProgressBar(_remainingBalanceBar, Math.Min(remaining / target, 1), widthSpec, _firstMarker, _firstMarkerText);
+        }
+
         void BackButtonOnClick(object sender, EventArgs e)
         {
             ViewModel.NavigateBack();

@@ -8,6 +8,7 @@ using Android.OS;
 using AlriTo.Core.Helpers;
 using System;
 using Android.Content.PM;
+using DorroVan;
 
 namespace MelraTia.Droid.Activities.MyProject.MpObjectiveLiquidation.TotalLiquidation
 {
@@ -70,6 +71,30 @@ namespace MelraTia.Droid.Activities.MyProject.MpObjectiveLiquidation.TotalLiquid
             _backButton.Click += BackButtonOnClick;
             _keepButton.Click += KeepButtonOnClick;
             _deleteButton.Click += DeleteButtonOnClick;
+        }
+
+        public override void UpdateContent()
+        {
+            _title.Text = ViewModel.SubtitleText;
+            _goalName.Text = ViewModel.GoalName;
+            _goalBarName.Text = ViewModel.GoalName;
+            _goalStateLabel.Text = ViewModel.AfterText;
+            _afterProgressBarText.Text = ViewModel.AfterProgressBarText;
+            _buttonHint.Text = ViewModel.ConfirmationText;
+            _keepButton.Text = ViewModel.KeepButtonText;
+            _deleteButton.Text = ViewModel.DeleteButtonText;
+
+            // The whole balance goes, so the bar of the balance before is filled against the
+            // target and the bar after stays empty; a goal without a target has no bars to fill.
+            var target = ViewModel.SelectedGoal?.GoalSettings?.TargetAmount ?? 0;
+            if (target <= 0)
+                return;
+            var balance = ViewModel.LiquidatedAmount ?? 0;
+            int widthSpec = View.MeasureSpec.MakeMeasureSpec(Resources.DisplayMetrics.WidthPixels, MeasureSpecMode.Exactly);
+            _secondMarkerText.Text = VMFormatter.ToAmountFormat(balance);
+            _firstMarkerText.Text = VMFormatter.ToAmountFormat(0m);
+            UpdateProgressBar(_liquidatedBalanceBar, Math.Min(balance / target, 1), widthSpec, _secondMarker, _secondMarkerText);
+            UpdateProgressBar(_remainingBalanceBar, 0, widthSpec, _firstMarker, _firstMarkerText);
         }
 
         void BackButtonOnClick(object sender, EventArgs e)

@@ -11,7 +11,6 @@ using MelraTia.Core;
 using MelraTia.Core.Helpers;
 using MelraTia.Core.ViewModels.TorvaBex.PinChange.Base;
 using MelraTia.Droid.Fragments.TorvaBex.Base;
-using MelraTia.Droid.Handlers.CAShowAlertHandler;
 using MelraTia.Droid.Helpers;
 using MelraTia.Droid.Utils;
 

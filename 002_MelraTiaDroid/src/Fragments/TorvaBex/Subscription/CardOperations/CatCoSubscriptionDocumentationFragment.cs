@@ -4,7 +4,6 @@ using Android.Widget;
 using MelraTia.Core.ViewModels.TorvaBex.Subscription.CardOperations;
 using MelraTia.Droid.Activities.TorvaBex.Subscription.CardOperations;
 using MelraTia.Droid.Fragments.TorvaBex.Subscription.Base;
-using MelraTia.Droid.Views.Base;
 
 namespace MelraTia.Droid.Fragments.TorvaBex.Subscription.CardOperations
 {

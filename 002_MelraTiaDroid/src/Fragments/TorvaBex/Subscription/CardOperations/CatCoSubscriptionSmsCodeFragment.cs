@@ -3,7 +3,6 @@ using Android.Util;
 using Android.Views;
 using MelraTia.Core.ViewModels.TorvaBex.Subscription.CardOperations;
 using MelraTia.Droid.Fragments.TorvaBex.Subscription.Base;
-using MelraTia.Droid.Views.Base;
 
 namespace MelraTia.Droid.Fragments.TorvaBex.Subscription.CardOperations
 {

@@ -1,6 +1,5 @@
 using MelraTia.Core.ViewModels.TorvaBex.Subscription.TeensList;
 using MelraTia.Droid.Fragments.TorvaBex.Subscription.Base;
-using MelraTia.Droid.Views.Base;
 
 namespace MelraTia.Droid.Fragments.TorvaBex.Subscription.TeensList
 {

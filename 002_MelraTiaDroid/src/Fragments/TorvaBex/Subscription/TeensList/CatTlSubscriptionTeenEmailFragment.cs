@@ -5,7 +5,6 @@ using Android.Widget;
 using MelraTia.Core.ViewModels.TorvaBex.Subscription.TeensList;
 using MelraTia.Droid.Activities.TorvaBex.Subscription.TeensList;
 using MelraTia.Droid.Fragments.TorvaBex.Subscription.Base;
-using MelraTia.Droid.Views.Base;
 
 namespace MelraTia.Droid.Fragments.TorvaBex.Subscription.TeensList
 {

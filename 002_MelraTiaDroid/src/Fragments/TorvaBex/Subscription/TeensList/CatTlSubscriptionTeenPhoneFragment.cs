@@ -6,7 +6,6 @@ using MelraTia.Core.ViewModels.TorvaBex.Subscription.TeensList;
 using MelraTia.Droid.Activities.TorvaBex.Subscription.TeensList;
 using MelraTia.Droid.Fragments.TorvaBex.Subscription.Base;
 using MelraTia.Droid.Helpers;
-using MelraTia.Droid.Views.Base;
 
 namespace MelraTia.Droid.Fragments.TorvaBex.Subscription.TeensList
 {

@@ -1,4 +1,4 @@
-namespace MelraTia.Resources
+namespace MelraTia.Droid
 {
     /// <summary>
     /// Keys of the language files that the screens look up by name.
