@@ -5,6 +5,8 @@ using Android.Support.V4.Content;
 using Android.Views;
 using Android.Widget;
 using MelraTia.Core.ViewModels.MyProject.MpTransfer;
+using meltania.Proxies.MyProject;
+using DorroVan;
 
 namespace MelraTia.Droid.OtherComponents.MyProject.ViewHolders
 {
@@ -40,6 +42,24 @@ namespace MelraTia.Droid.OtherComponents.MyProject.ViewHolders
             _remainingBalanceBar = itemView.FindViewById<ProgressBar>(Resource.Id.pb_sellGoalsItemListRemainingBalance);
             _afterProgressBarText = itemView.FindViewById<TextView>(Resource.Id.txct_sellGoalsItemListRemMarkerText);
             _viewModel = viewModel;
+        }
+
+        /// <summary>
+        /// Shows the goal's name, its balance on the bar of its completion and its target; a tap
+        /// on the row runs onObjectiveSelected.
+        /// </summary>
+        public void Bind(GoalDto goal, Action onObjectiveSelected)
+        {
+            _onObjectiveSelected = onObjectiveSelected;
+            _viewHolderContainer.Click -= ViewHolderContainerOnClick;
+            _viewHolderContainer.Click += ViewHolderContainerOnClick;
+
+            _goalName.Text = goal.Name;
+            _firstMarkerText.Text = VMFormatter.ToAmountFormat(goal.Balance);
+            _afterProgressBarText.Text = VMFormatter.ToAmountFormat(goal.GoalSettings?.TargetAmount);
+
+            int widthSpec = View.MeasureSpec.MakeMeasureSpec(_context.Resources.DisplayMetrics.WidthPixels, MeasureSpecMode.Exactly);
+            UpdateProgressBar(_remainingBalanceBar, Math.Min(goal.CompletionRatio ?? 0, 1), widthSpec, _firstMarker, _firstMarkerText);
         }
 
         /// <summary>
