@@ -33,9 +33,9 @@ namespace MelraTia.Droid.Views
         private void Initialize(Context context)
         {
             var inflater = (LayoutInflater)context.GetSystemService(Context.LayoutInflaterService);
-            inflater.Inflate(Resource.Layout.amount_view, this, true);
-            AmountValue = FindViewById<EditText>(Resource.Id.amount_view_value);
-            CurrencyLabel = FindViewById<TextView>(Resource.Id.amount_view_currency);
+            inflater.Inflate(Resource.Layout.amount_view_layout, this, true);
+            AmountValue = FindViewById<EditText>(Resource.Id.amount_editText);
+            CurrencyLabel = FindViewById<TextView>(Resource.Id.amount_currencyLabel);
         }
     }
 }

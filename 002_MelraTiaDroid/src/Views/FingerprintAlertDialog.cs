@@ -15,7 +15,7 @@ namespace MelraTia.Droid.Views
         public FingerprintAlertDialog(Context context, Action onBackPressedAction) : base(context, Resource.Style.AppThemeDialog)
         {
             _onBackPressedAction = onBackPressedAction;
-            SetContentView(Resource.Layout.fingerprint_alert_dialog);
+            SetContentView(Resource.Layout.FingerprintAlertDialog);
             SetCancelable(false);
         }
 

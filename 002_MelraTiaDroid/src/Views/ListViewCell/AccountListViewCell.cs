@@ -19,10 +19,10 @@ namespace MelraTia.Droid.Views.ListViewCell
         public static View GetCell(Context activity, int position, VMListEntry entryList, View convertView, ViewGroup parent)
         {
             var option = (VMListEntryMultiSelectionOption)entryList;
-            View v = SetCellBase(Resource.Layout.account_list_view_cell_item, position, activity, parent, entryList);
+            View v = SetCellBase(Resource.Layout.AccountListItem, position, activity, parent, entryList);
 
-            ComponentBinder.Bind(v.FindViewById<TextView>(Resource.Id.tvAccountTitle), option.TitleLabel);
-            v.FindViewById<ImageView>(Resource.Id.ivAccountSelected).Visibility = option.IsSelected ? ViewStates.Visible : ViewStates.Invisible;
+            ComponentBinder.Bind(v.FindViewById<TextView>(Resource.Id.textViewTitle), option.TitleLabel);
+            v.FindViewById<ImageView>(Resource.Id.imageview_check).Visibility = option.IsSelected ? ViewStates.Visible : ViewStates.Invisible;
             ComponentBinder.Bind(v, position, entryList);
 
             return v;

@@ -20,14 +20,14 @@ namespace MelraTia.Droid.Views.ListViewCell
         public static View GetCell(Context activity, int position, VMListEntry entryList, View convertView, ViewGroup parent)
         {
             var entry = (CAListEntryAccountNumberIBAN)entryList;
-            View v = SetCellBase(Resource.Layout.account_number_iban_list_view_cell_item, position, activity, parent, entryList);
+            View v = SetCellBase(Resource.Layout.AccountNumberIBANListItem, position, activity, parent, entryList);
 
-            ComponentBinder.Bind(v.FindViewById<TextView>(Resource.Id.tvAccountNumberIbanTitle), entry.TitleLabel);
-            ComponentBinder.Bind(v.FindViewById<Button>(Resource.Id.btnAccountNumber), entry.AccountButton);
-            ComponentBinder.Bind(v.FindViewById<Button>(Resource.Id.btnIban), entry.IBANButton);
-            ComponentBinder.Bind(v.FindViewById<Button>(Resource.Id.btnBeneficiaries), entry.BeneficiariesButton);
-            ComponentBinder.Bind(v.FindViewById<TextView>(Resource.Id.tvNumberInput), entry.NumberInputLabel);
-            ComponentBinder.Bind(v.FindViewById<EditText>(Resource.Id.etAccountNumberIban), entry.InputTextField);
+            ComponentBinder.Bind(v.FindViewById<TextView>(Resource.Id.textViewTitle), entry.TitleLabel);
+            ComponentBinder.Bind(v.FindViewById<Button>(Resource.Id.radioButton_account), entry.AccountButton);
+            ComponentBinder.Bind(v.FindViewById<Button>(Resource.Id.radioButton_iban), entry.IBANButton);
+            ComponentBinder.Bind(v.FindViewById<Button>(Resource.Id.beneficiariesButton), entry.BeneficiariesButton);
+            ComponentBinder.Bind(v.FindViewById<TextView>(Resource.Id.textView_info), entry.NumberInputLabel);
+            ComponentBinder.Bind(v.FindViewById<EditText>(Resource.Id.editText_input), entry.InputTextField);
 
             return v;
         }

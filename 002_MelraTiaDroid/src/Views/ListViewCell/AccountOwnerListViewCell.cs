@@ -19,10 +19,10 @@ namespace MelraTia.Droid.Views.ListViewCell
         public static View GetCell(Context activity, int position, VMListEntry entryList, View convertView, ViewGroup parent)
         {
             var owner = (VMListEntryAccountOwner)entryList;
-            View v = SetCellBase(Resource.Layout.account_owner_list_view_cell_item, position, activity, parent, entryList);
+            View v = SetCellBase(Resource.Layout.AccountOwnerListItem, position, activity, parent, entryList);
 
-            ComponentBinder.Bind(v.FindViewById<TextView>(Resource.Id.tvAccountOwnerTitle), owner.TitleLabel);
-            ComponentBinder.Bind(v.FindViewById<TextView>(Resource.Id.tvAccountOwnerName), owner.NameLabel);
+            ComponentBinder.Bind(v.FindViewById<TextView>(Resource.Id.textViewTitle), owner.TitleLabel);
+            ComponentBinder.Bind(v.FindViewById<TextView>(Resource.Id.textViewName), owner.NameLabel);
 
             return v;
         }

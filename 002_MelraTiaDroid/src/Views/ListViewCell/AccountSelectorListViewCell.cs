@@ -20,14 +20,14 @@ namespace MelraTia.Droid.Views.ListViewCell
         public static View GetCell(Context activity, int position, VMListEntry entryList, View convertView, ViewGroup parent)
         {
             var selector = (CAListEntryAccountSelector)entryList;
-            View v = SetCellBase(Resource.Layout.account_selector_list_view_cell_item, position, activity, parent, entryList);
+            View v = SetCellBase(Resource.Layout.AccountSelectorListItem, position, activity, parent, entryList);
 
-            ComponentBinder.Bind(v.FindViewById<TextView>(Resource.Id.tvAccountSelectorTitle), selector.TitleLabel);
-            ComponentBinder.Bind(v.FindViewById<TextView>(Resource.Id.tvAccountSelectorNumber), selector.AccountNumberLabel);
-            ComponentBinder.Bind(v.FindViewById<TextView>(Resource.Id.tvAccountSelectorNicknameTitle), selector.TitleForNicknameAccountLabel);
-            ComponentBinder.Bind(v.FindViewById<TextView>(Resource.Id.tvAccountSelectorNickname), selector.AccountNicknameLabel);
-            ComponentBinder.Bind(v.FindViewById<TextView>(Resource.Id.tvAccountSelectorNicknameNumber), selector.AccountNumberForNicknameAccountLabel);
-            ComponentBinder.Bind(v.FindViewById<ImageView>(Resource.Id.ivAccountSelectorIcon), selector.IconImage.ImageName, activity);
+            ComponentBinder.Bind(v.FindViewById<TextView>(Resource.Id.textViewTitleLabel), selector.TitleLabel);
+            ComponentBinder.Bind(v.FindViewById<TextView>(Resource.Id.textViewAccountNumber), selector.AccountNumberLabel);
+            ComponentBinder.Bind(v.FindViewById<TextView>(Resource.Id.textViewTitleForNicknamedAccount), selector.TitleForNicknameAccountLabel);
+            ComponentBinder.Bind(v.FindViewById<TextView>(Resource.Id.textViewAccountNickname), selector.AccountNicknameLabel);
+            ComponentBinder.Bind(v.FindViewById<TextView>(Resource.Id.textViewAccountNumberForNicknamedAccount), selector.AccountNumberForNicknameAccountLabel);
+            ComponentBinder.Bind(v.FindViewById<ImageView>(Resource.Id.imageViewIcon), selector.IconImage.ImageName, activity);
             ComponentBinder.Bind(v, position, entryList);
 
             return v;

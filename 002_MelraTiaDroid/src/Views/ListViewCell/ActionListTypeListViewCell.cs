@@ -19,11 +19,11 @@ namespace MelraTia.Droid.Views.ListViewCell
         public static View GetCell(Context activity, int position, VMListEntry entryList, View convertView, ViewGroup parent)
         {
             var action = (VMListEntryActionListType)entryList;
-            View v = SetCellBase(Resource.Layout.action_list_type_list_view_cell_item, position, activity, parent, entryList);
+            View v = SetCellBase(Resource.Layout.ActionListTypeListItem, position, activity, parent, entryList);
 
-            ComponentBinder.Bind(v.FindViewById<TextView>(Resource.Id.tvActionListTypeTitle), action.TitleLabel);
-            ComponentBinder.Bind(v.FindViewById<ImageView>(Resource.Id.ivActionListTypeImage), action.DetailImage.ImageName, activity);
-            v.FindViewById<View>(Resource.Id.vActionListTypeDivider).Visibility = action.IsLast ? ViewStates.Gone : ViewStates.Visible;
+            ComponentBinder.Bind(v.FindViewById<TextView>(Resource.Id.textview_label), action.TitleLabel);
+            ComponentBinder.Bind(v.FindViewById<ImageView>(Resource.Id.imageview_icon), action.DetailImage.ImageName, activity);
+            v.FindViewById<View>(Resource.Id.divider).Visibility = action.IsLast ? ViewStates.Gone : ViewStates.Visible;
             ComponentBinder.Bind(v, position, entryList);
 
             return v;

@@ -19,10 +19,10 @@ namespace MelraTia.Droid.Views.ListViewCell
         public static View GetCell(Context activity, int position, VMListEntry entryList, View convertView, ViewGroup parent)
         {
             var action = (VMListEntryAction)entryList;
-            View v = SetCellBase(Resource.Layout.action_list_view_cell_item, position, activity, parent, entryList);
+            View v = SetCellBase(Resource.Layout.ActionListItem, position, activity, parent, entryList);
 
             ComponentBinder.Bind(v.FindViewById<TextView>(Resource.Id.textview_label), action);
-            ComponentBinder.Bind(v.FindViewById<ImageView>(Resource.Id.imageview_detail), action, activity);
+            ComponentBinder.Bind(v.FindViewById<ImageView>(Resource.Id.imageview_icon), action, activity);
             ComponentBinder.Bind(v, position, entryList);
 
             return v;

@@ -19,9 +19,9 @@ namespace MelraTia.Droid.Views.ListViewCell
         public static View GetCell(Context activity, int position, VMListEntry entryList, View convertView, ViewGroup parent)
         {
             var title = (VMListEntryBeneficiaryFavsTitle)entryList;
-            View v = SetCellBase(Resource.Layout.beneficiary_favs_title_list_view_cell_item, position, activity, parent, entryList);
+            View v = SetCellBase(Resource.Layout.BeneficiaryFavsTitleListItem, position, activity, parent, entryList);
 
-            ComponentBinder.Bind(v.FindViewById<TextView>(Resource.Id.tvBeneficiaryFavsTitle), title.TitleLabel);
+            ComponentBinder.Bind(v.FindViewById<TextView>(Resource.Id.textViewTitle), title.TitleLabel);
             ComponentBinder.Bind(v.FindViewById<Button>(Resource.Id.btnBeneficiaryFavs), title.FavsButton);
 
             return v;

@@ -19,9 +19,9 @@ namespace MelraTia.Droid.Views.ListViewCell
         public static View GetCell(Context activity, int position, VMListEntry entryList, View convertView, ViewGroup parent)
         {
             var disclaimer = (VMListEntryDisclaimer)entryList;
-            View v = SetCellBase(Resource.Layout.big_text_list_view_cell_item, position, activity, parent, entryList);
+            View v = SetCellBase(Resource.Layout.BigTextListItem, position, activity, parent, entryList);
 
-            v.FindViewById<Android.Webkit.WebView>(Resource.Id.wvBigText).Bind(disclaimer.WebView);
+            v.FindViewById<Android.Webkit.WebView>(Resource.Id.webView).Bind(disclaimer.WebView);
 
             return v;
         }

@@ -20,22 +20,22 @@ namespace MelraTia.Droid.Views.ListViewCell
         public static View GetCell(Context activity, int position, VMListEntry entryList, View convertView, ViewGroup parent)
         {
             var campaign = (CAListEntryCardCampaignItem)entryList;
-            View v = SetCellBase(Resource.Layout.card_campaign_list_view_cell_item, position, activity, parent, entryList);
+            View v = SetCellBase(Resource.Layout.CardCampaignListItem, position, activity, parent, entryList);
 
-            ComponentBinder.Bind(v.FindViewById<TextView>(Resource.Id.tvCampaignTitle), campaign.CampaignTitleLabel);
-            ComponentBinder.Bind(v.FindViewById<TextView>(Resource.Id.tvCampaignValue), campaign.CampaignValueLabel);
-            ComponentBinder.Bind(v.FindViewById<TextView>(Resource.Id.tvCampaignTotalTitle), campaign.TotalValueTitleLabel);
-            ComponentBinder.Bind(v.FindViewById<TextView>(Resource.Id.tvCampaignTotalValue), campaign.TotalValueValueLabel);
-            ComponentBinder.Bind(v.FindViewById<TextView>(Resource.Id.tvCampaignOutstandingTitle), campaign.OutstandingBalanceTitleLabel);
-            ComponentBinder.Bind(v.FindViewById<TextView>(Resource.Id.tvCampaignOutstandingValue), campaign.OutstandingBalanceValueLabel);
-            ComponentBinder.Bind(v.FindViewById<TextView>(Resource.Id.tvCampaignInstallmentsTitle), campaign.InstallmentsValueTitleLabel);
-            ComponentBinder.Bind(v.FindViewById<TextView>(Resource.Id.tvCampaignInstallmentsValue), campaign.InstallmentsValueValueLabel);
-            ComponentBinder.Bind(v.FindViewById<TextView>(Resource.Id.tvCampaignInitialDateTitle), campaign.InitialDateTitleLabel);
-            ComponentBinder.Bind(v.FindViewById<TextView>(Resource.Id.tvCampaignInitialDateValue), campaign.InitialDateValueLabel);
-            ComponentBinder.Bind(v.FindViewById<TextView>(Resource.Id.tvCampaignDueDateTitle), campaign.DueDateTitleLabel);
-            ComponentBinder.Bind(v.FindViewById<TextView>(Resource.Id.tvCampaignDueDateValue), campaign.DueDateValueLabel);
-            ComponentBinder.Bind(v.FindViewById<TextView>(Resource.Id.tvCampaignNextPaymentTitle), campaign.NextPaymentTitleLabel);
-            ComponentBinder.Bind(v.FindViewById<TextView>(Resource.Id.tvCampaignNextPaymentValue), campaign.NextPaymentValueLabel);
+            ComponentBinder.Bind(v.FindViewById<TextView>(Resource.Id.textViewCampaignTitle), campaign.CampaignTitleLabel);
+            ComponentBinder.Bind(v.FindViewById<TextView>(Resource.Id.textViewCampaignValue), campaign.CampaignValueLabel);
+            ComponentBinder.Bind(v.FindViewById<TextView>(Resource.Id.textViewTotalValueTitle), campaign.TotalValueTitleLabel);
+            ComponentBinder.Bind(v.FindViewById<TextView>(Resource.Id.textViewTotalValueValue), campaign.TotalValueValueLabel);
+            ComponentBinder.Bind(v.FindViewById<TextView>(Resource.Id.textViewOutstandingBalanceTitle), campaign.OutstandingBalanceTitleLabel);
+            ComponentBinder.Bind(v.FindViewById<TextView>(Resource.Id.textViewOutstandingBalanceValue), campaign.OutstandingBalanceValueLabel);
+            ComponentBinder.Bind(v.FindViewById<TextView>(Resource.Id.textViewInstallmentValueTitle), campaign.InstallmentsValueTitleLabel);
+            ComponentBinder.Bind(v.FindViewById<TextView>(Resource.Id.textViewInstallmentValueValue), campaign.InstallmentsValueValueLabel);
+            ComponentBinder.Bind(v.FindViewById<TextView>(Resource.Id.textViewInitialDateTitle), campaign.InitialDateTitleLabel);
+            ComponentBinder.Bind(v.FindViewById<TextView>(Resource.Id.textViewInitialDateValue), campaign.InitialDateValueLabel);
+            ComponentBinder.Bind(v.FindViewById<TextView>(Resource.Id.textViewDueDateTitle), campaign.DueDateTitleLabel);
+            ComponentBinder.Bind(v.FindViewById<TextView>(Resource.Id.textViewDueDateValue), campaign.DueDateValueLabel);
+            ComponentBinder.Bind(v.FindViewById<TextView>(Resource.Id.textViewNextPaymentTitle), campaign.NextPaymentTitleLabel);
+            ComponentBinder.Bind(v.FindViewById<TextView>(Resource.Id.textViewNextPaymentValue), campaign.NextPaymentValueLabel);
 
             return v;
         }

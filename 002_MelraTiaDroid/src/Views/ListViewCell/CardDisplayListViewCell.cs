@@ -19,13 +19,13 @@ namespace MelraTia.Droid.Views.ListViewCell
         public static View GetCell(Context activity, int position, VMListEntry entryList, View convertView, ViewGroup parent)
         {
             var card = (VMListEntryCardDisplay)entryList;
-            View v = SetCellBase(Resource.Layout.card_display_list_view_cell_item, position, activity, parent, entryList);
+            View v = SetCellBase(Resource.Layout.CardDisplayListItem, position, activity, parent, entryList);
 
-            ComponentBinder.Bind(v.FindViewById<ImageView>(Resource.Id.ivCardDisplayImage), card.CardImage.ImageName, activity);
-            ComponentBinder.Bind(v.FindViewById<TextView>(Resource.Id.tvCardDisplayHolderTitle), card.CardHolderNameTitle);
-            ComponentBinder.Bind(v.FindViewById<TextView>(Resource.Id.tvCardDisplayHolder), card.CardHolderName);
-            ComponentBinder.Bind(v.FindViewById<TextView>(Resource.Id.tvCardDisplayNumberTitle), card.CardNumberTitle);
-            ComponentBinder.Bind(v.FindViewById<TextView>(Resource.Id.tvCardDisplayNumber), card.CardNumber);
+            ComponentBinder.Bind(v.FindViewById<ImageView>(Resource.Id.imageView), card.CardImage.ImageName, activity);
+            ComponentBinder.Bind(v.FindViewById<TextView>(Resource.Id.textViewCardHolderNameTitle), card.CardHolderNameTitle);
+            ComponentBinder.Bind(v.FindViewById<TextView>(Resource.Id.textViewCardHolderName), card.CardHolderName);
+            ComponentBinder.Bind(v.FindViewById<TextView>(Resource.Id.textViewCardNumberTitle), card.CardNumberTitle);
+            ComponentBinder.Bind(v.FindViewById<TextView>(Resource.Id.textViewCardNumberValue), card.CardNumber);
 
             return v;
         }

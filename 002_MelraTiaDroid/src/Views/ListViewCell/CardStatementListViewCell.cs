@@ -20,16 +20,16 @@ namespace MelraTia.Droid.Views.ListViewCell
         public static View GetCell(Context activity, int position, VMListEntry entryList, View convertView, ViewGroup parent)
         {
             var item = (CAListEntryCardStatementItem)entryList;
-            View v = SetCellBase(Resource.Layout.card_statement_list_view_cell_item, position, activity, parent, entryList);
+            View v = SetCellBase(Resource.Layout.CardStatementListItem, position, activity, parent, entryList);
 
-            ComponentBinder.Bind(v.FindViewById<TextView>(Resource.Id.tvStatementDescriptionTitle), item.DescriptionTitleLabel);
-            ComponentBinder.Bind(v.FindViewById<TextView>(Resource.Id.tvStatementDescriptionValue), item.DescriptionValueLabel);
-            ComponentBinder.Bind(v.FindViewById<TextView>(Resource.Id.tvStatementMovementDateTitle), item.DateMovimentTitleLabel);
-            ComponentBinder.Bind(v.FindViewById<TextView>(Resource.Id.tvStatementMovementDateValue), item.DateMovimentValueLabel);
-            ComponentBinder.Bind(v.FindViewById<TextView>(Resource.Id.tvStatementValueDateTitle), item.DateValueTitleLabel);
-            ComponentBinder.Bind(v.FindViewById<TextView>(Resource.Id.tvStatementValueDateValue), item.DateValueValueLabel);
-            ComponentBinder.Bind(v.FindViewById<TextView>(Resource.Id.tvStatementAmountTitle), item.AmountTitleLabel);
-            ComponentBinder.Bind(v.FindViewById<TextView>(Resource.Id.tvStatementAmountValue), item.AmountValueLabel);
+            ComponentBinder.Bind(v.FindViewById<TextView>(Resource.Id.textViewDescriptionTitle), item.DescriptionTitleLabel);
+            ComponentBinder.Bind(v.FindViewById<TextView>(Resource.Id.textViewDescriptionValue), item.DescriptionValueLabel);
+            ComponentBinder.Bind(v.FindViewById<TextView>(Resource.Id.textViewDateMovementTitle), item.DateMovimentTitleLabel);
+            ComponentBinder.Bind(v.FindViewById<TextView>(Resource.Id.textViewDateMovementValue), item.DateMovimentValueLabel);
+            ComponentBinder.Bind(v.FindViewById<TextView>(Resource.Id.textViewDateValueTitle), item.DateValueTitleLabel);
+            ComponentBinder.Bind(v.FindViewById<TextView>(Resource.Id.textViewDateValueValue), item.DateValueValueLabel);
+            ComponentBinder.Bind(v.FindViewById<TextView>(Resource.Id.textViewAmountTitle), item.AmountTitleLabel);
+            ComponentBinder.Bind(v.FindViewById<TextView>(Resource.Id.textViewAmountValue), item.AmountValueLabel);
             ComponentBinder.Bind(v.FindViewById<TextView>(Resource.Id.tvStatementDcTitle), item.DcTitleLabel);
             ComponentBinder.Bind(v.FindViewById<TextView>(Resource.Id.tvStatementDcValue), item.DcValueLabel);
 

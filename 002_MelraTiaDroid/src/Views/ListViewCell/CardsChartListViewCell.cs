@@ -19,12 +19,12 @@ namespace MelraTia.Droid.Views.ListViewCell
         public static View GetCell(Context activity, int position, VMListEntry entryList, View convertView, ViewGroup parent)
         {
             var chart = (VMListEntryCardChart)entryList;
-            View v = SetCellBase(Resource.Layout.cards_chart_list_view_cell_item, position, activity, parent, entryList);
+            View v = SetCellBase(Resource.Layout.CardChartListItem, position, activity, parent, entryList);
 
-            ComponentBinder.Bind(v.FindViewById<TextView>(Resource.Id.tvCardsChartTitle), chart.ChartTitle);
-            ComponentBinder.Bind(v.FindViewById<TextView>(Resource.Id.tvCardsChartPercentage), chart.ParcialPercentageLabel);
-            ComponentBinder.Bind(v.FindViewById<TextView>(Resource.Id.tvCardsChartParcialValue), chart.ParcialValueLabel);
-            ComponentBinder.Bind(v.FindViewById<TextView>(Resource.Id.tvCardsChartTotalValue), chart.TotalValueLabel);
+            ComponentBinder.Bind(v.FindViewById<TextView>(Resource.Id.textViewTitle), chart.ChartTitle);
+            ComponentBinder.Bind(v.FindViewById<TextView>(Resource.Id.textViewPartialPercentage), chart.ParcialPercentageLabel);
+            ComponentBinder.Bind(v.FindViewById<TextView>(Resource.Id.textViewPartialValue), chart.ParcialValueLabel);
+            ComponentBinder.Bind(v.FindViewById<TextView>(Resource.Id.textViewTotalValue), chart.TotalValueLabel);
 
             var used = v.FindViewById<LinearLayout>(Resource.Id.llCardsChartUsed);
             var rest = v.FindViewById<LinearLayout>(Resource.Id.llCardsChartRest);

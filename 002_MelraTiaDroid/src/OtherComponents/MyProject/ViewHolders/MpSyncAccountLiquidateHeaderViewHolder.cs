@@ -16,9 +16,9 @@ namespace MelraTia.Droid.OtherComponents.MyProject.ViewHolders
 
         public MpSyncAccountLiquidateHeaderViewHolder(View itemView) : base(itemView)
         {
-            _syncInfoTitle = itemView.FindViewById<TextView>(Resource.Id.txt_mpSyncLiquidateInfoTitle);
-            _syncInfoMessage = itemView.FindViewById<TextView>(Resource.Id.txt_mpSyncLiquidateInfoMessage);
-            _syncInfoExtraMessage = itemView.FindViewById<TextView>(Resource.Id.txt_mpSyncLiquidateInfoExtraMessage);
+            _syncInfoTitle = itemView.FindViewById<TextView>(Resource.Id.liquidateSyncTitle);
+            _syncInfoMessage = itemView.FindViewById<TextView>(Resource.Id.liquidateSyncDescription);
+            _syncInfoExtraMessage = itemView.FindViewById<TextView>(Resource.Id.liquidateSyncDescriptionExtra);
         }
 
         public override void Bind(MpBaseAccountLiquidatePartialParametersViewModel viewModel)
