@@ -5,7 +5,6 @@ using Android.Gms.Maps;
 using Android.OS;
 using Android.Runtime;
 using Android.Views;
-using AlriTo.Core.ViewModel.UI.Maps;
 using MelraTia.App;
 using MelraTia.Droid.Activities;
 using Android.Gms.Maps.Model;

@@ -18,7 +18,6 @@ using MelraTia.Core.Utils;
 using MelraTia.Droid.Activities;
 using MelraTia.Droid.Extensions;
 using MelraTia.Droid.Helpers;
-using MelraTia.Extensions;
 using MelraTia.ViewModels;
 using DorroVan;
 using Activity = Android.App.Activity;

@@ -6,7 +6,6 @@ using Android.Views;
 using Android.Widget;
 using MelraTia.Droid.Activities;
 using MelraTia.Droid.Helpers;
-using MelraTia.Extensions;
 
 namespace MelraTia.Droid.Utils
 {

@@ -3,7 +3,6 @@ using Android.App;
 using Android.OS;
 using Android.Views.Animations;
 using Android.Widget;
-using MelraTia.App.Services;
 using MelraTia.Core.ViewModels.Base;
 using MelraTia.Core.ViewModels.Cmd;
 using MelraTia.Droid.Activities.Base;

@@ -3,7 +3,6 @@ using Android.OS;
 using Android.Support.V7.Widget;
 using Android.Views;
 using Android.Widget;
-using AlriTo.Core.Cells;
 using AlriTo.Core.ViewModel;
 using MelraTia.Core.Enum;
 using MelraTia.Droid.Activities.Base;

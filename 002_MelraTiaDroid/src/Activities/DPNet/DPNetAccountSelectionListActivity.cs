@@ -3,7 +3,6 @@ using Android.App;
 using Android.OS;
 using Android.Views;
 using Android.Widget;
-using AlriTo.Core.Cells;
 using MelraTia.App;
 
 namespace MelraTia.Droid.Activities.DPNet

@@ -12,7 +12,6 @@ using MelraTia.Core.Enum;
 using MelraTia.Droid.Helpers;
 using MelraTia.Droid.OtherComponents.DPNet.Adapters;
 using MelraTia.App;
-using AlriTo.Core.Cells;
 using MelraTia.Core.ViewModels.DPNet;
 
 

@@ -6,7 +6,6 @@ using Android.Widget;
 using Android.OS;
 using Android.Util;
 using AlriTo.Core.ViewModel;
-using AlriTo.Core.ViewModel.Base;
 using MelraTia.App;
 using MelraTia.Core.Application.DPNet;
 using MelraTia.Droid.Activities.Base;

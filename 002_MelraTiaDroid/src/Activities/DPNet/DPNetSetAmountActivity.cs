@@ -3,7 +3,6 @@ using Android.Content;
 using Android.Graphics;
 using Android.Widget;
 using Android.OS;
-using AlriTo.Core.ViewModel.Base;
 using MelraTia.App;
 using MelraTia.Core.Application.DPNet;
 using MelraTia.Core.ViewModels.DPNet;

@@ -4,7 +4,6 @@ using Android.Support.V4.Content;
 using Android.Text;
 using Android.Views;
 using Android.Widget;
-using AlriTo.Core.Resources;
 using AlriTo.Core.ViewModel;
 using MelraTia.Core.ViewModels.MyProject;
 using MelraTia.Droid.Activities.Base;

@@ -5,7 +5,6 @@ using Android.Views;
 using Android.Widget;
 using Microcharts;
 using Microcharts.Droid;
-using AlriTo.Core.Resources;
 using MelraTia.App;
 using MelraTia.Core.Charts;
 using MelraTia.Core.ViewModels.MyProject;

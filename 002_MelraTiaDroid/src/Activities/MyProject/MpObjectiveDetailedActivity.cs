@@ -2,7 +2,6 @@ using Android.App;
 using Android.Graphics;
 using Android.Views;
 using Android.Widget;
-using AlriTo.Core.Resources;
 using AlriTo.Core.ViewModel;
 using MelraTia.Core.Services.FA;
 using MelraTia.Core.ViewModels.MyProject;

@@ -4,7 +4,6 @@ using Android.Support.V7.Widget;
 using Android.Views;
 using Android.Views.Animations;
 using Android.Widget;
-using AlriTo.Core.Resources;
 using FFImageLoading;
 using MelraTia.Core.ViewModels.MyProject;
 using MelraTia.Droid.Activities.Base;

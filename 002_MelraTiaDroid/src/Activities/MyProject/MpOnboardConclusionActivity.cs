@@ -3,7 +3,6 @@ using Android.App;
 using Android.OS;
 using Android.Support.V4.Content;
 using Android.Widget;
-using AlriTo.Core.Resources;
 using MelraTia.Core.Enum;
 using MelraTia.Core.ViewModels.Base;
 using MelraTia.Core.ViewModels.MyProject;

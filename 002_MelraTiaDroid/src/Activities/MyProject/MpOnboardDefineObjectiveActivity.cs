@@ -2,7 +2,6 @@ using Android.App;
 using Android.Graphics;
 using Android.OS;
 using Android.Widget;
-using AlriTo.Core.Resources;
 using AlriTo.Core.ViewModel;
 using MelraTia.App;
 using MelraTia.Core.ViewModels.MyProject;

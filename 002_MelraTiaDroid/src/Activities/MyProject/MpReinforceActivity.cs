@@ -6,7 +6,6 @@ using Android.Support.V4.Content;
 using Android.Util;
 using Android.Views;
 using Android.Widget;
-using AlriTo.Droid.ViewModelBase.Views;
 using MelraTia;
 using MelraTia.App;
 using MelraTia.Core.Enum;

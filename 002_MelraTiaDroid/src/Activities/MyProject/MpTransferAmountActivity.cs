@@ -4,7 +4,6 @@ using Android.OS;
 using Android.Text;
 using Android.Views;
 using Android.Widget;
-using AlriTo.Core.Resources;
 using MelraTia.Core.ViewModels.MyProject.MpAmount;
 using MelraTia.Droid.Activities.MyProject.Base;
 

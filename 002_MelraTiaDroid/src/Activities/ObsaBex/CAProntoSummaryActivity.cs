@@ -2,7 +2,6 @@ using Android.App;
 using Android.OS;
 using Android.Views;
 using Android.Widget;
-using MelraTia.Core.Command;
 using MelraTia.Core.ViewModels.ObsaBex;
 using MelraTia.Droid.Activities.Base;
 using MelraTia.Droid.Fragments;

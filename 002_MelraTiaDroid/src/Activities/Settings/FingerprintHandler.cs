@@ -8,7 +8,6 @@ using Android.Runtime;
 using Android.Support.Design.Widget;
 using Android.Support.V4.App;
 using Android.Support.V4.Content;
-using MelraTia.Core.Interfaces;
 using Java.Lang;
 using Object = Java.Lang.Object;
 

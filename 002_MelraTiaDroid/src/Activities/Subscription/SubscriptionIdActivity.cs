@@ -4,15 +4,12 @@ using Android.OS;
 using Android.Runtime;
 using Android.Views;
 using Android.Widget;
-using AlriTo.Core.Helpers;
-using MelraTia.Core.Interfaces;
 using MelraTia.Core;
 using MelraTia.Core.Utils;
 using MelraTia.Droid.Utils;
 
 using AlriTo.Core.ViewModel;
 using MelraTia.App;
-using MelraTia.Core.Enums;
 
 namespace MelraTia.Droid.Activities.Subscription
 {

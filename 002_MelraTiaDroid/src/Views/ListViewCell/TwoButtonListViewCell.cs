@@ -5,7 +5,6 @@ using Android.Support.V4.Content;
 using Android.Util;
 using Android.Views;
 using Android.Widget;
-using AlriTo.Droid;
 using MelraTia.Droid.Utils;
 using DorroVan;
 

@@ -8,7 +8,6 @@ using Android.Text;
 using Android.Views;
 using Android.Views.Animations;
 using Android.Widget;
-using AlriTo.Core.Helpers;
 using MelraTia.Core.ViewModels.Cmd.Base;
 using MelraTia.Droid.Activities.Base;
 using MelraTia.App;

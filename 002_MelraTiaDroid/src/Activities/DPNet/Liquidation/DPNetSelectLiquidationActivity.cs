@@ -2,7 +2,6 @@ using Android.App;
 using Android.Widget;
 using Android.OS;
 using AlriTo.Core.ViewModel;
-using AlriTo.Core.ViewModel.Base;
 using MelraTia.App;
 using MelraTia.Core.ViewModels.DPNet.Liquidation;
 using MelraTia.Droid.Activities.Base;

@@ -3,7 +3,6 @@ using Android.Support.V7.Widget;
 using Android.Views;
 using Android.Widget;
 using MelraTia.App;
-using MelraTia.Core.Command;
 using MelraTia.Core.ViewModels.ObsaBex.CAPLiquidation;
 using MelraTia.Droid.Activities.Base;
 

@@ -9,7 +9,6 @@ using Android.Views;
 using Android.Widget;
 using AlriTo.Core.ViewModel;
 using MelraTia.App;
-using MelraTia.Core.Command;
 using MelraTia.Core.Enum;
 using MelraTia.Core.ViewModels.ObsaBex.CAPRevoke;
 using MelraTia.Droid.Activities.Base;

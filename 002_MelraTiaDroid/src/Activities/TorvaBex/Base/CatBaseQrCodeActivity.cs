@@ -2,7 +2,6 @@ using System;
 using Android.OS;
 using Android.Views;
 using Android.Widget;
-using AlriTo.Core.Extensions;
 using MelraTia.Core.ViewModels.TorvaBex.Base;
 using MelraTia.Droid.Activities.Base;
 using Syncfusion.SfBusyIndicator.Android;

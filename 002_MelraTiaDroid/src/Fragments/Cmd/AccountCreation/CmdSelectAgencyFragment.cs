@@ -4,7 +4,6 @@ using Android.Support.V4.App;
 using Android.Support.V7.Widget;
 using Android.Views;
 using Android.Widget;
-using MelraTia.Core.Model;
 using MelraTia.Core.ViewModels.Cmd.AccountCreation;
 using MelraTia.Droid.Activities.Cmd;
 using MelraTia.Droid.Fragments.Cmd.AccountCreation.Base;

@@ -5,7 +5,6 @@ using Android.Runtime;
 using Android.Support.V4.Content;
 using Android.Views;
 using Android.Widget;
-using MelraTia.Core.Enums;
 using MelraTia.Core.Utils;
 using MelraTia.Core.ViewModels.MyProject.Base;
 using MelraTia.Droid.OtherComponents.MyProject.Helpers;

@@ -2,7 +2,6 @@ using System;
 using Android.App;
 using Android.OS;
 using Android.Widget;
-using AlriTo.Core.Extensions;
 using AlriTo.Core.ViewModel;
 using MelraTia.Core.Extensions.Authentication;
 using MelraTia.Core.ViewModels.Cards.VirtualCards.VCOperations;

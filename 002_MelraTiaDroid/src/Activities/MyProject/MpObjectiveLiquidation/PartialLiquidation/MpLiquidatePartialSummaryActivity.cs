@@ -1,8 +1,6 @@
 using System;
 using Android.App;
 using Android.Content.PM;
-using MelraTia.App.ControlsLibrary.Helpers;
-using AlriTo.Core.Helpers;
 using Android.OS;
 using MelraTia.Droid.Activities.Base;
 using MelraTia.Core.ViewModels.MyProject.MpLiquidation.MpObjectiveLiquidation.MpLiquidatePartial;

@@ -4,7 +4,6 @@ using Android.OS;
 using Android.Widget;
 using MelraTia.Droid.Activities.Base;
 using MelraTia.Core.ViewModels.MyProject.MpLiquidation.MpObjectiveLiquidation.MpLiquidateTotal;
-using AlriTo.Core.Helpers;
 using DorroVan;
 
 namespace MelraTia.Droid.Activities.MyProject.MpObjectiveLiquidation.TotalLiquidation
