@@ -23,6 +23,7 @@ using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using DorroVan;
+using AlriTo.Core.Data;
 
 namespace MelraTia.Droid.Fragments
 {

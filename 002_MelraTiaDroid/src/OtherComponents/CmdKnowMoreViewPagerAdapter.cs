@@ -3,6 +3,7 @@ using Android.OS;
 using Android.Support.V4.App;
 using MelraTia.Core.ViewModels.Cmd.PhysicalCardRequest;
 using MelraTia.Droid.Activities.Cmd.PhysicalCardRequest;
+using MelraTia.Droid.Fragments.Cmd.PhysicalCardRequest;
 
 
 namespace MelraTia.Droid.OtherComponents

@@ -5,7 +5,7 @@ using System.Threading;
 
 namespace MelraTia.Droid.Utils
 {
-    public class XDroidThreadDispatcher : XMainThreadDispatcher
+    public class XDroidThreadDispatcher : IXMainThreadDispatcher
     {
         /// <summary>
         /// Runs the action at once when already on the main thread, otherwise queues it there; the

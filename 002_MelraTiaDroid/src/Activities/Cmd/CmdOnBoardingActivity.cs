@@ -12,6 +12,7 @@ using AlriTo.Core.ViewModel;
 using Android.Support.V4.View;
 using Android.Views;
 using MelraTia.App;
+using MelraTia.Droid.Fragments.Cmd.AccountCreation;
 
 namespace MelraTia.Droid.Activities.Cmd
 {

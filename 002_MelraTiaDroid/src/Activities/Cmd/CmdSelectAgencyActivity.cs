@@ -16,6 +16,7 @@ using Android.Support.Constraints;
 using Android.Content;
 using Android.Views.InputMethods;
 using SearchView = Android.Widget.SearchView;
+using MelraTia.Droid.Fragments.Cmd.AccountCreation;
 
 namespace MelraTia.Droid.Activities.Cmd
 {

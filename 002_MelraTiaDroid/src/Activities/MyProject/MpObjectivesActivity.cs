@@ -15,6 +15,7 @@ using AlriTo.Core.ViewModel;
 using Android.Content;
 using MelraTia.App;
 using MelraTia.Core.Services.FA;
+using MelraTia.Droid.Adapters.MyProject;
 
 namespace MelraTia.Droid.Activities.MyProject
 {

@@ -14,6 +14,7 @@ using MelraTia.Core.ViewModels.MyProject;
 using MelraTia.Droid.Activities.Base;
 using MelraTia.Droid.Fragments;
 using System;
+using MelraTia.Droid.Adapters.MyProject;
 
 namespace MelraTia.Droid.Activities.MyProject
 

@@ -1,6 +1,7 @@
 using Android.Content.Res;
 using Android.Support.V4.App;
 using MelraTia.Droid.Activities.MyProject;
+using MelraTia.Droid.Fragments.MyProject;
 
 namespace MelraTia.Droid.Adapters.MyProject
 {

@@ -7,6 +7,7 @@ using MelraTia.Core.ViewModels.Cmd.AccountCreation.ACTextInput;
 using MelraTia.Droid.Fragments.Cmd.Base;
 using MelraTia.Droid.Activities.Cmd;
 using Android.Support.V7.Widget;
+using Android.Text;
 
 namespace MelraTia.Droid.Fragments.Cmd.AccountCreation
 {

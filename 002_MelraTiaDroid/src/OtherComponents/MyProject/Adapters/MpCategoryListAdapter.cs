@@ -8,7 +8,6 @@ using Android.Widget;
 using MelraTia.Core.Utils;
 using MelraTia.Core.ViewModels.MyProject.Base;
 using MelraTia.Droid.OtherComponents.MyProject.Helpers;
-using Handlers;
 
 
 namespace MelraTia.Droid.OtherComponents.MyProject.Adapters
