@@ -11,7 +11,7 @@ namespace MelraTia.Droid.Utils
         /// Runs the action at once when already on the main thread, otherwise queues it there; the
         /// result is always true.
         /// </summary>
-        public override bool InvokeOnMainThread(Action action, bool maskExceptions = true)
+        public bool InvokeOnMainThread(Action action, bool maskExceptions = true)
         {
             if (Application.SynchronizationContext == SynchronizationContext.Current)
                 action();
