@@ -3,7 +3,6 @@ using Android.App;
 using Android.OS;
 using Android.Views.Animations;
 using Android.Widget;
-using MelraTia.App.Services;
 using MelraTia.Core.ViewModels.Base;
 using MelraTia.Core.ViewModels.Cmd;
 using MelraTia.Droid.Activities.Base;
@@ -13,6 +12,7 @@ using AlriTo.Core.ViewModel;
 using Android.Support.V4.View;
 using Android.Views;
 using MelraTia.App;
+using MelraTia.Droid.Fragments.Cmd.AccountCreation;
 
 namespace MelraTia.Droid.Activities.Cmd
 {

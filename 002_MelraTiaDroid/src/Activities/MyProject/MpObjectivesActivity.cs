@@ -4,7 +4,6 @@ using Android.Support.V7.Widget;
 using Android.Views;
 using Android.Views.Animations;
 using Android.Widget;
-using AlriTo.Core.Resources;
 using FFImageLoading;
 using MelraTia.Core.ViewModels.MyProject;
 using MelraTia.Droid.Activities.Base;
@@ -16,6 +15,7 @@ using AlriTo.Core.ViewModel;
 using Android.Content;
 using MelraTia.App;
 using MelraTia.Core.Services.FA;
+using MelraTia.Droid.Adapters.MyProject;
 
 namespace MelraTia.Droid.Activities.MyProject
 {

@@ -2,12 +2,10 @@ using Android.App;
 using Android.OS;
 using Android.Views;
 using Android.Widget;
-using MelraTia.Core.Command;
 using MelraTia.Core.ViewModels.ObsaBex;
 using MelraTia.Droid.Activities.Base;
 using MelraTia.Droid.Fragments;
 using MelraTia.Droid.OtherComponents;
-using MelraTia.Droid.OtherComponents.Contracts;
 
 namespace MelraTia.Droid.Activities.ObsaBex
 {
