@@ -8,7 +8,7 @@ using Newtonsoft.Json;
 
 namespace BankServer
 {
-    public class BankState
+    public partial class BankState
     {
         public const string BankCode = "0045";
 
@@ -44,7 +44,7 @@ namespace BankServer
         public static string DefaultDataFile => Path.Combine(AppContext.BaseDirectory, "bankdata.json");
 
         public static BankState Load(string file = null) =>
-            JsonConvert.DeserializeObject<BankState>(File.ReadAllText(file ?? DefaultDataFile));
+            JsonConvert.DeserializeObject<BankState>(File.ReadAllText(file ?? DefaultDataFile)).WithProducts(file);
 
         public Subscription Subscription(string id) => Subscriptions.FirstOrDefault(s => s.SubscriptionId == id);
         public Customer Customer(string number) => Customers.FirstOrDefault(c => c.CustomerNumber == number);
@@ -125,10 +125,10 @@ namespace BankServer
         public string DC, Description, Type, Reference, PayerName, PayerNib, BeneficiaryName, TransactionId;
     }
 
-    public class Card
+    public partial class Card
     {
         public string CardNumber, AccountNumber, CustomerNumber, Name, Type, Status = "ACTIVE";
-        public decimal Limit, Debt;
+        public decimal Limit;
     }
 
     public class PaymentEntity

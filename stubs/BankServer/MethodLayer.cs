@@ -97,6 +97,7 @@ namespace BankServer
             TransferMethods.Register();
             PaymentMethods.Register();
             DocumentMethods.Register();
+            CardMethods.Register();
         }
 
         public static async Task Handle(HttpContext context, BankState state)

@@ -101,7 +101,7 @@ namespace BankServer
             Ledger.Check(from, amount, fee);
             if (challenge)
                 call.Challenge();
-            return Ledger.Post(call, from, amount, fee, kind, $"PAG {payee}", toName: payee, entity: entity, reference: reference);
+            return Ledger.Post(call, from, amount, fee, kind, $"PAG {payee}", call.State.ReferenceAccount(entity, reference), toName: payee, entity: entity, reference: reference);
         }
 
         static object TopUp(MethodCall call)
