@@ -98,6 +98,7 @@ namespace BankServer
             PaymentMethods.Register();
             DocumentMethods.Register();
             CardMethods.Register();
+            VirtualCardMethods.Register();
         }
 
         public static async Task Handle(HttpContext context, BankState state)
