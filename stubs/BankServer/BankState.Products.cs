@@ -154,12 +154,13 @@ namespace BankServer
         public bool Savings;
     }
 
+    /// <summary>A term deposit: its account (kept apart from the current accounts) and its terms.</summary>
     public class TermDeposit
     {
-        public string Number, CustomerNumber, Product, LinkedAccount, Renewal, Capitalisation;
-        public decimal Balance, Rate, MinimumBalance;
-        public DateTime Opened, Maturity;
-        public List<Movement> Movements = new List<Movement>();
+        public Account Account;
+        public string Product, LinkedAccount, Renewal, Capitalisation;
+        public decimal Rate, MinimumBalance;
+        public DateTime Maturity;
     }
 
     public class CreditSimulation

@@ -99,6 +99,8 @@ namespace BankServer
             DocumentMethods.Register();
             CardMethods.Register();
             VirtualCardMethods.Register();
+            SavingsMethods.Register();
+            DepositMethods.Register();
         }
 
         public static async Task Handle(HttpContext context, BankState state)
