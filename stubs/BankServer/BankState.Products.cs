@@ -172,12 +172,15 @@ namespace BankServer
         public long ProposalId;
     }
 
+    /// <summary>A loan: its account's balance is minus the capital owed.</summary>
     public class Loan
     {
-        public string Number, CustomerNumber, LinkedAccount, State = "ACTIVE";
-        public decimal Amount, Debt, Rate, Instalment;
+        public Account Account;
+        public string LinkedAccount, Purpose, State = "ACTIVE";
+        public decimal Amount, Rate, Instalment;
         public int Term;
-        public DateTime Opened;
+        public long ProposalId;
+        [JsonIgnore] public decimal Debt => -Account.Balance;
     }
 
     public class Fund

@@ -101,6 +101,7 @@ namespace BankServer
             VirtualCardMethods.Register();
             SavingsMethods.Register();
             DepositMethods.Register();
+            CreditMethods.Register();
         }
 
         public static async Task Handle(HttpContext context, BankState state)
