@@ -25,6 +25,8 @@ namespace BankServer
         public Dictionary<string, string> SecurePins = new Dictionary<string, string>();
         public List<CardPinRequest> CardPinRequests = new List<CardPinRequest>();
         [JsonIgnore] public Dictionary<long, CreditSimulation> Simulations = new Dictionary<long, CreditSimulation>();
+        /// <summary>The AES keys handed out per subscription (the app's or a teen's), hex, with their expiry.</summary>
+        [JsonIgnore] public Dictionary<string, (string Key, DateTime Expiry)> SubscriptionAesKeys = new Dictionary<string, (string, DateTime)>();
         [JsonIgnore] public List<string> WalletDevices = new List<string>();
         /// <summary>The key the server encrypts App2App tokens under and signs its identity tokens with; never leaves it.</summary>
         [JsonIgnore] public byte[] App2AppKey = RandomNumberGenerator.GetBytes(32);
@@ -191,14 +193,14 @@ namespace BankServer
 
     public class TeenClient
     {
-        public string ClientNumber, ParentCustomerNumber, Name, CardNumber, BirthDate, Email, Phone, Pin, PendingEmail, PendingPhone;
+        public string ClientNumber, ParentCustomerNumber, Name, CardNumber, BirthDate, Email, Phone, Pin, PendingEmail, PendingEmailCode, PendingPhone, PendingPhoneCode;
         public bool GeneralConditionsAccepted;
     }
 
     public class TeenSubscription
     {
-        public string Id, ClientNumber, CardNumber, State = "PENDING", Pin, AesKey;
-        public DateTime AesKeyExpiry;
+        /// <summary>PENDING until the teen's app is activated, INSIDE_GR8 while enabled, ACTIVE while disabled, INVALID once cancelled.</summary>
+        public string Id, ClientNumber, CardNumber, State = "PENDING", Pin, ActivationCode;
         public Dictionary<int, bool> Permissions = new Dictionary<int, bool> { [1] = true, [2] = true, [3] = false };
     }
 

@@ -90,6 +90,8 @@ namespace BankServer
         public static void Add(string operation, Access access, Func<MethodCall, object> handler) =>
             Operations[operation] = (access, handler);
 
+        public static Func<MethodCall, object> Handler(string operation) => Operations[operation].Handler;
+
         static MethodLayer()
         {
             SessionMethods.Register();
@@ -102,6 +104,7 @@ namespace BankServer
             SavingsMethods.Register();
             DepositMethods.Register();
             CreditMethods.Register();
+            TeenMethods.Register();
         }
 
         public static async Task Handle(HttpContext context, BankState state)
