@@ -54,6 +54,7 @@ namespace BankServer
             app.MapPost("/methods/{operation}", context => MethodLayer.Handle(context, state));
             SiteRoutes.Map(app, state);
             AccountOpening.Map(app, state);
+            AuthorisationMethods.Map(app, state);
             return app;
         }
     }

@@ -105,6 +105,7 @@ namespace BankServer
             DepositMethods.Register();
             CreditMethods.Register();
             TeenMethods.Register();
+            AuthorisationMethods.Register();
         }
 
         public static async Task Handle(HttpContext context, BankState state)
