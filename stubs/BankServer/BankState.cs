@@ -8,7 +8,7 @@ using Newtonsoft.Json;
 
 namespace BankServer
 {
-    public partial class BankState
+    public class BankState
     {
         public const string BankCode = "0045";
 
@@ -23,6 +23,16 @@ namespace BankServer
         public List<MobileOperator> MobileOperators = new List<MobileOperator>();
         public List<Branch> Branches = new List<Branch>();
         public List<Product> Products = new List<Product>();
+        public List<DepositProduct> DepositProducts = new List<DepositProduct>();
+        public List<SavingsProject> SavingsProjects = new List<SavingsProject>();
+        public List<Teen> Teens = new List<Teen>();
+        public List<Fund> Funds = new List<Fund>();
+        public string App2AppKey = "";
+        [JsonIgnore] public byte[] IdentityKey = System.Security.Cryptography.RandomNumberGenerator.GetBytes(32);
+        public Dictionary<string, decimal> PreApprovedCredit = new Dictionary<string, decimal>();
+        public CreditTerms Credit = new CreditTerms();
+        [JsonIgnore] public Dictionary<long, CreditSimulation> CreditSimulations = new Dictionary<long, CreditSimulation>();
+        public Dictionary<string, string> GoalCategories = new Dictionary<string, string>();
         public Dictionary<string, decimal> Commissions = new Dictionary<string, decimal>();
         public Dictionary<string, List<string>> ReferenceLists = new Dictionary<string, List<string>>();
         public List<string> UnavailableOperations = new List<string>();
@@ -39,12 +49,14 @@ namespace BankServer
         [JsonIgnore] public Dictionary<string, OpeningProcess> OpeningProcesses = new Dictionary<string, OpeningProcess>();
         [JsonIgnore] public HashSet<string> OpeningTokens = new HashSet<string>();
         [JsonIgnore] public Dictionary<string, Citizen> AmaTokens = new Dictionary<string, Citizen>();
+        [JsonIgnore] public System.Security.Cryptography.RSA WalletKey = System.Security.Cryptography.RSA.Create(2048);
+        [JsonIgnore] public Dictionary<string, string> RegisteredDevices = new Dictionary<string, string>();
         [JsonIgnore] public TimeSpan SessionTimeout = TimeSpan.FromMinutes(10);
 
         public static string DefaultDataFile => Path.Combine(AppContext.BaseDirectory, "bankdata.json");
 
         public static BankState Load(string file = null) =>
-            JsonConvert.DeserializeObject<BankState>(File.ReadAllText(file ?? DefaultDataFile)).WithProducts(file);
+            JsonConvert.DeserializeObject<BankState>(File.ReadAllText(file ?? DefaultDataFile));
 
         public Subscription Subscription(string id) => Subscriptions.FirstOrDefault(s => s.SubscriptionId == id);
         public Customer Customer(string number) => Customers.FirstOrDefault(c => c.CustomerNumber == number);
@@ -81,6 +93,8 @@ namespace BankServer
         public string Pin, DeviceId, DeviceUID, PendingDeviceId;
         public DeviceDetails Device;
         public bool ContractSigned;
+        public string SecurePin;
+        public Dictionary<string, string> SecureOperations = new Dictionary<string, string>();
         [JsonIgnore] public int[] PendingChallenge;
     }
 
@@ -96,12 +110,18 @@ namespace BankServer
         public DateTime LastUse;
     }
 
+    /// <summary>
+    /// An account: Kind DO (current), SAV (savings), DP (term deposit, with its product's rate and term and its linked current account)
+    /// or CCO (a personal loan: Balance is the capital owed, Instalment the monthly payment).
+    /// </summary>
     public class Account
     {
-        public string AccountNumber, CustomerNumber, Product, BranchCode, NickName;
-        public decimal Balance;
+        public string AccountNumber, CustomerNumber, Product, BranchCode, NickName, Kind = "DO", ProductCode, LinkedAccount, Renewal, Capitalisation;
+        public decimal Balance, Rate, MinimumBalance, Instalment;
+        public int Units;
         public DateTime OpenedOn;
-        public bool OpenedInApp, Preferred;
+        public DateTime? Maturity;
+        public bool OpenedInApp, Preferred, Closed;
         public List<Movement> Movements = new List<Movement>();
 
         /// <summary>Bank, branch, 11-digit account and the two check digits (ISO 7064 mod 97-10).</summary>
@@ -125,10 +145,32 @@ namespace BankServer
         public string DC, Description, Type, Reference, PayerName, PayerNib, BeneficiaryName, TransactionId;
     }
 
-    public partial class Card
+    /// <summary>A card (Type D debit, C credit, V virtual); a credit card has its card account, an instalment account and a payment mode.</summary>
+    public class Card
     {
-        public string CardNumber, AccountNumber, CustomerNumber, Name, Type, Status = "ACTIVE";
-        public decimal Limit;
+        public string CardNumber, CardAccount, AccountNumber, CustomerNumber, Name, Type, Status = "ACTIVE", PaymentMode = "100%", InstalmentAccount, Pin;
+        public decimal Limit, Debt, InstalmentDebt;
+        public DateTime ValidUntil = DateTime.Today.AddYears(3);
+        public List<CardMovement> Movements = new List<CardMovement>();
+        public List<CardCampaign> Campaigns = new List<CardCampaign>();
+        public Dictionary<string, string> Controls = new Dictionary<string, string>();
+        public List<string> PinRequests = new List<string>();
+        public string Cvv = "000";
+        public Dictionary<string, string> WalletTokens = new Dictionary<string, string>();
+    }
+
+    public class CardMovement
+    {
+        public DateTime Date;
+        public string DC, Description;
+        public decimal Amount;
+    }
+
+    public class CardCampaign
+    {
+        public string Name, Account;
+        public DateTime Start, End;
+        public decimal Total, Debt, Instalment;
     }
 
     public class PaymentEntity
@@ -160,6 +202,62 @@ namespace BankServer
         public double Latitude, Longitude;
     }
 
+    /// <summary>A term-deposit product, or (Savings) a savings-account product.</summary>
+    public class DepositProduct
+    {
+        public string Code, Description, TermDescription;
+        public int Units;
+        public decimal Rate, Minimum, Maximum, MinimumBalance;
+        public bool Reinforcement, Savings;
+    }
+
+    /// <summary>The pre-approved personal credit's terms: nominal rate, amount and term bounds, opening fee, early-repayment fee.</summary>
+    public class CreditTerms
+    {
+        public decimal Rate = 7.5m, MinAmount = 500, MaxAmount = 15000, OpeningFee = 50, EarlyRepaymentRate = 0.5m;
+        public int MinTerm = 6, MaxTerm = 84, RevocationDays = 14;
+    }
+
+    public class CreditSimulation
+    {
+        public long Id, ProposalId;
+        public string CustomerNumber, Account, Destination;
+        public decimal Amount, Instalment, Rate, Fee;
+        public int Term;
+        public bool Hired;
+    }
+
+    /// <summary>A teen client under a parent customer, with the subscription the parent manages for them.</summary>
+    public class Teen
+    {
+        public string ClientNumber, Name, Email, Phone, ParentCustomerNumber, CardNumber, SubscriptionId, AesKey;
+        public DateTime BirthDate, AesKeyExpiry;
+        public bool GeneralConditionsAccepted;
+        public Dictionary<int, bool> Permissions = new Dictionary<int, bool>();
+    }
+
+    public class Fund
+    {
+        public string Code, Name, Type;
+        public decimal Price, MinimumSubscription, AnnualReturn, SubscriptionFee;
+    }
+
+    /// <summary>MyProject: a savings account split into goals.</summary>
+    public class SavingsProject
+    {
+        public string CustomerNumber, SavingsAccount, CurrentAccount;
+        public List<Goal> Goals = new List<Goal>();
+    }
+
+    public class Goal
+    {
+        public string Id, Name, CategoryId, Photo;
+        public decimal Balance;
+        public bool Closed;
+        public Newtonsoft.Json.Linq.JObject Settings;
+        public List<Movement> History = new List<Movement>();
+    }
+
     public class Campaign
     {
         public string Name, Url;
@@ -179,10 +277,12 @@ namespace BankServer
         public Dictionary<string, Dictionary<string, string>> Texts = new Dictionary<string, Dictionary<string, string>>();
     }
 
+    /// <summary>A fund holding (PolicyType 0) or an insurance policy (PolicyType 1) of a customer.</summary>
     public class Product
     {
-        public string Code, Name, Type, CustomerNumber, PolicyType;
-        public decimal Balance;
+        public string Code, Name, Type, CustomerNumber, PolicyType, Periodicity, InsuredObject;
+        public decimal Balance, Premium;
+        public DateTime StartDate;
     }
 
     public class Transaction

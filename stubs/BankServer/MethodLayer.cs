@@ -90,8 +90,6 @@ namespace BankServer
         public static void Add(string operation, Access access, Func<MethodCall, object> handler) =>
             Operations[operation] = (access, handler);
 
-        public static Func<MethodCall, object> Handler(string operation) => Operations[operation].Handler;
-
         static MethodLayer()
         {
             SessionMethods.Register();
@@ -100,12 +98,13 @@ namespace BankServer
             PaymentMethods.Register();
             DocumentMethods.Register();
             CardMethods.Register();
-            VirtualCardMethods.Register();
-            SavingsMethods.Register();
+            WalletMethods.Register();
             DepositMethods.Register();
+            MyProjectMethods.Register();
             CreditMethods.Register();
             TeenMethods.Register();
-            AuthorisationMethods.Register();
+            InvestmentMethods.Register();
+            SecureMethods.Register();
         }
 
         public static async Task Handle(HttpContext context, BankState state)

@@ -1,6 +1,5 @@
-// Stands in for the bank's servers: pre-approved personal credit (customer context, limit, default values,
-// simulation, proposal, hiring), the loans (list, detail, repayment simulation, early total/partial repayment,
-// revocation) and their documents.
+// Stands in for the bank's servers: the pre-approved personal credit (limit, simulation, proposal, hiring, loans,
+// early repayment, revocation, the credit register and the contract document).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -9,235 +8,241 @@ namespace BankServer
 {
     static class CreditMethods
     {
-        const decimal AnnualRate = 7.9m, MinimumAmount = 500m, StampDuty = 0.04m, EarlyRepaymentCommission = 0.005m;
-        const int MinimumTerm = 6, MaximumTerm = 84, RevocationDays = 14;
-
-        /// <summary>Repayment options of the simulation (Opcao) and the kinds of its elements.</summary>
-        const string Total = "1", Partial = "2", Revoke = "4", Capital = "P", Interest = "I", Commission = "COM";
-
         public static void Register()
         {
-            MethodLayer.Add("GetCustomerContext", Access.Session, call =>
+            MethodLayer.Add("GetCustomerContext", Access.Session, call => new
             {
-                var customer = call.Customer;
-                return new
-                {
-                    ClientNumber = customer.CustomerNumber, ClientName = customer.Name, Sex = customer.Title == "Sra." ? "F" : "M", DateOfBirth = customer.BirthDate, DateOfBirthSpecified = true,
-                    customer.Email, HasStrongAuthentication = "S",
-                    Accounts = call.State.Accounts.Where(a => a.CustomerNumber == customer.CustomerNumber && !a.Product.Contains("Poupan"))
-                        .Select(a => new { a.AccountNumber, Balcao = a.BranchCode, GestorConta = call.State.Branches.FirstOrDefault(b => b.Code == a.BranchCode)?.Name }).ToList()
-                };
+                ClientNumber = call.Customer.CustomerNumber, ClientName = call.Customer.Name, Sex = call.Customer.Title == "Sra." ? "F" : "M", DateOfBirth = call.Customer.BirthDate,
+                DateOfBirthSpecified = true, call.Customer.Email, HasStrongAuthentication = "S",
+                Accounts = Current(call).Select(a => new { a.AccountNumber, Balcao = a.BranchCode, GestorConta = "" }).ToList()
             });
             MethodLayer.Add("ConsultaLimiteCreditoPreAprovado", Access.Session, call => new
             {
-                ListaProdutos = new[] { new { Canal = call.Str("Canal") ?? "MOBILE", MontanteDisponivel = Available(call), MontanteUtilizado = Used(call), CRC = "S" } }.Where(p => Limit(call) > 0).ToList()
+                ListaProdutos = new[] { new { Canal = "MOBILE", MontanteDisponivel = Available(call), MontanteUtilizado = Used(call), CRC = "S" } }.ToList()
             });
             MethodLayer.Add("DefaultValues", Access.Session, call =>
             {
-                var available = Available(call);
+                var terms = call.State.Credit;
                 return new
                 {
-                    Rate = (double)AnnualRate, IdadeMinima = 18, IdadeMaxima = 75, CanSimula = available >= MinimumAmount ? 1d : 0d, InstallmentType = "M",
+                    Rate = (double)terms.Rate, IdadeMinima = 18, IdadeMaxima = 75, CanSimula = (double)Available(call), InstallmentType = "CONSTANTE",
                     DefaultValues = new[]
                     {
-                        new { IdRubric = 1, MinValue = (double)MinimumAmount, MaxValue = (double)available, DefaultValue = (double)Math.Min(available, Math.Max(MinimumAmount, Math.Round(available / 2, -2))) },
-                        new { IdRubric = 2, MinValue = (double)MinimumTerm, MaxValue = (double)MaximumTerm, DefaultValue = 36d }
+                        new { IdRubric = 1, MinValue = (double)terms.MinAmount, MaxValue = (double)Math.Min(terms.MaxAmount, Available(call)), DefaultValue = (double)Math.Min(terms.MaxAmount, Available(call)) / 2 },
+                        new { IdRubric = 2, MinValue = (double)terms.MinTerm, MaxValue = (double)terms.MaxTerm, DefaultValue = 36.0 }
                     }.ToList()
                 };
             });
-            MethodLayer.Add("Calculate", Access.Session, Calculate);
-            MethodLayer.Add("ConsultaDadosCRC", Access.Session, call =>
-            {
-                var customer = call.State.Customers.FirstOrDefault(c => c.Nif == call.Str("Nif")) ?? call.Customer;
-                var loans = call.State.Loans.Where(l => l.Account.CustomerNumber == customer.CustomerNumber && l.State == "ACTIVE").ToList();
-                return new
-                {
-                    DataInformacao = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1).AddDays(-1), SectorInstitucional = "PARTICULARES",
-                    NumEntParticipantes = loans.Count > 0 ? "1" : "0", NumEntParticipantesCV = "0",
-                    Responsabilidades = loans.Select(l => new { MontVencBanca = 0m, MontAbatidoBanca = l.Amount - l.Debt, MontanteEmDivida = l.Debt }).ToList()
-                };
-            });
+            MethodLayer.Add("Calculate", Access.Session, Simulate);
             MethodLayer.Add("CreateProposal", Access.Session, call =>
             {
-                var simulation = call.State.Simulations.TryGetValue(call.Find("IdSimulation")?.ToObject<long>() ?? 0, out var s) && s.CustomerNumber == call.Subscription.CustomerNumber
-                    ? s : throw new BankError("INVALID_SIMULATION", "Simulação inexistente.");
-                if (simulation.Amount > Available(call))
-                    throw new BankError("LIMIT_EXCEEDED", "O montante é superior ao crédito pré-aprovado disponível.");
-                if (call.State.AccountByNib(call.Str("Nib")) is not Account account || account.CustomerNumber != call.Subscription.CustomerNumber)
-                    throw new BankError("INVALID_ACCOUNT", "A conta de crédito tem de ser sua.");
-                simulation.ProposalId = 900000 + simulation.Id;
-                return new { ProposalId = simulation.ProposalId };
+                var simulation = Simulation(call, (long?)call.Find("IdSimulation") ?? 0);
+                var account = call.State.AccountByNib(call.Str("Nib")) ?? Current(call).FirstOrDefault(a => a.AccountNumber == (string)call.Find("Accounts")?.FirstOrDefault()?["NrConta"])
+                    ?? throw new BankError("INVALID_ACCOUNT", "Indique a conta à ordem que recebe o crédito.");
+                simulation.Account = call.OwnAccount(account.AccountNumber).AccountNumber;
+                simulation.ProposalId = 700000 + simulation.Id;
+                return new { simulation.ProposalId };
             });
             MethodLayer.Add("UpdatePreAprovedLimits", Access.Session, Hire);
             MethodLayer.Add("ConsultaContas_CCO_PorAdesaoParticular", Access.Session, call => new
             {
-                Contas = OwnLoans(call).Select(l => new { Conta = l.Account.AccountNumber, Destino = l.Purpose }).ToList(), MORE = "N"
+                Contas = Loans(call).Select(l => new { Conta = l.AccountNumber, Destino = l.Product }).ToList(), MORE = "N"
             });
             MethodLayer.Add("ConsultaContaDetalhe_CCO_PorAdesaoParticular", Access.Session, call =>
             {
                 var loan = Loan(call, call.Str("NrConta"));
-                var opened = loan.Account.OpenedOn;
                 return new
                 {
-                    NrConta = loan.Account.AccountNumber, Classe = "C", Grupo = "CCO", Produto = "CAP", DescricaoProduto = loan.Account.Product, Balcao = loan.Account.BranchCode,
-                    LimiteEmprestimo = loan.Amount, DataProximaPrestacao = NextInstalment(loan), ValorProximaPrestacao = Math.Min(loan.Instalment, loan.Debt),
-                    NrContaAssociada = loan.LinkedAccount, DataConstituicao = opened, DataVencimento = opened.AddMonths(loan.Term), Prazo = loan.Term + " meses",
-                    FrequenciaPagamento = "MENSAL", TaxaJuro = loan.Rate, MontanteDivida = loan.Debt, Destino = loan.Purpose, Familia = "CAP"
+                    NrConta = loan.AccountNumber, Classe = "L", Grupo = "CCO", Produto = loan.ProductCode, DescricaoProduto = loan.Product, Balcao = loan.BranchCode,
+                    LimiteEmprestimo = loan.MinimumBalance, DataProximaPrestacao = NextInstalment(loan), ValorProximaPrestacao = Math.Min(loan.Instalment, loan.Balance),
+                    NrContaAssociada = loan.LinkedAccount, DataConstituicao = loan.OpenedOn, DataVencimento = loan.Maturity, Prazo = loan.Units + " meses",
+                    FrequenciaPagamento = "MENSAL", TaxaJuro = loan.Rate, MontanteDivida = loan.Balance, Aceitante = call.Customer.Name, Familia = "CP", Destino = loan.Product
                 };
             });
             MethodLayer.Add("SimulacaoTrnCredito", Access.Session, call =>
             {
                 var loan = Loan(call, call.Str("NrConta"));
-                var elements = Elements(loan, call.Str("Opcao"), call.Dec("Montante"));
-                return new { TipoPagamento = call.Str("Opcao"), DataTransaccao = DateTime.Now, Montante = elements.Sum(e => e.Valor + e.ValorIS), ListaElementos = elements };
+                var (capital, interest, fee, tax) = Repayment(call, loan, call.Dec("Montante"), call.Str("Opcao") == "T");
+                return new
+                {
+                    TipoPagamento = call.Str("Opcao") == "T" ? "TOTAL" : "PARCIAL", DataTransaccao = DateTime.Today, Montante = capital + interest + fee + tax,
+                    ListaElementos = new[]
+                    {
+                        new { TipoElemento = "CAP", Valor = capital, Descricao = "Capital", ValorIS = 0m, DescricaoIS = "" },
+                        new { TipoElemento = "JUR", Valor = interest, Descricao = "Juros corridos", ValorIS = 0m, DescricaoIS = "" },
+                        new { TipoElemento = "COM", Valor = fee, Descricao = "Comissão de reembolso antecipado", ValorIS = tax, DescricaoIS = "Imposto do selo" }
+                    }.ToList()
+                };
             });
+            MethodLayer.Add("LiquidacaoAntecipadaEmprestimo", Access.Session, call => Repay(call, (bool?)call.Find("LiquidacaoTotal") == true));
+            MethodLayer.Add("AmortizacaoEmprestimo", Access.Session, call => Repay(call, false));
             MethodLayer.Add("PedidoRevogacaoEmprestimo", Access.Session, call =>
             {
                 var loan = Revocable(call, call.Str("NrContaEmprestimo"));
-                var elements = Elements(loan, Revoke, loan.Debt);
-                return new { TipoPagamento = Revoke, DataTransaccao = DateTime.Now, Montante = elements.Sum(e => e.Valor + e.ValorIS), ListaElementos = elements };
+                var interest = Interest(loan);
+                return new
+                {
+                    TipoPagamento = "REVOGACAO", DataTransaccao = DateTime.Today, Montante = loan.Balance + interest,
+                    ListaElementos = new[] { new { Sequencia = 1, NomeElemento = "CAP", Descricao = "Capital", Valor = loan.Balance }, new { Sequencia = 2, NomeElemento = "JUR", Descricao = "Juros", Valor = interest } }
+                };
             });
-            MethodLayer.Add("LiquidacaoAntecipadaEmprestimo", Access.Session, call =>
-                Repay(call, Loan(call, call.Str("NrContaEmprestimo")), call.Find("LiquidacaoTotal")?.ToObject<bool>() == true ? Total : Partial));
-            MethodLayer.Add("AmortizacaoEmprestimo", Access.Session, call => Repay(call, Loan(call, call.Str("NrContaEmprestimo")), Partial));
-            MethodLayer.Add("RevogacaoEmprestimo", Access.Session, call => Repay(call, Revocable(call, call.Str("NrContaEmprestimo")), Revoke));
+            MethodLayer.Add("RevogacaoEmprestimo", Access.Session, call =>
+            {
+                var loan = Revocable(call, call.Str("NrContaEmprestimo"));
+                var from = call.OwnAccount(call.Str("NrContaDOAssociada") ?? loan.LinkedAccount);
+                var total = loan.Balance + Interest(loan);
+                Ledger.Check(from, total, (0m, 0m));
+                call.Challenge();
+                var transaction = Ledger.Post(call, from, total, (0m, 0m), "CREDIT", "REVOGACAO CREDITO " + loan.AccountNumber, toText: loan.AccountNumber);
+                (loan.Balance, loan.Closed) = (0m, true);
+                return Ledger.Receipt(transaction);
+            });
+            MethodLayer.Add("ConsultaDadosCRC", Access.Session, call =>
+            {
+                var customer = call.State.Customers.FirstOrDefault(c => c.Nif == call.Str("Nif")) ?? call.Customer;
+                var loans = call.State.Accounts.Where(a => a.CustomerNumber == customer.CustomerNumber && a.Kind == "CCO" && !a.Closed).ToList();
+                var cards = call.State.Cards.Where(c => c.CustomerNumber == customer.CustomerNumber && c.Type == "C").ToList();
+                return new
+                {
+                    DataInformacao = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1).AddDays(-1), SectorInstitucional = "PARTICULARES",
+                    NumEntParticipantes = (loans.Count + cards.Count > 0 ? 1 : 0).ToString(), NumEntParticipantesCV = "0",
+                    Prestacoes = loans.Select(l => new { Montante = l.Instalment, Conta = l.AccountNumber }).ToList(),
+                    Responsabilidades = loans.Select(l => new { MontVencBanca = l.Balance, MontAbatidoBanca = 0m }).Concat(cards.Select(c => new { MontVencBanca = c.Debt + c.InstalmentDebt, MontAbatidoBanca = 0m })).ToList()
+                };
+            });
+            MethodLayer.Add("GetAuthorizationCRC", Access.Session, call => new { AuthorizationCRC = new[] { new { Nif = call.Customer.Nif, Autorizado = true } }.ToList() });
             MethodLayer.Add("GetDocument", Access.Session, call =>
             {
-                var operation = call.Str("OperationNumber");
-                var loan = OwnLoans(call).FirstOrDefault(l => l.Account.AccountNumber == operation || l.ProposalId.ToString() == operation);
-                var simulation = call.State.Simulations.Values.FirstOrDefault(s => s.CustomerNumber == call.Subscription.CustomerNumber && (s.ProposalId.ToString() == operation || s.Id.ToString() == operation));
-                if (loan == null && simulation == null)
-                    throw new BankError("INVALID_DOCUMENT", "Documento inexistente.");
-                var lines = new List<string> { $"Cliente: {call.Customer.Name} ({call.Customer.CustomerNumber})", $"Documento: {call.Str("DocumentCode")}" };
-                lines.AddRange(loan != null
-                    ? new[] { $"Empréstimo {loan.Account.AccountNumber}", $"Montante: {loan.Amount:0.00} EUR  Prazo: {loan.Term} meses  TAN: {loan.Rate:0.000}%", $"Prestação: {loan.Instalment:0.00} EUR  Em dívida: {loan.Debt:0.00} EUR" }
-                    : new[] { $"Simulação {simulation.Id}", $"Montante: {simulation.Amount:0.00} EUR  Prazo: {simulation.Term} meses  TAN: {simulation.Rate:0.000}%", $"Prestação: {simulation.Instalment:0.00} EUR  MTIC: {simulation.Total:0.00} EUR" });
-                return new { FileName = $"{call.Str("DocumentCode") ?? "DOC"}_{operation}.pdf", FileContent = Convert.ToBase64String(Pdf.Build("Crédito Pronto", lines)) };
+                var loan = call.State.Accounts.FirstOrDefault(a => a.CustomerNumber == call.Subscription.CustomerNumber && a.Kind == "CCO" && a.AccountNumber == call.Str("OperationNumber"))
+                    ?? Loans(call).LastOrDefault() ?? throw new BankError("INVALID_OPERATION", "Operação de crédito inexistente.");
+                var pdf = Pdf.Build("Contrato de crédito pessoal", new[]
+                {
+                    $"Mutuário: {call.Customer.Name} (NIF {call.Customer.Nif})", $"Conta de crédito: {loan.AccountNumber}", $"Montante: {loan.MinimumBalance:0.00} EUR",
+                    $"Prazo: {loan.Units} meses", $"TAN: {loan.Rate:0.000}%", $"Prestação mensal: {loan.Instalment:0.00} EUR", $"Conta de débito: {loan.LinkedAccount}"
+                });
+                return new { FileName = $"contrato_{loan.AccountNumber}.pdf", FileContent = Convert.ToBase64String(pdf) };
             });
         }
 
-        static decimal Limit(MethodCall call) => call.State.PreApprovedLimits.TryGetValue(call.Subscription.CustomerNumber, out var limit) ? limit : 0m;
+        static IEnumerable<Account> Current(MethodCall call) =>
+            call.State.Accounts.Where(a => a.CustomerNumber == call.Subscription.CustomerNumber && a.Kind == "DO" && !a.Closed);
 
-        static decimal Used(MethodCall call) => OwnLoans(call).Where(l => l.State == "ACTIVE").Sum(l => l.Amount);
+        static IEnumerable<Account> Loans(MethodCall call) =>
+            call.State.Accounts.Where(a => a.CustomerNumber == call.Subscription.CustomerNumber && a.Kind == "CCO" && !a.Closed);
 
-        static decimal Available(MethodCall call) => Math.Max(0, Limit(call) - Used(call));
+        static Account Loan(MethodCall call, string number) => Loans(call).FirstOrDefault(l => l.AccountNumber == number) ?? throw new BankError("INVALID_ACCOUNT", "Crédito inexistente.");
 
-        static IEnumerable<Loan> OwnLoans(MethodCall call) => call.State.Loans.Where(l => l.Account.CustomerNumber == call.Subscription.CustomerNumber);
+        static decimal Used(MethodCall call) => Loans(call).Sum(l => l.Balance);
 
-        static Loan Loan(MethodCall call, string number) =>
-            OwnLoans(call).FirstOrDefault(l => l.Account.AccountNumber == number && l.State == "ACTIVE") ?? throw new BankError("INVALID_ACCOUNT", "Empréstimo inexistente.");
+        static decimal Available(MethodCall call) => Math.Max(0, call.State.PreApprovedCredit.GetValueOrDefault(call.Subscription.CustomerNumber) - Used(call));
 
-        static Loan Revocable(MethodCall call, string number)
+        static CreditSimulation Simulation(MethodCall call, long id) =>
+            call.State.CreditSimulations.TryGetValue(id, out var s) && s.CustomerNumber == call.Subscription.CustomerNumber ? s : throw new BankError("INVALID_SIMULATION", "Simulação inexistente.");
+
+        /// <summary>Constant instalments: P·r / (1 − (1 + r)^−n) with r the monthly rate; the APR counts the opening fee.</summary>
+        static object Simulate(MethodCall call)
         {
-            var loan = Loan(call, number);
-            if ((DateTime.Today - loan.Account.OpenedOn).TotalDays > RevocationDays)
-                throw new BankError("REVOCATION_EXPIRED", $"O prazo de {RevocationDays} dias para revogar o contrato terminou.");
-            return loan;
-        }
-
-        /// <summary>The French (constant instalment) annuity of the amount over the months at the annual rate.</summary>
-        static decimal Annuity(decimal amount, decimal rate, int months)
-        {
-            var i = (double)rate / 1200;
-            return Math.Round(amount * (decimal)(i / (1 - Math.Pow(1 + i, -months))), 2);
-        }
-
-        static object Calculate(MethodCall call)
-        {
+            var terms = call.State.Credit;
             var amount = call.Dec("Ammount");
-            var term = call.Find("Term")?.ToObject<int>() ?? 0;
-            var birthday = call.Date("Birthday") ?? call.Customer.BirthDate;
-            if (amount < MinimumAmount || amount > Available(call))
-                throw new BankError("INVALID_AMOUNT", $"O montante tem de estar entre {MinimumAmount:0.00} e {Available(call):0.00} EUR.");
-            if (term < MinimumTerm || term > MaximumTerm)
-                throw new BankError("INVALID_TERM", $"O prazo tem de estar entre {MinimumTerm} e {MaximumTerm} meses.");
-            if (birthday.AddYears(75) < DateTime.Today.AddMonths(term))
-                throw new BankError("INVALID_TERM", "O crédito tem de terminar antes dos 75 anos.");
-            var instalment = Annuity(amount, AnnualRate, term);
-            var tax = Math.Round(amount * 0.00176m * Math.Min(term, 12), 2);
-            var total = instalment * term + tax;
-            var taeg = Math.Round(((decimal)Math.Pow((double)(1 + AnnualRate / 1200), 12) - 1) * 100 + tax / amount * 100 / term * 12, 3);
-            var simulation = new CreditSimulation { Id = call.State.Simulations.Count + 1, CustomerNumber = call.Subscription.CustomerNumber, Amount = amount, Term = term, Rate = AnnualRate, Instalment = instalment, Total = total };
-            call.State.Simulations[simulation.Id] = simulation;
+            var term = (int?)call.Find("Term") ?? 0;
+            if (amount < terms.MinAmount || amount > Math.Min(terms.MaxAmount, Available(call)))
+                throw new BankError("INVALID_AMOUNT", $"O montante tem de estar entre {terms.MinAmount:0.00} e {Math.Min(terms.MaxAmount, Available(call)):0.00} EUR.");
+            if (term < terms.MinTerm || term > terms.MaxTerm)
+                throw new BankError("INVALID_TERM", $"O prazo tem de estar entre {terms.MinTerm} e {terms.MaxTerm} meses.");
+            var instalment = Instalment(amount, terms.Rate, term);
+            var simulation = new CreditSimulation
+            {
+                Id = call.State.CreditSimulations.Count + 1, CustomerNumber = call.Subscription.CustomerNumber, Amount = amount, Term = term, Rate = terms.Rate, Instalment = instalment,
+                Fee = terms.OpeningFee, Destination = call.Str("IdGoal")
+            };
+            call.State.CreditSimulations[simulation.Id] = simulation;
+            var total = instalment * term + terms.OpeningFee;
             return new
             {
-                IdCalculation = simulation.Id, IdCalculationProtect = simulation.Id.ToString(), TotalCostCredit = (double)total, Insurance = 0d, ProcessingFees = 0d, OpeningComissions = 0d,
-                InstallmentTotal = (double)instalment, InstallmentMonth = (double)instalment, RateType = "F", Rate = (double)AnnualRate, Taeg = (double)taeg, ValidTAEG = (double)taeg,
-                Term = (double)term, Total = (double)total, TaxIS = (double)tax, NumberStakeholders = 1, ExternalReference = call.Str("ExternalChannelId")
+                IdCalculation = simulation.Id, TotalCostCredit = (double)(total - amount), OpeningComissions = (double)terms.OpeningFee, InstallmentTotal = (double)instalment,
+                InstallmentMonth = (double)instalment, RateType = "FIXA", Rate = (double)terms.Rate, Taeg = Math.Round(Apr(amount - terms.OpeningFee, instalment, term), 1),
+                Term = (double)term, Total = (double)total, TaxIS = (double)Math.Round(amount * 0.0141m, 2)
             };
         }
 
-        /// <summary>Hires the proposal: the loan is opened and its amount credited to the customer's account.</summary>
+        static decimal Instalment(decimal amount, decimal rate, int term)
+        {
+            var r = (double)rate / 1200;
+            return Math.Round((decimal)((double)amount * r / (1 - Math.Pow(1 + r, -term))), 2);
+        }
+
+        /// <summary>The yearly rate at which the instalments repay what the customer really receives (found by bisection).</summary>
+        static double Apr(decimal received, decimal instalment, int term)
+        {
+            double low = 0, high = 1;
+            for (int i = 0; i < 60; i++)
+            {
+                var mid = (low + high) / 2;
+                var value = Enumerable.Range(1, term).Sum(k => (double)instalment / Math.Pow(1 + mid, k / 12.0));
+                (low, high) = value > (double)received ? (mid, high) : (low, mid);
+            }
+            return low * 100;
+        }
+
+        /// <summary>Hires the proposal: opens the loan account and credits the current account with the amount, less the opening fee.</summary>
         static object Hire(MethodCall call)
         {
-            var proposal = call.Find("ProposalId")?.ToObject<long>() ?? 0;
-            var simulation = call.State.Simulations.Values.FirstOrDefault(s => s.ProposalId == proposal && proposal != 0 && s.CustomerNumber == call.Subscription.CustomerNumber)
+            var simulation = call.State.CreditSimulations.Values.FirstOrDefault(s => s.ProposalId == ((long?)call.Find("ProposalId") ?? -1) && !s.Hired && s.CustomerNumber == call.Subscription.CustomerNumber)
                 ?? throw new BankError("INVALID_PROPOSAL", "Proposta inexistente.");
-            if (call.State.Loans.Any(l => l.ProposalId == proposal))
-                throw new BankError("PROPOSAL_HIRED", "Esta proposta já foi contratada.");
             if (simulation.Amount > Available(call))
-                throw new BankError("LIMIT_EXCEEDED", "O montante é superior ao crédito pré-aprovado disponível.");
+                throw new BankError("LIMIT_EXCEEDED", "O montante excede o crédito pré-aprovado disponível.");
             call.Challenge();
-            var to = call.State.Accounts.First(a => a.CustomerNumber == call.Subscription.CustomerNumber && a.Preferred);
-            var loan = new Loan
+            var current = call.State.Account(simulation.Account);
+            var loan = new Account
             {
-                Account = new Account { AccountNumber = call.State.NewAccountNumber('7'), CustomerNumber = to.CustomerNumber, Product = "Crédito Pronto", BranchCode = to.BranchCode, OpenedOn = DateTime.Today, OpenedInApp = true },
-                LinkedAccount = to.AccountNumber, Purpose = "Crédito pessoal", Amount = simulation.Amount, Rate = simulation.Rate, Instalment = simulation.Instalment, Term = simulation.Term, ProposalId = proposal
+                AccountNumber = (47000000000L + (call.State.Accounts.Count + 1) * 101).ToString(), CustomerNumber = current.CustomerNumber, Product = "Crédito Pessoal " + (simulation.Destination ?? ""),
+                Kind = "CCO", ProductCode = "CP", BranchCode = current.BranchCode, Balance = simulation.Amount, MinimumBalance = simulation.Amount, Rate = simulation.Rate, Units = simulation.Term,
+                Instalment = simulation.Instalment, LinkedAccount = current.AccountNumber, OpenedOn = DateTime.Today, Maturity = DateTime.Today.AddMonths(simulation.Term), OpenedInApp = true
             };
-            call.State.Loans.Add(loan);
-            return Ledger.Receipt(Ledger.Post(call, loan.Account, simulation.Amount, (0m, 0m), "CAP", "CREDITO PRONTO " + loan.Account.AccountNumber, to));
+            call.State.Accounts.Add(loan);
+            simulation.Hired = true;
+            return Ledger.Receipt(Ledger.Post(call, null, simulation.Amount - simulation.Fee, (0m, 0m), "CREDIT", "CREDITO PESSOAL " + loan.AccountNumber, current, toName: call.Customer.Name));
         }
 
-        static DateTime NextInstalment(Loan loan)
+        static DateTime NextInstalment(Account loan)
         {
-            var next = loan.Account.OpenedOn.AddMonths(1);
-            while (next <= DateTime.Today)
-                next = next.AddMonths(1);
-            return next;
+            var next = new DateTime(DateTime.Today.Year, DateTime.Today.Month, Math.Min(loan.OpenedOn.Day, 28));
+            return next > DateTime.Today ? next : next.AddMonths(1);
         }
 
-        /// <summary>Capital, the interest run since the last instalment (with its stamp duty) and, for an early repayment, the commission (with its stamp duty).</summary>
-        static List<Element> Elements(Loan loan, string option, decimal amount)
+        static decimal Interest(Account loan) => Math.Round(loan.Balance * loan.Rate / 100 * (decimal)(DateTime.Today - loan.OpenedOn).TotalDays / 365, 2);
+
+        /// <summary>Capital repaid (all, or the amount asked), interest since opening, the early-repayment fee on the capital and its stamp duty.</summary>
+        static (decimal Capital, decimal Interest, decimal Fee, decimal Tax) Repayment(MethodCall call, Account loan, decimal amount, bool total)
         {
-            if (option != Total && option != Partial && option != Revoke)
-                throw new BankError("INVALID_OPTION", "Opção de reembolso inválida.");
-            var capital = option == Partial ? amount : loan.Debt;
-            if (capital <= 0 || capital > loan.Debt)
-                throw new BankError("INVALID_AMOUNT", "O montante é superior ao capital em dívida.");
-            var days = (decimal)(DateTime.Today - NextInstalment(loan).AddMonths(-1)).TotalDays;
-            var interest = Math.Round(capital * loan.Rate / 100 * days / 360, 2);
-            var elements = new List<Element>
-            {
-                new Element { TipoElemento = Capital, Valor = capital, Descricao = "Capital" },
-                new Element { TipoElemento = Interest, Valor = interest, Descricao = "Juros", ValorIS = Math.Round(interest * StampDuty, 2), DescricaoIS = "Imposto do selo sobre juros" }
-            };
-            if (option != Revoke)
-            {
-                var commission = Math.Round(capital * EarlyRepaymentCommission, 2);
-                elements.Add(new Element { TipoElemento = Commission, Valor = commission, Descricao = "Comissão de reembolso antecipado", ValorIS = Math.Round(commission * StampDuty, 2), DescricaoIS = "Imposto do selo sobre comissão" });
-            }
-            return elements;
+            var capital = total ? loan.Balance : amount;
+            if (capital <= 0 || capital > loan.Balance)
+                throw new BankError("INVALID_AMOUNT", "O montante tem de ser positivo e não superior ao capital em dívida.");
+            var interest = Math.Round(Interest(loan) * capital / loan.Balance, 2);
+            var fee = Math.Round(capital * call.State.Credit.EarlyRepaymentRate / 100, 2);
+            return (capital, interest, fee, Math.Round(fee * 0.04m, 2));
         }
 
-        /// <summary>Debits the associated account with capital, interest and charges; the loan closes when nothing is owed.</summary>
-        static object Repay(MethodCall call, Loan loan, string option)
+        static object Repay(MethodCall call, bool total)
         {
+            var loan = Loan(call, call.Str("NrContaEmprestimo"));
             var from = call.OwnAccount(call.Str("NrContaDOAssociada") ?? loan.LinkedAccount);
-            var elements = Elements(loan, option, call.Dec("Montante"));
-            var capital = elements.Where(e => e.TipoElemento == Capital).Sum(e => e.Valor);
-            var charges = (elements.Where(e => e.TipoElemento != Capital).Sum(e => e.Valor), elements.Sum(e => e.ValorIS));
-            Ledger.Check(from, capital, charges);
+            var (capital, interest, fee, tax) = Repayment(call, loan, call.Dec("Montante"), total);
+            Ledger.Check(from, capital + interest, (fee, tax));
             call.Challenge();
-            var transaction = Ledger.Post(call, from, capital, charges, "CAP", (option == Revoke ? "REVOGACAO " : "REEMBOLSO ") + loan.Account.AccountNumber, loan.Account);
-            if (loan.Debt == 0)
-                loan.State = option == Revoke ? "REVOKED" : "PAID";
+            var transaction = Ledger.Post(call, from, capital + interest, (fee, tax), "CREDIT", (total ? "LIQUIDACAO CREDITO " : "AMORTIZACAO CREDITO ") + loan.AccountNumber, toText: loan.AccountNumber);
+            loan.Balance -= capital;
+            loan.Closed = loan.Balance == 0;
+            if (!loan.Closed)
+                loan.Instalment = Instalment(loan.Balance, loan.Rate, Math.Max(1, loan.Units - (int)((DateTime.Today - loan.OpenedOn).TotalDays / 30)));
             return Ledger.Receipt(transaction);
         }
 
-        class Element
+        static Account Revocable(MethodCall call, string number)
         {
-            public string TipoElemento, Descricao, DescricaoIS;
-            public decimal Valor, ValorIS;
+            var loan = Loan(call, number);
+            return (DateTime.Today - loan.OpenedOn).TotalDays <= call.State.Credit.RevocationDays ? loan
+                : throw new BankError("REVOCATION_EXPIRED", $"O prazo de revogação ({call.State.Credit.RevocationDays} dias) terminou.");
         }
     }
 }
