@@ -55,8 +55,9 @@ namespace BankServer
             {
                 var project = Project(call);
                 var parts = (call.Find("GoalReinforcementDto") as JArray ?? new JArray()).Select(r => (Goal: GoalOf(call, (string)r["GoalId"]), Amount: (decimal)r["Amount"])).ToList();
-                var from = call.State.Account(project.CurrentAccount);
-                Ledger.Check(from, parts.Sum(p => p.Amount), (0m, 0m));
+                var missing = parts.Sum(p => p.Amount) - Unallocated(call, project);
+                if (missing > 0)
+                    Ledger.Check(call.State.Account(project.CurrentAccount), missing, (0m, 0m));
                 foreach (var (goal, amount) in parts)
                     Fund(call, project, goal, amount, "REFORCO OBJETIVO " + goal.Name);
                 return null;
@@ -215,14 +216,21 @@ namespace BankServer
         static void Note(Goal goal, decimal signed, string description) =>
             goal.History.Add(new Movement { OperationDate = DateTime.Now, ValueDate = DateTime.Today, Amount = Math.Abs(signed), DC = signed < 0 ? "0" : "1", Description = description, BalanceAfterOperation = goal.Balance });
 
-        /// <summary>Money from the current account into the savings account, allocated to the goal.</summary>
+        /// <summary>What the savings account holds beyond its goals: what the app moved in beforehand (TransferenciaPP) for a goal.</summary>
+        static decimal Unallocated(MethodCall call, SavingsProject project) => Math.Max(0, call.State.Account(project.SavingsAccount).Balance - Open(project).Sum(g => g.Balance));
+
+        /// <summary>Allocates the amount to the goal: first what the savings account holds unallocated, the rest from the current account.</summary>
         static void Fund(MethodCall call, SavingsProject project, Goal goal, decimal amount, string description)
         {
             if (amount <= 0)
                 return;
-            var from = call.State.Account(project.CurrentAccount);
-            Ledger.Check(from, amount, (0m, 0m));
-            Ledger.Post(call, from, amount, (0m, 0m), "MYPROJECT", description, call.State.Account(project.SavingsAccount));
+            var missing = amount - Unallocated(call, project);
+            if (missing > 0)
+            {
+                var from = call.State.Account(project.CurrentAccount);
+                Ledger.Check(from, missing, (0m, 0m));
+                Ledger.Post(call, from, missing, (0m, 0m), "MYPROJECT", description, call.State.Account(project.SavingsAccount));
+            }
             goal.Balance += amount;
             Note(goal, amount, description);
         }
