@@ -26,6 +26,7 @@ namespace BankServer
         public List<DepositProduct> DepositProducts = new List<DepositProduct>();
         public List<SavingsProject> SavingsProjects = new List<SavingsProject>();
         public List<Teen> Teens = new List<Teen>();
+        public List<SecureAuthorisation> SecureAuthorisations = new List<SecureAuthorisation>();
         public List<Fund> Funds = new List<Fund>();
         public string App2AppKey = "";
         [JsonIgnore] public byte[] IdentityKey = System.Security.Cryptography.RandomNumberGenerator.GetBytes(32);
@@ -243,6 +244,14 @@ namespace BankServer
     }
 
     /// <summary>MyProject: a savings account split into goals.</summary>
+    /// <summary>An online card purchase (3-D Secure) waiting for the holder's MB WAY authorisation; the MB WAY side knows it by its code past the first ten characters.</summary>
+    public class SecureAuthorisation
+    {
+        public string CardNumber, OperationCode, Merchant, State = "PENDING";
+        public decimal Amount;
+        public DateTime Date;
+    }
+
     public class SavingsProject
     {
         public string CustomerNumber, SavingsAccount, CurrentAccount;
