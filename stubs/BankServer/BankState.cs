@@ -94,7 +94,8 @@ namespace BankServer
         public string Pin, DeviceId, DeviceUID, PendingDeviceId;
         public DeviceDetails Device;
         public bool ContractSigned;
-        public string SecurePin;
+        public string SecurePin, AesKey;
+        public DateTime AesKeyExpiry;
         public Dictionary<string, string> SecureOperations = new Dictionary<string, string>();
         [JsonIgnore] public int[] PendingChallenge;
     }
@@ -231,8 +232,8 @@ namespace BankServer
     /// <summary>A teen client under a parent customer, with the subscription the parent manages for them.</summary>
     public class Teen
     {
-        public string ClientNumber, Name, Email, Phone, ParentCustomerNumber, CardNumber, SubscriptionId, AesKey;
-        public DateTime BirthDate, AesKeyExpiry;
+        public string ClientNumber, Name, Email, Phone, ParentCustomerNumber, CardNumber, SubscriptionId, Pin, PendingEmail, PendingEmailCode, PendingPhone, PendingPhoneCode;
+        public DateTime BirthDate;
         public bool GeneralConditionsAccepted;
         public Dictionary<int, bool> Permissions = new Dictionary<int, bool>();
     }

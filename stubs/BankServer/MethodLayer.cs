@@ -90,6 +90,8 @@ namespace BankServer
         public static void Add(string operation, Access access, Func<MethodCall, object> handler) =>
             Operations[operation] = (access, handler);
 
+        public static Func<MethodCall, object> Handler(string operation) => Operations[operation].Handler;
+
         static MethodLayer()
         {
             SessionMethods.Register();
