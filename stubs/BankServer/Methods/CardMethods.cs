@@ -8,6 +8,9 @@ namespace BankServer
 {
     static class CardMethods
     {
+        /// <summary>The MB entity credit and prepaid cards are paid into, the reference being the card account's last nine digits.</summary>
+        public const string CardEntity = "10500";
+
         public static void Register()
         {
             MethodLayer.Add("CAConsultaCartoes", Access.Session, call => new
@@ -34,7 +37,7 @@ namespace BankServer
                         SaldoDividaContaCartao = card.Debt, SaldoDividaContaPrestacaoes = card.InstalmentDebt,
                         SaldoDisponivelContaCartao = Available(card), SaldoDisponivelContaPrestacaoes = Available(card),
                         ModalidadeActualPagamento = card.PaymentMode, PagamentoMinimoObrigatorio = MinimumPayment(card), DataLimitePagamento = due,
-                        EntidadeMB = "10500", ReferenciaMB = card.CardAccount.Substring(card.CardAccount.Length - 9), PagamentoAtraso = 0m,
+                        EntidadeMB = CardEntity, ReferenciaMB = card.CardAccount.Substring(card.CardAccount.Length - 9), PagamentoAtraso = 0m,
                         DataProximoPagamento = due, ValorProximoPagamento = MinimumPayment(card), DataUltimoFecho = closing
                     }
                 };
@@ -203,10 +206,10 @@ namespace BankServer
         static Card CreditCard(MethodCall call, string cardAccount)
         {
             var card = OwnCard(call, cardAccount);
-            return card.Type == "C" ? card : throw new BankError("INVALID_CARD", "O cartão não é de crédito.");
+            return card.Type == "C" || card.Type == "P" ? card : throw new BankError("INVALID_CARD", "O cartão não é de crédito nem pré-pago.");
         }
 
-        static int TypeCode(Card card) => card.Type == "D" ? 1 : card.Type == "C" ? 2 : 3;
+        static int TypeCode(Card card) => card.Type == "D" ? 1 : card.Type == "V" ? 3 : 2;
 
         static decimal Available(Card card) => card.Limit - card.Debt - card.InstalmentDebt;
 
@@ -216,6 +219,16 @@ namespace BankServer
 
         static System.Collections.Generic.IEnumerable<CardMovement> Between(Card card, DateTime? from, DateTime? to) =>
             card.Movements.Where(m => (from == null || m.Date.Date >= from.Value.Date) && (to == null || m.Date.Date <= to.Value.Date)).OrderByDescending(m => m.Date);
+
+        /// <summary>A payment to the cards' entity: its reference names the card account, whose debt it pays (a prepaid card's balance is a negative debt).</summary>
+        public static void PaidByReference(BankState state, string entity, string reference, decimal amount)
+        {
+            var card = entity == CardEntity ? state.Cards.FirstOrDefault(c => c.CardAccount != null && c.CardAccount.EndsWith(reference)) : null;
+            if (card == null)
+                return;
+            card.Debt -= amount;
+            Move(card, amount, "C", card.Type == "P" ? "CARREGAMENTO" : "PAGAMENTO POR REFERENCIA");
+        }
 
         static void Move(Card card, decimal amount, string dc, string description) =>
             card.Movements.Add(new CardMovement { Date = DateTime.Now, Amount = amount, DC = dc, Description = description });

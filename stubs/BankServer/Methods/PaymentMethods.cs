@@ -101,7 +101,9 @@ namespace BankServer
             Ledger.Check(from, amount, fee);
             if (challenge)
                 call.Challenge();
-            return Ledger.Post(call, from, amount, fee, kind, $"PAG {payee}", toName: payee, entity: entity, reference: reference);
+            var transaction = Ledger.Post(call, from, amount, fee, kind, $"PAG {payee}", toName: payee, entity: entity, reference: reference);
+            CardMethods.PaidByReference(call.State, entity, reference, amount);
+            return transaction;
         }
 
         static object TopUp(MethodCall call)
