@@ -14,7 +14,7 @@ namespace MelraTia.Tests.Bank
 {
     /// <summary>The bank server's rules through the app's own client (MethodManager, CAOnlineSession), one server per test.</summary>
     [Collection("BankServer")]
-    public class MethodLayerTests : IAsyncLifetime
+    public partial class MethodLayerTests : IAsyncLifetime
     {
         const string Subscription = "10000001";
         BankState _state;
@@ -115,7 +115,10 @@ namespace MelraTia.Tests.Bank
         public async Task GoalReinforcement_MovesMoneyFromTheCurrentAccountIntoTheGoal()
         {
             await StartSession(await RegisterDevice("1234"), "1234");
-            await Call("ReinforceGoals", new { Input = new { GoalReinforcementDto = new[] { new { GoalId = "G1", Amount = 200m } } } });
+            // As the app does it: the transfer into the savings account, then the goal's share of it (not debited twice).
+            await Call("TransferenciaPP", new { Input = new { NrCtaPp = "40000000202", Montante = 200m, NrCtaContrapartida = "40000000101" } });
+            await ServiceManager.Invoke<MelraTia.Core.Services.MyProject.ReinforceGoals>(new MelraTia.Core.Input.MyProject.ReinforceGoalsInputData
+                { GoalReinforcementDto = new System.Collections.Generic.List<meltania.Proxies.MyProject.GoalReinforcementDto> { new meltania.Proxies.MyProject.GoalReinforcementDto { GoalId = "G1", Amount = 200m } } });
 
             Assert.Equal(1700m, _state.SavingsProjects[0].Goals.Single(g => g.Id == "G1").Balance);
             Assert.Equal(6200m, _state.Account("40000000202").Balance);
@@ -160,15 +163,21 @@ namespace MelraTia.Tests.Bank
         public async Task TeenSubscription_ActivatesOnlyWithItsPinAndConditions()
         {
             await StartSession(await RegisterDevice("1234"), "1234");
+            var early = await Assert.ThrowsAsync<ServiceException>(() => Call("CreateSubscriptionTorvaBex", new { Input = new { NrClienteTorvaBex = "1000101" } }));
+            Assert.Equal("SUBSCRIPTION_INCOMPLETE", early.Code);
+            // The PIN travels as a token under the AES key of the parent's subscription, as the app sends it.
+            await Call("GetSubscriptionsAesKey", new { Input = new { NrAdesaoTorvaBex = Subscription } });
+            var pin = MelraTia.Core.HttpRequests.API.Encoding.AES.Encode(_state.Subscription(Subscription).AesKey, "5678");
+            await Call("SetClientPin", new { Input = new { NrClienteTorvaBex = "1000101", NewMobilePin = pin, NewMobilePinConfirmation = pin } });
             await Call("CreateSubscriptionTorvaBex", new { Input = new { NrClienteTorvaBex = "1000101" } });
             var teen = _state.Teens.Single();
-            var early = await Assert.ThrowsAsync<ServiceException>(() => Call("SetSubscriptionStateToActivated", new { Input = new { NrAdesaoTorvaBex = teen.SubscriptionId } }));
-            Assert.Equal("SUBSCRIPTION_INCOMPLETE", early.Code);
+            var unaccepted = await Assert.ThrowsAsync<ServiceException>(() => Call("SetSubscriptionStateToActivated", new { Input = new { NrAdesaoTorvaBex = teen.SubscriptionId } }));
+            Assert.Equal("SUBSCRIPTION_INCOMPLETE", unaccepted.Code);
 
-            await Call("SetClientPin", new { Input = new { NrClienteTorvaBex = "1000101", NewMobilePin = "5678", NewMobilePinConfirmation = "5678" } });
             await Call("SetClientGeneralConditions", new { Input = new { NrClienteTorvaBex = "1000101", AcceptedGeneralConditions = true } });
             await Call("SetSubscriptionStateToActivated", new { Input = new { NrAdesaoTorvaBex = teen.SubscriptionId } });
             Assert.Equal("ACTIVE", _state.Subscription(teen.SubscriptionId).State);
+            Assert.Equal("5678", _state.Subscription(teen.SubscriptionId).Pin);
         }
 
         [Fact]
