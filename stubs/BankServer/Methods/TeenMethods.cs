@@ -17,7 +17,7 @@ namespace BankServer
                 ClientsTorvaBexData = call.State.Teens.Where(t => t.ParentCustomerNumber == call.Subscription.CustomerNumber).Select(t => new
                 {
                     NrClienteTorvaBex = t.ClientNumber, NomeClienteTorvaBex = t.Name, DataNascimento = t.BirthDate, t.Email, NrTelemovel = t.Phone, NrCartao = t.CardNumber,
-                    NrAdesaoTorvaBex = t.SubscriptionId, EstadoAdesaoTorvaBex = AppState(t.SubscriptionId == null ? null : call.State.Subscription(t.SubscriptionId).State)
+                    NrAdesaoTorvaBex = t.SubscriptionId, EstadoAdesaoTorvaBex = AppState(t.SubscriptionId == null ? null : call.State.Subscription(t.SubscriptionId))
                 }).ToList()
             });
             // The contact changes are the teen's when the client number is a teen's (the app asks them only for teens).
@@ -101,6 +101,10 @@ namespace BankServer
                 });
         }
 
+        /// <summary>The subscription's state as the app names it: none yet (Create), waiting or inactive (Pending), active (INSIDE_GR8).</summary>
+        static string AppState(Subscription subscription) =>
+            subscription == null || subscription.State == "CANCELLED" ? "Create" : subscription.State == "ACTIVE" ? "INSIDE_GR8" : "Pending";
+
         static Teen TeenByClient(MethodCall call, string clientNumber) =>
             call.State.Teens.FirstOrDefault(t => t.ParentCustomerNumber == call.Subscription.CustomerNumber && t.ClientNumber == clientNumber)
             ?? throw new BankError("INVALID_TEEN", "Jovem inexistente.");
@@ -111,9 +115,6 @@ namespace BankServer
                 ?? throw new BankError("INVALID_SUBSCRIPTION", "Adesão inexistente.");
             return (teen, call.State.Subscription(teen.SubscriptionId));
         }
-
-        /// <summary>The state as the app names it: INSIDE_GR8 (enabled), ACTIVE (subscribed, disabled), PENDING, INVALID (none or cancelled).</summary>
-        static string AppState(string state) => state switch { "ACTIVE" => "INSIDE_GR8", "INACTIVE" => "ACTIVE", "PENDING" => "PENDING", _ => "INVALID" };
 
         /// <summary>The subscription's AES key (hex), renewed once a day.</summary>
         static string Key(Subscription subscription)
