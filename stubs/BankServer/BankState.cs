@@ -26,6 +26,7 @@ namespace BankServer
         public List<DepositProduct> DepositProducts = new List<DepositProduct>();
         public List<SavingsProject> SavingsProjects = new List<SavingsProject>();
         public List<Teen> Teens = new List<Teen>();
+        public List<SecureAuthorisation> SecureAuthorisations = new List<SecureAuthorisation>();
         public List<Fund> Funds = new List<Fund>();
         public string App2AppKey = "";
         [JsonIgnore] public byte[] IdentityKey = System.Security.Cryptography.RandomNumberGenerator.GetBytes(32);
@@ -95,7 +96,8 @@ namespace BankServer
         public string Pin, DeviceId, DeviceUID, PendingDeviceId;
         public DeviceDetails Device;
         public bool ContractSigned;
-        public string SecurePin;
+        public string SecurePin, AesKey;
+        public DateTime AesKeyExpiry;
         public Dictionary<string, string> SecureOperations = new Dictionary<string, string>();
         [JsonIgnore] public int[] PendingChallenge;
     }
@@ -232,8 +234,8 @@ namespace BankServer
     /// <summary>A teen client under a parent customer, with the subscription the parent manages for them.</summary>
     public class Teen
     {
-        public string ClientNumber, Name, Email, Phone, ParentCustomerNumber, CardNumber, SubscriptionId, AesKey;
-        public DateTime BirthDate, AesKeyExpiry;
+        public string ClientNumber, Name, Email, Phone, ParentCustomerNumber, CardNumber, SubscriptionId, Pin, PendingEmail, PendingEmailCode, PendingPhone, PendingPhoneCode;
+        public DateTime BirthDate;
         public bool GeneralConditionsAccepted;
         public Dictionary<int, bool> Permissions = new Dictionary<int, bool>();
     }
@@ -245,6 +247,14 @@ namespace BankServer
     }
 
     /// <summary>MyProject: a savings account split into goals.</summary>
+    /// <summary>An online card purchase (3-D Secure) waiting for the holder's MB WAY authorisation; the MB WAY side knows it by its code past the first ten characters.</summary>
+    public class SecureAuthorisation
+    {
+        public string CardNumber, OperationCode, Merchant, State = "PENDING";
+        public decimal Amount;
+        public DateTime Date;
+    }
+
     public class SavingsProject
     {
         public string CustomerNumber, SavingsAccount, CurrentAccount;
