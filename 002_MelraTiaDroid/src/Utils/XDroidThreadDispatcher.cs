@@ -5,13 +5,13 @@ using System.Threading;
 
 namespace MelraTia.Droid.Utils
 {
-    public class XDroidThreadDispatcher : XMainThreadDispatcher
+    public class XDroidThreadDispatcher : IXMainThreadDispatcher
     {
         /// <summary>
         /// Runs the action at once when already on the main thread, otherwise queues it there; the
         /// result is always true.
         /// </summary>
-        public override bool InvokeOnMainThread(Action action, bool maskExceptions = true)
+        public bool InvokeOnMainThread(Action action, bool maskExceptions = true)
         {
             if (Application.SynchronizationContext == SynchronizationContext.Current)
                 action();

@@ -13,7 +13,7 @@ using Android.Views;
 
 namespace Android.App
 {
-    public enum Result { Canceled = 0, Ok = -1, FirstUser = 1 }
+    public enum Result { Canceled = 0, Ok = -1 }
 
     public class Activity : ContextThemeWrapper
     {
@@ -39,7 +39,6 @@ namespace Android.App
         public Application Application => Phone.Application;
         public View CurrentFocus => Window.CurrentFocus;
         public bool IsFinishing { get; internal set; }
-        public bool IsDestroyed => LifeState == State.Destroyed;
         public ScreenOrientation RequestedOrientation { get; set; }
         public LayoutInflater LayoutInflater => LayoutInflater.From(this);
         public virtual MenuInflater MenuInflater => new MenuInflater(this);
@@ -53,15 +52,16 @@ namespace Android.App
 
         public override Context ApplicationContext => Phone.Application;
 
-        protected virtual void OnCreate(Bundle savedInstanceState) { }
+        // As on Android, the base methods tell the Application's lifecycle callbacks.
+        protected virtual void OnCreate(Bundle savedInstanceState) => Phone.Application?.Dispatch(c => c.OnActivityCreated(this, savedInstanceState));
         protected virtual void OnPostCreate(Bundle savedInstanceState) { }
-        protected virtual void OnStart() { }
+        protected virtual void OnStart() => Phone.Application?.Dispatch(c => c.OnActivityStarted(this));
         protected virtual void OnRestart() { }
-        protected virtual void OnResume() { }
+        protected virtual void OnResume() => Phone.Application?.Dispatch(c => c.OnActivityResumed(this));
         protected virtual void OnPostResume() { }
-        protected virtual void OnPause() { }
-        protected virtual void OnStop() { }
-        protected virtual void OnDestroy() { }
+        protected virtual void OnPause() => Phone.Application?.Dispatch(c => c.OnActivityPaused(this));
+        protected virtual void OnStop() => Phone.Application?.Dispatch(c => c.OnActivityStopped(this));
+        protected virtual void OnDestroy() => Phone.Application?.Dispatch(c => c.OnActivityDestroyed(this));
         protected virtual void OnSaveInstanceState(Bundle outState) { }
         protected virtual void OnNewIntent(Intent intent) { }
         protected virtual void OnActivityResult(int requestCode, Result resultCode, Intent data) { }
@@ -155,11 +155,8 @@ namespace Android.App
 
         public virtual void OnCreate() { }
         public virtual void OnTrimMemory(TrimMemory level) { }
-        public virtual void OnLowMemory() { }
-        public virtual void OnTerminate() { }
 
         public void RegisterActivityLifecycleCallbacks(IActivityLifecycleCallbacks callback) => _callbacks.Add(callback);
-        public void UnregisterActivityLifecycleCallbacks(IActivityLifecycleCallbacks callback) => _callbacks.Remove(callback);
 
         internal void Dispatch(Action<IActivityLifecycleCallbacks> call)
         {
@@ -181,6 +178,7 @@ namespace Android.App
     public class Service : ContextWrapper
     {
         public Service() { }
+        public Service(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
         public virtual void OnCreate() { }
         public virtual void OnDestroy() { }
     }
