@@ -29,19 +29,20 @@ namespace meltania.Security
             EncryptionProvider = new EncryptionProvider(pin, smsHash, sessionKey);
         }
 
+        /// <summary>Ends the session: its id and signing keys go; the device and subscription it ran on stay.</summary>
         public void Invalidate()
         {
-            SubscriptionId = null;
-            DeviceID = null;
             SessionID = null;
             EncryptionProvider = null;
         }
 
-        /// <summary>Drops the session when the server no longer accepts the given subscription.</summary>
+        /// <summary>Drops the session and the header when the server no longer accepts the given subscription.</summary>
         public void InvalidateApplication(string subscriptionId)
         {
-            if (subscriptionId == SubscriptionId)
-                Invalidate();
+            if (subscriptionId != SubscriptionId)
+                return;
+            Invalidate();
+            SetSessionHeaderInfo(null, null);
         }
     }
 }
