@@ -202,16 +202,6 @@ namespace DorroVan
 namespace DorroVan
 {
     /// <summary>
-    /// How a beneficiary's destination is given: an account of any bank or an account number of
-    /// this bank.
-    /// </summary>
-    public enum BeneficiaryType
-    {
-        Account,
-        CAAccountNumber
-    }
-
-    /// <summary>
     /// How a field of an operation's detail is shown.
     /// </summary>
     public enum FieldPresentationType

@@ -29,13 +29,6 @@ namespace MelraTia.Core
         Default,
         Dashboard
     }
-
-    /// <summary>
-    /// Kinds of description the SIBAL (state payments) lookup returns.
-    /// </summary>
-    public enum tipoDescricao
-    {
-    }
 }
 
 namespace MelraTia.Core.Enum
