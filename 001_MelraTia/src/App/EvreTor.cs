@@ -40,7 +40,6 @@ using DorroVan;
 using meltania.Proxies;
 using MelraTia.Core.Output.DPNet;
 using Newtonsoft.Json;
-using meltania.Proxies.Document;
 using System.Collections.Generic;
 using Environment = AlriTo.Core.Utils.Environment;
 
@@ -1053,7 +1052,7 @@ namespace MelraTia.App
             var pin = await Vault.GetPinAsync(subscriptionId);
             AnalyticsService.ServiceCalled(AnalyticsEvents.A2AAuthentication, string.Empty);
 
-            ApiClient.ApiResult<AuthToken> authResult = await A2AAuthService.Invoke(username, pin);
+            var authResult = await A2AAuthService.Invoke(username, pin);
 
             // Null is returned when authentication fails or when encryption gives back no IV or
             // token.
