@@ -147,7 +147,10 @@ namespace BankServer
         public string DC, Description, Type, Reference, PayerName, PayerNib, BeneficiaryName, TransactionId;
     }
 
-    /// <summary>A card (Type D debit, C credit, V virtual); a credit card has its card account, an instalment account and a payment mode.</summary>
+    /// <summary>
+    /// A card (Type D debit, C credit, P prepaid, V virtual); credit and prepaid cards have a card account (a prepaid card's balance is its
+    /// negative debt), a credit card also an instalment account and a payment mode.
+    /// </summary>
     public class Card
     {
         public string CardNumber, CardAccount, AccountNumber, CustomerNumber, Name, Type, Status = "ACTIVE", PaymentMode = "100%", InstalmentAccount, Pin;

@@ -35,7 +35,7 @@ namespace BankServer
                         SaldoDividaContaCartao = card.Debt, SaldoDividaContaPrestacaoes = card.InstalmentDebt,
                         SaldoDisponivelContaCartao = Available(card), SaldoDisponivelContaPrestacaoes = Available(card),
                         ModalidadeActualPagamento = card.PaymentMode, PagamentoMinimoObrigatorio = MinimumPayment(card), DataLimitePagamento = due,
-                        EntidadeMB = "10500", ReferenciaMB = card.CardAccount.Substring(card.CardAccount.Length - 9), PagamentoAtraso = 0m,
+                        EntidadeMB = PaymentMethods.CardsEntity, ReferenciaMB = card.CardAccount.Substring(card.CardAccount.Length - 9), PagamentoAtraso = 0m,
                         DataProximoPagamento = due, ValorProximoPagamento = MinimumPayment(card), DataUltimoFecho = closing
                     }
                 };
@@ -206,10 +206,10 @@ namespace BankServer
         static Card CreditCard(MethodCall call, string cardAccount)
         {
             var card = OwnCard(call, cardAccount);
-            return card.Type == "C" ? card : throw new BankError("INVALID_CARD", "O cartão não é de crédito.");
+            return card.Type == "C" || card.Type == "P" ? card : throw new BankError("INVALID_CARD", "O cartão não é de crédito nem pré-pago.");
         }
 
-        static int TypeCode(Card card) => card.Type == "D" ? 1 : card.Type == "C" ? 2 : 3;
+        static int TypeCode(Card card) => card.Type == "D" ? 1 : card.Type == "V" ? 3 : 2;
 
         static decimal Available(Card card) => card.Limit - card.Debt - card.InstalmentDebt;
 
@@ -220,7 +220,7 @@ namespace BankServer
         static System.Collections.Generic.IEnumerable<CardMovement> Between(Card card, DateTime? from, DateTime? to) =>
             card.Movements.Where(m => (from == null || m.Date.Date >= from.Value.Date) && (to == null || m.Date.Date <= to.Value.Date)).OrderByDescending(m => m.Date);
 
-        static void Move(Card card, decimal amount, string dc, string description) =>
+        public static void Move(Card card, decimal amount, string dc, string description) =>
             card.Movements.Add(new CardMovement { Date = DateTime.Now, Amount = amount, DC = dc, Description = description });
 
         static string NewCardNumber(BankState state, string prefix) => prefix + (state.Cards.Count + 1).ToString("0000000000");

@@ -9,6 +9,9 @@ namespace BankServer
         /// <summary>Contribution rate of the social-security payments (worker and employer).</summary>
         const decimal SocialSecurityRate = 0.283m;
 
+        /// <summary>The bank's own entity for paying credit cards and topping up prepaid cards by reference (the card account's last nine digits).</summary>
+        public const string CardsEntity = "10500";
+
         /// <summary>The payment entity of social security.</summary>
         const string SocialSecurityEntity = "20999";
 
@@ -94,8 +97,21 @@ namespace BankServer
             var entity = Entity(call, entityCode);
             if (string.IsNullOrEmpty(reference) || reference.Trim().Length != 9 || !reference.Trim().All(char.IsDigit))
                 throw new BankError("INVALID_REFERENCE", "A referência tem de ter 9 dígitos.");
-            return Pay(call, account, amount, "PAYMENT", entity.Name, entity.Entity, reference.Trim(), challenge);
+            var card = entity.Entity != CardsEntity ? null
+                : call.State.Cards.FirstOrDefault(c => c.CardAccount != null && c.CardAccount.EndsWith(reference.Trim()) && (c.Type == "C" || c.Type == "P"))
+                  ?? throw new BankError("INVALID_REFERENCE", "A referência não corresponde a nenhum cartão.");
+            if (card != null && (card.Type == "C" ? amount > card.Debt : amount < PrepaidMinimum))
+                throw new BankError("INVALID_AMOUNT", card.Type == "C" ? "O montante é superior à dívida do cartão." : $"O carregamento mínimo é {PrepaidMinimum:0.00} EUR.");
+            var transaction = Pay(call, account, amount, "PAYMENT", entity.Name, entity.Entity, reference.Trim(), challenge);
+            if (card != null)
+            {
+                card.Debt -= amount;
+                CardMethods.Move(card, amount, "C", card.Type == "C" ? "PAGAMENTO POR REFERENCIA" : "CARREGAMENTO");
+            }
+            return transaction;
         }
+
+        const decimal PrepaidMinimum = 10m;
 
         static Transaction Pay(MethodCall call, string account, decimal amount, string kind, string payee, string entity, string reference, bool challenge)
         {
