@@ -12,6 +12,12 @@ using Xunit;
 
 namespace MelraTia.Tests.Bank
 {
+    /// <summary>Tests that use the app's process-wide client state (CAOnlineSession, Environment.ServerUrl) run alone.</summary>
+    [CollectionDefinition("BankServer", DisableParallelization = true)]
+    public class BankServerCollection
+    {
+    }
+
     /// <summary>The bank server's rules through the app's own client (MethodManager, CAOnlineSession), one server per test.</summary>
     [Collection("BankServer")]
     public class MethodLayerTests : IAsyncLifetime
