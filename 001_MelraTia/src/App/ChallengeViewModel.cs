@@ -1,3 +1,4 @@
+using AlriTo.Core.Application;
 using System;
 using System.Threading.Tasks;
 using AlriTo.Core.Data;
@@ -236,8 +237,7 @@ namespace MelraTia.App
 				String.Empty,
 				error.ErrorMessage,
 				messageAction,
-				() => NavigationService.GoBack(),
-				matchBackgroundColors: true);
+				() => NavigationService.GoBack());
 		}
 
 		/// <summary>
@@ -277,8 +277,7 @@ namespace MelraTia.App
 
 							ChallengeCompletedWithErrorNavigation();
 						}
-					},
-					matchBackgroundColors: true);
+					});
 			}
 		}
 

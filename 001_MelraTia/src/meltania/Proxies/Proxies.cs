@@ -1,4 +1,5 @@
 using System;
+using DorroVan;
 
 namespace meltania.Proxies
 {
