@@ -130,6 +130,8 @@ namespace BankServer
                     return (200, new { process_id = created.ProcessId });
                 case "GET customer/open/status":
                     var process = Current(Tail(4));
+                    if (process.DeviceId != Tail(3))
+                        throw new BankError("UNKNOWN_PROCESS", "O processo não é deste dispositivo.", "404");
                     return (200, new { status_id = (int)process.Status, status_description = process.Status.ToString() });
                 case "GET service/geolocation/countries":
                     return (200, new { country_collection = List(state, "countries").Select(c => new { id = c[0], indicative = c[2], name = c[1] }) });
@@ -149,7 +151,16 @@ namespace BankServer
                 case "POST service/ama/authorization":
                     return (200, Authorise(state, Current(), (string)request["ama_token"]));
                 case "GET service/ama/customer":
-                    return (200, new { customer = Citizen(Current(Tail(3))) });
+                    var c = Citizen(Current(Tail(3)));
+                    return (200, new
+                    {
+                        customer = new
+                        {
+                            name = c.Name, surname = c.Surname, tax_number = c.Nif, niss = c.Niss, genre = c.Genre, nationality = c.Nationality, birth_place = c.BirthPlace,
+                            birthdate = c.BirthDate.ToString("yyyy-MM-dd"), document_type = c.DocumentType, document_number = c.DocumentNumber,
+                            expiration_date = c.ExpirationDate.ToString("yyyy-MM-dd"), email = c.Email, mobile_number = c.MobileNumber
+                        }
+                    });
                 case "GET service/ama/portugueseaddress":
                     var address = Citizen(Current(Tail(3))).Address;
                     return (200, new { portuguese_addresses = new[] { new { via_name = address.Street, postal_code = address.PostalCode, postal_city = address.Locality, location = address.Locality } } });

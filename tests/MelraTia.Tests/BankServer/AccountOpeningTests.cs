@@ -41,6 +41,8 @@ namespace MelraTia.Tests.Bank
             var signIn = await _client.PostAsync(_url + "/ama/authorize", new FormUrlEncodedContent(new Dictionary<string, string> { ["process_id"] = _processId, ["nif"] = "245678903", ["pin"] = "1234" }));
             var amaToken = signIn.Headers.Location.Fragment.Split('#', '&').First(p => p.StartsWith("access_token=")).Substring("access_token=".Length);
             await Call("POST", "service/ama/authorization", new { ama_token = amaToken, process_id = _processId });
+            var identity = (await Call("GET", "service/ama/customer/" + _processId, null)).ToObject<MelraTia.Core.HttpRequests.Models.CMD.Results.GetCustomerDataAmaResult>();
+            Assert.Equal(("245678903", "Marta"), (identity.Customers.TaxNumber, identity.Customers.Name));
             await Call("PUT", "customer/open/branch", new { branch_code = 202, process_id = _processId });
             await Call("PUT", "customer/open/general_terms", new { general_terms = true, process_id = _processId });
             await Call("PUT", "customer/open/general_data_protection", new { receive_communication_from_ca = true, receive_communication_from_tp = false, process_id = _processId });
