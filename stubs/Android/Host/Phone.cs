@@ -24,6 +24,7 @@ namespace Android.Runtime
         static (IMenu menu, Action<IMenuItem> onClick) _popup;
         static int _started;
 
+        /// <summary>The app's package and version, from its AndroidManifest.xml when there is one.</summary>
         public static string PackageName { get; set; } = "meltania.mobile";
         public static string VersionName { get; set; } = "1.0";
         /// <summary>Where preferences are kept between runs; null keeps them in memory only.</summary>
@@ -56,6 +57,11 @@ namespace Android.Runtime
             Reset();
             Looper.Prepare();
             ResourceRegistry.RegisterAssembly(applicationType.Assembly, resourcesDirectory);
+            if (ResourceRegistry.Manifest?.Root is System.Xml.Linq.XElement manifest)
+            {
+                PackageName = (string)manifest.Attribute("package") ?? PackageName;
+                VersionName = manifest.Attributes().FirstOrDefault(a => a.Name.LocalName == "versionName")?.Value ?? VersionName;
+            }
             var ctor = applicationType.GetConstructor(new[] { typeof(IntPtr), typeof(JniHandleOwnership) });
             Application = (Application)(ctor != null
                 ? ctor.Invoke(new object[] { IntPtr.Zero, JniHandleOwnership.DoNotTransfer })

@@ -17,6 +17,9 @@ namespace Android.Runtime
         static readonly List<Func<string, string, XDocument>> _sources = new List<Func<string, string, XDocument>>();
         static readonly HashSet<Type> _registered = new HashSet<Type>();
 
+        /// <summary>The app's AndroidManifest.xml, when its resources directory has one.</summary>
+        public static XDocument Manifest { get; private set; }
+
         static readonly Dictionary<string, string> _kinds = new Dictionary<string, string>
         {
             ["Animation"] = "anim", ["Dimension"] = "dimen", ["Attribute"] = "attr", ["Boolean"] = "bool",
@@ -64,6 +67,8 @@ namespace Android.Runtime
                 foreach (var res in all.Where(r => r.Contains("values") && r.EndsWith(".xml")))
                     using (var s = asm.GetManifestResourceStream(res)) ReadValues(XDocument.Load(s));
             }
+            var manifest = resourcesDirectory == null ? null : Path.Combine(resourcesDirectory, "AndroidManifest.xml");
+            if (File.Exists(manifest)) Manifest = XDocument.Load(manifest);
             if (resourcesDirectory != null && Directory.Exists(resourcesDirectory))
                 foreach (var dir in Directory.GetDirectories(resourcesDirectory, "values*").OrderBy(d => d.Length))
                     foreach (var file in Directory.GetFiles(dir, "*.xml"))
