@@ -36,6 +36,7 @@ namespace Android.App
         public Intent Intent { get; set; }
         public Window Window => _window ??= new Window(this);
         public ActionBar ActionBar => _actionBar ??= new ActionBar(this);
+        internal ActionBar ShownActionBar => _actionBar;
         public Application Application => Phone.Application;
         public View CurrentFocus => Window.CurrentFocus;
         public bool IsFinishing { get; internal set; }

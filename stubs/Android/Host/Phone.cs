@@ -254,6 +254,7 @@ namespace Android.Runtime
         {
             a.LifeState = state;
             a.DispatchState(state);
+            if (state == Activity.State.Resumed && !_menus.ContainsKey(a)) Looper.MainLooper.Post(() => BuildMenu(a));
         }
 
         static void Foreground(int delta)
@@ -287,7 +288,21 @@ namespace Android.Runtime
         internal static void ShowToast(string text) => _toasts.Add(text);
         internal static void ShowPopup(IMenu menu, Action<IMenuItem> onClick) => _popup = (menu, onClick);
 
-        internal static void InvalidateOptionsMenu(Activity activity) => _menus.Remove(activity);
+        /// <summary>Android builds an activity's options menu once it is shown, and again when it is invalidated.</summary>
+        internal static void InvalidateOptionsMenu(Activity activity)
+        {
+            _menus.Remove(activity);
+            Looper.MainLooper.Post(() => BuildMenu(activity));
+        }
+
+        static Android.Views.Menu BuildMenu(Activity a)
+        {
+            if (_menus.TryGetValue(a, out var menu) || !_stack.Contains(a)) return menu;
+            menu = new Android.Views.Menu();
+            if (!a.OnCreateOptionsMenu(menu)) menu.Clear();
+            (a as Android.Support.V4.App.FragmentActivity)?.SupportFragmentManager.CreateOptionsMenu(menu, a.MenuInflater);
+            return _menus[a] = menu;
+        }
 
         internal static void RequestPermissions(string[] permissions, Action<Permission[]> answer)
         {
@@ -300,8 +315,14 @@ namespace Android.Runtime
         /// <summary>The views of the current screen: the topmost dialog's, else the current activity's window.</summary>
         public static View ScreenRoot => (CurrentDialog?.Window ?? CurrentActivity?.Window)?.DecorView;
 
-        /// <summary>Every view of the current screen that is shown (visible here and in its parents), in tree order.</summary>
-        public static IEnumerable<View> Views() => Walk(ScreenRoot).Where(v => v.IsShown);
+        /// <summary>Every view of the current screen that is shown (visible here and in its parents), in tree order:
+        /// the action bar's custom view (when it shows) first, then the window's views.</summary>
+        public static IEnumerable<View> Views()
+        {
+            var bar = CurrentDialog == null ? CurrentActivity?.ShownActionBar : null;
+            var custom = bar != null && bar.IsShowing && bar.DisplayShowCustom ? bar.CustomView : null;
+            return Walk(custom).Concat(Walk(ScreenRoot)).Where(v => v.IsShown);
+        }
 
         static IEnumerable<View> Walk(View v)
         {
@@ -391,14 +412,7 @@ namespace Android.Runtime
         {
             var a = CurrentActivity;
             if (a == null) return new IMenuItem[0];
-            if (!_menus.TryGetValue(a, out var menu))
-            {
-                menu = new Android.Views.Menu();
-                if (!a.OnCreateOptionsMenu(menu)) menu.Clear();
-                (a as Android.Support.V4.App.FragmentActivity)?.SupportFragmentManager.CreateOptionsMenu(menu, a.MenuInflater);
-                _menus[a] = menu;
-            }
-            return menu.Items.Where(i => i.IsVisible).ToList();
+            return BuildMenu(a).Items.Where(i => i.IsVisible).ToList();
         }
 
         /// <summary>Selects an options-menu item (or the action bar's home/up button, Android.Resource.Id.Home).</summary>
@@ -423,7 +437,10 @@ namespace Android.Runtime
         /// each shown view on a line with its index in <see cref="Views"/>.</summary>
         public static string DescribeScreen()
         {
-            var lines = new List<string> { CurrentActivity == null ? "(no activity)" : CurrentActivity.GetType().Name + " \"" + CurrentActivity.Title + "\"" };
+            var lines = new List<string> { CurrentActivity == null ? "(no activity)" : CurrentActivity.GetType().Name + " \"" + CurrentActivity.Title + "\""
+                + (CurrentActivity.ShownActionBar?.DisplayHomeAsUp == true ? " [up]" : "") };
+            var menu = OptionsMenu();
+            if (menu.Count > 0) lines.Add("menu [" + string.Join(", ", menu.Select(i => ResourceRegistry.GetName(i.ItemId) + ": " + i.TitleFormatted)) + "]");
             if (CurrentDialog is AlertDialog d)
                 lines.Add("dialog \"" + d.Title + "\" " + d.Message + " [" + string.Join(", ", d.ButtonTypes.Select(b => b + ": " + d.GetButtonText(b))) + "]");
             if (Popup is Android.Views.Menu popup)
