@@ -25,16 +25,26 @@ namespace BankServer
         public List<Product> Products = new List<Product>();
         public List<DepositProduct> DepositProducts = new List<DepositProduct>();
         public List<SavingsProject> SavingsProjects = new List<SavingsProject>();
+        public List<Teen> Teens = new List<Teen>();
+        public List<SecureAuthorisation> SecureAuthorisations = new List<SecureAuthorisation>();
+        public List<Fund> Funds = new List<Fund>();
+        public string App2AppKey = "";
+        [JsonIgnore] public byte[] IdentityKey = System.Security.Cryptography.RandomNumberGenerator.GetBytes(32);
+        public Dictionary<string, decimal> PreApprovedCredit = new Dictionary<string, decimal>();
+        public CreditTerms Credit = new CreditTerms();
+        [JsonIgnore] public Dictionary<long, CreditSimulation> CreditSimulations = new Dictionary<long, CreditSimulation>();
         public Dictionary<string, string> GoalCategories = new Dictionary<string, string>();
         public Dictionary<string, decimal> Commissions = new Dictionary<string, decimal>();
         public Dictionary<string, List<string>> ReferenceLists = new Dictionary<string, List<string>>();
         public List<string> UnavailableOperations = new List<string>();
         public string MinimumAppVersion = "1.0.0", Disclaimer = "";
+        public List<string> GeneralConditions = new List<string>();
         public List<Campaign> Campaigns = new List<Campaign>();
         public List<CardResource> CardResources = new List<CardResource>();
         public Dictionary<string, LanguageFile> Languages = new Dictionary<string, LanguageFile>();
         public List<Transaction> Transactions = new List<Transaction>();
         public List<PreProcessedOperation> PreProcessedOperations = new List<PreProcessedOperation>();
+        public List<Beneficiary> Beneficiaries = new List<Beneficiary>();
         [JsonIgnore] public Dictionary<long, byte[]> SavedDocuments = new Dictionary<long, byte[]>();
 
         [JsonIgnore] public Dictionary<string, Session> Sessions = new Dictionary<string, Session>();
@@ -86,6 +96,9 @@ namespace BankServer
         public string Pin, DeviceId, DeviceUID, PendingDeviceId;
         public DeviceDetails Device;
         public bool ContractSigned;
+        public string SecurePin, AesKey;
+        public DateTime AesKeyExpiry;
+        public Dictionary<string, string> SecureOperations = new Dictionary<string, string>();
         [JsonIgnore] public int[] PendingChallenge;
     }
 
@@ -101,11 +114,14 @@ namespace BankServer
         public DateTime LastUse;
     }
 
-    /// <summary>An account: Kind DO (current), SAV (savings) or DP (term deposit, with its product's rate and term and its linked current account).</summary>
+    /// <summary>
+    /// An account: Kind DO (current), SAV (savings), DP (term deposit, with its product's rate and term and its linked current account)
+    /// or CCO (a personal loan: Balance is the capital owed, Instalment the monthly payment).
+    /// </summary>
     public class Account
     {
         public string AccountNumber, CustomerNumber, Product, BranchCode, NickName, Kind = "DO", ProductCode, LinkedAccount, Renewal, Capitalisation;
-        public decimal Balance, Rate, MinimumBalance;
+        public decimal Balance, Rate, MinimumBalance, Instalment;
         public int Units;
         public DateTime OpenedOn;
         public DateTime? Maturity;
@@ -199,7 +215,46 @@ namespace BankServer
         public bool Reinforcement, Savings;
     }
 
+    /// <summary>The pre-approved personal credit's terms: nominal rate, amount and term bounds, opening fee, early-repayment fee.</summary>
+    public class CreditTerms
+    {
+        public decimal Rate = 7.5m, MinAmount = 500, MaxAmount = 15000, OpeningFee = 50, EarlyRepaymentRate = 0.5m;
+        public int MinTerm = 6, MaxTerm = 84, RevocationDays = 14;
+    }
+
+    public class CreditSimulation
+    {
+        public long Id, ProposalId;
+        public string CustomerNumber, Account, Destination;
+        public decimal Amount, Instalment, Rate, Fee;
+        public int Term;
+        public bool Hired;
+    }
+
+    /// <summary>A teen client under a parent customer, with the subscription the parent manages for them.</summary>
+    public class Teen
+    {
+        public string ClientNumber, Name, Email, Phone, ParentCustomerNumber, CardNumber, SubscriptionId, Pin, PendingEmail, PendingEmailCode, PendingPhone, PendingPhoneCode;
+        public DateTime BirthDate;
+        public bool GeneralConditionsAccepted;
+        public Dictionary<int, bool> Permissions = new Dictionary<int, bool>();
+    }
+
+    public class Fund
+    {
+        public string Code, Name, Type;
+        public decimal Price, MinimumSubscription, AnnualReturn, SubscriptionFee;
+    }
+
     /// <summary>MyProject: a savings account split into goals.</summary>
+    /// <summary>An online card purchase (3-D Secure) waiting for the holder's MB WAY authorisation; the MB WAY side knows it by its code past the first ten characters.</summary>
+    public class SecureAuthorisation
+    {
+        public string CardNumber, OperationCode, Merchant, State = "PENDING";
+        public decimal Amount;
+        public DateTime Date;
+    }
+
     public class SavingsProject
     {
         public string CustomerNumber, SavingsAccount, CurrentAccount;
@@ -228,16 +283,20 @@ namespace BankServer
         public bool IsEligible;
     }
 
+    /// <summary>A language file: its Windows language code (2070 Portuguese, 2057 English), version and text resources.</summary>
     public class LanguageFile
     {
-        public string Version, Description;
+        public int Code, Version;
+        public string Description;
         public Dictionary<string, Dictionary<string, string>> Texts = new Dictionary<string, Dictionary<string, string>>();
     }
 
+    /// <summary>A fund holding (PolicyType 0) or an insurance policy (PolicyType 1) of a customer.</summary>
     public class Product
     {
-        public string Code, Name, Type, CustomerNumber, PolicyType;
-        public decimal Balance;
+        public string Code, Name, Type, CustomerNumber, PolicyType, Periodicity, InsuredObject;
+        public decimal Balance, Premium;
+        public DateTime StartDate;
     }
 
     public class Transaction
@@ -245,6 +304,14 @@ namespace BankServer
         public string TransactionId, Kind, SubscriptionId, FromAccount, ToAccount, ToName, Description, Reference, Entity, WebMethodName, Body;
         public decimal Amount, Commission, Tax;
         public DateTime Date;
+    }
+
+    /// <summary>A payee the customer keeps in home banking: Type Account (Data is a NIB) or CAAccountNumber (Data is an account of this bank).</summary>
+    public class Beneficiary
+    {
+        public int Id;
+        public string SubscriptionId, Type, Data, Name, Email, Phone, Address;
+        public DateTime CreationDate;
     }
 
     /// <summary>An operation prepared in another channel: a template (a beneficiary, a frequent payment) or one waiting to run.</summary>
@@ -262,6 +329,7 @@ namespace BankServer
     {
         public string ProcessId, DeviceId, Email, EmailCode, MobileCode, Pin, Password, SmsToken;
         public OpeningStatus Status = OpeningStatus.Started;
+        public bool EmailVerified;
         public Citizen Citizen;
         public Dictionary<string, Newtonsoft.Json.Linq.JToken> Steps = new Dictionary<string, Newtonsoft.Json.Linq.JToken>();
         public string CustomerNumber, AccountNumber, SubscriptionId;

@@ -90,6 +90,8 @@ namespace BankServer
         public static void Add(string operation, Access access, Func<MethodCall, object> handler) =>
             Operations[operation] = (access, handler);
 
+        public static Func<MethodCall, object> Handler(string operation) => Operations[operation].Handler;
+
         static MethodLayer()
         {
             SessionMethods.Register();
@@ -101,6 +103,10 @@ namespace BankServer
             WalletMethods.Register();
             DepositMethods.Register();
             MyProjectMethods.Register();
+            CreditMethods.Register();
+            TeenMethods.Register();
+            InvestmentMethods.Register();
+            SecureMethods.Register();
         }
 
         public static async Task Handle(HttpContext context, BankState state)
@@ -155,6 +161,8 @@ namespace BankServer
         {
             var state = call.State;
             var subscription = state.Subscription(header("X-Subscription-Id"));
+            if (subscription != null && (subscription.State == "INACTIVE" || subscription.State == "PENDING"))
+                throw new BankError("INACTIVE", "A subscrição não está ativa.", "INACTIVE");
             if (subscription == null || subscription.State != "ACTIVE" || subscription.Pin == null || subscription.DeviceId != call.DeviceId)
                 throw new BankError("INVALIDATE_APPLICATON", "A aplicação não está ativa neste dispositivo.", "INVALID_APP_INVALID_SUBSCRIPTION");
             call.Subscription = subscription;

@@ -4,6 +4,7 @@ using System.Net.Http;
 using System.Threading.Tasks;
 using meltania.Security;
 using AlriTo.Core.Data;
+using AlriTo.Core.Utils;
 using AlriTo.Core.Exceptions;
 using AlriTo.Core.ViewModel;
 using MelraTia.Core;
@@ -367,7 +368,7 @@ namespace MelraTia.App
                         default:
                             throw new ServiceException("Service Unavailable", "0");
                     }
-                }, interruptFlow: false);
+                });
 
                 HideProgress();
             });

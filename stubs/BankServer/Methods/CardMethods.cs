@@ -3,11 +3,15 @@
 using System;
 using System.Globalization;
 using System.Linq;
+using Newtonsoft.Json.Linq;
 
 namespace BankServer
 {
     static class CardMethods
     {
+        /// <summary>The MB entity credit and prepaid cards are paid into, the reference being the card account's last nine digits.</summary>
+        public const string CardEntity = "10500";
+
         public static void Register()
         {
             MethodLayer.Add("CAConsultaCartoes", Access.Session, call => new
@@ -34,7 +38,7 @@ namespace BankServer
                         SaldoDividaContaCartao = card.Debt, SaldoDividaContaPrestacaoes = card.InstalmentDebt,
                         SaldoDisponivelContaCartao = Available(card), SaldoDisponivelContaPrestacaoes = Available(card),
                         ModalidadeActualPagamento = card.PaymentMode, PagamentoMinimoObrigatorio = MinimumPayment(card), DataLimitePagamento = due,
-                        EntidadeMB = "10500", ReferenciaMB = card.CardAccount.Substring(card.CardAccount.Length - 9), PagamentoAtraso = 0m,
+                        EntidadeMB = CardEntity, ReferenciaMB = card.CardAccount.Substring(card.CardAccount.Length - 9), PagamentoAtraso = 0m,
                         DataProximoPagamento = due, ValorProximoPagamento = MinimumPayment(card), DataUltimoFecho = closing
                     }
                 };
@@ -56,7 +60,7 @@ namespace BankServer
             MethodLayer.Add("CAConsultaMovimentosCartao", Access.Session, call =>
             {
                 var card = OwnCard(call, call.Str("NrCartao"));
-                var (from, to) = (call.Date("DataInicio"), call.Date("DataFim"));
+                var (from, to) = (call.Date("DataInicio") ?? DateTime.Today.AddMonths(-1), call.Date("DataFim") ?? DateTime.Today);
                 return new
                 {
                     NrCartao = card.CardNumber, NrConta = card.AccountNumber, NrCliente = card.CustomerNumber, DataInicio = from, DataFim = to,
@@ -109,7 +113,9 @@ namespace BankServer
                 card.Debt -= amount;
                 card.InstalmentDebt += amount;
                 Move(card, amount, "C", "TRANSF. PARA CONTA PRESTACOES");
-                return Ledger.Receipt(Ledger.Post(call, null, amount, (0m, 0m), "CARD", "TRANSF. DIVIDA PARA PRESTACOES", toText: card.InstalmentAccount, toName: card.Name));
+                var receipt = JObject.FromObject(Ledger.Receipt(Ledger.Post(call, null, amount, (0m, 0m), "CARD", "TRANSF. DIVIDA PARA PRESTACOES", toText: card.InstalmentAccount, toName: card.Name)));
+                (receipt["NomeTitular"], receipt["ContaCartao"]) = (call.Customer.Name, card.CardAccount);
+                return receipt;
             });
             MethodLayer.Add("CAAlteracaoModalidadePagamentoCartaoCredito", Access.Session, call =>
             {
@@ -203,10 +209,10 @@ namespace BankServer
         static Card CreditCard(MethodCall call, string cardAccount)
         {
             var card = OwnCard(call, cardAccount);
-            return card.Type == "C" ? card : throw new BankError("INVALID_CARD", "O cartão não é de crédito.");
+            return card.Type == "C" || card.Type == "P" ? card : throw new BankError("INVALID_CARD", "O cartão não é de crédito nem pré-pago.");
         }
 
-        static int TypeCode(Card card) => card.Type == "D" ? 1 : card.Type == "C" ? 2 : 3;
+        static int TypeCode(Card card) => card.Type == "D" ? 1 : card.Type == "V" ? 3 : 2;
 
         static decimal Available(Card card) => card.Limit - card.Debt - card.InstalmentDebt;
 
@@ -216,6 +222,16 @@ namespace BankServer
 
         static System.Collections.Generic.IEnumerable<CardMovement> Between(Card card, DateTime? from, DateTime? to) =>
             card.Movements.Where(m => (from == null || m.Date.Date >= from.Value.Date) && (to == null || m.Date.Date <= to.Value.Date)).OrderByDescending(m => m.Date);
+
+        /// <summary>A payment to the cards' entity: its reference names the card account, whose debt it pays (a prepaid card's balance is a negative debt).</summary>
+        public static void PaidByReference(BankState state, string entity, string reference, decimal amount)
+        {
+            var card = entity == CardEntity ? state.Cards.FirstOrDefault(c => c.CardAccount != null && c.CardAccount.EndsWith(reference)) : null;
+            if (card == null)
+                return;
+            card.Debt -= amount;
+            Move(card, amount, "C", card.Type == "P" ? "CARREGAMENTO" : "PAGAMENTO POR REFERENCIA");
+        }
 
         static void Move(Card card, decimal amount, string dc, string description) =>
             card.Movements.Add(new CardMovement { Date = DateTime.Now, Amount = amount, DC = dc, Description = description });
@@ -251,7 +267,9 @@ namespace BankServer
             call.Challenge();
             card.Debt += amount + fee.Commission + fee.Tax;
             Move(card, amount + fee.Commission + fee.Tax, "D", "TRANSF. PARA CONTA " + card.AccountNumber);
-            return Ledger.Receipt(Ledger.Post(call, null, amount, fee, "CASH_ADVANCE", "TRANSF. CARTAO CREDITO", call.State.Account(card.AccountNumber), toName: card.Name));
+            var receipt = JObject.FromObject(Ledger.Receipt(Ledger.Post(call, null, amount, fee, "CASH_ADVANCE", "TRANSF. CARTAO CREDITO", call.State.Account(card.AccountNumber), toName: card.Name)));
+            (receipt["NomeTitular"], receipt["NrContaDO"]) = (call.Customer.Name, card.AccountNumber);
+            return receipt;
         }
     }
 }

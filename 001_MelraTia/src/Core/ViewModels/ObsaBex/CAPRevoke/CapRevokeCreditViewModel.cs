@@ -1,3 +1,4 @@
+using AlriTo.Core.Application;
 using System;
 using System.Threading.Tasks;
 using AlriTo.Core.Data;
@@ -164,7 +165,7 @@ namespace MelraTia.Core.ViewModels.ObsaBex.CAPRevoke
             NavigationService.GoToCapChallenge(output as ChallengePositionsData,
                                                CallTransactionWebService,
                                                ChallengeBackAction,
-                                               CallWebServiceSucceed, ignoreChallenge: true);
+                                               CallWebServiceSucceed);
         }
 
         public void ChallengeBackAction()
