@@ -39,7 +39,7 @@ namespace Android.Runtime
         /// <summary>Shown dialogs, the topmost last.</summary>
         public static IReadOnlyList<Dialog> Dialogs => _dialogs;
         public static Dialog CurrentDialog => _dialogs.Count == 0 ? null : _dialogs[_dialogs.Count - 1];
-        public static IReadOnlyList<string> Toasts => _toasts;
+        public static IReadOnlyList<string> Toasts { get { lock (_toasts) return _toasts.ToList(); } }
         /// <summary>Intents that name no activity of the app (a browser, e-mail, share sheet on a phone).</summary>
         public static IReadOnlyList<Intent> ExternalIntents => _external;
         public static IMenu Popup => _popup.menu;
@@ -285,7 +285,7 @@ namespace Android.Runtime
 
         internal static void ShowDialog(Dialog dialog) { _dialogs.Remove(dialog); _dialogs.Add(dialog); }
         internal static void RemoveDialog(Dialog dialog) => _dialogs.Remove(dialog);
-        internal static void ShowToast(string text) => _toasts.Add(text);
+        internal static void ShowToast(string text) { lock (_toasts) _toasts.Add(text); }
         internal static void ShowPopup(IMenu menu, Action<IMenuItem> onClick) => _popup = (menu, onClick);
 
         /// <summary>Android builds an activity's options menu once it is shown, and again when it is invalidated.</summary>
