@@ -23,12 +23,14 @@ namespace Android.Support.V4.View
         public const int PositionNone = -2;
     }
 
-    /// <summary>Shows one page at a time: the current item's page is instantiated into the pager, the others destroyed.</summary>
+    /// <summary>Shows one page at a time: in a layout pass posted to the UI thread (as the pager lays out once it is
+    /// attached), the current item's page is instantiated into the pager and the previous one destroyed.</summary>
     public class ViewPager : ViewGroup
     {
         PagerAdapter _adapter;
         int _current;
         (int position, Java.Lang.Object item)? _page;
+        bool _layoutPending;
 
         public ViewPager(Context context) : base(context) { }
         public ViewPager(Context context, IAttributeSet attrs) : base(context, attrs) { }
@@ -44,11 +46,11 @@ namespace Android.Support.V4.View
             set
             {
                 ClearPage();
-                if (_adapter != null) _adapter.Changed -= Populate;
+                if (_adapter != null) _adapter.Changed -= RequestPopulate;
                 _adapter = value;
                 _current = 0;
-                if (value != null) value.Changed += Populate;
-                Populate();
+                if (value != null) value.Changed += RequestPopulate;
+                RequestPopulate();
             }
         }
 
@@ -64,7 +66,7 @@ namespace Android.Support.V4.View
             item = Math.Max(0, Math.Min(item, _adapter.Count - 1));
             if (item == _current && _page != null) return;
             _current = item;
-            Populate();
+            RequestPopulate();
             PageSelected?.Invoke(this, new PageSelectedEventArgs(item));
         }
 
@@ -72,6 +74,13 @@ namespace Android.Support.V4.View
         {
             if (_page is var (position, item) && _adapter != null) _adapter.DestroyItem(this, position, item);
             _page = null;
+        }
+
+        void RequestPopulate()
+        {
+            if (_layoutPending) return;
+            _layoutPending = true;
+            Post(() => { _layoutPending = false; Populate(); });
         }
 
         void Populate()
