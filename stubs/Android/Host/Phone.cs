@@ -381,12 +381,11 @@ namespace Android.Runtime
             if (!view.Enabled) throw new InvalidOperationException(Describe(view) + " is disabled");
         }
 
+        /// <summary>The view that has the focus on the current screen (where the keyboard types), if any.</summary>
+        public static View Focused => (CurrentDialog?.Window ?? CurrentActivity?.Window)?.CurrentFocus;
+
         /// <summary>Presses Enter (the keyboard's action key) in the focused view.</summary>
-        public static void Enter()
-        {
-            var focused = (CurrentDialog?.Window ?? CurrentActivity?.Window)?.CurrentFocus;
-            focused?.DispatchKeyEvent(new KeyEvent(KeyEventActions.Down, Keycode.Enter));
-        }
+        public static void Enter() => Focused?.DispatchKeyEvent(new KeyEvent(KeyEventActions.Down, Keycode.Enter));
 
         /// <summary>The back key: closes an open popup or dialog, else goes to the current activity.</summary>
         public static void Back()
