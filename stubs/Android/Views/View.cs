@@ -293,7 +293,12 @@ namespace Android.Views
 
         public virtual void RemoveView(View child)
         {
-            if (_children.Remove(child)) { child.ClearFocus(); child.Parent = null; }
+            if (!_children.Contains(child)) return;
+            if (Root is Window.DecorFrame decor)
+                for (var v = decor.Window.CurrentFocus; v != null; v = v.Parent as View)
+                    if (v == child) { decor.Window.SetFocus(null); break; }
+            _children.Remove(child);
+            child.Parent = null;
         }
 
         public virtual void RemoveAllViews()
