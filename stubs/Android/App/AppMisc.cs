@@ -163,6 +163,7 @@ namespace Android.Arch.Lifecycle
         }
         public Lifecycle Lifecycle { get; } = new Lifecycle();
         public static ILifecycleOwner Get() => _instance ??= new ProcessLifecycleOwner();
+        internal static void Reset() => _instance = null;
     }
 }
 

@@ -80,7 +80,8 @@ namespace Android.Runtime
         public static void Reset()
         {
             _stack.Clear(); _dialogs.Clear(); _toasts.Clear(); _external.Clear(); _menus.Clear();
-            _popup = default; _started = 0; Application = null;
+            _popup = default; _started = 0; Application = null; ForegroundChanged = null;
+            Android.Arch.Lifecycle.ProcessLifecycleOwner.Reset();
             Looper.Reset();
             Android.Content.SharedPreferences.Reset();
         }
