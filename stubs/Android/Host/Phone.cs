@@ -24,6 +24,7 @@ namespace Android.Runtime
         static (IMenu menu, Action<IMenuItem> onClick) _popup;
         static int _started;
 
+        /// <summary>The app's package and version, from its AndroidManifest.xml when there is one.</summary>
         public static string PackageName { get; set; } = "meltania.mobile";
         public static string VersionName { get; set; } = "1.0";
         /// <summary>Where preferences are kept between runs; null keeps them in memory only.</summary>
@@ -38,7 +39,7 @@ namespace Android.Runtime
         /// <summary>Shown dialogs, the topmost last.</summary>
         public static IReadOnlyList<Dialog> Dialogs => _dialogs;
         public static Dialog CurrentDialog => _dialogs.Count == 0 ? null : _dialogs[_dialogs.Count - 1];
-        public static IReadOnlyList<string> Toasts => _toasts;
+        public static IReadOnlyList<string> Toasts { get { lock (_toasts) return _toasts.ToList(); } }
         /// <summary>Intents that name no activity of the app (a browser, e-mail, share sheet on a phone).</summary>
         public static IReadOnlyList<Intent> ExternalIntents => _external;
         public static IMenu Popup => _popup.menu;
@@ -56,6 +57,11 @@ namespace Android.Runtime
             Reset();
             Looper.Prepare();
             ResourceRegistry.RegisterAssembly(applicationType.Assembly, resourcesDirectory);
+            if (ResourceRegistry.Manifest?.Root is System.Xml.Linq.XElement manifest)
+            {
+                PackageName = (string)manifest.Attribute("package") ?? PackageName;
+                VersionName = manifest.Attributes().FirstOrDefault(a => a.Name.LocalName == "versionName")?.Value ?? VersionName;
+            }
             var ctor = applicationType.GetConstructor(new[] { typeof(IntPtr), typeof(JniHandleOwnership) });
             Application = (Application)(ctor != null
                 ? ctor.Invoke(new object[] { IntPtr.Zero, JniHandleOwnership.DoNotTransfer })
@@ -74,7 +80,8 @@ namespace Android.Runtime
         public static void Reset()
         {
             _stack.Clear(); _dialogs.Clear(); _toasts.Clear(); _external.Clear(); _menus.Clear();
-            _popup = default; _started = 0; Application = null;
+            _popup = default; _started = 0; Application = null; ForegroundChanged = null;
+            Android.Arch.Lifecycle.ProcessLifecycleOwner.Reset();
             Looper.Reset();
             Android.Content.SharedPreferences.Reset();
         }
@@ -248,6 +255,7 @@ namespace Android.Runtime
         {
             a.LifeState = state;
             a.DispatchState(state);
+            if (state == Activity.State.Resumed && !_menus.ContainsKey(a)) Looper.MainLooper.Post(() => BuildMenu(a));
         }
 
         static void Foreground(int delta)
@@ -278,10 +286,24 @@ namespace Android.Runtime
 
         internal static void ShowDialog(Dialog dialog) { _dialogs.Remove(dialog); _dialogs.Add(dialog); }
         internal static void RemoveDialog(Dialog dialog) => _dialogs.Remove(dialog);
-        internal static void ShowToast(string text) => _toasts.Add(text);
+        internal static void ShowToast(string text) { lock (_toasts) _toasts.Add(text); }
         internal static void ShowPopup(IMenu menu, Action<IMenuItem> onClick) => _popup = (menu, onClick);
 
-        internal static void InvalidateOptionsMenu(Activity activity) => _menus.Remove(activity);
+        /// <summary>Android builds an activity's options menu once it is shown, and again when it is invalidated.</summary>
+        internal static void InvalidateOptionsMenu(Activity activity)
+        {
+            _menus.Remove(activity);
+            Looper.MainLooper.Post(() => BuildMenu(activity));
+        }
+
+        static Android.Views.Menu BuildMenu(Activity a)
+        {
+            if (_menus.TryGetValue(a, out var menu) || !_stack.Contains(a)) return menu;
+            menu = new Android.Views.Menu();
+            if (!a.OnCreateOptionsMenu(menu)) menu.Clear();
+            (a as Android.Support.V4.App.FragmentActivity)?.SupportFragmentManager.CreateOptionsMenu(menu, a.MenuInflater);
+            return _menus[a] = menu;
+        }
 
         internal static void RequestPermissions(string[] permissions, Action<Permission[]> answer)
         {
@@ -294,8 +316,14 @@ namespace Android.Runtime
         /// <summary>The views of the current screen: the topmost dialog's, else the current activity's window.</summary>
         public static View ScreenRoot => (CurrentDialog?.Window ?? CurrentActivity?.Window)?.DecorView;
 
-        /// <summary>Every view of the current screen that is shown (visible here and in its parents), in tree order.</summary>
-        public static IEnumerable<View> Views() => Walk(ScreenRoot).Where(v => v.IsShown);
+        /// <summary>Every view of the current screen that is shown (visible here and in its parents), in tree order:
+        /// the action bar's custom view (when it shows) first, then the window's views.</summary>
+        public static IEnumerable<View> Views()
+        {
+            var bar = CurrentDialog == null ? CurrentActivity?.ShownActionBar : null;
+            var custom = bar != null && bar.IsShowing && bar.DisplayShowCustom ? bar.CustomView : null;
+            return Walk(custom).Concat(Walk(ScreenRoot)).Where(v => v.IsShown);
+        }
 
         static IEnumerable<View> Walk(View v)
         {
@@ -354,12 +382,11 @@ namespace Android.Runtime
             if (!view.Enabled) throw new InvalidOperationException(Describe(view) + " is disabled");
         }
 
+        /// <summary>The view that has the focus on the current screen (where the keyboard types), if any.</summary>
+        public static View Focused => (CurrentDialog?.Window ?? CurrentActivity?.Window)?.CurrentFocus;
+
         /// <summary>Presses Enter (the keyboard's action key) in the focused view.</summary>
-        public static void Enter()
-        {
-            var focused = (CurrentDialog?.Window ?? CurrentActivity?.Window)?.CurrentFocus;
-            focused?.DispatchKeyEvent(new KeyEvent(KeyEventActions.Down, Keycode.Enter));
-        }
+        public static void Enter() => Focused?.DispatchKeyEvent(new KeyEvent(KeyEventActions.Down, Keycode.Enter));
 
         /// <summary>The back key: closes an open popup or dialog, else goes to the current activity.</summary>
         public static void Back()
@@ -385,14 +412,7 @@ namespace Android.Runtime
         {
             var a = CurrentActivity;
             if (a == null) return new IMenuItem[0];
-            if (!_menus.TryGetValue(a, out var menu))
-            {
-                menu = new Android.Views.Menu();
-                if (!a.OnCreateOptionsMenu(menu)) menu.Clear();
-                (a as Android.Support.V4.App.FragmentActivity)?.SupportFragmentManager.CreateOptionsMenu(menu, a.MenuInflater);
-                _menus[a] = menu;
-            }
-            return menu.Items.Where(i => i.IsVisible).ToList();
+            return BuildMenu(a).Items.Where(i => i.IsVisible).ToList();
         }
 
         /// <summary>Selects an options-menu item (or the action bar's home/up button, Android.Resource.Id.Home).</summary>
@@ -417,7 +437,10 @@ namespace Android.Runtime
         /// each shown view on a line with its index in <see cref="Views"/>.</summary>
         public static string DescribeScreen()
         {
-            var lines = new List<string> { CurrentActivity == null ? "(no activity)" : CurrentActivity.GetType().Name + " \"" + CurrentActivity.Title + "\"" };
+            var lines = new List<string> { CurrentActivity == null ? "(no activity)" : CurrentActivity.GetType().Name + " \"" + CurrentActivity.Title + "\""
+                + (CurrentActivity.ShownActionBar?.DisplayHomeAsUp == true ? " [up]" : "") };
+            var menu = OptionsMenu();
+            if (menu.Count > 0) lines.Add("menu [" + string.Join(", ", menu.Select(i => ResourceRegistry.GetName(i.ItemId) + ": " + i.TitleFormatted)) + "]");
             if (CurrentDialog is AlertDialog d)
                 lines.Add("dialog \"" + d.Title + "\" " + d.Message + " [" + string.Join(", ", d.ButtonTypes.Select(b => b + ": " + d.GetButtonText(b))) + "]");
             if (Popup is Android.Views.Menu popup)
