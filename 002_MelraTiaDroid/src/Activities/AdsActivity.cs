@@ -19,7 +19,6 @@ using MelraTia.Droid.Fragments;
 using MelraTia.Droid.Utils;
 using DorroVan;
 using Timer = System.Timers.Timer;
-using AlriTo.Core.Data;
 
 namespace MelraTia.Droid.Activities
 {

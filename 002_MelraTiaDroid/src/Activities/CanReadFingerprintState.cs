@@ -9,8 +9,6 @@ using Android.Widget;
 using MelraTia.App;
 using Java.Lang;
 using AlriTo.Core.Data;
-using MelraTia.App.Services.Repositories;
-using MelraTia.App.Managers;
 
 namespace MelraTia.Droid.Activities
 {

@@ -3,7 +3,6 @@ using Android.OS;
 using MelraTia.App;
 using MelraTia.Droid.Adapters;
 using Android.Widget;
-using MelraTia.Core.ViewModel;
 
 namespace MelraTia.Droid.Activities
 {

@@ -8,7 +8,6 @@ using System;
 using MelraTia.Droid.Adapters;
 using Android.Graphics;
 using Android.Content;
-using MelraTia.Core.ComponentModel.PageComponents;
 using AlriTo.Core.ViewModel;
 using AlriTo.Core.Utils;
 

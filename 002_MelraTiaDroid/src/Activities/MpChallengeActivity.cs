@@ -6,7 +6,6 @@ using Android.Widget;
 using Android.Graphics;
 using Android.Content;
 using AlriTo.Core.Data;
-using MelraTia.Core.ViewModel;
 using AlriTo.Core.ViewModel;
 using AlriTo.Core.Utils;
 

@@ -12,10 +12,8 @@ using Android.Views;
 using Android.Widget;
 using AlriTo.Core;
 using MelraTia.App;
-using MelraTia.Core.Base;
 using MelraTia.Core.ContentLoader;
 using MelraTia.Core.Utils;
-using MelraTia.Core.ViewModels.Service;
 using MelraTia.Droid.Activities;
 using MelraTia.Droid.Helpers;
 using MelraTia.Droid.OtherComponents.Adapter;
@@ -23,7 +21,6 @@ using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using DorroVan;
-using AlriTo.Core.Data;
 
 namespace MelraTia.Droid.Fragments
 {

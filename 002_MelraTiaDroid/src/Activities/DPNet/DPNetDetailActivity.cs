@@ -4,8 +4,6 @@ using Android.Support.V7.Widget;
 using Android.Views;
 using Android.Widget;
 using AlriTo.Core.ViewModel;
-using AlriTo.Core.ViewModel.Cells;
-using MelraTia.Core.Cells;
 using MelraTia.Droid.Activities.Base;
 using MelraTia.Droid.OtherComponents.DPNet.Adapters;
 using MelraTia.Core.ViewModels.DPNet;

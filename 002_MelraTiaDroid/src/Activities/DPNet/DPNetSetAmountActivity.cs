@@ -17,7 +17,6 @@ using Console = System.Console;
 using Android.Support.V7.Widget;
 using MelraTia.Droid.Helpers;
 using MelraTia.Droid.Views;
-using MelraTia.Core.Application.DPNet.Liquidation.Base;
 
 namespace MelraTia.Droid.Activities.DPNet
 {

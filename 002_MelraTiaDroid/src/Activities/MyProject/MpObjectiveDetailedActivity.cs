@@ -3,7 +3,6 @@ using Android.Graphics;
 using Android.Views;
 using Android.Widget;
 using AlriTo.Core.ViewModel;
-using MelraTia.Core.Services.FA;
 using MelraTia.Core.ViewModels.MyProject;
 using MelraTia.Droid.Activities.Base;
 using MelraTia.Droid.OtherComponents.MyProject.Adapters;
@@ -11,8 +10,6 @@ using Android.Content;
 using Android.OS;
 using Android.Support.V4.Content;
 using Android.Support.V7.Widget;
-using MelraTia.Core.Model.MyProject;
-using MelraTia.Core.ViewModels.MyProject.Contribution;
 
 namespace MelraTia.Droid.Activities.MyProject
 {

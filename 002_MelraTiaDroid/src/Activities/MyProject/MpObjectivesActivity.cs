@@ -14,7 +14,6 @@ using Android.Util;
 using AlriTo.Core.ViewModel;
 using Android.Content;
 using MelraTia.App;
-using MelraTia.Core.Services.FA;
 using MelraTia.Droid.Adapters.MyProject;
 
 namespace MelraTia.Droid.Activities.MyProject

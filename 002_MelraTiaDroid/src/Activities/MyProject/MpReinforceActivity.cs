@@ -11,8 +11,6 @@ using MelraTia.App;
 using MelraTia.Core.Enum;
 using MelraTia.Core.ViewModels.MyProject.Base;
 using MelraTia.Core.ViewModels.MyProject.MpAmount;
-using MelraTia.Core.ViewModels.SavingsDepositsBase;
-using MelraTia.Core.ViewModels.SavingsDepositsBase.Transfers;
 using MelraTia.Droid.Activities.Base;
 using MelraTia.Droid.Activities.MyProject.Base;
 

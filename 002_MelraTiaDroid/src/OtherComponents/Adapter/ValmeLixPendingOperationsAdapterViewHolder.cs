@@ -3,7 +3,6 @@ using Android.Support.V4.App;
 using Android.Support.V7.Widget;
 using Android.Views;
 using Android.Widget;
-using MelraTia.Core.DataContracts.Responses;
 using MelraTia.Core.Models;
 using MelraTia.Droid.Helpers;
 

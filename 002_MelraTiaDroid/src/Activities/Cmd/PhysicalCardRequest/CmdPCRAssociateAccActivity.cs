@@ -2,7 +2,6 @@ using Android.App;
 using Android.OS;
 using Android.Support.V7.Widget;
 using Android.Views;
-using MelraTia.Core.Entities;
 using MelraTia.Core.ViewModels.Cmd.Base;
 using MelraTia.Core.ViewModels.Cmd.PhysicalCardRequest;
 using MelraTia.Droid.Activities.Cmd.Base;

@@ -9,7 +9,6 @@ using Android.Views;
 using Android.Views.Animations;
 using Android.Widget;
 using AlriTo.Core.ViewModel;
-using MelraTia.Core.Enums.Cmd;
 using MelraTia.Core.ViewModels.Cmd.Base;
 using MelraTia.Core.ViewModels.Cmd.VirtualCardRequest;
 using MelraTia.Droid.Activities.Base;

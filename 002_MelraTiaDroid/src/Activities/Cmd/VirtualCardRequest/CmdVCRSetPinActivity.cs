@@ -1,6 +1,5 @@
 using Android.App;
 using Android.Content.PM;
-using AlriTo.Core.CrashHandler;
 using MelraTia.Core.ViewModels.Cmd.VirtualCardRequest.CmdVCRPin;
 using MelraTia.Core.Utils;
 using MelraTia.Droid.Activities.CardWallet.Base;

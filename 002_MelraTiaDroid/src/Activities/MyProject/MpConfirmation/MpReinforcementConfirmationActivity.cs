@@ -1,7 +1,6 @@
 using Android.App;
 using Android.OS;
 using MelraTia.Core.ViewModels.MyProject.MpConfirmation;
-using MelraTia.Core.ViewModels.MyProject.MpObjectiveReinforcement;
 using MelraTia.Droid.Activities.Base;
 using Android.Content;
 

@@ -8,7 +8,6 @@ using Android.Text.Style;
 using Android.Views;
 using Android.Widget;
 using MelraTia.Core.ViewModels.Cmd.AccountCreation;
-using MelraTia.Core.ViewModels.Cmd.Dto;
 using MelraTia.Droid.Activities.Cmd;
 using MelraTia.Droid.Fragments.Cmd.Base;
 using MelraTia.Droid.OtherComponents.Cmd;

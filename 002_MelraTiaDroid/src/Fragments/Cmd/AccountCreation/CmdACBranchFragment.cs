@@ -10,7 +10,6 @@ using MelraTia.Droid.Activities.Cmd;
 using MelraTia.Droid.Helpers;
 using MelraTia.Droid.Fragments.Cmd.Base;
 using Java.Util;
-using MelraTia.Core.Models.Cmd;
 using Android.Support.V7.Widget;
 
 namespace MelraTia.Droid.Fragments.Cmd.AccountCreation

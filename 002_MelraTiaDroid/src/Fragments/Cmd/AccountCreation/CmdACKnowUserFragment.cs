@@ -7,19 +7,14 @@ using Android.Views;
 using Android.Views.InputMethods;
 using Android.Widget;
 using MelraTia.Core.ViewModels.Cmd.AccountCreation;
-using MelraTia.Core.Services.Cmd.Concrete;
-using MelraTia.Core.Services.Authentication.Concrete;
 using Newtonsoft.Json;
 using MelraTia.App;
-using MelraTia.Core.ViewModels.Cmd.PrivacyPolicy;
 using MelraTia.Core.ViewModels.Base;
-using MelraTia.Core.Models.Cmd.AccountCreation;
 using MelraTia.Core.ViewModels.Cmd.AccountCreation.Base;
 
 using MelraTia.Droid.Activities.Cmd;
 using Android.Runtime;
 using MelraTia.Droid.Fragments.Cmd.Base;
-using AlriTo.Core.Services.Analytics.Concrete;
 using Android.Support.Constraints;
 
 namespace MelraTia.Droid.Fragments.Cmd.AccountCreation

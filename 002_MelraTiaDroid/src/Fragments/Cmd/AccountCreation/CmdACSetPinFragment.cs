@@ -5,7 +5,6 @@ using Android.OS;
 using Android.Text;
 using Android.Views;
 using Android.Widget;
-using AlriTo.Core.Services.Analytics.Concrete;
 using MelraTia.Core.ViewModels.Cmd.AccountCreation;
 using MelraTia.Droid.Activities.Cmd;
 using MelraTia.Droid.Helpers;

@@ -3,7 +3,6 @@ using Android.Support.V4.Content;
 using Android.Support.V7.Widget;
 using Android.Views;
 using Android.Widget;
-using MelraTia.Core.HttpRequests.Models.Responses.Generic;
 
 namespace MelraTia.Droid.OtherComponents.DPNet.ViewHolders
 {

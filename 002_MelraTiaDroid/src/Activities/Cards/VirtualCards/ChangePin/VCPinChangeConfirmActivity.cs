@@ -1,5 +1,4 @@
 using Android.App;
-using MelraTia.Core.Extensions.Authentication;
 using MelraTia.Core.ViewModels.Cards.VirtualCards.ChangePin;
 using MelraTia.Droid.Activities.Cmd.VirtualCardRequest;
 

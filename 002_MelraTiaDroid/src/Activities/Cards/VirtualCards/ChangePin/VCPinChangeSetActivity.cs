@@ -1,6 +1,5 @@
 using Android.App;
 using AlriTo.Core.ViewModel;
-using MelraTia.Core.Extensions.Authentication;
 using MelraTia.Core.ViewModels.Cards.VirtualCards.ChangePin;
 using MelraTia.Droid.Activities.Cmd.VirtualCardRequest;
 

@@ -3,7 +3,6 @@ using Android.App;
 using Android.OS;
 using Android.Widget;
 using AlriTo.Core.ViewModel;
-using MelraTia.Core.Extensions.Authentication;
 using MelraTia.Core.ViewModels.Cards.VirtualCards.VCOperations;
 using MelraTia.Droid.Activities.Base;
 

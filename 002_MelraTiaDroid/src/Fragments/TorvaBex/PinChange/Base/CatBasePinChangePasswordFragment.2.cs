@@ -8,7 +8,6 @@ using Android.Views.InputMethods;
 using Android.Widget;
 using MelraTia.App;
 using MelraTia.Core;
-using MelraTia.Core.Helpers;
 using MelraTia.Core.ViewModels.TorvaBex.PinChange.Base;
 using MelraTia.Droid.Fragments.TorvaBex.Base;
 using MelraTia.Droid.Helpers;
