@@ -1,6 +1,7 @@
 // Stands in for the bank's servers: cards (list, detail, account data, movements, statements, campaign accounts, credit-card
 // payment, transfers from the card account, payment mode, black list, replacement, controls, PIN and new-card requests).
 using System;
+using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using Newtonsoft.Json.Linq;
@@ -12,6 +13,19 @@ namespace BankServer
         /// <summary>The MB entity credit and prepaid cards are paid into, the reference being the card account's last nine digits.</summary>
         public const string CardEntity = "10500";
 
+        /// <summary>The app's situation codes of the cards' states (a virtual card's active state is 00).</summary>
+        static readonly Dictionary<string, string> Situations = new Dictionary<string, string>
+            { ["ORDERED"] = "01", ["ACTIVE"] = "02", ["SUSPENDED"] = "05", ["CANCELLED"] = "06", ["BLOCKED"] = "07", ["REPLACED"] = "09" };
+
+        /// <summary>A physical card's virtual twin for the wallet: the virtual card on its account.</summary>
+        static Card Twin(MethodCall call, Card card) =>
+            card.Type == "V" ? null : call.State.Cards.FirstOrDefault(v => v.Type == "V" && v.AccountNumber == card.AccountNumber && v.Status != "CANCELLED");
+
+        public static string SituationCode(Card card) => card.Type == "V" && card.Status == "ACTIVE" ? "00" : Situations.GetValueOrDefault(card.Status, card.Status);
+
+        /// <summary>The state an app's situation code (or a state's own name) stands for.</summary>
+        public static string StatusOf(string code) => code == "00" ? "ACTIVE" : Situations.FirstOrDefault(s => s.Value == code).Key ?? code?.ToUpperInvariant();
+
         public static void Register()
         {
             MethodLayer.Add("CAConsultaCartoes", Access.Session, call => new
@@ -21,7 +35,10 @@ namespace BankServer
                     .Select(c => new
                     {
                         NrConta = c.AccountNumber, NrCartao = c.CardNumber, NrContaCartao = c.CardAccount, DesignacaoCartao = c.Name, NomeCliente = call.Customer.Name,
-                        CodigoSituacaoCartao = c.Status, DataValidade = c.ValidUntil, TipoCartao = c.Type, IsVirtualCard = c.Type == "V", LimiteCredito = c.Limit, Divida = c.Debt
+                        CodigoSituacaoCartao = SituationCode(c), DataValidade = c.ValidUntil, DataInicio = c.ValidUntil.AddYears(-4).ToString("yyyy-MM-dd"),
+                        NrCartaoVirtual = Twin(call, c)?.CardNumber, PinCartaoVirtualAtribuido = AccountMethods.Flag(Twin(call, c)?.Pin != null),
+                        TokenizacaoCartaoVirtualConcluida = AccountMethods.Flag(Twin(call, c)?.WalletTokens.ContainsValue("ACTIVE") == true),
+                        TipoCartao = c.Type, IsVirtualCard = c.Type == "V", LimiteCredito = c.Limit, Divida = c.Debt
                     }).ToArray()
             });
             MethodLayer.Add("CAConsultaDetalheContaCartaoCredito", Access.Session, call =>
@@ -198,7 +215,7 @@ namespace BankServer
             {
                 var card = call.State.Cards.LastOrDefault(c => c.AccountNumber == call.Str("NrConta") && c.CustomerNumber == call.Subscription.CustomerNumber)
                     ?? throw new BankError("NO_CARD_REQUEST", "Não há pedido de cartão para esta conta.");
-                return new { TipoCartao = card.Type, Estado = card.Status, NrCartao = card.CardNumber, CodigoSituacaoCartao = card.Status, NomeCliente = call.Customer.Name };
+                return new { TipoCartao = card.Type, Estado = card.Status, NrCartao = card.CardNumber, CodigoSituacaoCartao = SituationCode(card), NomeCliente = call.Customer.Name };
             });
         }
 

@@ -27,7 +27,7 @@ namespace BankServer
             {
                 var request = call.Find("Card");
                 var card = CardMethods.OwnCard(call, (string)request?["CardNumber"]);
-                var status = ((string)request["CardStatus"] ?? "").ToUpperInvariant();
+                var status = CardMethods.StatusOf((string)request["CardStatus"]);
                 if (card.Status == "CANCELLED" || !new[] { "ACTIVE", "SUSPENDED", "CANCELLED" }.Contains(status))
                     throw new BankError("INVALID_STATUS", "Estado de cartão não permitido.");
                 card.Status = status;
@@ -58,7 +58,7 @@ namespace BankServer
                 }).ToArray()
             });
             MethodLayer.Add("GetCardTokenStatus", Access.Session, call =>
-                new { CardTokenStatus = CardMethods.OwnCard(call, call.Str("CardNumber")).WalletTokens.GetValueOrDefault(call.Str("Wallet") ?? "", "NOT_TOKENIZED") });
+                new { CardTokenStatus = AccountMethods.Flag(CardMethods.OwnCard(call, call.Str("CardNumber")).WalletTokens.GetValueOrDefault(call.Str("Wallet") ?? "") == "ACTIVE") });
             MethodLayer.Add("GetEncryptedCardDetails", Access.Session, EncryptedDetails);
         }
 
@@ -81,7 +81,7 @@ namespace BankServer
             var fields = new (string Name, object Value)[]
             {
                 ("card_number", card.CardNumber), ("card_request_reference", (call.State.Cards.Count).ToString("000000")), ("card_type", "V"), ("embossed_name", call.Customer.Name.ToUpperInvariant()),
-                ("account_number", account.AccountNumber), ("card_status", card.Status), ("card_status_date", DateTime.Now), ("card_issuing_date", DateTime.Today.ToString("yyyy-MM-dd")),
+                ("account_number", account.AccountNumber), ("card_status", CardMethods.SituationCode(card)), ("card_status_date", DateTime.Now), ("card_issuing_date", DateTime.Today.ToString("yyyy-MM-dd")),
                 ("card_expiry_date", card.ValidUntil.ToString("MM/yy")), ("is_virtual_card_indicator", 1), ("is_physical_card_indicator", 0), ("request_date", DateTime.Today.ToString("yyyy-MM-dd")),
                 ("account_type", account.Kind), ("contactless_enabled_indicator", "N"), ("activation_date", DateTime.Today.ToString("yyyy-MM-dd")), ("card_processor_id", "MC"),
                 ("mailing_address_line_1", call.Customer.Address.Street), ("mailing_city", call.Customer.Address.Locality), ("mailing_zip_code", call.Customer.Address.PostalCode),
