@@ -61,15 +61,19 @@ namespace BankServer
             });
             MethodLayer.Add("SimulacaoTrnCredito", Access.Session, call =>
             {
-                var loan = Loan(call, call.Str("NrConta"));
-                var (capital, interest, fee, tax) = Repayment(call, loan, call.Dec("Montante"), call.Str("Opcao") == "T");
+                // The app's options: 1 total, 2 partial, 4 revocation (no early-repayment fee); its elements: P capital, I interest, COM fee.
+                var option = call.Str("Opcao");
+                var loan = option == "4" ? Revocable(call, call.Str("NrConta")) : Loan(call, call.Str("NrConta"));
+                var (capital, interest, fee, tax) = Repayment(call, loan, call.Dec("Montante"), option != "2");
+                if (option == "4")
+                    (fee, tax) = (0m, 0m);
                 return new
                 {
-                    TipoPagamento = call.Str("Opcao") == "T" ? "TOTAL" : "PARCIAL", DataTransaccao = DateTime.Today, Montante = capital + interest + fee + tax,
+                    TipoPagamento = option == "4" ? "REVOGACAO" : option == "2" ? "PARCIAL" : "TOTAL", DataTransaccao = DateTime.Today, Montante = capital + interest + fee + tax,
                     ListaElementos = new[]
                     {
-                        new { TipoElemento = "CAP", Valor = capital, Descricao = "Capital", ValorIS = 0m, DescricaoIS = "" },
-                        new { TipoElemento = "JUR", Valor = interest, Descricao = "Juros corridos", ValorIS = 0m, DescricaoIS = "" },
+                        new { TipoElemento = "P", Valor = capital, Descricao = "Capital", ValorIS = 0m, DescricaoIS = "" },
+                        new { TipoElemento = "I", Valor = interest, Descricao = "Juros corridos", ValorIS = 0m, DescricaoIS = "" },
                         new { TipoElemento = "COM", Valor = fee, Descricao = "Comissão de reembolso antecipado", ValorIS = tax, DescricaoIS = "Imposto do selo" }
                     }.ToList()
                 };
