@@ -174,14 +174,16 @@ namespace BankServer
                 return new
                 {
                     call.Subscription.SubscriptionId, card_number = card.CardNumber,
-                    card_limit_ecommerce_control_collection = card.Controls.Select(c => new { code = c.Key, enable_indicator = c.Value }).ToArray()
+                    // The app reads the first control as the online payments' and its indicator as a block: 0 = payments allowed (S).
+                    card_limit_ecommerce_control_collection = new[] { "ECOMMERCE" }.Concat(card.Controls.Keys.Where(k => k != "ECOMMERCE"))
+                        .Select(code => new { code, enable_indicator = card.Controls.GetValueOrDefault(code, "S") == "S" ? "0" : "1" }).ToArray()
                 };
             });
             MethodLayer.Add("UpdateCardTransactionControl", Access.Session, call =>
             {
                 var card = OwnCard(call, call.Str("card_number"));
                 foreach (var control in call.Find("limit_codes") ?? new Newtonsoft.Json.Linq.JArray())
-                    card.Controls[(string)control["limit_code"]] = (string)control["status"];
+                    card.Controls[(string)control["limit_code"]] = (string)control["status"] switch { "Disable" => "S", "Enable" => "N", var status => status };
                 return new { call.Subscription.SubscriptionId, card_number = card.CardNumber };
             });
             MethodLayer.Add("CreateCardPinRequest", Access.Session, call =>
