@@ -181,7 +181,7 @@ namespace BankServer
         }
 
         static SavingsProject Project(MethodCall call) =>
-            call.State.SavingsProjects.FirstOrDefault(p => p.CustomerNumber == call.Subscription.CustomerNumber) ?? throw new BankError("NO_MYPROJECT", "O cliente não tem MyProject.");
+            call.State.SavingsProjects.FirstOrDefault(p => p.CustomerNumber == call.Subscription.CustomerNumber && p.SavingsAccount != null) ?? throw new BankError("NO_MYPROJECT", "O cliente não tem MyProject.");
 
         static IEnumerable<Goal> Open(SavingsProject project) => project.Goals.Where(g => !g.Closed);
 
@@ -274,19 +274,24 @@ namespace BankServer
             return account;
         }
 
+        /// <summary>
+        /// The app registers the project first (no savings account yet), then opens and funds the savings account
+        /// (AberturaPoupanca, TransferenciaPP) and names it: the goal is made then, with the money moved in.
+        /// </summary>
         static object CreateProject(MethodCall call)
         {
-            if (call.State.SavingsProjects.Any(p => p.CustomerNumber == call.Subscription.CustomerNumber))
-                throw new BankError("MYPROJECT_EXISTS", "O cliente já tem MyProject.");
             var current = call.OwnAccount(call.Str("AccountNumber"));
-            var savings = string.IsNullOrEmpty(call.Str("SavingsAccountNumber"))
-                ? OpenSavings(call, call.State.DepositProducts.First(p => p.Savings), current)
-                : SavingsAccount(call, call.Str("SavingsAccountNumber"));
-            var project = new SavingsProject { CustomerNumber = current.CustomerNumber, SavingsAccount = savings.AccountNumber, CurrentAccount = current.AccountNumber };
-            call.State.SavingsProjects.Add(project);
+            var project = call.State.SavingsProjects.FirstOrDefault(p => p.CustomerNumber == call.Subscription.CustomerNumber);
+            if (project?.SavingsAccount != null)
+                throw new BankError("MYPROJECT_EXISTS", "O cliente já tem MyProject.");
+            if (project == null)
+                call.State.SavingsProjects.Add(project = new SavingsProject { CustomerNumber = current.CustomerNumber, CurrentAccount = current.AccountNumber });
+            if (string.IsNullOrEmpty(call.Str("SavingsAccountNumber")))
+                return new { SavingAccountId = (string)null, Documents = new object[0] };
+            project.SavingsAccount = SavingsAccount(call, call.Str("SavingsAccountNumber")).AccountNumber;
             if (call.Find("Goal") is JObject goal)
                 AddGoal(call, project, goal);
-            return new { SavingAccountId = savings.AccountNumber, Documents = new object[0] };
+            return new { SavingAccountId = project.SavingsAccount, Documents = new object[0] };
         }
     }
 }

@@ -44,6 +44,22 @@ namespace MelraTia.Tests.Bank
         }
 
         [Fact]
+        public async Task MyProjectJoin_InTheAppsOrder_FundsTheFirstGoalOnce()
+        {
+            await StartSession(await RegisterDevice("1234"), "1234");
+            _state.SavingsProjects.Clear();
+            var goal = new { Name = "Bicicleta", CategoryId = "6b1f0a52-3c1e-4d7a-9a51-0c2f5e7d1a05", InitialAmount = 300m };
+            await Call("CreateMyProject", new { Input = new { AccountNumber = "40000000101", SavingsAccountNumber = "", Goal = goal } });
+            await Call("AberturaPoupanca", new { Input = new { Produto = "2224", DoAssociada = "40000000101", Prazo = 12, TipoPrazo = "M" } });
+            var savings = _state.Accounts.Last().AccountNumber;
+            await Call("TransferenciaPP", new { Input = new { NrCtaPp = savings, Montante = 300m, NrCtaContrapartida = "40000000101" } });
+            await Call("CreateMyProject", new { Input = new { AccountNumber = "40000000101", SavingsAccountNumber = savings, Goal = goal } });
+
+            Assert.Equal(300m, Assert.Single(_state.SavingsProjects.Single().Goals).Balance);
+            Assert.Equal(2200m, _state.Account("40000000101").Balance);
+        }
+
+        [Fact]
         public async Task TermDepositOpening_DebitsTheAssociatedAccount()
         {
             await StartSession(await RegisterDevice("1234"), "1234");
