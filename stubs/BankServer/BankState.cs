@@ -162,6 +162,7 @@ namespace BankServer
         public List<CardCampaign> Campaigns = new List<CardCampaign>();
         public Dictionary<string, string> Controls = new Dictionary<string, string>();
         public List<string> PinRequests = new List<string>();
+        [JsonIgnore] public string PendingPinCode;
         public string Cvv = "000";
         public Dictionary<string, string> WalletTokens = new Dictionary<string, string>();
     }

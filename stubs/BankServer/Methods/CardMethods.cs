@@ -189,7 +189,17 @@ namespace BankServer
                 var card = OwnCard(call, (string)request?["card_number"]);
                 if (card.Type == "V")
                     throw new BankError("VIRTUAL_CARD", "Um cartão virtual não tem PIN físico.");
-                card.PinRequests.Add((string)request["pin_token"] ?? DateTime.Now.ToString("s"));
+                // Asked first without a token: a code goes by SMS; asked again with that code, the PIN is requested.
+                var token = (string)request["pin_token"];
+                if (string.IsNullOrEmpty(token))
+                    card.PendingPinCode = AccountMethods.SendCode(call.Customer.MobilePhone);
+                else if (card.PendingPinCode == null || token != card.PendingPinCode)
+                    throw new BankError("INVALID_CODE", "O código SMS não está correto.");
+                else
+                {
+                    card.PendingPinCode = null;
+                    card.PinRequests.Add(DateTime.Now.ToString("s"));
+                }
                 return null;
             });
             MethodLayer.Add("GetCardTypes", Access.Session, call => new { CardTypes = call.State.CardResources.Where(c => c.IsEligible).Select(c => new { CardTypeCode = c.Key }).ToArray() });
