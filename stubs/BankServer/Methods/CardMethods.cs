@@ -10,6 +10,9 @@ namespace BankServer
 {
     static class CardMethods
     {
+        /// <summary>The MB entity credit and prepaid cards are paid into, the reference being the card account's last nine digits.</summary>
+        public const string CardEntity = "10500";
+
         /// <summary>The app's situation codes of the cards' states (a virtual card's active state is 00).</summary>
         static readonly Dictionary<string, string> Situations = new Dictionary<string, string>
             { ["ORDERED"] = "01", ["ACTIVE"] = "02", ["SUSPENDED"] = "05", ["CANCELLED"] = "06", ["BLOCKED"] = "07", ["REPLACED"] = "09" };
@@ -52,7 +55,7 @@ namespace BankServer
                         SaldoDividaContaCartao = card.Debt, SaldoDividaContaPrestacaoes = card.InstalmentDebt,
                         SaldoDisponivelContaCartao = Available(card), SaldoDisponivelContaPrestacaoes = Available(card),
                         ModalidadeActualPagamento = card.PaymentMode, PagamentoMinimoObrigatorio = MinimumPayment(card), DataLimitePagamento = due,
-                        EntidadeMB = PaymentMethods.CardsEntity, ReferenciaMB = card.CardAccount.Substring(card.CardAccount.Length - 9), PagamentoAtraso = 0m,
+                        EntidadeMB = CardEntity, ReferenciaMB = card.CardAccount.Substring(card.CardAccount.Length - 9), PagamentoAtraso = 0m,
                         DataProximoPagamento = due, ValorProximoPagamento = MinimumPayment(card), DataUltimoFecho = closing
                     }
                 };
@@ -249,7 +252,17 @@ namespace BankServer
         static System.Collections.Generic.IEnumerable<CardMovement> Between(Card card, DateTime? from, DateTime? to) =>
             card.Movements.Where(m => (from == null || m.Date.Date >= from.Value.Date) && (to == null || m.Date.Date <= to.Value.Date)).OrderByDescending(m => m.Date);
 
-        public static void Move(Card card, decimal amount, string dc, string description) =>
+        /// <summary>A payment to the cards' entity: its reference names the card account, whose debt it pays (a prepaid card's balance is a negative debt).</summary>
+        public static void PaidByReference(BankState state, string entity, string reference, decimal amount)
+        {
+            var card = entity == CardEntity ? state.Cards.FirstOrDefault(c => c.CardAccount != null && c.CardAccount.EndsWith(reference)) : null;
+            if (card == null)
+                return;
+            card.Debt -= amount;
+            Move(card, amount, "C", card.Type == "P" ? "CARREGAMENTO" : "PAGAMENTO POR REFERENCIA");
+        }
+
+        static void Move(Card card, decimal amount, string dc, string description) =>
             card.Movements.Add(new CardMovement { Date = DateTime.Now, Amount = amount, DC = dc, Description = description });
 
         static string NewCardNumber(BankState state, string prefix) => prefix + (state.Cards.Count + 1).ToString("0000000000");

@@ -37,9 +37,9 @@ namespace MelraTia.Tests.Bank
         public async Task PrepaidCardTopUp_PaidToTheCardsEntity_CreditsTheCard()
         {
             await StartSession(await RegisterDevice("1234"), "1234");
-            await Call("CAPagamentoServicos", new { Input = new { CID = "40000000101", ENTIDAD = "10500", REFPAG = "000000606", TAMT = 20m } }, true);
+            await Call("CAPagamentoServicos", new { Input = new { CID = "40000000101", ENTIDAD = "10500", REFPAG = "000000707", TAMT = 20m } }, true);
 
-            Assert.Equal(-45m, _state.Cards.Single(c => c.Type == "P").Debt);
+            Assert.Equal(-55m, _state.Cards.Single(c => c.Type == "P").Debt);
             Assert.Equal(2480m, _state.Account("40000000101").Balance);
         }
 

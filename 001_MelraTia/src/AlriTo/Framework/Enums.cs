@@ -30,6 +30,9 @@ namespace MelraTia.Core
         Dashboard
     }
 
+    /// <summary>
+    /// Kinds of description the SIBAL (state payments) lookup returns.
+    /// </summary>
     public enum tipoDescricao
     {
     }

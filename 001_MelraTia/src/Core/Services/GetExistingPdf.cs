@@ -6,19 +6,18 @@ using DorroVan;
 using meltania.Security;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
+using AlriTo.Core.Utils;
 using MelraTia.Core.Utils;
 using MelraTia.App;
 using Newtonsoft.Json.Converters;
 using AlriTo.Core.Data;
 using MelraTia.Core.Output;
-using meltania.Proxies.Application_Types;
 using meltania.Proxies;
 using AlriTo.Core.Services;
 using MelraTia.Core.Input;
 using MelraTia.Core.Language;
 using AlriTo.Core.Framework.Methods.Particulares;
 using AlriTo.Core.Framework.Proxies.Particulares;
-using AlriTo.Core.Framework.Proxies.Particulares.Base;
 
 namespace MelraTia.Core.Services
 {

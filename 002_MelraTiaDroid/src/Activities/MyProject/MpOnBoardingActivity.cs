@@ -13,8 +13,8 @@ using MelraTia.Core.ViewModels;
 using MelraTia.Core.ViewModels.MyProject;
 using MelraTia.Droid.Activities.Base;
 using MelraTia.Droid.Fragments;
-using MelraTia.Droid.ListViewsAdapters;
 using System;
+using MelraTia.Droid.Adapters.MyProject;
 
 namespace MelraTia.Droid.Activities.MyProject
 
