@@ -1,6 +1,7 @@
 // Stands in for the bank's servers: cards (list, detail, account data, movements, statements, campaign accounts, credit-card
 // payment, transfers from the card account, payment mode, black list, replacement, controls, PIN and new-card requests).
 using System;
+using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using Newtonsoft.Json.Linq;
@@ -12,6 +13,19 @@ namespace BankServer
         /// <summary>The MB entity credit and prepaid cards are paid into, the reference being the card account's last nine digits.</summary>
         public const string CardEntity = "10500";
 
+        /// <summary>The app's situation codes of the cards' states (a virtual card's active state is 00).</summary>
+        static readonly Dictionary<string, string> Situations = new Dictionary<string, string>
+            { ["ORDERED"] = "01", ["ACTIVE"] = "02", ["SUSPENDED"] = "05", ["CANCELLED"] = "06", ["BLOCKED"] = "07", ["REPLACED"] = "09" };
+
+        /// <summary>A physical card's virtual twin for the wallet: the virtual card on its account.</summary>
+        static Card Twin(MethodCall call, Card card) =>
+            card.Type == "V" ? null : call.State.Cards.FirstOrDefault(v => v.Type == "V" && v.AccountNumber == card.AccountNumber && v.Status != "CANCELLED");
+
+        public static string SituationCode(Card card) => card.Type == "V" && card.Status == "ACTIVE" ? "00" : Situations.GetValueOrDefault(card.Status, card.Status);
+
+        /// <summary>The state an app's situation code (or a state's own name) stands for.</summary>
+        public static string StatusOf(string code) => code == "00" ? "ACTIVE" : Situations.FirstOrDefault(s => s.Value == code).Key ?? code?.ToUpperInvariant();
+
         public static void Register()
         {
             MethodLayer.Add("CAConsultaCartoes", Access.Session, call => new
@@ -21,7 +35,10 @@ namespace BankServer
                     .Select(c => new
                     {
                         NrConta = c.AccountNumber, NrCartao = c.CardNumber, NrContaCartao = c.CardAccount, DesignacaoCartao = c.Name, NomeCliente = call.Customer.Name,
-                        CodigoSituacaoCartao = c.Status, DataValidade = c.ValidUntil, TipoCartao = c.Type, IsVirtualCard = c.Type == "V", LimiteCredito = c.Limit, Divida = c.Debt
+                        CodigoSituacaoCartao = SituationCode(c), DataValidade = c.ValidUntil, DataInicio = c.ValidUntil.AddYears(-4).ToString("yyyy-MM-dd"),
+                        NrCartaoVirtual = Twin(call, c)?.CardNumber, PinCartaoVirtualAtribuido = AccountMethods.Flag(Twin(call, c)?.Pin != null),
+                        TokenizacaoCartaoVirtualConcluida = AccountMethods.Flag(Twin(call, c)?.WalletTokens.ContainsValue("ACTIVE") == true),
+                        TipoCartao = c.Type, IsVirtualCard = c.Type == "V", LimiteCredito = c.Limit, Divida = c.Debt
                     }).ToArray()
             });
             MethodLayer.Add("CAConsultaDetalheContaCartaoCredito", Access.Session, call =>
@@ -157,14 +174,16 @@ namespace BankServer
                 return new
                 {
                     call.Subscription.SubscriptionId, card_number = card.CardNumber,
-                    card_limit_ecommerce_control_collection = card.Controls.Select(c => new { code = c.Key, enable_indicator = c.Value }).ToArray()
+                    // The app reads the first control as the online payments' and its indicator as a block: 0 = payments allowed (S).
+                    card_limit_ecommerce_control_collection = new[] { "ECOMMERCE" }.Concat(card.Controls.Keys.Where(k => k != "ECOMMERCE"))
+                        .Select(code => new { code, enable_indicator = card.Controls.GetValueOrDefault(code, "S") == "S" ? "0" : "1" }).ToArray()
                 };
             });
             MethodLayer.Add("UpdateCardTransactionControl", Access.Session, call =>
             {
                 var card = OwnCard(call, call.Str("card_number"));
                 foreach (var control in call.Find("limit_codes") ?? new Newtonsoft.Json.Linq.JArray())
-                    card.Controls[(string)control["limit_code"]] = (string)control["status"];
+                    card.Controls[(string)control["limit_code"]] = (string)control["status"] switch { "Disable" => "S", "Enable" => "N", var status => status };
                 return new { call.Subscription.SubscriptionId, card_number = card.CardNumber };
             });
             MethodLayer.Add("CreateCardPinRequest", Access.Session, call =>
@@ -173,7 +192,17 @@ namespace BankServer
                 var card = OwnCard(call, (string)request?["card_number"]);
                 if (card.Type == "V")
                     throw new BankError("VIRTUAL_CARD", "Um cartão virtual não tem PIN físico.");
-                card.PinRequests.Add((string)request["pin_token"] ?? DateTime.Now.ToString("s"));
+                // Asked first without a token: a code goes by SMS; asked again with that code, the PIN is requested.
+                var token = (string)request["pin_token"];
+                if (string.IsNullOrEmpty(token))
+                    card.PendingPinCode = AccountMethods.SendCode(call.Customer.MobilePhone);
+                else if (card.PendingPinCode == null || token != card.PendingPinCode)
+                    throw new BankError("INVALID_CODE", "O código SMS não está correto.");
+                else
+                {
+                    card.PendingPinCode = null;
+                    card.PinRequests.Add(DateTime.Now.ToString("s"));
+                }
                 return null;
             });
             MethodLayer.Add("GetCardTypes", Access.Session, call => new { CardTypes = call.State.CardResources.Where(c => c.IsEligible).Select(c => new { CardTypeCode = c.Key }).ToArray() });
@@ -198,7 +227,7 @@ namespace BankServer
             {
                 var card = call.State.Cards.LastOrDefault(c => c.AccountNumber == call.Str("NrConta") && c.CustomerNumber == call.Subscription.CustomerNumber)
                     ?? throw new BankError("NO_CARD_REQUEST", "Não há pedido de cartão para esta conta.");
-                return new { TipoCartao = card.Type, Estado = card.Status, NrCartao = card.CardNumber, CodigoSituacaoCartao = card.Status, NomeCliente = call.Customer.Name };
+                return new { TipoCartao = card.Type, Estado = card.Status, NrCartao = card.CardNumber, CodigoSituacaoCartao = SituationCode(card), NomeCliente = call.Customer.Name };
             });
         }
 
