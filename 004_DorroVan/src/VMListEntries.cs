@@ -5,13 +5,18 @@ using System.Threading.Tasks;
 namespace DorroVan
 {
     /// <summary>
-    /// A blank row; Id carries its height (1 to 5, or a VMListEntrySectionSpacingType).
+    /// A blank row of a given height (1 to 5, or a VMListEntrySectionSpacingType).
     /// </summary>
     public class VMListEntryEmpty : VMListEntry
     {
-        public VMListEntryEmpty(int id = 1)
+        /// <summary>
+        /// In rows of the list's base height.
+        /// </summary>
+        public int Height { get; set; }
+
+        public VMListEntryEmpty(int height = 1)
         {
-            Id = id;
+            Height = height;
         }
 
         public VMListEntryEmpty(VMListEntrySectionSpacingType spacing) : this((int)spacing)
@@ -214,18 +219,13 @@ namespace DorroVan
     }
 
     /// <summary>
-    /// A contact (phone number or e-mail) with its icon; tapping it runs contact.
+    /// A contact (phone number or e-mail) with its icon; tapping it runs contactAction.
     /// </summary>
-    public class VMListEntryContact : VMListEntry
+    public class VMListEntryContact : VMListEntryAction
     {
-        public VMUIComponentLabel ContactLabel { get; set; }
-        public VMUIComponentImage ContactImage { get; set; }
-
-        public VMListEntryContact(string contact, string imageName, Action contactAction)
+        public VMListEntryContact(string contact, string imageName, Func<Task> contactAction)
+            : base(contact, imageName, contactAction)
         {
-            ContactLabel = new VMUIComponentLabel { Text = contact };
-            ContactImage = new VMUIComponentImage { ImageName = imageName };
-            Selected = row => contactAction();
         }
     }
 

@@ -10,11 +10,6 @@ namespace DorroVan
     {
         public event Action SelectedComponentEvent;
 
-        /// <summary>
-        /// Identifies the row among the entries of its list (0 when none was given).
-        /// </summary>
-        public int Id { get; set; }
-
         public Action<int> Selected { get; set; }
 
         /// <summary>
@@ -29,7 +24,7 @@ namespace DorroVan
     }
 
     /// <summary>
-    /// Ids the view models give to list entries they look up again.
+    /// Sizes the view models give to some entries (an empty row's height, a detail's lines).
     /// </summary>
     public enum VMListEntryId
     {
