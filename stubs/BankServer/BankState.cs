@@ -149,7 +149,10 @@ namespace BankServer
         public string DC, Description, Type, Reference, PayerName, PayerNib, BeneficiaryName, TransactionId;
     }
 
-    /// <summary>A card (Type D debit, C credit, V virtual); a credit card has its card account, an instalment account and a payment mode.</summary>
+    /// <summary>
+    /// A card (Type D debit, C credit, P prepaid, V virtual); credit and prepaid cards have a card account (a prepaid card's balance is its
+    /// negative debt), a credit card also an instalment account and a payment mode.
+    /// </summary>
     public class Card
     {
         public string CardNumber, CardAccount, AccountNumber, CustomerNumber, Name, Type, Status = "ACTIVE", PaymentMode = "100%", InstalmentAccount, Pin;
@@ -159,6 +162,7 @@ namespace BankServer
         public List<CardCampaign> Campaigns = new List<CardCampaign>();
         public Dictionary<string, string> Controls = new Dictionary<string, string>();
         public List<string> PinRequests = new List<string>();
+        [JsonIgnore] public string PendingPinCode;
         public string Cvv = "000";
         public Dictionary<string, string> WalletTokens = new Dictionary<string, string>();
     }
