@@ -14,6 +14,11 @@ namespace AlriTo.Core.ViewModel
         public bool BackNavigationEnable { get; set; }
 
         /// <summary>
+        /// Whether the screen is left off the back stack, so back skips it.
+        /// </summary>
+        public bool ShouldNotBeAddedToNavigationStack { get; set; }
+
+        /// <summary>
         /// The name analytics records this screen under.
         /// </summary>
         public virtual string AnalyticsScreenName => GetType().Name;
