@@ -128,7 +128,7 @@ namespace MelraTia.Tests.Bank
             await StartSession(await RegisterDevice("1234"), "1234");
             // As the app does it: the transfer into the savings account, then the goal's share of it (not debited twice).
             await Call("TransferenciaPP", new { Input = new { NrCtaPp = "40000000202", Montante = 200m, NrCtaContrapartida = "40000000101" } });
-            await ServiceManager.Invoke<MelraTia.Core.Services.MyProject.ReinforceGoals>(new MelraTia.Core.Input.MyProject.ReinforceGoalsInputData
+            await Invoke<MelraTia.Core.Services.MyProject.ReinforceGoals>(new MelraTia.Core.Input.MyProject.ReinforceGoalsInputData
                 { GoalReinforcementDto = new System.Collections.Generic.List<meltania.Proxies.MyProject.GoalReinforcementDto> { new meltania.Proxies.MyProject.GoalReinforcementDto { GoalId = "G1", Amount = 200m } } });
 
             Assert.Equal(1700m, _state.SavingsProjects[0].Goals.Single(g => g.Id == "G1").Balance);

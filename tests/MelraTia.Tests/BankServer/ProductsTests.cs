@@ -1,7 +1,6 @@
 using System.Linq;
 using System.Threading.Tasks;
 using AlriTo.Core.Data;
-using AlriTo.Core.Utils;
 using MelraTia.Core.Input.Cartoes;
 using MelraTia.Core.Input.ValmeLix;
 using MelraTia.Core.Output.Cartoes;
@@ -15,20 +14,22 @@ namespace MelraTia.Tests.Bank
     /// <summary>The products' operations: through the app's services where they compile, else through its MethodManager.</summary>
     public partial class MethodLayerTests
     {
-        /// <summary>The app's service invocation (BaseServiceManager.Invoke) without the phone's connectivity check of its ServiceManager, which does not compile yet.</summary>
-        static readonly BaseServiceManager ServiceManager = new Services();
-
-        class Services : BaseServiceManager { }
+        /// <summary>A service through the app's ServiceManager; the MOCK environment skips its check of the phone's connection.</summary>
+        static Task<DorroVan.OutputData> Invoke<T>(object input1 = null, object input2 = null) where T : AlriTo.Core.Services.BaseService, new()
+        {
+            AlriTo.Core.Utils.Environment.Type = AlriTo.Core.Utils.EnvironmentType.MOCK;
+            return MelraTia.App.ServiceManager.Current.Invoke<T>(input1, input2);
+        }
 
         [Fact]
         public async Task VirtualCardRequest_AnsweringTheChallenge_CreatesTheCard()
         {
             await StartSession(await RegisterDevice("1234"), "1234");
             var input = new PedidoCartaoVirtualWithChallengeInputData { SubscriptionId = Subscription, AccountNumber = "40000000101" };
-            var asked = Assert.IsType<ChallengePositionsData>(await ServiceManager.Invoke<PedidoCartaoVirtualWithChallenge>(input));
+            var asked = Assert.IsType<ChallengePositionsData>(await Invoke<PedidoCartaoVirtualWithChallenge>(input));
             var matrix = _state.Subscription(Subscription).MatrixCard;
             var answer = new ChallengeData { Value1 = matrix[asked.Position1], Value2 = matrix[asked.Position2], Value3 = matrix[asked.Position3] };
-            var card = Assert.IsType<PedidoCartaoVirtualWithChallengeOutputData>(await ServiceManager.Invoke<PedidoCartaoVirtualWithChallenge>(input, answer));
+            var card = Assert.IsType<PedidoCartaoVirtualWithChallengeOutputData>(await Invoke<PedidoCartaoVirtualWithChallenge>(input, answer));
 
             Assert.Contains(_state.Cards, c => c.CardNumber == card.card_number && c.Type == "V" && c.AccountNumber == "40000000101");
         }
@@ -73,11 +74,11 @@ namespace MelraTia.Tests.Bank
         public async Task OnlinePurchaseAuthorisation_IsListedUntilTheHolderAnswersIt()
         {
             await StartSession(await RegisterDevice("1234"), "1234");
-            var pending = Assert.IsType<ConsultarMobile3DSOutputData>(await ServiceManager.Invoke<ConsultarMobile3DS>(new ConsultarMobile3DSInputData())).Cartoes;
+            var pending = Assert.IsType<ConsultarMobile3DSOutputData>(await Invoke<ConsultarMobile3DS>(new ConsultarMobile3DSInputData())).Cartoes;
             Assert.Equal(2, pending.Length);
-            await ServiceManager.Invoke<UpdateLorderioOperationStatus>(new UpdateLorderioOperationStatusInputData { CardNumber = pending[0].CardNumber, ServiceOperationCode = pending[0].ServiceOperationCode });
+            await Invoke<UpdateLorderioOperationStatus>(new UpdateLorderioOperationStatusInputData { CardNumber = pending[0].CardNumber, ServiceOperationCode = pending[0].ServiceOperationCode });
 
-            var left = Assert.IsType<ConsultarMobile3DSOutputData>(await ServiceManager.Invoke<ConsultarMobile3DS>(new ConsultarMobile3DSInputData())).Cartoes;
+            var left = Assert.IsType<ConsultarMobile3DSOutputData>(await Invoke<ConsultarMobile3DS>(new ConsultarMobile3DSInputData())).Cartoes;
             Assert.Equal(pending[1].ServiceOperationCode, Assert.Single(left).ServiceOperationCode);
         }
     }
