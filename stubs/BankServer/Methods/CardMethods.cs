@@ -225,9 +225,12 @@ namespace BankServer
             });
             MethodLayer.Add("ConsultaEstadoPedidoCartao", Access.Session, call =>
             {
-                var card = call.State.Cards.LastOrDefault(c => c.AccountNumber == call.Str("NrConta") && c.CustomerNumber == call.Subscription.CustomerNumber)
-                    ?? throw new BankError("NO_CARD_REQUEST", "Não há pedido de cartão para esta conta.");
-                return new { TipoCartao = card.Type, Estado = card.Status, NrCartao = card.CardNumber, CodigoSituacaoCartao = SituationCode(card), NomeCliente = call.Customer.Name };
+                // The app's states: 0 no card (a new one may be asked), 1 a cancelled card to replace, 2 a card ordered or in use.
+                var account = call.OwnAccount(call.Str("NrConta"));
+                var card = call.State.Cards.LastOrDefault(c => c.AccountNumber == account.AccountNumber && c.Type != "V" && c.Status != "REPLACED"
+                    && (string.IsNullOrEmpty(call.Str("TipoCartao")) || c.Type == call.Str("TipoCartao")));
+                var state = card == null ? "0" : card.Status == "CANCELLED" ? "1" : "2";
+                return new { TipoCartao = card?.Type ?? call.Str("TipoCartao"), Estado = state, NrCartao = card?.CardNumber, CodigoSituacaoCartao = card == null ? null : SituationCode(card), NomeCliente = call.Customer.Name };
             });
         }
 
