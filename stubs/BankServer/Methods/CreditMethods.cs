@@ -117,7 +117,20 @@ namespace BankServer
             MethodLayer.Add("GetAuthorizationCRC", Access.Session, call => new { AuthorizationCRC = new[] { new { Nif = call.Customer.Nif, Autorizado = true } }.ToList() });
             MethodLayer.Add("GetDocument", Access.Session, call =>
             {
-                var loan = call.State.Accounts.FirstOrDefault(a => a.CustomerNumber == call.Subscription.CustomerNumber && a.Kind == "CCO" && a.AccountNumber == call.Str("OperationNumber"))
+                // Before hiring the app asks the documents of its simulation (by id) and the contract of its proposal.
+                var operation = call.Str("OperationNumber");
+                var simulation = call.State.CreditSimulations.Values.FirstOrDefault(s => s.CustomerNumber == call.Subscription.CustomerNumber && (s.Id.ToString() == operation || s.ProposalId.ToString() == operation));
+                if (simulation != null && !simulation.Hired)
+                    return new
+                    {
+                        FileName = $"{call.Str("DocumentCode") ?? "DOC"}_{operation}.pdf",
+                        FileContent = Convert.ToBase64String(Pdf.Build("Crédito pessoal - " + call.Str("DocumentCode"), new[]
+                        {
+                            $"Cliente: {call.Customer.Name} (NIF {call.Customer.Nif})", $"Montante: {simulation.Amount:0.00} EUR", $"Prazo: {simulation.Term} meses",
+                            $"TAN: {simulation.Rate:0.000}%", $"Prestação mensal: {simulation.Instalment:0.00} EUR", $"Comissão de abertura: {simulation.Fee:0.00} EUR"
+                        }))
+                    };
+                var loan = call.State.Accounts.FirstOrDefault(a => a.CustomerNumber == call.Subscription.CustomerNumber && a.Kind == "CCO" && a.AccountNumber == operation)
                     ?? Loans(call).LastOrDefault() ?? throw new BankError("INVALID_OPERATION", "Operação de crédito inexistente.");
                 var pdf = Pdf.Build("Contrato de crédito pessoal", new[]
                 {
