@@ -16,7 +16,7 @@ namespace BankServer
             {
                 ClientsTorvaBexData = call.State.Teens.Where(t => t.ParentCustomerNumber == call.Subscription.CustomerNumber).Select(t => new
                 {
-                    NrClienteTorvaBex = t.ClientNumber, NomeClienteTorvaBex = t.Name, DataNascimento = t.BirthDate, t.Email, NrTelemovel = t.Phone, NrCartao = t.CardNumber,
+                    NrClienteTorvaBex = t.ClientNumber, NomeClienteTorvaBex = t.Name, DataNascimento = t.BirthDate, t.Email, NrTelemovel = t.Phone, NrCartao = t.CardNumber, NrCartaoCompleto = t.CardNumber,
                     NrAdesaoTorvaBex = t.SubscriptionId, EstadoAdesaoTorvaBex = AppState(t.SubscriptionId == null ? null : call.State.Subscription(t.SubscriptionId))
                 }).ToList()
             });
