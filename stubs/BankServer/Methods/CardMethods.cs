@@ -217,7 +217,7 @@ namespace BankServer
                 var card = new Card
                 {
                     CardNumber = NewCardNumber(call.State, "412345"), AccountNumber = account.AccountNumber, CustomerNumber = account.CustomerNumber,
-                    Name = call.Str("NomeNoCartao") ?? call.Customer.Name, Type = "D", Status = "ORDERED"
+                    Name = type.Description, Type = "D", Status = "ORDERED"
                 };
                 call.State.Cards.Add(card);
                 var transaction = Ledger.Post(call, account, 0m, fee, "CARD", "ANUIDADE " + type.Description, toText: card.CardNumber);
