@@ -62,7 +62,7 @@ namespace MelraTia.Droid.Activities.Cmd
             indicatorContainer.Invalidate();
             var fragmentTransaction = fragmentManager.BeginTransaction();
             _dotIndicatorFragment = new DotIndicatorFragment();
-            _dotIndicatorFragment.SetNumberOfItems(numberOfItems, isCmdContext : true);
+            _dotIndicatorFragment.SetNumberOfItems(numberOfItems, myProject : true);
             fragmentTransaction.Add(indicatorContainer.Id, _dotIndicatorFragment);
             fragmentTransaction.CommitAllowingStateLoss();
         }
