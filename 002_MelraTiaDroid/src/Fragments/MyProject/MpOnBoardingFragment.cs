@@ -15,6 +15,7 @@ using Com.Bumptech.Glide;
 using Com.Bumptech.Glide.Request.Target;
 using Android.Support.V4.Content;
 using Android.Support.V4.Content.Res;
+using MelraTia.Droid.Adapters.MyProject;
 
 namespace MelraTia.Droid.Fragments.MyProject {
     /// <summary>
