@@ -39,7 +39,7 @@ namespace Android.Runtime
         /// <summary>Shown dialogs, the topmost last.</summary>
         public static IReadOnlyList<Dialog> Dialogs => _dialogs;
         public static Dialog CurrentDialog => _dialogs.Count == 0 ? null : _dialogs[_dialogs.Count - 1];
-        public static IReadOnlyList<string> Toasts => _toasts;
+        public static IReadOnlyList<string> Toasts { get { lock (_toasts) return _toasts.ToList(); } }
         /// <summary>Intents that name no activity of the app (a browser, e-mail, share sheet on a phone).</summary>
         public static IReadOnlyList<Intent> ExternalIntents => _external;
         public static IMenu Popup => _popup.menu;
@@ -80,7 +80,8 @@ namespace Android.Runtime
         public static void Reset()
         {
             _stack.Clear(); _dialogs.Clear(); _toasts.Clear(); _external.Clear(); _menus.Clear();
-            _popup = default; _started = 0; Application = null;
+            _popup = default; _started = 0; Application = null; ForegroundChanged = null;
+            Android.Arch.Lifecycle.ProcessLifecycleOwner.Reset();
             Looper.Reset();
             Android.Content.SharedPreferences.Reset();
         }
@@ -285,7 +286,7 @@ namespace Android.Runtime
 
         internal static void ShowDialog(Dialog dialog) { _dialogs.Remove(dialog); _dialogs.Add(dialog); }
         internal static void RemoveDialog(Dialog dialog) => _dialogs.Remove(dialog);
-        internal static void ShowToast(string text) => _toasts.Add(text);
+        internal static void ShowToast(string text) { lock (_toasts) _toasts.Add(text); }
         internal static void ShowPopup(IMenu menu, Action<IMenuItem> onClick) => _popup = (menu, onClick);
 
         /// <summary>Android builds an activity's options menu once it is shown, and again when it is invalidated.</summary>
@@ -381,12 +382,11 @@ namespace Android.Runtime
             if (!view.Enabled) throw new InvalidOperationException(Describe(view) + " is disabled");
         }
 
+        /// <summary>The view that has the focus on the current screen (where the keyboard types), if any.</summary>
+        public static View Focused => (CurrentDialog?.Window ?? CurrentActivity?.Window)?.CurrentFocus;
+
         /// <summary>Presses Enter (the keyboard's action key) in the focused view.</summary>
-        public static void Enter()
-        {
-            var focused = (CurrentDialog?.Window ?? CurrentActivity?.Window)?.CurrentFocus;
-            focused?.DispatchKeyEvent(new KeyEvent(KeyEventActions.Down, Keycode.Enter));
-        }
+        public static void Enter() => Focused?.DispatchKeyEvent(new KeyEvent(KeyEventActions.Down, Keycode.Enter));
 
         /// <summary>The back key: closes an open popup or dialog, else goes to the current activity.</summary>
         public static void Back()

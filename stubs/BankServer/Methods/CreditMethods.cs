@@ -61,15 +61,19 @@ namespace BankServer
             });
             MethodLayer.Add("SimulacaoTrnCredito", Access.Session, call =>
             {
-                var loan = Loan(call, call.Str("NrConta"));
-                var (capital, interest, fee, tax) = Repayment(call, loan, call.Dec("Montante"), call.Str("Opcao") == "T");
+                // The app's options: 1 total, 2 partial, 4 revocation (no early-repayment fee); its elements: P capital, I interest, COM fee.
+                var option = call.Str("Opcao");
+                var loan = option == "4" ? Revocable(call, call.Str("NrConta")) : Loan(call, call.Str("NrConta"));
+                var (capital, interest, fee, tax) = Repayment(call, loan, call.Dec("Montante"), option != "2");
+                if (option == "4")
+                    (fee, tax) = (0m, 0m);
                 return new
                 {
-                    TipoPagamento = call.Str("Opcao") == "T" ? "TOTAL" : "PARCIAL", DataTransaccao = DateTime.Today, Montante = capital + interest + fee + tax,
+                    TipoPagamento = option == "4" ? "REVOGACAO" : option == "2" ? "PARCIAL" : "TOTAL", DataTransaccao = DateTime.Today, Montante = capital + interest + fee + tax,
                     ListaElementos = new[]
                     {
-                        new { TipoElemento = "CAP", Valor = capital, Descricao = "Capital", ValorIS = 0m, DescricaoIS = "" },
-                        new { TipoElemento = "JUR", Valor = interest, Descricao = "Juros corridos", ValorIS = 0m, DescricaoIS = "" },
+                        new { TipoElemento = "P", Valor = capital, Descricao = "Capital", ValorIS = 0m, DescricaoIS = "" },
+                        new { TipoElemento = "I", Valor = interest, Descricao = "Juros corridos", ValorIS = 0m, DescricaoIS = "" },
                         new { TipoElemento = "COM", Valor = fee, Descricao = "Comissão de reembolso antecipado", ValorIS = tax, DescricaoIS = "Imposto do selo" }
                     }.ToList()
                 };
@@ -113,7 +117,20 @@ namespace BankServer
             MethodLayer.Add("GetAuthorizationCRC", Access.Session, call => new { AuthorizationCRC = new[] { new { Nif = call.Customer.Nif, Autorizado = true } }.ToList() });
             MethodLayer.Add("GetDocument", Access.Session, call =>
             {
-                var loan = call.State.Accounts.FirstOrDefault(a => a.CustomerNumber == call.Subscription.CustomerNumber && a.Kind == "CCO" && a.AccountNumber == call.Str("OperationNumber"))
+                // Before hiring the app asks the documents of its simulation (by id) and the contract of its proposal.
+                var operation = call.Str("OperationNumber");
+                var simulation = call.State.CreditSimulations.Values.FirstOrDefault(s => s.CustomerNumber == call.Subscription.CustomerNumber && (s.Id.ToString() == operation || s.ProposalId.ToString() == operation));
+                if (simulation != null && !simulation.Hired)
+                    return new
+                    {
+                        FileName = $"{call.Str("DocumentCode") ?? "DOC"}_{operation}.pdf",
+                        FileContent = Convert.ToBase64String(Pdf.Build("Crédito pessoal - " + call.Str("DocumentCode"), new[]
+                        {
+                            $"Cliente: {call.Customer.Name} (NIF {call.Customer.Nif})", $"Montante: {simulation.Amount:0.00} EUR", $"Prazo: {simulation.Term} meses",
+                            $"TAN: {simulation.Rate:0.000}%", $"Prestação mensal: {simulation.Instalment:0.00} EUR", $"Comissão de abertura: {simulation.Fee:0.00} EUR"
+                        }))
+                    };
+                var loan = call.State.Accounts.FirstOrDefault(a => a.CustomerNumber == call.Subscription.CustomerNumber && a.Kind == "CCO" && a.AccountNumber == operation)
                     ?? Loans(call).LastOrDefault() ?? throw new BankError("INVALID_OPERATION", "Operação de crédito inexistente.");
                 var pdf = Pdf.Build("Contrato de crédito pessoal", new[]
                 {
