@@ -1,5 +1,4 @@
 using System;
-using Android.Content;
 using Android.Widget;
 using MelraTia.Droid.OtherComponents;
 using DorroVan;
@@ -9,16 +8,6 @@ namespace MelraTia.Droid.Utils
 {
     public static partial class ComponentBinder
     {
-        internal static void Bind(ImageView imageView, VMListEntryContact listEntryContact, Context activity)
-        {
-            Bind(imageView, listEntryContact.ContactImage.ImageName, activity);
-        }
-
-        internal static void Bind(TextView textview_label, VMListEntryContact listEntryContact)
-        {
-            Bind(textview_label, listEntryContact.ContactLabel);
-        }
-
         /// <summary>
         /// Shows the dropdown's entries in the spinner, as list rows, with the selected one chosen.
         /// </summary>
