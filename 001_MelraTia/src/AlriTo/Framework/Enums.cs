@@ -49,11 +49,31 @@ namespace MelraTia.Core.Enum
 
     public enum CatReturnView { TeensList, CardOperations }
 
-    public enum CatChangePinProgress { Password, DefinePin, ConfirmPin }
+    /// <summary>
+    /// The PIN-change steps in the order the screens go (the activities step with ++ and --); the
+    /// activities name them by position.
+    /// </summary>
+    public enum CatChangePinProgress
+    {
+        DefinePin, ConfirmPin, Password,
+        Start = DefinePin, NewPin = ConfirmPin, ConfirmNewPin = Password,
+        PinDefinition = DefinePin, PinConfirmation = ConfirmPin, Okta = Password
+    }
 
-    public enum CatSubscriptionProgress { TeenData, TeenPhone, SmsCode, TeenEmail, EmailCode, Documentation, Permission, DefinePIN, ConfirmPIN }
+    /// <summary>
+    /// The subscription steps in the order the screens go (the activities step with ++ and --); the
+    /// activities name them by position.
+    /// </summary>
+    public enum CatSubscriptionProgress
+    {
+        TeenData, TeenPhone, SmsCode, DefinePIN, ConfirmPIN, TeenEmail, EmailCode, Documentation, Permission,
+        Start = TeenData, Phone = TeenPhone, Sms = SmsCode, PinCode = DefinePIN, ConfirmPinCode = ConfirmPIN,
+        Email = TeenEmail, Permissions = Permission,
+        HOME = TeenData, SMS_SENT = TeenPhone, EMAIL = SmsCode, EMAIL_SENT = DefinePIN, RECOIL = ConfirmPIN,
+        CODE = TeenEmail, CODE_SENT = EmailCode, PIN_CONFIRMATION = Documentation, PIN_SELECTION_SUCCESS = Permission
+    }
 
-    public enum CatDocType { CG, PP }
+    public enum CatDocType { CG, PP, GeneralConditions = CG, PrivacySafety = PP }
 
     public enum CmdACDocType { FIN, FID, DIC, CG, GDPR, RS }
 
