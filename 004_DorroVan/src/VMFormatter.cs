@@ -64,6 +64,7 @@ namespace DorroVan
 
         public static string AmountCurrency(decimal amount) => ToAmountFormat(amount);
         public static string AmountCurrency(double amount) => ToAmountFormat(amount);
+        public static string AmountCurrency(string amount) => ToAmountFormat(amount);
 
         /// <summary>
         /// Amount with the euro sign before it, for texts that show limits ("€ 1.000,00").

@@ -362,7 +362,8 @@ namespace DorroVan
         public enum TwoButtonType
         {
             Buttons,
-            RightText
+            RightText,
+            WithArrowForScreenButton
         }
 
         public TwoButtonType Type { get; set; }

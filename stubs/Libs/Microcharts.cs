@@ -28,6 +28,7 @@ namespace Microcharts
     {
         public IEnumerable<Entry> Entries { get; set; }
         public float AnimationProgress { get; set; } = 1;
+        public bool IsAnimated { get; set; } = true;
         public float Margin { get; set; } = 20;
         public float LabelTextSize { get; set; } = 16;
         public SKColor BackgroundColor { get; set; } = SKColors.White;

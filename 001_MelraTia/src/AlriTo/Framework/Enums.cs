@@ -45,7 +45,7 @@ namespace MelraTia.Core.Enum
         ApplePay, MyProject, CAPronto, Credito, TorvaBex
     }
 
-    public enum SliderType { Unspecified, Duration, TotalAmount, Monthly }
+    public enum SliderType { Unspecified, Duration, TotalAmount, Monthly, None = Unspecified, GoalDeadline = Duration, MonthlyDelivery = Monthly }
 
     public enum CatReturnView { TeensList, CardOperations }
 
@@ -63,11 +63,11 @@ namespace MelraTia.Core.Enum
 
     public enum DpNetObDocType { FIN, CG, FID }
 
-    public enum MpCoDocType { FIN, CG, FID }
+    public enum MpCoDocType { FIN, CG, FID, Fin = FIN, Cg = CG, Fid = FID }
 
     public enum MpDcDocType { FIN, CG, FID }
 
-    public enum MpObDocType { FIN, CG, FID }
+    public enum MpObDocType { FIN, CG, FID, FIRST = FIN, SECOND = CG, THIRD = FID }
 }
 
 namespace MelraTia.Core.Utils

@@ -15,6 +15,8 @@ namespace meltania.Proxies.MyProject
         public DateTime? ScheduledReinforcementDate { get; set; }
         public int? RemainingMonths { get; set; }
         public GoalSettingsDto GoalSettings { get; set; }
+        [Newtonsoft.Json.JsonIgnore]
+        public System.Threading.Tasks.Task ImageLoadingTask { get; set; }
     }
 
     public class GoalSettingsDto
@@ -64,7 +66,8 @@ namespace meltania.Proxies.MyProject
     public class CategoryDto
     {
         public Guid Id { get; set; }
-        public CategoryType Type { get; set; }
+        public CategoryType? Type { get; set; }
+        public string Name { get; set; }
     }
 
     public class CategoryVisionDto
@@ -139,7 +142,11 @@ namespace meltania.Proxies.MyProject
         NA = NONE,
         Weekly,
         MONTHLY,
-        Mensal = MONTHLY
+        Mensal = MONTHLY,
+        None = NONE,
+        NotAutomatic = NONE,
+        FreeDelivery = NONE,
+        Monthly = MONTHLY
     }
 
     public enum CategoryType
@@ -157,7 +164,8 @@ namespace meltania.Proxies.MyProject
         Tecnologia,
         Outros,
         Others = Outros,
-        Total
+        Total,
+        DefaultReference, Sales, Bills, Home, Miscellaneous, Shopping, Transfers, Travel, Car, Culture, Food, Insurance
     }
 
     public interface ICategoryIconService
