@@ -38,6 +38,7 @@ namespace DorroVan
         public static string ToAmountFormat(this decimal amount, string currency) => AmountWithoutCurrencyChar(amount) + " " + currency;
         public static string ToAmountFormat(this decimal? amount) => amount.HasValue ? ToAmountFormat(amount.Value) : string.Empty;
         public static string ToAmountFormat(this double amount) => ToAmountFormat((decimal)amount);
+        public static string ToAmountFormat(this int amount) => ToAmountFormat((decimal)amount);
         public static string ToAmountFormat(this double? amount) => amount.HasValue ? ToAmountFormat(amount.Value) : string.Empty;
 
         /// <summary>

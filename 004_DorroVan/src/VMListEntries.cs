@@ -327,6 +327,18 @@ namespace DorroVan
         }
     }
 
+    public class VMListEntryAmount : VMListEntry
+    {
+    }
+
+    public class VMListEntryBalance : VMListEntry
+    {
+    }
+
+    public class VMListEntryChallenge : VMListEntry
+    {
+    }
+
     public class VMListEntryButton : VMListEntry
     {
         public VMUIComponentButton Button { get; set; }
@@ -362,7 +374,8 @@ namespace DorroVan
         public enum TwoButtonType
         {
             Buttons,
-            RightText
+            RightText,
+            WithArrowForScreenButton
         }
 
         public TwoButtonType Type { get; set; }

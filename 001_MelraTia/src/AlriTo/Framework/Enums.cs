@@ -55,9 +55,17 @@ namespace MelraTia.Core.Enum
 
     public enum CatDocType { CG, PP }
 
-    public enum CmdACDocType { FIN, FID, DIC, CG, GDPR, RS }
+    public enum CmdACDocType
+    {
+        FIN, FID, DIC, CG, GDPR, RS,
+        TW22K207 = FIN, TW22K206 = FID, TW22K185 = DIC, TW081 = CG, TW22K172 = GDPR, TW1002 = RS
+    }
 
-    public enum CapDocType { PreHireFIN, PreHirePlan, PreHireConsumerAssist, CreditInfoFIN, CreditInfoPlan, CreditHireContract }
+    public enum CapDocType
+    {
+        PreHireFIN, PreHirePlan, PreHireConsumerAssist, CreditInfoFIN, CreditInfoPlan, CreditHireContract,
+        FIN = PreHireFIN, PlanCI = PreHirePlan, WDIAssist = PreHireConsumerAssist, QuoteFin = CreditInfoFIN, FinancingPlan = CreditInfoPlan
+    }
 
     public enum DpNetDcDocType { FIN, CG, FID }
 
@@ -109,7 +117,8 @@ namespace MelraTia.Core.Application.DPNet
     public enum DPNetEnum
     {
         DPNet,
-        DPNetSuper
+        DPNetSuper,
+        dpnet = DPNet, DomiciliationMB = DPNet, Deposito = DPNet, Poupanca = DPNetSuper
     }
 }
 

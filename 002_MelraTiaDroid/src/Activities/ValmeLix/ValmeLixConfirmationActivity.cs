@@ -56,11 +56,11 @@ namespace MelraTia.Droid.Activities.ValmeLix
 		public override void BindClicks()
 		{
 			_acceptButton.Click += (object sender, System.EventArgs e) => {
-				ViewModel.ValmeLixAuthAction(ValmeLixAction.OP_CONFIRM);
+				ViewModel.ValmeLixAuthAction(ValmeLixAction.Accept);
 			};
 
 			_reject.Click += (object sender, System.EventArgs e) => {
-				ViewModel.ValmeLixAuthAction(ValmeLixAction.OP_REJECT);
+				ViewModel.ValmeLixAuthAction(ValmeLixAction.Reject);
 			};
 		}
 

@@ -23,6 +23,10 @@ namespace meltania.Proxies.CAPronto
     {
         public string Conta { get; set; }
         public string Destino { get; set; }
+        public string DescricaoBalcao { get; set; }
+        public decimal MontanteDivida { get; set; }
+        public System.DateTime DataProximaPrestacao { get; set; }
+        public decimal ValorProximaPrestacao { get; set; }
     }
 
     public class DefaultValues

@@ -6,7 +6,9 @@ namespace AlriTo.Core.Framework.Proxies.DPNet
     {
         public string Conta { get; set; }
         public string Produto { get; set; }
+        public string ProdutoDescricao { get; set; }
         public decimal SaldoContabilistico { get; set; }
+        public DateTime DataVencimento { get; set; }
     }
 
     public class ContasPossiveisLiquidarOutputListaContas
