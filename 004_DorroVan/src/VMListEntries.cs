@@ -327,6 +327,18 @@ namespace DorroVan
         }
     }
 
+    public class VMListEntryAmount : VMListEntry
+    {
+    }
+
+    public class VMListEntryBalance : VMListEntry
+    {
+    }
+
+    public class VMListEntryChallenge : VMListEntry
+    {
+    }
+
     public class VMListEntryButton : VMListEntry
     {
         public VMUIComponentButton Button { get; set; }
