@@ -1,3 +1,5 @@
+using MelraTia.Core.Language;
+
 namespace MelraTia.Droid
 {
     /// <summary>
@@ -7,9 +9,9 @@ namespace MelraTia.Droid
     {
         public static class Controls
         {
-            public const string Ecra_Message_MensagemRootJailBreak = "Ecra_Message_MensagemRootJailBreak";
-            public const string ButtonPositive = "Controls_Label_btnPositive";
-            public const string ButtonNegative = "Controls_Label_btnNegative";
+            public static readonly TextKey Ecra_Message_MensagemRootJailBreak = new TextKey("Ecra_Message_MensagemRootJailBreak", TextResource.CONTROLS);
+            public static readonly TextKey ButtonPositive = new TextKey("Controls_Label_btnPositive", TextResource.CONTROLS);
+            public static readonly TextKey ButtonNegative = new TextKey("Controls_Label_btnNegative", TextResource.CONTROLS);
         }
     }
 }

@@ -10,6 +10,7 @@ using Android.Widget;
 using Plugin.CurrentActivity;
 using AlriTo.Core.Data;
 using MelraTia.App;
+using MelraTia.Core;
 using MelraTia.Core.Application;
 using MelraTia.Core.Models;
 using MelraTia.Droid.Activities;

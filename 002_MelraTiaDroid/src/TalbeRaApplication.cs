@@ -261,7 +261,7 @@ namespace MelraTia.Droid
                 {
                     ProgressDialog = new ProgressDialog(CurrentActivity, Resource.Style.AppThemeDialog);
                     ProgressDialog.SetMessage(message);
-                    ProgressDialog.SetTitle(EvreTor.Instance.LanguageService["Ecra_Title_PorFavorAguarde", string.Empty, TextResource.Ecra]);
+                    ProgressDialog.SetTitle(EvreTor.Instance.LanguageService["Ecra_Title_PorFavorAguarde", string.Empty, TextResource.ECRAS]);
                     ProgressDialog.Indeterminate = true;
                     // The user cannot close this dialog by touching outside it or pressing back.
                     // Only HideServiceProcessing closes it.
@@ -407,7 +407,7 @@ namespace MelraTia.Droid
                 if (confirmAction != null || confirmText != null)
                 {
                     if (confirmText == null)
-                        confirmText = EvreTor.Instance.LanguageService["Controls_Label_btnNeutral", string.Empty, TextResource.Controls];
+                        confirmText = EvreTor.Instance.LanguageService["Controls_Label_btnNeutral", string.Empty, TextResource.CONTROLS];
 
                     if (confirmAction == null)
                         confirmAction = () => { };
@@ -423,7 +423,7 @@ namespace MelraTia.Droid
                 if (cancelAction != null || cancelText != null)
                 {
                     if (cancelText == null)
-                        cancelText = EvreTor.Instance.LanguageService["Ecra_Title_Cancelar ", string.Empty, TextResource.Ecra];
+                        cancelText = EvreTor.Instance.LanguageService["Ecra_Title_Cancelar ", string.Empty, TextResource.ECRAS];
 
                     if (cancelAction == null)
                         cancelAction = () => { };

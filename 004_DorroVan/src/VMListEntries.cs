@@ -17,6 +17,29 @@ namespace DorroVan
         public VMListEntryEmpty(VMListEntrySectionSpacingType spacing) : this((int)spacing)
         {
         }
+
+        public int Height => Id;
+    }
+
+    /// <summary>
+    /// The operation's amount row.
+    /// </summary>
+    public class VMListEntryAmount : VMListEntry
+    {
+    }
+
+    /// <summary>
+    /// The account's balance row.
+    /// </summary>
+    public class VMListEntryBalance : VMListEntry
+    {
+    }
+
+    /// <summary>
+    /// The place of a challenge in a list; the challenge itself is asked on its own screen.
+    /// </summary>
+    public class VMListEntryChallenge : VMListEntry
+    {
     }
 
     /// <summary>
@@ -216,16 +239,11 @@ namespace DorroVan
     /// <summary>
     /// A contact (phone number or e-mail) with its icon; tapping it runs contact.
     /// </summary>
-    public class VMListEntryContact : VMListEntry
+    public class VMListEntryContact : VMListEntryAction
     {
-        public VMUIComponentLabel ContactLabel { get; set; }
-        public VMUIComponentImage ContactImage { get; set; }
-
         public VMListEntryContact(string contact, string imageName, Action contactAction)
+            : base(contact, imageName, () => { contactAction(); return Task.CompletedTask; })
         {
-            ContactLabel = new VMUIComponentLabel { Text = contact };
-            ContactImage = new VMUIComponentImage { ImageName = imageName };
-            Selected = row => contactAction();
         }
     }
 
@@ -362,7 +380,8 @@ namespace DorroVan
         public enum TwoButtonType
         {
             Buttons,
-            RightText
+            RightText,
+            WithArrowForScreenButton
         }
 
         public TwoButtonType Type { get; set; }

@@ -323,7 +323,7 @@ namespace MelraTia.Droid.Activities
             {
                 Toast.MakeText(
                     this,
-                    EvreTor.Instance.LanguageService["Control_Label_lblConfirmarSair", "Pressione novamente para sair", Core.Language.TextResource.Control],
+                    EvreTor.Instance.LanguageService["Control_Label_lblConfirmarSair", "Pressione novamente para sair", Core.Language.TextResource.CONTROLS],
                     ToastLength.Short
                 ).Show();
 

@@ -29,7 +29,7 @@ namespace MelraTia.Droid.Activities
             {
                 // Probes the language service. If the lookup throws, the app is restarted from
                 // MainActivity.
-                var lblTest = EvreTor.Instance.LanguageService["Menu_Title_MapaBalcoes", string.Empty, TextResource.Custom];
+                var lblTest = EvreTor.Instance.LanguageService["Menu_Title_MapaBalcoes", string.Empty, TextResource.CUSTOM_CONTENTS];
             }
             catch (System.Exception e)
             {

@@ -5,13 +5,13 @@ using System.Threading;
 
 namespace MelraTia.Droid.Utils
 {
-    public class XDroidThreadDispatcher : IXMainThreadDispatcher
+    public class XDroidThreadDispatcher : XMainThreadDispatcher
     {
         /// <summary>
         /// Runs the action at once when already on the main thread, otherwise queues it there; the
         /// result is always true.
         /// </summary>
-        public bool InvokeOnMainThread(Action action, bool maskExceptions = true)
+        public override bool InvokeOnMainThread(Action action, bool maskExceptions = true)
         {
             if (Application.SynchronizationContext == SynchronizationContext.Current)
                 action();

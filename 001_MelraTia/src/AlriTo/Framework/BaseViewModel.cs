@@ -14,6 +14,11 @@ namespace AlriTo.Core.ViewModel
         public bool BackNavigationEnable { get; set; }
 
         /// <summary>
+        /// A screen left by back at once, without its view model's own back navigation.
+        /// </summary>
+        public bool ShouldNotBeAddedToNavigationStack { get; set; }
+
+        /// <summary>
         /// The name analytics records this screen under.
         /// </summary>
         public virtual string AnalyticsScreenName => GetType().Name;

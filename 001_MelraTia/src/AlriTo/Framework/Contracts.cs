@@ -25,7 +25,10 @@ namespace MelraTia.Core.Application
     public enum AnalyticsEventType
     {
         Business,
-        Technical
+        Technical,
+        ErrorHandled,
+        ViewLoad,
+        EventVisualization
     }
 
     /// <summary>

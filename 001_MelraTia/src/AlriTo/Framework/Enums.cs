@@ -45,7 +45,7 @@ namespace MelraTia.Core.Enum
         ApplePay, MyProject, CAPronto, Credito, TorvaBex
     }
 
-    public enum SliderType { Unspecified, Duration, TotalAmount, Monthly }
+    public enum SliderType { Unspecified, None, Duration, TotalAmount, Monthly }
 
     public enum CatReturnView { TeensList, CardOperations }
 

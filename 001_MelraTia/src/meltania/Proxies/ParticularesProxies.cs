@@ -16,7 +16,12 @@ namespace AlriTo.Core.Framework.Proxies.Particulares
 
     public class Alertas
     {
-        public List<string> ListaMensagens { get; set; }
+        public List<Mensagem> ListaMensagens { get; set; }
+    }
+
+    public class Mensagem
+    {
+        public string CodigoMensagem { get; set; }
     }
 
     public class AlteracaoConsentimentosClienteMobileInput : MobileInput<AlteracaoConsentimentosClienteInput> { }
@@ -173,6 +178,7 @@ namespace AlriTo.Core.Framework.Proxies.Particulares
         public string Email { get; set; }
         public DateTime DataNascimento { get; set; }
         public string NrCartao { get; set; }
+        public string NrCartaoCompleto { get; set; }
     }
 
     public class GetSubscriptionAesKeyMobileInput : MobileInput<GetSubscriptionAesKeyInput> { }
