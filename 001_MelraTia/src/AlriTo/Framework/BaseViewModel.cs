@@ -14,7 +14,7 @@ namespace AlriTo.Core.ViewModel
         public bool BackNavigationEnable { get; set; }
 
         /// <summary>
-        /// A screen left by back at once, without its view model's own back navigation.
+        /// Whether the screen is left off the back stack, so back skips it.
         /// </summary>
         public bool ShouldNotBeAddedToNavigationStack { get; set; }
 

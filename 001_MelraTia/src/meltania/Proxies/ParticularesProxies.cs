@@ -16,10 +16,10 @@ namespace AlriTo.Core.Framework.Proxies.Particulares
 
     public class Alertas
     {
-        public List<Mensagem> ListaMensagens { get; set; }
+        public List<MensagemAlerta> ListaMensagens { get; set; }
     }
 
-    public class Mensagem
+    public class MensagemAlerta
     {
         public string CodigoMensagem { get; set; }
     }
