@@ -9,7 +9,7 @@ namespace MelraTia.Droid
     {
         public static class Controls
         {
-            public static readonly TextKey Ecra_Message_MensagemRootJailBreak = new TextKey("Ecra_Message_MensagemRootJailBreak", TextResource.CONTROLS);
+            public static readonly TextKey Ecra_Message_MensagemRootJailBreak = new TextKey("Ecra_Message_MensagemRootJailBreak", TextResource.MESSAGE);
             public static readonly TextKey ButtonPositive = new TextKey("Controls_Label_btnPositive", TextResource.CONTROLS);
             public static readonly TextKey ButtonNegative = new TextKey("Controls_Label_btnNegative", TextResource.CONTROLS);
         }
