@@ -1,0 +1,95 @@
+using System;
+using System.IO;
+using System.Linq;
+using Android.App;
+using Android.Runtime;
+using Android.Views;
+using Android.Widget;
+using MelraTia.Droid;
+
+namespace MelraTia.Host
+{
+    /// <summary>
+    /// The phone's part: sets the device's settings, starts TalbeRaApplication and its MainLauncher activity on the
+    /// Android stand-in, then reads commands on standard input (help lists them).
+    /// --server starts the bank server in-process on a free loopback port; else MELRATIA_SERVER names it.
+    /// --data DIR keeps the app's files there (default: MELRATIA_DATA, else a new folder under the temp folder).
+    /// </summary>
+    public static class Program
+    {
+        const string Help = "commands: show | type VIEW TEXT | tap VIEW | enter | back | button positive|negative|neutral | quit\n" +
+                            "VIEW is the [number] shown before a view (a list row's views too) or its id name";
+
+        public static int Main(string[] args)
+        {
+            if (args.Contains("--server"))
+                AlriTo.Core.Utils.Environment.ServerUrl = BankServer.BankServerHost.StartAsync(0).GetAwaiter().GetResult();
+            var dataIndex = Array.IndexOf(args, "--data");
+            var data = dataIndex >= 0 && dataIndex + 1 < args.Length ? args[dataIndex + 1]
+                : System.Environment.GetEnvironmentVariable("MELRATIA_DATA") ?? Path.Combine(Path.GetTempPath(), "melratia-" + Guid.NewGuid().ToString("N"));
+            Start(data);
+            Console.WriteLine("bank server " + AlriTo.Core.Utils.Environment.ServerUrl + ", data " + data + "\n" + Help);
+            Console.WriteLine(Screen());
+            string line;
+            while ((line = Console.ReadLine()) != null)
+            {
+                var words = line.Trim().Split(new[] { ' ' }, 3, StringSplitOptions.RemoveEmptyEntries);
+                if (words.Length == 0) continue;
+                if (words[0] == "quit") break;
+                try
+                {
+                    Run(words);
+                    Phone.RunUntilIdle();
+                    Console.WriteLine(Screen());
+                }
+                catch (Exception e) when (!(e is OutOfMemoryException))
+                {
+                    Console.WriteLine("! " + e.Message);
+                }
+            }
+            return 0;
+        }
+
+        /// <summary>Sets the device's data folder and starts the app; the calling thread becomes its UI thread.</summary>
+        public static void Start(string dataDirectory)
+        {
+            Directory.CreateDirectory(dataDirectory);
+            System.Environment.SetEnvironmentVariable("MELRATIA_DATA", dataDirectory);
+            Phone.DataDirectory = dataDirectory;
+            Phone.Start(typeof(TalbeRaApplication));
+        }
+
+        static void Run(string[] words)
+        {
+            switch (words[0])
+            {
+                case "show": break;
+                case "type": Phone.Type(View(words, 1), words.Length > 2 ? words[2] : ""); break;
+                case "tap": Phone.Tap(View(words, 1)); break;
+                case "enter": Phone.Enter(); break;
+                case "back": Phone.Back(); break;
+                case "button": Phone.PressDialogButton(Enum.Parse<DialogButtonType>(Word(words, 1), true)); break;
+                default: Console.WriteLine(Help); break;
+            }
+        }
+
+        static string Word(string[] words, int i) => i < words.Length ? words[i] : throw new ArgumentException("missing argument");
+
+        static View View(string[] words, int i)
+        {
+            var name = Word(words, i).Trim('[', ']');
+            return int.TryParse(name, out var n) ? Phone.Views().ElementAtOrDefault(n) ?? throw new ArgumentException("no view [" + n + "]")
+                : Phone.Find(name) ?? throw new ArgumentException("no view #" + name);
+        }
+
+        /// <summary>The screen: the activity, its fragments, an open dialog and each shown view (Phone.DescribeScreen).</summary>
+        public static string Screen()
+        {
+            var fragments = (Phone.CurrentActivity as Android.Support.V4.App.FragmentActivity)?.SupportFragmentManager.Fragments;
+            var text = Phone.DescribeScreen();
+            if (fragments != null && fragments.Count > 0)
+                text = text.Insert(text.IndexOf('\n') < 0 ? text.Length : text.IndexOf('\n'), "\nfragments: " + string.Join(", ", fragments.Select(f => f.GetType().Name)));
+            return text;
+        }
+    }
+}
