@@ -336,7 +336,7 @@ namespace BankServer
             {
                 SubscriptionId = (10000001 + state.Subscriptions.Count).ToString(), CustomerNumber = customer.CustomerNumber,
                 SmsCode = RandomNumberGenerator.GetInt32(10000000, 100000000).ToString(),
-                MatrixCard = Enumerable.Range(1, 16).ToDictionary(i => i, _ => RandomNumberGenerator.GetInt32(0, 1000).ToString("000"))
+                MatrixCard = Enumerable.Range(1, 16).ToDictionary(i => i, _ => RandomNumberGenerator.GetInt32(0, 10).ToString())
             };
             state.Customers.Add(customer);
             state.Accounts.Add(account);

@@ -225,18 +225,29 @@ namespace MelraTia.Droid.Utils
                     editText.InputType = InputTypes.TextFlagNoSuggestions;
                     break;
                 case KeyboardInputType.PhoneOrEmail:
+                case KeyboardInputType.Email:
+                case KeyboardInputType.TextEmailAddress:
                     editText.InputType = InputTypes.TextVariationEmailAddress;
                     break;
                 case KeyboardInputType.Alphanumeric:
+                case KeyboardInputType.TextUri:
                     editText.InputType = InputTypes.TextVariationUri;
                     break;
                 case KeyboardInputType.Numeric:
+                case KeyboardInputType.Number:
+                case KeyboardInputType.IntegerNumber:
+                case KeyboardInputType.StringNumbers:
                     editText.InputType = InputTypes.ClassNumber;
+                    break;
+                case KeyboardInputType.Decimal:
+                case KeyboardInputType.Amount:
+                    editText.InputType = InputTypes.ClassNumber | InputTypes.NumberFlagDecimal;
                     break;
                 case KeyboardInputType.Phone:
                     editText.InputType = InputTypes.ClassPhone;
                     break;
                 case KeyboardInputType.Default:
+                case KeyboardInputType.Text:
                     break;
                 default:
                     // Every KeyboardInputType value must be mapped here. A new value throws at

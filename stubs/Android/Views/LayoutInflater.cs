@@ -47,8 +47,24 @@ namespace Android.Views
                 return root;
             }
             var view = Create(top);
+            if (root != null) view.LayoutParameters ??= ParamsFor(root, top);
             if (root != null && attachToRoot) { root.AddView(view); return root; }
             return view;
+        }
+
+        /// <summary>The layout_width/layout_height of an element as its parent's kind of LayoutParams (as
+        /// ViewGroup.generateLayoutParams does); a size in dp or px is taken as pixels.</summary>
+        static ViewGroup.LayoutParams ParamsFor(ViewGroup parent, XElement e)
+        {
+            var attrs = new XmlAttributeSet(e);
+            int Size(string v) => v == "match_parent" || v == "fill_parent" ? ViewGroup.LayoutParams.MatchParent
+                : float.TryParse(new string((v ?? "").TakeWhile(c => char.IsDigit(c) || c == '.').ToArray()), System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out var n) ? (int)n
+                : ViewGroup.LayoutParams.WrapContent;
+            var size = new object[] { Size(attrs.GetAttributeValue("layout_width")), Size(attrs.GetAttributeValue("layout_height")) };
+            for (var t = parent.GetType(); t != null; t = t.BaseType)
+                if (t.GetNestedType("LayoutParams")?.GetConstructor(new[] { typeof(int), typeof(int) }) is ConstructorInfo ctor)
+                    return (ViewGroup.LayoutParams)ctor.Invoke(size);
+            return new ViewGroup.LayoutParams((int)size[0], (int)size[1]);
         }
 
         View Create(XElement e)
@@ -74,7 +90,9 @@ namespace Android.Views
         void AddChild(ViewGroup parent, XElement e)
         {
             if (e.Name.LocalName == "requestFocus") return;
-            parent.AddView(Create(e));
+            var child = Create(e);
+            child.LayoutParameters ??= ParamsFor(parent, e);
+            parent.AddView(child);
         }
 
         View Instantiate(Type type, IAttributeSet attrs)
