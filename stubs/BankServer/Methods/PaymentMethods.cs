@@ -120,7 +120,7 @@ namespace BankServer
             var amount = call.Dec("amount");
             if (!mobileOperator.Amounts.Contains(amount))
                 throw new BankError("INVALID_AMOUNT", "Montante de carregamento não disponível para este operador.");
-            var transaction = Pay(call, call.Str("account"), amount, "PAYMENT", mobileOperator.Name, mobileOperator.Entity, phone, false);
+            var transaction = Pay(call, call.Str("account"), amount, "PAYMENT", mobileOperator.Name, mobileOperator.Entity, phone, true);
             return new
             {
                 PmcLogEntryID = long.Parse(transaction.TransactionId),

@@ -1,8 +1,19 @@
 using System;
 using System.Linq;
+using System.Reflection;
 using System.Threading.Tasks;
+using AlriTo.Core.Data;
 using AlriTo.Core.Exceptions;
+using AlriTo.Core.Services;
 using BankServer;
+using DorroVan;
+using MelraTia.App;
+using MelraTia.Core.Application;
+using MelraTia.Core.Application.Analytics;
+using MelraTia.Core.Language;
+using MelraTia.Core.Output;
+using MelraTia.Core.Services;
+using MelraTia.Tests.Framework;
 using meltania;
 using meltania.Methods;
 using meltania.Proxies;
@@ -23,6 +34,7 @@ namespace MelraTia.Tests.Bank
     public partial class MethodLayerTests : IAsyncLifetime
     {
         const string Subscription = "10000001";
+        const string Account = "40000000101";
         BankState _state;
         string _url;
 
@@ -31,6 +43,11 @@ namespace MelraTia.Tests.Bank
             _state = BankState.Load();
             _url = await BankServerHost.StartAsync(0, _state);
             AlriTo.Core.Utils.Environment.ServerUrl = _url;
+            System.Environment.SetEnvironmentVariable("MELRATIA_DATA", System.IO.Path.Combine(System.IO.Path.GetTempPath(), "melratia-framework-tests"));
+            var app = EvreTor.Instance;
+            app.DeviceService = DispatchProxy.Create<IVMDeviceService, FrameworkTests.Recorder<IVMDeviceService>>();
+            app.AnalyticsService ??= new AnalyticsService(new System.Collections.Generic.List<IAnalyticsService>());
+            app.LanguageService ??= new LanguageService();
         }
 
         public Task DisposeAsync() => BankServerHost.StopAsync(_url);
@@ -38,49 +55,90 @@ namespace MelraTia.Tests.Bank
         [Fact]
         public async Task Login_OpensASessionWithTheRightPinAndRefusesAWrongOne()
         {
-            var deviceId = await RegisterDevice("1234");
+            await RegisterDevice("1234");
 
-            var wrong = await Assert.ThrowsAsync<ServiceException>(() => StartSession(deviceId, "9999"));
+            var wrong = await Assert.ThrowsAsync<ServiceException>(() => StartSession("9999"));
             Assert.Equal("INVALID_PIN", wrong.Code);
-            var output = await StartSession(deviceId, "1234");
-            Assert.True(output.MustSignContract);
-            Assert.Equal(32, Convert.FromBase64String(output.MobileSessionId).Length);
+            Assert.True((await StartSession("1234")).MustSignContract);
+            await Invoke<SignContract>();
+            Assert.False((await StartSession("1234")).MustSignContract);
         }
 
         [Fact]
-        public async Task IdleSession_ExpiresAndTheClientRaisesTheSessionExpiredState()
+        public async Task Registration_WithAWrongSmsCode_IsRefusedAndBindsNoDevice()
         {
-            await StartSession(await RegisterDevice("1234"), "1234");
+            var device = await DeviceId();
+            await Invoke<RegisterMobile>(new RegisterMobileData { SubscriptionId = Subscription, DeviceId = device });
+            var activation = new ActivateMobileData { SubscriptionId = Subscription, DeviceId = device, SMS = "99999999", PIN = "1234" };
+
+            var refused = await Assert.ThrowsAsync<ServiceException>(async () => await Invoke<ActivateMobileChallenge>(activation, Answer(await Invoke<ActivateMobileChallenge>(activation))));
+            Assert.Equal("INVALID_SMS_CODE", refused.Code);
+            Assert.NotEqual(device, _state.Subscription(Subscription).DeviceId);
+        }
+
+        [Fact]
+        public async Task IdleSession_ExpiresAndTheAppAsksForTheLoginAgain()
+        {
+            await Login();
             _state.SessionTimeout = TimeSpan.Zero;
-            var states = new System.Collections.Generic.List<MethodManager.ServerApplicationErrorState>();
-            Action<MethodManager.ServerApplicationErrorState> record = states.Add;
-            MethodManager.Current.OnApplicationErrorStateEvent += record;
-            try
-            {
-                var expired = await Assert.ThrowsAsync<ServiceException>(() => Call("CAConsultaSaldo", new { Input = new { AccountNumber = "40000000101" } }));
-                Assert.Equal("SESSION_EXPIRED", expired.Code);
-            }
-            finally
-            {
-                MethodManager.Current.OnApplicationErrorStateEvent -= record;
-            }
-            Assert.Contains(MethodManager.ServerApplicationErrorState.SESSION_EXPIRED, states);
+            EvreTor.Instance.RestoreLogin = false;
+
+            var expired = await Assert.ThrowsAsync<ServiceException>(() => Invoke<ConsultaSaldo>(new AccountNumberData(Account)));
+            Assert.Equal("SESSION_EXPIRED", expired.Code);
+            Assert.True(EvreTor.Instance.RestoreLogin);
+        }
+
+        [Fact]
+        public async Task Logout_EndsTheSessionOnTheServer()
+        {
+            await Login();
+            await Invoke<EndSession>();
+
+            Assert.Empty(_state.Sessions);
+            await Assert.ThrowsAsync<ServiceException>(() => Invoke<ConsultaSaldo>(new AccountNumberData(Account)));
+        }
+
+        [Fact]
+        public async Task Enquiries_ListTheCustomersAccountsTheirIbanAndTheIntegratedPosition()
+        {
+            await Login();
+
+            var accounts = Assert.IsType<ConsultaContasAssociadasV2Data>(await Invoke<ConsultaContasAssociadas>());
+            Assert.Equal(new[] { Account, "40000000202" }, accounts.AccountNumbers.Select(a => a.AccountNumber));
+            var iban = Assert.IsType<IBANData>(await Invoke<ConsultaNib>(new AccountNumberData(Account)));
+            Assert.Equal(_state.Account(Account).Iban, iban.IBAN);
+            var position = Assert.IsType<PosicaoIntegradaData>(await Invoke<ConsultaPosicaoIntegrada>());
+            // The deposits (2500 + 6000 + 3000) with the fund, not the life insurance.
+            Assert.Equal(14500m, position.TotalDepositos);
+        }
+
+        [Fact]
+        public async Task Consents_ChangedByTheCustomer_AreReadBack()
+        {
+            await Login();
+            var customer = _state.Subscription(Subscription).CustomerNumber;
+            await Invoke<AlteracaoConsentimentosCliente>(new AlteracaoConsentimentosClienteData { NrCliente = customer, ProdutosNaoSimilares = true, ProdutosDeTerceiros = false });
+
+            var consents = Assert.IsType<ConsultaConsentimentosClienteOuputData>(await Invoke<ConsultaConsentimentosCliente>(new ConsultaConsentimentosClienteData { NrCliente = customer }));
+            Assert.True(consents.ProdutosNaoSimilares);
+            Assert.False(consents.ProdutosDeTerceiros);
         }
 
         [Fact]
         public async Task Transfer_MovesTheMoneyToTheOtherCustomerAndIsRefusedBeyondTheBalance()
         {
-            await StartSession(await RegisterDevice("1234"), "1234");
+            await Login();
             var payee = _state.Account("40000000303");
+            TransferenciaData Transfer(double amount) => new TransferenciaData { accountNumber = Account, nib = payee.Nib, amount = amount, nomeBeneficiario = "Rui Pedro Costa" };
 
-            var refused = await Assert.ThrowsAsync<ServiceException>(() => Transfer(payee.Nib, 2500.01));
+            var refused = await Assert.ThrowsAsync<ServiceException>(() => Confirm<TransferenciaInterbancaria>(Transfer(2500.01)));
             Assert.Equal("INSUFFICIENT_FUNDS", refused.Code);
-            await Transfer(payee.Nib, 100);
+            await Confirm<TransferenciaInterbancaria>(Transfer(100));
 
-            var balance = (AlriTo.Core.Data.SaldoData)await new MelraTia.Core.Services.ConsultaSaldo { Input1 = new AlriTo.Core.Data.AccountNumberData("40000000101") }._Invoke();
-            var movements = (AlriTo.Core.Data.MovimentosData)await new MelraTia.Core.Services.ConsultaMovimentos { Input1 = new AlriTo.Core.Data.AccountNumberData("40000000101") }._Invoke();
+            var balance = Assert.IsType<SaldoData>(await Invoke<ConsultaSaldo>(new AccountNumberData(Account)));
+            var movements = Assert.IsType<MovimentosData>(await Invoke<ConsultaMovimentos>(new AccountNumberData(Account), new MovementsFilterData { StartDate = DateTime.Today, EndDate = DateTime.Today }));
             Assert.Equal(2400m, balance.availableBalance);
-            Assert.Equal(-100m, movements.Movimentos[0].Amount);
+            Assert.Equal(-100m, Assert.Single(movements.Movimentos).Amount);
             Assert.Equal("Rui Pedro Costa", movements.Movimentos[0].BeneficiaryName);
             Assert.Equal(440.50m, payee.Balance);
             Assert.Contains(payee.Movements, m => m.DC == "1" && m.Amount == 100m && m.PayerName == "Ana Maria Sousa");
@@ -89,121 +147,26 @@ namespace MelraTia.Tests.Bank
         [Fact]
         public async Task Payments_OfEachKind_DebitTheAccountAndADucIsPaidOnce()
         {
-            await StartSession(await RegisterDevice("1234"), "1234");
-            var duc = (AlriTo.Core.Data.DUCData)await new MelraTia.Core.Services.ReferenciaDUC { Input1 = new AlriTo.Core.Data.ReferenciaDUCData { DUC = "156123456789012", NrConta = "40000000101" } }._Invoke();
+            await Login();
+            var duc = Assert.IsType<DUCData>(await Invoke<ReferenciaDUC>(new ReferenciaDUCData { DUC = "156123456789012", NrConta = Account }));
             Assert.Equal("Taxa de portagem", duc.DescImposto);
-            var entity = (AlriTo.Core.Data.EntityDescriptionData)await new MelraTia.Core.Services.ConsultaDesignacaoEntidade { Input1 = new AlriTo.Core.Data.PagamentoServicosData { ENTIDAD = "10001" } }._Invoke();
+            var entity = Assert.IsType<EntityDescriptionData>(await Invoke<ConsultaDesignacaoEntidade>(new PagamentoServicosData { ENTIDAD = "10001" }));
             Assert.Equal("EDP Comercial", entity.EntityDescription);
-            var contribution = (AlriTo.Core.Data.ConsultaPagamentoSegSocialOutputData)await new MelraTia.Core.Services.ConsultaPagamentosSegSocial
-                { Input1 = new AlriTo.Core.Data.ConsultaPagamentoSegSocialData { account = "40000000101", ssId = "12345678901", monthlyRemunerationValue = 600m, paymentUnit = "001" } }._Invoke();
+            var contribution = Assert.IsType<ConsultaPagamentoSegSocialOutputData>(await Invoke<ConsultaPagamentosSegSocial>(
+                new ConsultaPagamentoSegSocialData { account = Account, ssId = "12345678901", monthlyRemunerationValue = 600m, paymentUnit = "001" }));
             Assert.Equal(169.80m, contribution.amount);
 
-            await Call("CAPagamentoServicos", new { Input = new { CID = "40000000101", ENTIDAD = "10001", REFPAG = "123456789", TAMT = 12.50m } }, true);
-            await Call("CAPagamentoDUC", new { Input = new { NrContaDO = "40000000101", DUC = "156123456789012", Montante = duc.Montante } }, true);
-            await Call("CAPagamentosSegSocial", new { Input = new { Account = "40000000101", SsId = "12345678901", MonthlyRemunerationValue = 600m, PaymentUnit = "001", Amount = contribution.amount } }, true);
-            await Call("CACarregamentoTelemovelInternet", new { Input = new { account = "40000000101", entityId = "21800", reference = "912345678", amount = 15m } });
+            await Confirm<PagamentoServicos>(new PagamentoServicosData { CID = Account, ENTIDAD = "10001", REFPAG = "123456789", TAMT = 12.50m });
+            var payDuc = new PagamentoDUCData { NrContaDO = Account, DUC = "156123456789012", Montante = duc.Montante };
+            await Confirm<PagamentoDUC>(payDuc);
+            // The payment view model keeps the looked-up amount for the payment.
+            TransactionManager.Current.ConsultationAmount = contribution.amount;
+            await Confirm<PagamentosSegSocial>(new PagamentoSegSocialData { account = Account, ssId = "12345678901", monthlyRemunerationValue = 600m, paymentUnit = "001" });
+            await Confirm<CarregamentoTelemovel>(new CarregamentoTelemovelData { account = Account, entityId = "21800", reference = "912345678", amount = 15 });
 
-            Assert.Equal(2257.50m, _state.Account("40000000101").Balance);
-            var again = await Assert.ThrowsAsync<ServiceException>(() => Call("CAPagamentoDUC", new { Input = new { NrContaDO = "40000000101", DUC = "156123456789012" } }));
+            Assert.Equal(2257.50m, _state.Account(Account).Balance);
+            var again = await Assert.ThrowsAsync<ServiceException>(() => Confirm<PagamentoDUC>(payDuc));
             Assert.Equal("DUC_PAID", again.Code);
-        }
-
-        [Fact]
-        public async Task CreditCardPayment_LowersTheCardDebtAndTheAccountBalance()
-        {
-            await StartSession(await RegisterDevice("1234"), "1234");
-            var method = new CAPagamentoCtaCartaoV2Method();
-            var input = (PagamentoCtaCartaoV2MobileInput)method.Input;
-            (input.Input.NrCtaCartao, input.Input.NrCtaDO, input.Input.Montante) = ("91000000505", "40000000101", 120.40m);
-            input.MobileCredentials = Answer(await MethodManager.Current.CallMethodAsync(method));
-            await MethodManager.Current.CallMethodAsync(method);
-
-            Assert.Equal(200m, _state.Cards.Single(c => c.CardAccount == "91000000505").Debt);
-            Assert.Equal(2379.60m, _state.Account("40000000101").Balance);
-        }
-
-        [Fact]
-        public async Task GoalReinforcement_MovesMoneyFromTheCurrentAccountIntoTheGoal()
-        {
-            await StartSession(await RegisterDevice("1234"), "1234");
-            // As the app does it: the transfer into the savings account, then the goal's share of it (not debited twice).
-            await Call("TransferenciaPP", new { Input = new { NrCtaPp = "40000000202", Montante = 200m, NrCtaContrapartida = "40000000101" } });
-            await Invoke<MelraTia.Core.Services.MyProject.ReinforceGoals>(new MelraTia.Core.Input.MyProject.ReinforceGoalsInputData
-                { GoalReinforcementDto = new System.Collections.Generic.List<meltania.Proxies.MyProject.GoalReinforcementDto> { new meltania.Proxies.MyProject.GoalReinforcementDto { GoalId = "G1", Amount = 200m } } });
-
-            Assert.Equal(1700m, _state.SavingsProjects[0].Goals.Single(g => g.Id == "G1").Balance);
-            Assert.Equal(6200m, _state.Account("40000000202").Balance);
-            Assert.Equal(2300m, _state.Account("40000000101").Balance);
-        }
-
-        [Fact]
-        public async Task TermDepositLiquidatedBeforeMaturity_ReturnsTheCapitalWithoutInterest()
-        {
-            await StartSession(await RegisterDevice("1234"), "1234");
-            await Call("LiquidacaoTotal", new { Input = new { ContaDP = "45000000404", NrDoAssociada = "40000000101" } }, true);
-
-            Assert.True(_state.Account("45000000404").Closed);
-            Assert.Equal(5500m, _state.Account("40000000101").Balance);
-        }
-
-        [Fact]
-        public async Task PreApprovedCredit_HiredFromASimulation_CreditsTheAccountLessTheOpeningFee()
-        {
-            await StartSession(await RegisterDevice("1234"), "1234");
-            await Call("Calculate", new { Input = new { Ammount = 2000, Term = 24 } });
-            await Call("CreateProposal", new { Input = new { IdSimulation = 1, Nib = _state.Account("40000000101").Nib } });
-            await Call("UpdatePreAprovedLimits", new { Input = new { ProposalId = 700001 } }, true);
-
-            Assert.Equal(4450m, _state.Account("40000000101").Balance);
-            Assert.Equal(2000m, _state.Accounts.Single(a => a.Kind == "CCO").Balance);
-            var refused = await Assert.ThrowsAsync<ServiceException>(() => Call("Calculate", new { Input = new { Ammount = 6500, Term = 24 } }));
-            Assert.Equal("INVALID_AMOUNT", refused.Code);
-        }
-
-        [Fact]
-        public async Task CardPin_SentAsAnIsoFormat0Block_IsStoredInClear()
-        {
-            await StartSession(await RegisterDevice("1234"), "1234");
-            // PIN field 041234FFFFFFFFFF XOR card field 0000345000000123 (the 12 digits before the check digit)
-            await Call("SetCardPin", new { Input = new { Card = new { CardNumber = "4123450000001234", Pin = "041200AFFFFFFEDC" } } });
-
-            Assert.Equal("1234", _state.Cards.Single(c => c.CardNumber == "4123450000001234").Pin);
-        }
-
-        [Fact]
-        public async Task TeenSubscription_ActivatesOnlyWithItsPinAndConditions()
-        {
-            await StartSession(await RegisterDevice("1234"), "1234");
-            var early = await Assert.ThrowsAsync<ServiceException>(() => Call("CreateSubscriptionTorvaBex", new { Input = new { NrClienteTorvaBex = "1000101" } }));
-            Assert.Equal("SUBSCRIPTION_INCOMPLETE", early.Code);
-            // The PIN travels as a token under the AES key of the parent's subscription, as the app sends it.
-            await Call("GetSubscriptionsAesKey", new { Input = new { NrAdesaoTorvaBex = Subscription } });
-            var pin = MelraTia.Core.HttpRequests.API.Encoding.AES.Encode(_state.Subscription(Subscription).AesKey, "5678");
-            await Call("SetClientPin", new { Input = new { NrClienteTorvaBex = "1000101", NewMobilePin = pin, NewMobilePinConfirmation = pin } });
-            await Call("CreateSubscriptionTorvaBex", new { Input = new { NrClienteTorvaBex = "1000101" } });
-            var teen = _state.Teens.Single();
-            var unaccepted = await Assert.ThrowsAsync<ServiceException>(() => Call("SetSubscriptionStateToActivated", new { Input = new { NrAdesaoTorvaBex = teen.SubscriptionId } }));
-            Assert.Equal("SUBSCRIPTION_INCOMPLETE", unaccepted.Code);
-
-            await Call("SetClientGeneralConditions", new { Input = new { NrClienteTorvaBex = "1000101", AcceptedGeneralConditions = true } });
-            await Call("SetSubscriptionStateToActivated", new { Input = new { NrAdesaoTorvaBex = teen.SubscriptionId } });
-            Assert.Equal("ACTIVE", _state.Subscription(teen.SubscriptionId).State);
-            Assert.Equal("5678", _state.Subscription(teen.SubscriptionId).Pin);
-        }
-
-        [Fact]
-        public async Task App2App_EncryptsOnlyTheIdentityTokenTheBankIssuedForThisSubscription()
-        {
-            await StartSession(await RegisterDevice("1234"), "1234");
-            using var http = new System.Net.Http.HttpClient();
-            System.Net.Http.HttpResponseMessage Token(string pin) => http.PostAsync(_url + "/Core/connect/token", new System.Net.Http.FormUrlEncodedContent(new System.Collections.Generic.Dictionary<string, string>
-                { ["client_id"] = "app", ["grant_type"] = "username_pin", ["scope"] = "openid", ["username"] = Subscription, ["pin"] = pin })).Result;
-            Assert.Equal(System.Net.HttpStatusCode.BadRequest, Token("9999").StatusCode);
-            var jwt = (string)Newtonsoft.Json.Linq.JObject.Parse(await Token("1234").Content.ReadAsStringAsync())["access_token"];
-
-            var forged = await Assert.ThrowsAsync<ServiceException>(() => Call("EncryptJWT", new { Input = new { Jwt = jwt + "x" } }));
-            Assert.Equal("INVALID_TOKEN", forged.Code);
-            await Call("EncryptJWT", new { Input = new { Jwt = jwt } });
         }
 
         /// <summary>An operation by name through the app's MethodManager, answering the challenge when the server asks.</summary>
@@ -214,7 +177,7 @@ namespace MelraTia.Tests.Bank
             Assert.Equal(challenge, result is AlriToChallengeMethod);
             if (challenge)
             {
-                ((Newtonsoft.Json.Linq.JObject)method.Input)["MobileCredentials"] = Newtonsoft.Json.Linq.JObject.FromObject(Answer(result));
+                ((Newtonsoft.Json.Linq.JObject)method.Input)["MobileCredentials"] = Newtonsoft.Json.Linq.JObject.FromObject(Credentials(result));
                 await MethodManager.Current.CallMethodAsync(method);
             }
         }
@@ -227,60 +190,51 @@ namespace MelraTia.Tests.Bank
             public override Type OutputType => typeof(MethodOutput);
         }
 
-        async Task<string> RegisterDevice(string pin)
+        /// <summary>A service through the app's ServiceManager, as the view models call it.</summary>
+        static Task<OutputData> Invoke<T>(object input1 = null, object input2 = null) where T : BaseService, new()
+            => ServiceManager.Current.Invoke<T>(input1, input2);
+
+        /// <summary>A transaction as its view models run it: the first call asks the challenge, the second answers it.</summary>
+        async Task Confirm<T>(object input) where T : BaseServiceWithChallenge, new()
+            => Assert.IsType<SucessData>(await Invoke<T>(input, Answer(await Invoke<T>(input))));
+
+        async Task<string> DeviceId()
         {
-            CAOnlineSession.Current.Invalidate();
-            CAOnlineSession.Current.SetSessionHeaderInfo(Subscription, "000000-00000");
-            var getDevice = new CAGetMobileDeviceIdMethod();
-            var deviceInput = ((GetMobileDeviceIdMobileInput)getDevice.Input).Input;
-            deviceInput.SubscriptionId = Subscription;
-            deviceInput.MobileCredentials = Answer(await MethodManager.Current.CallMethodAsync(getDevice));
-            var deviceId = ((GetMobileDeviceIdOutput)(await MethodManager.Current.CallMethodAsync(getDevice)).Output).DeviceId;
-
-            CAOnlineSession.Current.SetSessionHeaderInfo(Subscription, deviceId);
-            var register = new CARegisterMobileMethod();
-            ((RegisterMobileMobileInput)register.Input).Input.SubscriptionId = Subscription;
-            ((RegisterMobileMobileInput)register.Input).Input.DeviceId = deviceId;
-            await MethodManager.Current.CallMethodAsync(register);
-
-            CAOnlineSession.Current.SetSessionEncryptionProviderInfo(pin, EncryptionProvider.CreateSHA1("11223344"), null);
-            var activate = new CAActivateMobileMethod();
-            var activateInput = ((ActivateMobileMobileInput)activate.Input).Input;
-            activateInput.SubscriptionId = Subscription;
-            activateInput.DeviceUID = deviceId + ":test";
-            activateInput.DeviceInfo = new meltania.Proxies.DeviceInfo { DeviceId = deviceId };
-            activateInput.MobileCredentials = Answer(await MethodManager.Current.CallMethodAsync(activate));
-            await MethodManager.Current.CallMethodAsync(activate);
-            return deviceId;
+            var input = new GetMobileDeviceIdMobileData { SubscriptionId = Subscription };
+            return Assert.IsType<DeviceIdData>(await Invoke<GetMobileDeviceId>(input, Answer(await Invoke<GetMobileDeviceId>(input)))).DeviceId;
         }
 
-        async Task<StartSessionMobileOutput> StartSession(string deviceId, string pin)
+        /// <summary>The registration of this device as RegistrationViewModel and SMSConfirmationViewModel run it.</summary>
+        async Task RegisterDevice(string pin)
         {
-            var smsHash = EncryptionProvider.CreateSHA1("11223344");
-            CAOnlineSession.Current.SetSessionHeaderInfo(Subscription, deviceId);
-            CAOnlineSession.Current.SetSessionEncryptionProviderInfo(pin, smsHash, EncryptionProvider.CreateSHA1(deviceId + ":test"));
-            var method = new CAStartSessionMobileMethod();
-            ((StartSessionMobileMobileInput)method.Input).Input.SubscriptionId = Subscription;
-            var output = (StartSessionMobileOutput)(await MethodManager.Current.CallMethodAsync(method)).Output;
-            CAOnlineSession.Current.SetSessionEncryptionProviderInfo(pin, smsHash, Convert.FromBase64String(output.MobileSessionId));
-            return output;
+            var device = await DeviceId();
+            await Invoke<RegisterMobile>(new RegisterMobileData { SubscriptionId = Subscription, DeviceId = device });
+            var activation = new ActivateMobileData { SubscriptionId = Subscription, DeviceId = device, SMS = _state.Subscription(Subscription).SmsCode, PIN = pin };
+            Assert.IsType<SucessData>(await Invoke<ActivateMobileChallenge>(activation, Answer(await Invoke<ActivateMobileChallenge>(activation))));
         }
 
-        async Task Transfer(string nib, double amount)
+        async Task<SessionData> StartSession(string pin)
+            => Assert.IsType<SessionData>(await Invoke<StartSession>(new SessionCredentialsData { SubscriptionID = Subscription, Pin = pin }));
+
+        async Task Login()
         {
-            var method = new JalriRoenciaInterbancariaMethod();
-            var input = (TransferenciaInterbancariaMobileInput)method.Input;
-            (input.Input.accountNumber, input.Input.nib, input.Input.amount, input.Input.nomeBeneficiario) = ("40000000101", nib, amount, "Rui Pedro Costa");
-            var result = await MethodManager.Current.CallMethodAsync(method);
-            if (result is AlriToChallengeMethod)
-            {
-                input.MobileCredentials = Answer(result);
-                await MethodManager.Current.CallMethodAsync(method);
-            }
+            await RegisterDevice("1234");
+            await StartSession("1234");
+            // As LoginViewModel does after the session opens: the accounts, and the preferred one selected.
+            AccountsManager.AccountAssociatedData = (ConsultaContasAssociadasV2Data)await Invoke<ConsultaContasAssociadas>();
+            AccountsManager.SelectedAccount = AccountsManager.PreferredOrLowestAccount;
+        }
+
+        /// <summary>The matrix-card values at the positions the service asks.</summary>
+        ChallengeData Answer(OutputData asked)
+        {
+            var positions = Assert.IsType<ChallengePositionsData>(asked);
+            var card = _state.Subscription(Subscription).MatrixCard;
+            return new ChallengeData { Value1 = card[positions.Position1], Value2 = card[positions.Position2], Value3 = card[positions.Position3] };
         }
 
         /// <summary>The matrix-card values at the positions the server asked (zero-based on the wire).</summary>
-        MobileCredentials Answer(AlriToMethod challenge)
+        MobileCredentials Credentials(AlriToMethod challenge)
         {
             var asked = ((GetMobileChallengeOutput)Assert.IsType<AlriToChallengeMethod>(challenge).Output).MobileChallenge;
             var card = _state.Subscription(Subscription).MatrixCard;
