@@ -14,22 +14,17 @@ using MelraTia.Core.Language;
 using MelraTia.Core.Output;
 using MelraTia.Core.Services;
 using MelraTia.Tests.Framework;
-using meltania;
-using meltania.Methods;
-using meltania.Proxies;
-using meltania.Security;
-using meltania.Utils;
 using Xunit;
 
 namespace MelraTia.Tests.Bank
 {
-    /// <summary>Tests that use the app's process-wide client state (CAOnlineSession, Environment.ServerUrl) run alone.</summary>
+    /// <summary>Tests that use the app's process-wide state (EvreTor, CAOnlineSession, Vault, Environment.ServerUrl) run alone.</summary>
     [CollectionDefinition("BankServer", DisableParallelization = true)]
     public class BankServerCollection
     {
     }
 
-    /// <summary>The bank server's rules through the app's own client (MethodManager, CAOnlineSession), one server per test.</summary>
+    /// <summary>The jobs through the app's services as its view models call them, against one bank server per test.</summary>
     [Collection("BankServer")]
     public partial class MethodLayerTests : IAsyncLifetime
     {
@@ -43,6 +38,8 @@ namespace MelraTia.Tests.Bank
             _state = BankState.Load();
             _url = await BankServerHost.StartAsync(0, _state);
             AlriTo.Core.Utils.Environment.ServerUrl = _url;
+            // No outside network here: the public-IP lookup at login is refused at once instead of waiting on name lookups.
+            System.Net.WebRequest.DefaultWebProxy = new System.Net.WebProxy("http://127.0.0.1:9", true);
             System.Environment.SetEnvironmentVariable("MELRATIA_DATA", System.IO.Path.Combine(System.IO.Path.GetTempPath(), "melratia-framework-tests"));
             var app = EvreTor.Instance;
             app.DeviceService = DispatchProxy.Create<IVMDeviceService, FrameworkTests.Recorder<IVMDeviceService>>();
@@ -169,34 +166,17 @@ namespace MelraTia.Tests.Bank
             Assert.Equal("DUC_PAID", again.Code);
         }
 
-        /// <summary>An operation by name through the app's MethodManager, answering the challenge when the server asks.</summary>
-        async Task Call(string operation, object input, bool challenge = false)
-        {
-            var method = new Operation(operation, Newtonsoft.Json.Linq.JObject.FromObject(input));
-            var result = await MethodManager.Current.CallMethodAsync(method);
-            Assert.Equal(challenge, result is AlriToChallengeMethod);
-            if (challenge)
-            {
-                ((Newtonsoft.Json.Linq.JObject)method.Input)["MobileCredentials"] = Newtonsoft.Json.Linq.JObject.FromObject(Credentials(result));
-                await MethodManager.Current.CallMethodAsync(method);
-            }
-        }
-
-        class Operation : AlriToMethod
-        {
-            readonly string _name;
-            public Operation(string name, object input) { _name = name; Input = input; }
-            public override string OperationName => _name;
-            public override Type OutputType => typeof(MethodOutput);
-        }
-
         /// <summary>A service through the app's ServiceManager, as the view models call it.</summary>
         static Task<OutputData> Invoke<T>(object input1 = null, object input2 = null) where T : BaseService, new()
             => ServiceManager.Current.Invoke<T>(input1, input2);
 
         /// <summary>A transaction as its view models run it: the first call asks the challenge, the second answers it.</summary>
-        async Task Confirm<T>(object input) where T : BaseServiceWithChallenge, new()
-            => Assert.IsType<SucessData>(await Invoke<T>(input, Answer(await Invoke<T>(input))));
+        async Task<OutputData> Confirm<T>(object input) where T : BaseServiceWithChallenge, new()
+        {
+            var output = await Invoke<T>(input, Answer(await Invoke<T>(input)));
+            Assert.False(output.HasError, output.ErrorMessage);
+            return output;
+        }
 
         async Task<string> DeviceId()
         {
@@ -231,14 +211,6 @@ namespace MelraTia.Tests.Bank
             var positions = Assert.IsType<ChallengePositionsData>(asked);
             var card = _state.Subscription(Subscription).MatrixCard;
             return new ChallengeData { Value1 = card[positions.Position1], Value2 = card[positions.Position2], Value3 = card[positions.Position3] };
-        }
-
-        /// <summary>The matrix-card values at the positions the server asked (zero-based on the wire).</summary>
-        MobileCredentials Credentials(AlriToMethod challenge)
-        {
-            var asked = ((GetMobileChallengeOutput)Assert.IsType<AlriToChallengeMethod>(challenge).Output).MobileChallenge;
-            var card = _state.Subscription(Subscription).MatrixCard;
-            return new MobileCredentials { Value1 = card[asked.Position1 + 1], Value2 = card[asked.Position2 + 1], Value3 = card[asked.Position3 + 1] };
         }
     }
 }

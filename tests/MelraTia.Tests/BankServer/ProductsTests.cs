@@ -1,41 +1,72 @@
+using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using AlriTo.Core.Data;
 using AlriTo.Core.Exceptions;
+using meltania.Proxies.MyProject;
+using MelraTia.Core.Input;
+using MelraTia.Core.Input.App2App;
+using MelraTia.Core.Input.CardWallets;
 using MelraTia.Core.Input.Cartoes;
+using MelraTia.Core.Input.DPNet;
+using MelraTia.Core.Input.MyProject;
+using MelraTia.Core.Input.ObsaBex;
 using MelraTia.Core.Input.ValmeLix;
 using MelraTia.Core.Output.Cartoes;
 using MelraTia.Core.Output.ValmeLix;
+using MelraTia.Core.Services;
+using MelraTia.Core.Services.App2App;
+using MelraTia.Core.Services.CAPronto;
+using MelraTia.Core.Services.CardWallets;
 using MelraTia.Core.Services.Cartoes;
+using MelraTia.Core.Services.DPNet;
+using MelraTia.Core.Services.MyProject;
 using MelraTia.Core.Services.ValmeLix;
 using Xunit;
 
 namespace MelraTia.Tests.Bank
 {
-    /// <summary>The products' operations: through the app's services where they compile, else through its MethodManager.</summary>
+    /// <summary>The products' operations through the app's services.</summary>
     public partial class MethodLayerTests
     {
         [Fact]
         public async Task VirtualCardRequest_AnsweringTheChallenge_CreatesTheCard()
         {
             await Login();
-            var input = new PedidoCartaoVirtualWithChallengeInputData { SubscriptionId = Subscription, AccountNumber = "40000000101" };
-            var asked = Assert.IsType<ChallengePositionsData>(await Invoke<PedidoCartaoVirtualWithChallenge>(input));
-            var matrix = _state.Subscription(Subscription).MatrixCard;
-            var answer = new ChallengeData { Value1 = matrix[asked.Position1], Value2 = matrix[asked.Position2], Value3 = matrix[asked.Position3] };
-            var card = Assert.IsType<PedidoCartaoVirtualWithChallengeOutputData>(await Invoke<PedidoCartaoVirtualWithChallenge>(input, answer));
+            var card = Assert.IsType<PedidoCartaoVirtualWithChallengeOutputData>(await Confirm<PedidoCartaoVirtualWithChallenge>(
+                new PedidoCartaoVirtualWithChallengeInputData { SubscriptionId = Subscription, AccountNumber = Account }));
 
-            Assert.Contains(_state.Cards, c => c.CardNumber == card.card_number && c.Type == "V" && c.AccountNumber == "40000000101");
+            Assert.Contains(_state.Cards, c => c.CardNumber == card.card_number && c.Type == "V" && c.AccountNumber == Account);
         }
 
         [Fact]
         public async Task PrepaidCardTopUp_PaidToTheCardsEntity_CreditsTheCard()
         {
             await Login();
-            await Call("CAPagamentoServicos", new { Input = new { CID = "40000000101", ENTIDAD = "10500", REFPAG = "000000707", TAMT = 20m } }, true);
+            await Confirm<PagamentoServicosCarregamentoCartao>(new PagamentoServicosData { CID = Account, ENTIDAD = "10500", REFPAG = "000000707", TAMT = 20m });
 
             Assert.Equal(-55m, _state.Cards.Single(c => c.Type == "P").Debt);
-            Assert.Equal(2480m, _state.Account("40000000101").Balance);
+            Assert.Equal(2480m, _state.Account(Account).Balance);
+        }
+
+        [Fact]
+        public async Task CreditCardPayment_LowersTheCardDebtAndTheAccountBalance()
+        {
+            await Login();
+            await Confirm<PagamentoCartaoCredito>(new PagamentoCartaoCreditoData { NrCtaCartao = "91000000505", NrCtaDO = Account, Montante = 120.40m });
+
+            Assert.Equal(200m, _state.Cards.Single(c => c.CardAccount == "91000000505").Debt);
+            Assert.Equal(2379.60m, _state.Account(Account).Balance);
+        }
+
+        [Fact]
+        public async Task CardPin_SentAsAnIsoFormat0Block_IsStoredInClear()
+        {
+            await Login();
+            // PIN field 041234FFFFFFFFFF XOR card field 0000345000000123 (the 12 digits before the check digit)
+            await Invoke<SetCardPin>(new SetCardPinInputData { Card = new AlriTo.Core.Framework.Proxies.CardWallets.SetCardPinCard { CardNumber = "4123450000001234", Pin = "041200AFFFFFFEDC" } });
+
+            Assert.Equal("1234", _state.Cards.Single(c => c.CardNumber == "4123450000001234").Pin);
         }
 
         [Fact]
@@ -43,25 +74,84 @@ namespace MelraTia.Tests.Bank
         {
             await Login();
             _state.SavingsProjects.Clear();
-            var goal = new { Name = "Bicicleta", CategoryId = "6b1f0a52-3c1e-4d7a-9a51-0c2f5e7d1a05", InitialAmount = 300m };
-            await Call("CreateMyProject", new { Input = new { AccountNumber = "40000000101", SavingsAccountNumber = "", Goal = goal } });
-            await Call("AberturaPoupanca", new { Input = new { Produto = "2224", DoAssociada = "40000000101", Prazo = 12, TipoPrazo = "M" } });
+            // The product the documentation screen picks for the new savings account.
+            MelraTia.App.EvreTor.Instance.ProdutoConstituir = Assert.IsType<MelraTia.Core.Output.MyProject.ConsultaProdutosConstituirOutputData>(
+                await Invoke<ConsultaProdutosConstituir>(new ConsultaProdutosConstituirInputData())).ListaProdutos.Single(p => p.Produto == "2224");
+            var goal = new GoalCreateDto { Name = "Bicicleta", CategoryId = "6b1f0a52-3c1e-4d7a-9a51-0c2f5e7d1a05", InitialAmount = 300m };
+            await Invoke<CreateMyProject>(new CreateMyProjectInputData { AccountNumber = Account, SavingsAccountNumber = "", Goal = goal });
+            await Invoke<AberturaPoupanca>(new AberturaPoupancaInputData { Produto = "2224", DoAssociada = Account, Prazo = 12, TipoPrazo = "M" });
             var savings = _state.Accounts.Last().AccountNumber;
-            await Call("TransferenciaPP", new { Input = new { NrCtaPp = savings, Montante = 300m, NrCtaContrapartida = "40000000101" } });
-            await Call("CreateMyProject", new { Input = new { AccountNumber = "40000000101", SavingsAccountNumber = savings, Goal = goal } });
+            MelraTia.App.EvreTor.Instance.CurrentOperationDate = System.DateTime.UtcNow;
+            await Invoke<TransferenciaPP>(new TransferenciaPpInputData { NrCtaPp = savings, Montante = 300m, NrCtaContrapartida = Account });
+            await Invoke<CreateMyProject>(new CreateMyProjectInputData { AccountNumber = Account, SavingsAccountNumber = savings, Goal = goal });
 
             Assert.Equal(300m, Assert.Single(_state.SavingsProjects.Single().Goals).Balance);
-            Assert.Equal(2200m, _state.Account("40000000101").Balance);
+            Assert.Equal(2200m, _state.Account(Account).Balance);
         }
 
         [Fact]
-        public async Task TermDepositOpening_DebitsTheAssociatedAccount()
+        public async Task GoalReinforcement_MovesMoneyFromTheCurrentAccountIntoTheGoal()
         {
             await Login();
-            await Call("AberturaConta", new { Input = new { Produto = "DP06", NrDOAssociada = "40000000101", Montante = 1000m, NrUnidades = 6, TipoPrazo = "M" } }, true);
+            // As the app does it: the transfer into the savings account, then the goal's share of it (not debited twice).
+            MelraTia.App.EvreTor.Instance.CurrentOperationDate = System.DateTime.UtcNow;
+            await Invoke<TransferenciaPP>(new TransferenciaPpInputData { NrCtaPp = "40000000202", Montante = 200m, NrCtaContrapartida = Account });
+            await Invoke<ReinforceGoals>(new ReinforceGoalsInputData { GoalReinforcementDto = new List<GoalReinforcementDto> { new GoalReinforcementDto { GoalId = "G1", Amount = 200m } } });
 
-            Assert.Equal(1500m, _state.Account("40000000101").Balance);
-            Assert.Contains(_state.Accounts, a => a.Kind == "DP" && a.LinkedAccount == "40000000101" && a.Balance == 1000m && a.OpenedOn == System.DateTime.Today);
+            Assert.Equal(1700m, _state.SavingsProjects[0].Goals.Single(g => g.Id == "G1").Balance);
+            Assert.Equal(6200m, _state.Account("40000000202").Balance);
+            Assert.Equal(2300m, _state.Account(Account).Balance);
+        }
+
+        [Fact]
+        public async Task TermDeposit_OpeningDebitsTheAccountAndLiquidationBeforeMaturityReturnsTheCapitalWithoutInterest()
+        {
+            await Login();
+            await Confirm<AberturaConta>(new AberturaContaInputData { Produto = "DP06", NrDOAssociada = Account, Montante = 1000m, NrUnidades = 6, TipoPrazo = "M", Renovacao = "0", Capitalizacao = "0" });
+            Assert.Equal(1500m, _state.Account(Account).Balance);
+            Assert.Contains(_state.Accounts, a => a.Kind == "DP" && a.LinkedAccount == Account && a.Balance == 1000m && a.OpenedOn == System.DateTime.Today);
+
+            await Confirm<LiquidacaoTotal>(new LiquidacaoTotalInputData { ContaDP = "45000000404", NrDoAssociada = Account });
+            Assert.True(_state.Account("45000000404").Closed);
+            Assert.Equal(4500m, _state.Account(Account).Balance);
+        }
+
+        [Fact]
+        public async Task PreApprovedCredit_HiredFromASimulation_CreditsTheAccountLessTheOpeningFee()
+        {
+            await Login();
+            await Invoke<Calculate>(new CalculateInputData { Ammount = 2000, Term = 24 });
+            await Invoke<CreateProposal>(new CreateProposalInputData { IdSimulation = 1, Nib = _state.Account(Account).Nib });
+            await Confirm<UpdatePreAprovedLimits>(new UpdatePreAprovedLimitsInputData { ProposalId = 700001 });
+
+            Assert.Equal(4450m, _state.Account(Account).Balance);
+            Assert.Equal(2000m, _state.Accounts.Single(a => a.Kind == "CCO").Balance);
+            var refused = await Assert.ThrowsAsync<ServiceException>(() => Invoke<Calculate>(new CalculateInputData { Ammount = 6500, Term = 24 }));
+            Assert.Equal("INVALID_AMOUNT", refused.Code);
+        }
+
+        [Fact]
+        public async Task TeenSubscription_ActivatesOnlyWithItsPinAndConditions()
+        {
+            await Login();
+            var teen = Assert.Single(Assert.IsType<MelraTia.Core.Output.GetClientsTorvaBexOutputData>(await Invoke<GetClientsTorvaBex>()).ClientsTorvaBexData);
+            var subscribe = new CreateSubscriptionTorvaBexInputData { NrClienteTorvaBex = teen.NrClienteTorvaBex, NrCartao = teen.NrCartao };
+            var early = await Assert.ThrowsAsync<ServiceException>(() => Invoke<CreateSubscriptionTorvaBex>(subscribe));
+            Assert.Equal("SUBSCRIPTION_INCOMPLETE", early.Code);
+            // The PIN travels as a token under the AES key of the parent's subscription, as the app sends it.
+            await Invoke<GetSubscriptionAesKey>(new GetSubscriptionAesKeyInputData { NrAdesaoTorvaBex = Subscription });
+            var pin = MelraTia.Core.HttpRequests.API.Encoding.AES.Encode(_state.Subscription(Subscription).AesKey, "5678");
+            await Invoke<SetClientPin>(new SetClientPinInputData { NrClienteTorvaBex = teen.NrClienteTorvaBex, NewMobilePin = pin, NewMobilePinConfirmation = pin });
+            await Invoke<CreateSubscriptionTorvaBex>(subscribe);
+            var subscription = _state.Teens.Single().SubscriptionId;
+            var activation = new SetSubscriptionStateToActivatedInputData { NrAdesaoTorvaBex = subscription };
+            var unaccepted = await Assert.ThrowsAsync<ServiceException>(() => Invoke<SetSubscriptionStateToActivated>(activation));
+            Assert.Equal("SUBSCRIPTION_INCOMPLETE", unaccepted.Code);
+
+            await Invoke<SetClientGeneralConditions>(new SetClientGeneralConditionsInputData { NrClienteTorvaBex = teen.NrClienteTorvaBex, AcceptedGeneralConditions = true });
+            await Invoke<SetSubscriptionStateToActivated>(activation);
+            Assert.Equal("ACTIVE", _state.Subscription(subscription).State);
+            Assert.Equal("5678", _state.Subscription(subscription).Pin);
         }
 
         [Fact]
@@ -77,98 +167,16 @@ namespace MelraTia.Tests.Bank
         }
 
         [Fact]
-        public async Task CreditCardPayment_LowersTheCardDebtAndTheAccountBalance()
-        {
-            await Login();
-            await Confirm<MelraTia.Core.Services.PagamentoCartaoCredito>(new PagamentoCartaoCreditoData { NrCtaCartao = "91000000505", NrCtaDO = Account, Montante = 120.40m });
-
-            Assert.Equal(200m, _state.Cards.Single(c => c.CardAccount == "91000000505").Debt);
-            Assert.Equal(2379.60m, _state.Account("40000000101").Balance);
-        }
-
-        [Fact]
-        public async Task GoalReinforcement_MovesMoneyFromTheCurrentAccountIntoTheGoal()
-        {
-            await Login();
-            // As the app does it: the transfer into the savings account, then the goal's share of it (not debited twice).
-            await Call("TransferenciaPP", new { Input = new { NrCtaPp = "40000000202", Montante = 200m, NrCtaContrapartida = "40000000101" } });
-            await Invoke<MelraTia.Core.Services.MyProject.ReinforceGoals>(new MelraTia.Core.Input.MyProject.ReinforceGoalsInputData
-                { GoalReinforcementDto = new System.Collections.Generic.List<meltania.Proxies.MyProject.GoalReinforcementDto> { new meltania.Proxies.MyProject.GoalReinforcementDto { GoalId = "G1", Amount = 200m } } });
-
-            Assert.Equal(1700m, _state.SavingsProjects[0].Goals.Single(g => g.Id == "G1").Balance);
-            Assert.Equal(6200m, _state.Account("40000000202").Balance);
-            Assert.Equal(2300m, _state.Account("40000000101").Balance);
-        }
-
-        [Fact]
-        public async Task TermDepositLiquidatedBeforeMaturity_ReturnsTheCapitalWithoutInterest()
-        {
-            await Login();
-            await Call("LiquidacaoTotal", new { Input = new { ContaDP = "45000000404", NrDoAssociada = "40000000101" } }, true);
-
-            Assert.True(_state.Account("45000000404").Closed);
-            Assert.Equal(5500m, _state.Account("40000000101").Balance);
-        }
-
-        [Fact]
-        public async Task PreApprovedCredit_HiredFromASimulation_CreditsTheAccountLessTheOpeningFee()
-        {
-            await Login();
-            await Call("Calculate", new { Input = new { Ammount = 2000, Term = 24 } });
-            await Call("CreateProposal", new { Input = new { IdSimulation = 1, Nib = _state.Account("40000000101").Nib } });
-            await Call("UpdatePreAprovedLimits", new { Input = new { ProposalId = 700001 } }, true);
-
-            Assert.Equal(4450m, _state.Account("40000000101").Balance);
-            Assert.Equal(2000m, _state.Accounts.Single(a => a.Kind == "CCO").Balance);
-            var refused = await Assert.ThrowsAsync<ServiceException>(() => Call("Calculate", new { Input = new { Ammount = 6500, Term = 24 } }));
-            Assert.Equal("INVALID_AMOUNT", refused.Code);
-        }
-
-        [Fact]
-        public async Task CardPin_SentAsAnIsoFormat0Block_IsStoredInClear()
-        {
-            await Login();
-            // PIN field 041234FFFFFFFFFF XOR card field 0000345000000123 (the 12 digits before the check digit)
-            await Call("SetCardPin", new { Input = new { Card = new { CardNumber = "4123450000001234", Pin = "041200AFFFFFFEDC" } } });
-
-            Assert.Equal("1234", _state.Cards.Single(c => c.CardNumber == "4123450000001234").Pin);
-        }
-
-        [Fact]
-        public async Task TeenSubscription_ActivatesOnlyWithItsPinAndConditions()
-        {
-            await Login();
-            var early = await Assert.ThrowsAsync<ServiceException>(() => Call("CreateSubscriptionTorvaBex", new { Input = new { NrClienteTorvaBex = "1000101" } }));
-            Assert.Equal("SUBSCRIPTION_INCOMPLETE", early.Code);
-            // The PIN travels as a token under the AES key of the parent's subscription, as the app sends it.
-            await Call("GetSubscriptionsAesKey", new { Input = new { NrAdesaoTorvaBex = Subscription } });
-            var pin = MelraTia.Core.HttpRequests.API.Encoding.AES.Encode(_state.Subscription(Subscription).AesKey, "5678");
-            await Call("SetClientPin", new { Input = new { NrClienteTorvaBex = "1000101", NewMobilePin = pin, NewMobilePinConfirmation = pin } });
-            await Call("CreateSubscriptionTorvaBex", new { Input = new { NrClienteTorvaBex = "1000101" } });
-            var teen = _state.Teens.Single();
-            var unaccepted = await Assert.ThrowsAsync<ServiceException>(() => Call("SetSubscriptionStateToActivated", new { Input = new { NrAdesaoTorvaBex = teen.SubscriptionId } }));
-            Assert.Equal("SUBSCRIPTION_INCOMPLETE", unaccepted.Code);
-
-            await Call("SetClientGeneralConditions", new { Input = new { NrClienteTorvaBex = "1000101", AcceptedGeneralConditions = true } });
-            await Call("SetSubscriptionStateToActivated", new { Input = new { NrAdesaoTorvaBex = teen.SubscriptionId } });
-            Assert.Equal("ACTIVE", _state.Subscription(teen.SubscriptionId).State);
-            Assert.Equal("5678", _state.Subscription(teen.SubscriptionId).Pin);
-        }
-
-        [Fact]
         public async Task App2App_EncryptsOnlyTheIdentityTokenTheBankIssuedForThisSubscription()
         {
             await Login();
-            using var http = new System.Net.Http.HttpClient();
-            System.Net.Http.HttpResponseMessage Token(string pin) => http.PostAsync(_url + "/Core/connect/token", new System.Net.Http.FormUrlEncodedContent(new System.Collections.Generic.Dictionary<string, string>
-                { ["client_id"] = "app", ["grant_type"] = "username_pin", ["scope"] = "openid", ["username"] = Subscription, ["pin"] = pin })).Result;
-            Assert.Equal(System.Net.HttpStatusCode.BadRequest, Token("9999").StatusCode);
-            var jwt = (string)Newtonsoft.Json.Linq.JObject.Parse(await Token("1234").Content.ReadAsStringAsync())["access_token"];
-
-            var forged = await Assert.ThrowsAsync<ServiceException>(() => Call("EncryptJWT", new { Input = new { Jwt = jwt + "x" } }));
+            Assert.False((await A2AAuthService.Invoke(Subscription, "9999")).IsOk);
+            var token = (await A2AAuthService.Invoke(Subscription, "1234")).Data.AccessToken;
+            var forged = await Assert.ThrowsAsync<ServiceException>(() => Invoke<EncryptJWT>(new EncryptJWTInputData { Jwt = token + "x" }));
             Assert.Equal("INVALID_TOKEN", forged.Code);
-            await Call("EncryptJWT", new { Input = new { Jwt = jwt } });
-        }
 
+            MelraTia.App.EvreTor.Instance.A2APSD2RequestURL = "https://psd2-dev.example/consent?id=7";
+            Assert.StartsWith("https://psd2-dev.example/consent?id=7&o=ca&j=", await MelraTia.App.EvreTor.Instance.GetA2AURL());
+        }
     }
 }

@@ -26,7 +26,7 @@ namespace MelraTia.Core.Services.App2App
 		
 		public A2AAuthServiceConfig()
 		{
-			// Any environment type not listed here leaves ClientSecret, TokenUrl and Host null.
+			// Any environment type not listed here asks the bank server the setting names; ClientSecret stays null.
 			switch (Environment.Type)
 			{
 				case EnvironmentType.PREPRODUCTION:
@@ -39,6 +39,10 @@ namespace MelraTia.Core.Services.App2App
 					ClientSecret = "<client-secret-prod>";
 					TokenUrl = "https://identity.example/Core/connect/token";
 					Host = "https://identity.example";
+					break;
+				default:
+					Host = Environment.ServerUrl;
+					TokenUrl = Host.TrimEnd('/') + "/Core/connect/token";
 					break;
 			}
 		}
