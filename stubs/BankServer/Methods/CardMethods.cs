@@ -146,7 +146,9 @@ namespace BankServer
             });
             MethodLayer.Add("CAInserirRetirarCartaoListaNegra", Access.Session, call =>
             {
-                var card = OwnCard(call, call.Str("NrCartao"));
+                // The app sends the card's short number (its seven digits from the ninth).
+                var card = call.State.Cards.FirstOrDefault(c => c.CustomerNumber == call.Subscription.CustomerNumber && c.CardNumber.Length >= 15 && c.CardNumber.Substring(8, 7) == call.Str("NrCartao"))
+                    ?? OwnCard(call, call.Str("NrCartao"));
                 var action = call.Str("AccaoPretendida");
                 if (action != "01" && action != "02")
                     throw new BankError("INVALID_ACTION", "Ação pedida desconhecida.");

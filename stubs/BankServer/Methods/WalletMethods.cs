@@ -28,7 +28,7 @@ namespace BankServer
                 var request = call.Find("Card");
                 var card = CardMethods.OwnCard(call, (string)request?["CardNumber"]);
                 var status = CardMethods.StatusOf((string)request["CardStatus"]);
-                if (card.Status == "CANCELLED" || !new[] { "ACTIVE", "SUSPENDED", "CANCELLED" }.Contains(status))
+                if (card.Status == "CANCELLED" || card.Status == "REPLACED" || !new[] { "ACTIVE", "SUSPENDED", "CANCELLED" }.Contains(status))
                     throw new BankError("INVALID_STATUS", "Estado de cartão não permitido.");
                 card.Status = status;
                 return null;

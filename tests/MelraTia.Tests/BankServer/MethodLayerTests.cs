@@ -142,6 +142,36 @@ namespace MelraTia.Tests.Bank
         }
 
         [Fact]
+        public async Task NationalTransfer_ToAnotherBank_ChargesTheQuotedCommission()
+        {
+            await Login();
+            var transfer = new TransferenciaNacionalData
+            {
+                dadosGerais = new TransferenciaNacionalInputDadosGerais(), dadosBancoBeneficiario = new TransferenciaNacionalInputDadosBancoBeneficiario(),
+                dadosOrdenante = new TransferenciaNacionalInputDadosOrdenante { ContaOrdenante = Account, SubscriptionId = Subscription },
+                dadosOperacao = new TransferenciaNacionalInputDadosOperacao { Montante = 100m },
+                dadosBeneficiario = new TransferenciaNacionalInputDadosBeneficiario { IBANContaBeneficiario = "PT50003500000012345678909", NomeBenificiario = "Joana Lima" }
+            };
+            var fee = Assert.Single(Assert.IsType<ComissoesData>(await new ImmediateTransferResumeViewModel().CallPrices(transfer)).Comissoes);
+            Assert.Equal(1.56m, fee.ValorComissao + fee.ValorImposto);
+            await Confirm<TransferenciaNacional>(transfer);
+
+            Assert.Equal(2398.44m, _state.Account(Account).Balance);
+        }
+
+        [Fact]
+        public async Task FrequentPayment_PickedFromTheList_RunsWithoutChallengeForTheAmountGiven()
+        {
+            await Login();
+            Assert.Equal("Joana Lima", Assert.Single(Assert.IsType<BeneficariesData>(await Invoke<GetBeneficiariesHMBonlyInterbank>()).List).BeneficiaryName);
+            var frequent = Assert.Single(Assert.IsType<PreProcessedOperationsData>(
+                await Invoke<ListPreProcessedOperations>(new PreProcessedInput { TemplateId = meltania.Proxies.PreProcessedOperationType.PagamentoServicos })).List);
+
+            await Invoke<PagamentoServicos>(new PagamentoServicosData { CID = Account, ENTIDAD = "10001", REFPAG = "123456789", TAMT = 30m, IsPreAuthenticated = true, PreAuthenticatedReferenceNumber = frequent.ReferenceNumber });
+            Assert.Equal(2470m, _state.Account(Account).Balance);
+        }
+
+        [Fact]
         public async Task Payments_OfEachKind_DebitTheAccountAndADucIsPaidOnce()
         {
             await Login();

@@ -50,13 +50,79 @@ namespace MelraTia.Tests.Bank
         }
 
         [Fact]
-        public async Task CreditCardPayment_LowersTheCardDebtAndTheAccountBalance()
+        public async Task CreditCardPayment_LowersTheCardDebtAndTheAccountBalanceAndShowsInTheCardMovements()
         {
             await Login();
             await Confirm<PagamentoCartaoCredito>(new PagamentoCartaoCreditoData { NrCtaCartao = "91000000505", NrCtaDO = Account, Montante = 120.40m });
 
             Assert.Equal(200m, _state.Cards.Single(c => c.CardAccount == "91000000505").Debt);
             Assert.Equal(2379.60m, _state.Account(Account).Balance);
+            var movements = Assert.IsType<ConsultaMovimentosCartaoCreditoRequestData>(await Invoke<ConsultaMovimentosCartaoCredito>(
+                new MovimentoCartaoCreditoData { NrContaCartao = "91000000505", DataInicio = System.DateTime.Today.AddDays(-1), DataFim = System.DateTime.Today }));
+            Assert.Equal("C", Assert.Single(movements.Movimentos).DC);
+        }
+
+        [Fact]
+        public async Task CreditCardPaymentMode_ChangesOnlyWithTheChallenge()
+        {
+            await Login();
+            var change = new AlteracaoModalidadePagamentoCartaoCreditoData { NrContaCartao = "91000000505", ModalidadePagamento = "50" };
+            await Assert.ThrowsAsync<ServiceException>(async () => await Invoke<AlteracaoModalidadePagamentoCartaoCredito>(change, new ChallengeData { Value1 = "x", Value2 = "x", Value3 = "x" }));
+            await Confirm<AlteracaoModalidadePagamentoCartaoCredito>(change);
+
+            Assert.Equal("50", _state.Cards.Single(c => c.CardAccount == "91000000505").PaymentMode);
+        }
+
+        [Fact]
+        public async Task CardActivation_ActivatesTheOrderedCardTheListShows()
+        {
+            await Login();
+            var card = _state.Cards.Single(c => c.CardNumber == "4123450000009999");
+            card.Status = "ORDERED";
+            var listed = Assert.IsType<CartaoRequestData>(await Invoke<ConsultaCartoes>(new CartaoData())).Cartoes.Single(c => c.NrCartao == card.CardNumber);
+            Assert.Equal("01", listed.CodigoSituacaoCartao);
+
+            await Confirm<InserirRetirarCartaoListaNegra>(new ActivarCartaoData { NrCartao = listed.NrCartao, AccaoPretendida = "02", NomeCartao = listed.NomeCliente });
+            Assert.Equal("ACTIVE", card.Status);
+        }
+
+        [Fact]
+        public async Task CardCancellation_WithReplacement_OrdersANewCardAndTheCancelledOneStaysCancelled()
+        {
+            await Login();
+            var cancel = new UpdateCardStatusInputData { Card = new AlriTo.Core.Framework.Proxies.CardWallets.UpdateCardStatusCard { CardNumber = "4123450000001234", CardStatus = "06" } };
+            await Invoke<UpdateCardStatus>(cancel);
+            await Confirm<ReplaceCard>(new ReplaceCardInputData { card = new meltania.Proxies.Cartoes.ReplaceCardInputCard { SubscriptionId = Subscription, old_card_number = "4123450000001234", mailing_address_line_1 = "Rua A" } });
+
+            Assert.Contains(_state.Cards, c => c.Status == "ORDERED" && c.AccountNumber == Account && c.CardNumber != "4123450000001234");
+            cancel.Card.CardStatus = "02";
+            Assert.Equal("INVALID_STATUS", (await Assert.ThrowsAsync<ServiceException>(() => Invoke<UpdateCardStatus>(cancel))).Code);
+        }
+
+        [Fact]
+        public async Task OnlinePayments_DisabledForACard_ShowAsBlockedInItsInfo()
+        {
+            await Login();
+            await Invoke<UpdateCardTransactionControl>(new UpdateCardTransactionControlInputData
+                { SubscriptionId = Subscription, card_number = "4123450000001234", limit_codes = new[] { new meltania.Proxies.Cartoes.card_controls_codes { limit_code = "ECOMMERCE", status = "Enable" } } });
+
+            var info = Assert.IsType<GetCardInfoOutputData>(await Invoke<GetCardInfo>(new GetCardInfoInputData { card = new meltania.Proxies.Cartoes.GetCardInfoDetails { card_number = "4123450000001234" } }));
+            Assert.Equal("1", info.card_limit_ecommerce_control_collection[0].enable_indicator);
+        }
+
+        [Fact]
+        public async Task PhysicalCardPin_IsRequestedOnlyWithTheSmsCode()
+        {
+            await Login();
+            var request = new CreateCardPinRequestInputData { card = new meltania.Proxies.Cartoes.CardPinRequest { SubscriptionId = Subscription, card_number = "4123450000001234" } };
+            await Invoke<CreateCardPinRequest>(request);
+            var card = _state.Cards.Single(c => c.CardNumber == "4123450000001234");
+
+            request.card.pin_token = "000000";
+            Assert.Equal("INVALID_CODE", (await Assert.ThrowsAsync<ServiceException>(() => Invoke<CreateCardPinRequest>(request))).Code);
+            request.card.pin_token = card.PendingPinCode;
+            await Invoke<CreateCardPinRequest>(request);
+            Assert.Single(card.PinRequests);
         }
 
         [Fact]
