@@ -38,6 +38,7 @@ namespace DorroVan
         public static string ToAmountFormat(this decimal amount, string currency) => AmountWithoutCurrencyChar(amount) + " " + currency;
         public static string ToAmountFormat(this decimal? amount) => amount.HasValue ? ToAmountFormat(amount.Value) : string.Empty;
         public static string ToAmountFormat(this double amount) => ToAmountFormat((decimal)amount);
+        public static string ToAmountFormat(this int amount) => ToAmountFormat((decimal)amount);
         public static string ToAmountFormat(this double? amount) => amount.HasValue ? ToAmountFormat(amount.Value) : string.Empty;
 
         /// <summary>
@@ -64,6 +65,7 @@ namespace DorroVan
 
         public static string AmountCurrency(decimal amount) => ToAmountFormat(amount);
         public static string AmountCurrency(double amount) => ToAmountFormat(amount);
+        public static string AmountCurrency(string amount) => ToAmountFormat(amount);
 
         /// <summary>
         /// Amount with the euro sign before it, for texts that show limits ("€ 1.000,00").

@@ -45,29 +45,57 @@ namespace MelraTia.Core.Enum
         ApplePay, MyProject, CAPronto, Credito, TorvaBex
     }
 
-    public enum SliderType { Unspecified, Duration, TotalAmount, Monthly }
+    public enum SliderType { Unspecified, Duration, TotalAmount, Monthly, None = Unspecified, GoalDeadline = Duration, MonthlyDelivery = Monthly }
 
     public enum CatReturnView { TeensList, CardOperations }
 
-    public enum CatChangePinProgress { Password, DefinePin, ConfirmPin }
+    /// <summary>
+    /// The PIN-change steps in the order the screens go (the activities step with ++ and --); the
+    /// activities name them by position.
+    /// </summary>
+    public enum CatChangePinProgress
+    {
+        DefinePin, ConfirmPin, Password,
+        Start = DefinePin, NewPin = ConfirmPin, ConfirmNewPin = Password,
+        PinDefinition = DefinePin, PinConfirmation = ConfirmPin, Okta = Password
+    }
 
-    public enum CatSubscriptionProgress { TeenData, TeenPhone, SmsCode, TeenEmail, EmailCode, Documentation, Permission, DefinePIN, ConfirmPIN }
+    /// <summary>
+    /// The subscription steps in the order the screens go (the activities step with ++ and --); the
+    /// activities name them by position.
+    /// </summary>
+    public enum CatSubscriptionProgress
+    {
+        TeenData, TeenPhone, SmsCode, DefinePIN, ConfirmPIN, TeenEmail, EmailCode, Documentation, Permission,
+        Start = TeenData, Phone = TeenPhone, Sms = SmsCode, PinCode = DefinePIN, ConfirmPinCode = ConfirmPIN,
+        Email = TeenEmail, Permissions = Permission,
+        HOME = TeenData, SMS_SENT = TeenPhone, EMAIL = SmsCode, EMAIL_SENT = DefinePIN, RECOIL = ConfirmPIN,
+        CODE = TeenEmail, CODE_SENT = EmailCode, PIN_CONFIRMATION = Documentation, PIN_SELECTION_SUCCESS = Permission
+    }
 
-    public enum CatDocType { CG, PP }
+    public enum CatDocType { CG, PP, GeneralConditions = CG, PrivacySafety = PP }
 
-    public enum CmdACDocType { FIN, FID, DIC, CG, GDPR, RS }
+    public enum CmdACDocType
+    {
+        FIN, FID, DIC, CG, GDPR, RS,
+        TW22K207 = FIN, TW22K206 = FID, TW22K185 = DIC, TW081 = CG, TW22K172 = GDPR, TW1002 = RS
+    }
 
-    public enum CapDocType { PreHireFIN, PreHirePlan, PreHireConsumerAssist, CreditInfoFIN, CreditInfoPlan, CreditHireContract }
+    public enum CapDocType
+    {
+        PreHireFIN, PreHirePlan, PreHireConsumerAssist, CreditInfoFIN, CreditInfoPlan, CreditHireContract,
+        FIN = PreHireFIN, PlanCI = PreHirePlan, WDIAssist = PreHireConsumerAssist, QuoteFin = CreditInfoFIN, FinancingPlan = CreditInfoPlan
+    }
 
     public enum DpNetDcDocType { FIN, CG, FID }
 
     public enum DpNetObDocType { FIN, CG, FID }
 
-    public enum MpCoDocType { FIN, CG, FID }
+    public enum MpCoDocType { FIN, CG, FID, Fin = FIN, Cg = CG, Fid = FID }
 
     public enum MpDcDocType { FIN, CG, FID }
 
-    public enum MpObDocType { FIN, CG, FID }
+    public enum MpObDocType { FIN, CG, FID, FIRST = FIN, SECOND = CG, THIRD = FID }
 }
 
 namespace MelraTia.Core.Utils
@@ -109,7 +137,8 @@ namespace MelraTia.Core.Application.DPNet
     public enum DPNetEnum
     {
         DPNet,
-        DPNetSuper
+        DPNetSuper,
+        dpnet = DPNet, DomiciliationMB = DPNet, Deposito = DPNet, Poupanca = DPNetSuper
     }
 }
 
