@@ -1,85 +1,248 @@
+using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using AlriTo.Core.Data;
+using AlriTo.Core.Exceptions;
+using meltania.Proxies.MyProject;
+using MelraTia.Core.Input;
+using MelraTia.Core.Input.App2App;
+using MelraTia.Core.Input.CardWallets;
 using MelraTia.Core.Input.Cartoes;
+using MelraTia.Core.Input.DPNet;
+using MelraTia.Core.Input.MyProject;
+using MelraTia.Core.Input.ObsaBex;
 using MelraTia.Core.Input.ValmeLix;
 using MelraTia.Core.Output.Cartoes;
 using MelraTia.Core.Output.ValmeLix;
+using MelraTia.Core.Services;
+using MelraTia.Core.Services.App2App;
+using MelraTia.Core.Services.CAPronto;
+using MelraTia.Core.Services.CardWallets;
 using MelraTia.Core.Services.Cartoes;
+using MelraTia.Core.Services.DPNet;
+using MelraTia.Core.Services.MyProject;
 using MelraTia.Core.Services.ValmeLix;
 using Xunit;
 
 namespace MelraTia.Tests.Bank
 {
-    /// <summary>The products' operations: through the app's services where they compile, else through its MethodManager.</summary>
+    /// <summary>The products' operations through the app's services.</summary>
     public partial class MethodLayerTests
     {
-        /// <summary>A service through the app's ServiceManager; the MOCK environment skips its check of the phone's connection.</summary>
-        static Task<DorroVan.OutputData> Invoke<T>(object input1 = null, object input2 = null) where T : AlriTo.Core.Services.BaseService, new()
-        {
-            AlriTo.Core.Utils.Environment.Type = AlriTo.Core.Utils.EnvironmentType.MOCK;
-            return MelraTia.App.ServiceManager.Current.Invoke<T>(input1, input2);
-        }
-
         [Fact]
         public async Task VirtualCardRequest_AnsweringTheChallenge_CreatesTheCard()
         {
-            await StartSession(await RegisterDevice("1234"), "1234");
-            var input = new PedidoCartaoVirtualWithChallengeInputData { SubscriptionId = Subscription, AccountNumber = "40000000101" };
-            var asked = Assert.IsType<ChallengePositionsData>(await Invoke<PedidoCartaoVirtualWithChallenge>(input));
-            var matrix = _state.Subscription(Subscription).MatrixCard;
-            var answer = new ChallengeData { Value1 = matrix[asked.Position1], Value2 = matrix[asked.Position2], Value3 = matrix[asked.Position3] };
-            var card = Assert.IsType<PedidoCartaoVirtualWithChallengeOutputData>(await Invoke<PedidoCartaoVirtualWithChallenge>(input, answer));
+            await Login();
+            var card = Assert.IsType<PedidoCartaoVirtualWithChallengeOutputData>(await Confirm<PedidoCartaoVirtualWithChallenge>(
+                new PedidoCartaoVirtualWithChallengeInputData { SubscriptionId = Subscription, AccountNumber = Account }));
 
-            Assert.Contains(_state.Cards, c => c.CardNumber == card.card_number && c.Type == "V" && c.AccountNumber == "40000000101");
+            Assert.Contains(_state.Cards, c => c.CardNumber == card.card_number && c.Type == "V" && c.AccountNumber == Account);
         }
 
         [Fact]
         public async Task PrepaidCardTopUp_PaidToTheCardsEntity_CreditsTheCard()
         {
-            await StartSession(await RegisterDevice("1234"), "1234");
-            await Call("CAPagamentoServicos", new { Input = new { CID = "40000000101", ENTIDAD = "10500", REFPAG = "000000707", TAMT = 20m } }, true);
+            await Login();
+            await Confirm<PagamentoServicosCarregamentoCartao>(new PagamentoServicosData { CID = Account, ENTIDAD = "10500", REFPAG = "000000707", TAMT = 20m });
 
             Assert.Equal(-55m, _state.Cards.Single(c => c.Type == "P").Debt);
-            Assert.Equal(2480m, _state.Account("40000000101").Balance);
+            Assert.Equal(2480m, _state.Account(Account).Balance);
+        }
+
+        [Fact]
+        public async Task CreditCardPayment_LowersTheCardDebtAndTheAccountBalanceAndShowsInTheCardMovements()
+        {
+            await Login();
+            await Confirm<PagamentoCartaoCredito>(new PagamentoCartaoCreditoData { NrCtaCartao = "91000000505", NrCtaDO = Account, Montante = 120.40m });
+
+            Assert.Equal(200m, _state.Cards.Single(c => c.CardAccount == "91000000505").Debt);
+            Assert.Equal(2379.60m, _state.Account(Account).Balance);
+            var movements = Assert.IsType<ConsultaMovimentosCartaoCreditoRequestData>(await Invoke<ConsultaMovimentosCartaoCredito>(
+                new MovimentoCartaoCreditoData { NrContaCartao = "91000000505", DataInicio = System.DateTime.Today.AddDays(-1), DataFim = System.DateTime.Today }));
+            Assert.Equal("C", Assert.Single(movements.Movimentos).DC);
+        }
+
+        [Fact]
+        public async Task CreditCardPaymentMode_ChangesOnlyWithTheChallenge()
+        {
+            await Login();
+            var change = new AlteracaoModalidadePagamentoCartaoCreditoData { NrContaCartao = "91000000505", ModalidadePagamento = "50" };
+            await Assert.ThrowsAsync<ServiceException>(async () => await Invoke<AlteracaoModalidadePagamentoCartaoCredito>(change, new ChallengeData { Value1 = "x", Value2 = "x", Value3 = "x" }));
+            await Confirm<AlteracaoModalidadePagamentoCartaoCredito>(change);
+
+            Assert.Equal("50", _state.Cards.Single(c => c.CardAccount == "91000000505").PaymentMode);
+        }
+
+        [Fact]
+        public async Task CardActivation_ActivatesTheOrderedCardTheListShows()
+        {
+            await Login();
+            var card = _state.Cards.Single(c => c.CardNumber == "4123450000009999");
+            card.Status = "ORDERED";
+            var listed = Assert.IsType<CartaoRequestData>(await Invoke<ConsultaCartoes>(new CartaoData())).Cartoes.Single(c => c.NrCartao == card.CardNumber);
+            Assert.Equal("01", listed.CodigoSituacaoCartao);
+
+            await Confirm<InserirRetirarCartaoListaNegra>(new ActivarCartaoData { NrCartao = listed.NrCartao, AccaoPretendida = "02", NomeCartao = listed.NomeCliente });
+            Assert.Equal("ACTIVE", card.Status);
+        }
+
+        [Fact]
+        public async Task CardCancellation_WithReplacement_OrdersANewCardAndTheCancelledOneStaysCancelled()
+        {
+            await Login();
+            var cancel = new UpdateCardStatusInputData { Card = new AlriTo.Core.Framework.Proxies.CardWallets.UpdateCardStatusCard { CardNumber = "4123450000001234", CardStatus = "06" } };
+            await Invoke<UpdateCardStatus>(cancel);
+            await Confirm<ReplaceCard>(new ReplaceCardInputData { card = new meltania.Proxies.Cartoes.ReplaceCardInputCard { SubscriptionId = Subscription, old_card_number = "4123450000001234", mailing_address_line_1 = "Rua A" } });
+
+            Assert.Contains(_state.Cards, c => c.Status == "ORDERED" && c.AccountNumber == Account && c.CardNumber != "4123450000001234");
+            cancel.Card.CardStatus = "02";
+            Assert.Equal("INVALID_STATUS", (await Assert.ThrowsAsync<ServiceException>(() => Invoke<UpdateCardStatus>(cancel))).Code);
+        }
+
+        [Fact]
+        public async Task OnlinePayments_DisabledForACard_ShowAsBlockedInItsInfo()
+        {
+            await Login();
+            await Invoke<UpdateCardTransactionControl>(new UpdateCardTransactionControlInputData
+                { SubscriptionId = Subscription, card_number = "4123450000001234", limit_codes = new[] { new meltania.Proxies.Cartoes.card_controls_codes { limit_code = "ECOMMERCE", status = "Enable" } } });
+
+            var info = Assert.IsType<GetCardInfoOutputData>(await Invoke<GetCardInfo>(new GetCardInfoInputData { card = new meltania.Proxies.Cartoes.GetCardInfoDetails { card_number = "4123450000001234" } }));
+            Assert.Equal("1", info.card_limit_ecommerce_control_collection[0].enable_indicator);
+        }
+
+        [Fact]
+        public async Task PhysicalCardPin_IsRequestedOnlyWithTheSmsCode()
+        {
+            await Login();
+            var request = new CreateCardPinRequestInputData { card = new meltania.Proxies.Cartoes.CardPinRequest { SubscriptionId = Subscription, card_number = "4123450000001234" } };
+            await Invoke<CreateCardPinRequest>(request);
+            var card = _state.Cards.Single(c => c.CardNumber == "4123450000001234");
+
+            request.card.pin_token = "000000";
+            Assert.Equal("INVALID_CODE", (await Assert.ThrowsAsync<ServiceException>(() => Invoke<CreateCardPinRequest>(request))).Code);
+            request.card.pin_token = card.PendingPinCode;
+            await Invoke<CreateCardPinRequest>(request);
+            Assert.Single(card.PinRequests);
+        }
+
+        [Fact]
+        public async Task CardPin_SentAsAnIsoFormat0Block_IsStoredInClear()
+        {
+            await Login();
+            // PIN field 041234FFFFFFFFFF XOR card field 0000345000000123 (the 12 digits before the check digit)
+            await Invoke<SetCardPin>(new SetCardPinInputData { Card = new AlriTo.Core.Framework.Proxies.CardWallets.SetCardPinCard { CardNumber = "4123450000001234", Pin = "041200AFFFFFFEDC" } });
+
+            Assert.Equal("1234", _state.Cards.Single(c => c.CardNumber == "4123450000001234").Pin);
         }
 
         [Fact]
         public async Task MyProjectJoin_InTheAppsOrder_FundsTheFirstGoalOnce()
         {
-            await StartSession(await RegisterDevice("1234"), "1234");
+            await Login();
             _state.SavingsProjects.Clear();
-            var goal = new { Name = "Bicicleta", CategoryId = "6b1f0a52-3c1e-4d7a-9a51-0c2f5e7d1a05", InitialAmount = 300m };
-            await Call("CreateMyProject", new { Input = new { AccountNumber = "40000000101", SavingsAccountNumber = "", Goal = goal } });
-            await Call("AberturaPoupanca", new { Input = new { Produto = "2224", DoAssociada = "40000000101", Prazo = 12, TipoPrazo = "M" } });
+            // The product the documentation screen picks for the new savings account.
+            MelraTia.App.EvreTor.Instance.ProdutoConstituir = Assert.IsType<MelraTia.Core.Output.MyProject.ConsultaProdutosConstituirOutputData>(
+                await Invoke<ConsultaProdutosConstituir>(new ConsultaProdutosConstituirInputData())).ListaProdutos.Single(p => p.Produto == "2224");
+            var goal = new GoalCreateDto { Name = "Bicicleta", CategoryId = "6b1f0a52-3c1e-4d7a-9a51-0c2f5e7d1a05", InitialAmount = 300m };
+            await Invoke<CreateMyProject>(new CreateMyProjectInputData { AccountNumber = Account, SavingsAccountNumber = "", Goal = goal });
+            await Invoke<AberturaPoupanca>(new AberturaPoupancaInputData { Produto = "2224", DoAssociada = Account, Prazo = 12, TipoPrazo = "M" });
             var savings = _state.Accounts.Last().AccountNumber;
-            await Call("TransferenciaPP", new { Input = new { NrCtaPp = savings, Montante = 300m, NrCtaContrapartida = "40000000101" } });
-            await Call("CreateMyProject", new { Input = new { AccountNumber = "40000000101", SavingsAccountNumber = savings, Goal = goal } });
+            MelraTia.App.EvreTor.Instance.CurrentOperationDate = System.DateTime.UtcNow;
+            await Invoke<TransferenciaPP>(new TransferenciaPpInputData { NrCtaPp = savings, Montante = 300m, NrCtaContrapartida = Account });
+            await Invoke<CreateMyProject>(new CreateMyProjectInputData { AccountNumber = Account, SavingsAccountNumber = savings, Goal = goal });
 
             Assert.Equal(300m, Assert.Single(_state.SavingsProjects.Single().Goals).Balance);
-            Assert.Equal(2200m, _state.Account("40000000101").Balance);
+            Assert.Equal(2200m, _state.Account(Account).Balance);
         }
 
         [Fact]
-        public async Task TermDepositOpening_DebitsTheAssociatedAccount()
+        public async Task GoalReinforcement_MovesMoneyFromTheCurrentAccountIntoTheGoal()
         {
-            await StartSession(await RegisterDevice("1234"), "1234");
-            await Call("AberturaConta", new { Input = new { Produto = "DP06", NrDOAssociada = "40000000101", Montante = 1000m, NrUnidades = 6, TipoPrazo = "M" } }, true);
+            await Login();
+            // As the app does it: the transfer into the savings account, then the goal's share of it (not debited twice).
+            MelraTia.App.EvreTor.Instance.CurrentOperationDate = System.DateTime.UtcNow;
+            await Invoke<TransferenciaPP>(new TransferenciaPpInputData { NrCtaPp = "40000000202", Montante = 200m, NrCtaContrapartida = Account });
+            await Invoke<ReinforceGoals>(new ReinforceGoalsInputData { GoalReinforcementDto = new List<GoalReinforcementDto> { new GoalReinforcementDto { GoalId = "G1", Amount = 200m } } });
 
-            Assert.Equal(1500m, _state.Account("40000000101").Balance);
-            Assert.Contains(_state.Accounts, a => a.Kind == "DP" && a.LinkedAccount == "40000000101" && a.Balance == 1000m && a.OpenedOn == System.DateTime.Today);
+            Assert.Equal(1700m, _state.SavingsProjects[0].Goals.Single(g => g.Id == "G1").Balance);
+            Assert.Equal(6200m, _state.Account("40000000202").Balance);
+            Assert.Equal(2300m, _state.Account(Account).Balance);
+        }
+
+        [Fact]
+        public async Task TermDeposit_OpeningDebitsTheAccountAndLiquidationBeforeMaturityReturnsTheCapitalWithoutInterest()
+        {
+            await Login();
+            await Confirm<AberturaConta>(new AberturaContaInputData { Produto = "DP06", NrDOAssociada = Account, Montante = 1000m, NrUnidades = 6, TipoPrazo = "M", Renovacao = "0", Capitalizacao = "0" });
+            Assert.Equal(1500m, _state.Account(Account).Balance);
+            Assert.Contains(_state.Accounts, a => a.Kind == "DP" && a.LinkedAccount == Account && a.Balance == 1000m && a.OpenedOn == System.DateTime.Today);
+
+            await Confirm<LiquidacaoTotal>(new LiquidacaoTotalInputData { ContaDP = "45000000404", NrDoAssociada = Account });
+            Assert.True(_state.Account("45000000404").Closed);
+            Assert.Equal(4500m, _state.Account(Account).Balance);
+        }
+
+        [Fact]
+        public async Task PreApprovedCredit_HiredFromASimulation_CreditsTheAccountLessTheOpeningFee()
+        {
+            await Login();
+            await Invoke<Calculate>(new CalculateInputData { Ammount = 2000, Term = 24 });
+            await Invoke<CreateProposal>(new CreateProposalInputData { IdSimulation = 1, Nib = _state.Account(Account).Nib });
+            await Confirm<UpdatePreAprovedLimits>(new UpdatePreAprovedLimitsInputData { ProposalId = 700001 });
+
+            Assert.Equal(4450m, _state.Account(Account).Balance);
+            Assert.Equal(2000m, _state.Accounts.Single(a => a.Kind == "CCO").Balance);
+            var refused = await Assert.ThrowsAsync<ServiceException>(() => Invoke<Calculate>(new CalculateInputData { Ammount = 6500, Term = 24 }));
+            Assert.Equal("INVALID_AMOUNT", refused.Code);
+        }
+
+        [Fact]
+        public async Task TeenSubscription_ActivatesOnlyWithItsPinAndConditions()
+        {
+            await Login();
+            var teen = Assert.Single(Assert.IsType<MelraTia.Core.Output.GetClientsTorvaBexOutputData>(await Invoke<GetClientsTorvaBex>()).ClientsTorvaBexData);
+            var subscribe = new CreateSubscriptionTorvaBexInputData { NrClienteTorvaBex = teen.NrClienteTorvaBex, NrCartao = teen.NrCartao };
+            var early = await Assert.ThrowsAsync<ServiceException>(() => Invoke<CreateSubscriptionTorvaBex>(subscribe));
+            Assert.Equal("SUBSCRIPTION_INCOMPLETE", early.Code);
+            // The PIN travels as a token under the AES key of the parent's subscription, as the app sends it.
+            await Invoke<GetSubscriptionAesKey>(new GetSubscriptionAesKeyInputData { NrAdesaoTorvaBex = Subscription });
+            var pin = MelraTia.Core.HttpRequests.API.Encoding.AES.Encode(_state.Subscription(Subscription).AesKey, "5678");
+            await Invoke<SetClientPin>(new SetClientPinInputData { NrClienteTorvaBex = teen.NrClienteTorvaBex, NewMobilePin = pin, NewMobilePinConfirmation = pin });
+            await Invoke<CreateSubscriptionTorvaBex>(subscribe);
+            var subscription = _state.Teens.Single().SubscriptionId;
+            var activation = new SetSubscriptionStateToActivatedInputData { NrAdesaoTorvaBex = subscription };
+            var unaccepted = await Assert.ThrowsAsync<ServiceException>(() => Invoke<SetSubscriptionStateToActivated>(activation));
+            Assert.Equal("SUBSCRIPTION_INCOMPLETE", unaccepted.Code);
+
+            await Invoke<SetClientGeneralConditions>(new SetClientGeneralConditionsInputData { NrClienteTorvaBex = teen.NrClienteTorvaBex, AcceptedGeneralConditions = true });
+            await Invoke<SetSubscriptionStateToActivated>(activation);
+            Assert.Equal("ACTIVE", _state.Subscription(subscription).State);
+            Assert.Equal("5678", _state.Subscription(subscription).Pin);
         }
 
         [Fact]
         public async Task OnlinePurchaseAuthorisation_IsListedUntilTheHolderAnswersIt()
         {
-            await StartSession(await RegisterDevice("1234"), "1234");
+            await Login();
             var pending = Assert.IsType<ConsultarMobile3DSOutputData>(await Invoke<ConsultarMobile3DS>(new ConsultarMobile3DSInputData())).Cartoes;
             Assert.Equal(2, pending.Length);
             await Invoke<UpdateLorderioOperationStatus>(new UpdateLorderioOperationStatusInputData { CardNumber = pending[0].CardNumber, ServiceOperationCode = pending[0].ServiceOperationCode });
 
             var left = Assert.IsType<ConsultarMobile3DSOutputData>(await Invoke<ConsultarMobile3DS>(new ConsultarMobile3DSInputData())).Cartoes;
             Assert.Equal(pending[1].ServiceOperationCode, Assert.Single(left).ServiceOperationCode);
+        }
+
+        [Fact]
+        public async Task App2App_EncryptsOnlyTheIdentityTokenTheBankIssuedForThisSubscription()
+        {
+            await Login();
+            Assert.False((await A2AAuthService.Invoke(Subscription, "9999")).IsOk);
+            var token = (await A2AAuthService.Invoke(Subscription, "1234")).Data.AccessToken;
+            var forged = await Assert.ThrowsAsync<ServiceException>(() => Invoke<EncryptJWT>(new EncryptJWTInputData { Jwt = token + "x" }));
+            Assert.Equal("INVALID_TOKEN", forged.Code);
+
+            MelraTia.App.EvreTor.Instance.A2APSD2RequestURL = "https://psd2-dev.example/consent?id=7";
+            Assert.StartsWith("https://psd2-dev.example/consent?id=7&o=ca&j=", await MelraTia.App.EvreTor.Instance.GetA2AURL());
         }
     }
 }
