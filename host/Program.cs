@@ -39,7 +39,7 @@ namespace MelraTia.Host
                 try
                 {
                     Run(words);
-                    Phone.RunUntilIdle();
+                    Settle();
                     Console.WriteLine(Screen());
                 }
                 catch (Exception e) when (!(e is OutOfMemoryException))
@@ -57,7 +57,17 @@ namespace MelraTia.Host
             System.Environment.SetEnvironmentVariable("MELRATIA_DATA", dataDirectory);
             Phone.DataDirectory = dataDirectory;
             Phone.Start(typeof(TalbeRaApplication));
+            Settle();
         }
+
+        /// <summary>Runs the UI thread until the app waits for the user: idle, past the splash, no progress dialog.</summary>
+        public static void Settle()
+        {
+            do Phone.RunUntilIdle();
+            while (Busy() && Phone.RunUntil(() => !Busy()));
+        }
+
+        static bool Busy() => Phone.CurrentActivity is MelraTia.Droid.Activities.SplashScreenActivity || Phone.CurrentDialog is ProgressDialog;
 
         static void Run(string[] words)
         {
