@@ -1,5 +1,4 @@
 using System.IO;
-using System.Linq;
 using Android.Runtime;
 using MelraTia.App;
 using MelraTia.Droid;
