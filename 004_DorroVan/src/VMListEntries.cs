@@ -348,18 +348,6 @@ namespace DorroVan
         }
     }
 
-    public class VMListEntryAmount : VMListEntry
-    {
-    }
-
-    public class VMListEntryBalance : VMListEntry
-    {
-    }
-
-    public class VMListEntryChallenge : VMListEntry
-    {
-    }
-
     public class VMListEntryButton : VMListEntry
     {
         public VMUIComponentButton Button { get; set; }
