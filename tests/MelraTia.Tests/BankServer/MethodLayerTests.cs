@@ -32,6 +32,7 @@ namespace MelraTia.Tests.Bank
         const string Account = "40000000101";
         BankState _state;
         string _url;
+        readonly string _data = System.IO.Directory.CreateTempSubdirectory("melratia-tests").FullName;
 
         public async Task InitializeAsync()
         {
@@ -40,14 +41,19 @@ namespace MelraTia.Tests.Bank
             AlriTo.Core.Utils.Environment.ServerUrl = _url;
             // No outside network here: the public-IP lookup at login is refused at once instead of waiting on name lookups.
             System.Net.WebRequest.DefaultWebProxy = new System.Net.WebProxy("http://127.0.0.1:9", true);
-            System.Environment.SetEnvironmentVariable("MELRATIA_DATA", System.IO.Path.Combine(System.IO.Path.GetTempPath(), "melratia-framework-tests"));
+            // The phone's storage (vault, language files) starts empty for each test.
+            System.Environment.SetEnvironmentVariable("MELRATIA_DATA", _data);
             var app = EvreTor.Instance;
             app.DeviceService = DispatchProxy.Create<IVMDeviceService, FrameworkTests.Recorder<IVMDeviceService>>();
             app.AnalyticsService ??= new AnalyticsService(new System.Collections.Generic.List<IAnalyticsService>());
-            app.LanguageService ??= new LanguageService();
+            app.LanguageService = new LanguageService();
         }
 
-        public Task DisposeAsync() => BankServerHost.StopAsync(_url);
+        public Task DisposeAsync()
+        {
+            System.IO.Directory.Delete(_data, true);
+            return BankServerHost.StopAsync(_url);
+        }
 
         [Fact]
         public async Task Login_OpensASessionWithTheRightPinAndRefusesAWrongOne()
@@ -93,6 +99,20 @@ namespace MelraTia.Tests.Bank
 
             Assert.Empty(_state.Sessions);
             await Assert.ThrowsAsync<ServiceException>(() => Invoke<ConsultaSaldo>(new AccountNumberData(Account)));
+        }
+
+        [Fact]
+        public async Task Language_ChosenFromTheServersFiles_GivesTheTextsAndStaysChosenAndTheFileMapsTheBranches()
+        {
+            // As ChooseLanguageViewModel does: the server's list and files, then the row's language.
+            await LanguageManager.Current.UpdateLanguages();
+            EvreTor.Instance.LanguageService = await LanguageService.SetLanguage(LanguageManager.enGBID);
+            Assert.Equal("No connection to the bank", EvreTor.Instance.LanguageService["Ecra_Title_SemLigacaoAoBanco", "", TextResource.ECRAS]);
+            await LanguageManager.LanguageConfigurationManagerAsync();
+            Assert.Equal(LanguageManager.enGBID, LanguageManager.Current.CurrentLanguage.LanguageVersion.LanguageID);
+
+            var map = Assert.IsType<ParticularesMapPointsData>(await Invoke<GetParticularesMapPoints>());
+            Assert.Equal(_state.Branches.Select(b => b.Name), map.Points.Select(p => p.OtherInfo.Nome_Balcao));
         }
 
         [Fact]
