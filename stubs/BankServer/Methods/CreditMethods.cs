@@ -18,7 +18,7 @@ namespace BankServer
             });
             MethodLayer.Add("ConsultaLimiteCreditoPreAprovado", Access.Session, call => new
             {
-                ListaProdutos = new[] { new { Canal = "MOBILE", MontanteDisponivel = Available(call), MontanteUtilizado = Used(call), CRC = "S" } }.ToList()
+                ListaProdutos = new[] { new { Canal = call.Str("Canal") ?? "HMB", MontanteDisponivel = Available(call), MontanteUtilizado = Used(call), CRC = "S" } }.ToList()
             });
             MethodLayer.Add("DefaultValues", Access.Session, call =>
             {

@@ -116,6 +116,18 @@ namespace MelraTia.Tests.Bank
         }
 
         [Fact]
+        public async Task Dashboard_OffersThePreApprovedCreditTheServerGrants()
+        {
+            await Login();
+            EvreTor.Instance.AlertsService = DispatchProxy.Create<IAlertsService, FrameworkTests.Recorder<IAlertsService>>();
+            var dashboard = new NewDashboardViewModel();
+            await dashboard.LoadCAProntoAsync(true);
+
+            Assert.True(dashboard.HasCAProntoValidLimits);
+            Assert.True(EvreTor.Instance.IsObsaBexAvailable);
+        }
+
+        [Fact]
         public async Task Enquiries_ListTheCustomersAccountsTheirIbanAndTheIntegratedPosition()
         {
             await Login();
