@@ -31,7 +31,8 @@ namespace BankServer
             MethodLayer.Add("CAConsultaCartoes", Access.Session, call => new
             {
                 NrCliente = call.Customer.CustomerNumber,
-                Cartoes = call.State.Cards.Where(c => c.CustomerNumber == call.Subscription.CustomerNumber && (call.Find("TipoCartao") == null || (int)call.Find("TipoCartao") == 0 || TypeCode(c) == (int)call.Find("TipoCartao")))
+                // The app asks its card kinds (CmdCardTypes): 0 the physical cards, 1 the virtual ones.
+                Cartoes = call.State.Cards.Where(c => c.CustomerNumber == call.Subscription.CustomerNumber && (call.Find("TipoCartao") == null || ((int)call.Find("TipoCartao") == 1) == (c.Type == "V")))
                     .Select(c => new
                     {
                         NrConta = c.AccountNumber, NrCartao = c.CardNumber, NrContaCartao = c.CardAccount, DesignacaoCartao = c.Name, NomeCliente = call.Customer.Name,
@@ -245,8 +246,6 @@ namespace BankServer
             var card = OwnCard(call, cardAccount);
             return card.Type == "C" || card.Type == "P" ? card : throw new BankError("INVALID_CARD", "O cartão não é de crédito nem pré-pago.");
         }
-
-        static int TypeCode(Card card) => card.Type == "D" ? 1 : card.Type == "V" ? 3 : 2;
 
         static decimal Available(Card card) => card.Limit - card.Debt - card.InstalmentDebt;
 

@@ -3,6 +3,7 @@ using System.Linq;
 using System.Threading.Tasks;
 using AlriTo.Core.Data;
 using AlriTo.Core.Exceptions;
+using meltania.Proxies;
 using meltania.Proxies.MyProject;
 using MelraTia.Core.Input;
 using MelraTia.Core.Input.App2App;
@@ -37,6 +38,8 @@ namespace MelraTia.Tests.Bank
                 new PedidoCartaoVirtualWithChallengeInputData { SubscriptionId = Subscription, AccountNumber = Account }));
 
             Assert.Contains(_state.Cards, c => c.CardNumber == card.card_number && c.Type == "V" && c.AccountNumber == Account);
+            var listed = Assert.IsType<CartaoRequestData>(await Invoke<ConsultaCartoes>(new CartaoData { Type = (int)CmdCardTypes.Virtual })).Cartoes;
+            Assert.Equal(card.card_number, Assert.Single(listed).NrCartao);
         }
 
         [Fact]
@@ -79,11 +82,23 @@ namespace MelraTia.Tests.Bank
             await Login();
             var card = _state.Cards.Single(c => c.CardNumber == "4123450000009999");
             card.Status = "ORDERED";
-            var listed = Assert.IsType<CartaoRequestData>(await Invoke<ConsultaCartoes>(new CartaoData())).Cartoes.Single(c => c.NrCartao == card.CardNumber);
+            var listed = Assert.IsType<CartaoRequestData>(await Invoke<ConsultaCartoes>(new CartaoData { Type = (int)CmdCardTypes.Physical })).Cartoes.Single(c => c.NrCartao == card.CardNumber);
             Assert.Equal("01", listed.CodigoSituacaoCartao);
 
             await Confirm<InserirRetirarCartaoListaNegra>(new ActivarCartaoData { NrCartao = listed.NrCartao, AccaoPretendida = "02", NomeCartao = listed.NomeCliente });
             Assert.Equal("ACTIVE", card.Status);
+        }
+
+        [Fact]
+        public async Task PhysicalCardRequest_ForAnAccountWithoutACard_OrdersItAndChargesTheAnnualFee()
+        {
+            await Login();
+            var state = new ConsultaEstadoPedidoCartaoInputData { SubscriptionId = Subscription, NrConta = "40000000202" };
+            Assert.Equal("0", Assert.IsType<ConsultaEstadoPedidoCartaoOutputData>(await Invoke<ConsultaEstadoPedidoCartao>(state)).Estado);
+            await Confirm<PedidoCartaoDebito>(new PedidoCartaoDebitoInputData { NrConta = "40000000202", NrCliente = "1000001", TipoDeCartao = "D", TipoCartao = (int)CmdCardTypes.Physical });
+
+            Assert.Equal("2", Assert.IsType<ConsultaEstadoPedidoCartaoOutputData>(await Invoke<ConsultaEstadoPedidoCartao>(state)).Estado);
+            Assert.Equal(5981.28m, _state.Account("40000000202").Balance);
         }
 
         [Fact]
