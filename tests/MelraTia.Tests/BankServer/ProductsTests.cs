@@ -212,6 +212,15 @@ namespace MelraTia.Tests.Bank
         }
 
         [Fact]
+        public async Task Insurance_ListsThePoliciesOfTheCustomerNotTheFunds()
+        {
+            await Login();
+            var policies = Assert.IsType<InsuranceData>(await Invoke<ListaApolices>(new ListaApolicesData { NIF = MelraTia.App.AccountsManager.AccountAssociatedData.Nif })).Seguros;
+
+            Assert.Equal("Seguro Vida", Assert.Single(policies).ProdutoDescricao);
+        }
+
+        [Fact]
         public async Task TeenSubscription_ActivatesOnlyWithItsPinAndConditions()
         {
             await Login();
