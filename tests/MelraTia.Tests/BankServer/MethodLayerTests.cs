@@ -128,12 +128,14 @@ namespace MelraTia.Tests.Bank
         }
 
         [Fact]
-        public async Task Enquiries_ListTheCustomersAccountsTheirIbanAndTheIntegratedPosition()
+        public async Task Enquiries_ListTheAccountsWithThePreferredSelectedTheirMovementsIbanAndTheIntegratedPosition()
         {
             await Login();
 
             var accounts = Assert.IsType<ConsultaContasAssociadasV2Data>(await Invoke<ConsultaContasAssociadas>());
             Assert.Equal(new[] { Account, "40000000202" }, accounts.AccountNumbers.Select(a => a.AccountNumber));
+            Assert.Equal(Account, AccountsManager.SelectedAccount.AccountNumber);
+            Assert.Equal(3, Assert.IsType<MovimentosData>(await Invoke<ConsultaMovimentos>(new AccountNumberData(Account))).Movimentos.Count);
             var iban = Assert.IsType<IBANData>(await Invoke<ConsultaNib>(new AccountNumberData(Account)));
             Assert.Equal(_state.Account(Account).Iban, iban.IBAN);
             var position = Assert.IsType<PosicaoIntegradaData>(await Invoke<ConsultaPosicaoIntegrada>());
@@ -146,11 +148,11 @@ namespace MelraTia.Tests.Bank
         {
             await Login();
             var customer = _state.Subscription(Subscription).CustomerNumber;
-            await Invoke<AlteracaoConsentimentosCliente>(new AlteracaoConsentimentosClienteData { NrCliente = customer, ProdutosNaoSimilares = true, ProdutosDeTerceiros = false });
+            await Invoke<AlteracaoConsentimentosCliente>(new AlteracaoConsentimentosClienteData { NrCliente = customer, ProdutosNaoSimilares = false, ProdutosDeTerceiros = true });
 
             var consents = Assert.IsType<ConsultaConsentimentosClienteOuputData>(await Invoke<ConsultaConsentimentosCliente>(new ConsultaConsentimentosClienteData { NrCliente = customer }));
-            Assert.True(consents.ProdutosNaoSimilares);
-            Assert.False(consents.ProdutosDeTerceiros);
+            Assert.False(consents.ProdutosNaoSimilares);
+            Assert.True(consents.ProdutosDeTerceiros);
         }
 
         [Fact]
