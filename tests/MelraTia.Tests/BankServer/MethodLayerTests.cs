@@ -116,15 +116,20 @@ namespace MelraTia.Tests.Bank
         }
 
         [Fact]
-        public async Task Dashboard_OffersThePreApprovedCreditTheServerGrants()
+        public async Task Dashboard_OffersThePreApprovedCreditTheServerGrantsAndAsksForTheExpiringDocument()
         {
+            _state.Customers.Single(c => c.CustomerNumber == "1000001").DocumentValidUntil = DateTime.Today.AddDays(10);
             await Login();
             EvreTor.Instance.AlertsService = DispatchProxy.Create<IAlertsService, FrameworkTests.Recorder<IAlertsService>>();
+            EvreTor.Instance.NavigationService = DispatchProxy.Create<MelraTia.Core.INavigationService, FrameworkTests.Recorder<MelraTia.Core.INavigationService>>();
             var dashboard = new NewDashboardViewModel();
             await dashboard.LoadCAProntoAsync(true);
+            await dashboard.HandlePopups();
 
             Assert.True(dashboard.HasCAProntoValidLimits);
             Assert.True(EvreTor.Instance.IsObsaBexAvailable);
+            var popup = FrameworkTests.Recorder<MelraTia.Core.INavigationService>.Calls.Single(c => c.Name == nameof(MelraTia.Core.INavigationService.GoToDocumentValidation));
+            Assert.Equal("DOC_A_EXPIRAR", popup.Args[0]);
         }
 
         [Fact]
@@ -267,6 +272,7 @@ namespace MelraTia.Tests.Bank
             // As LoginViewModel does after the session opens: the accounts, and the preferred one selected.
             AccountsManager.AccountAssociatedData = (ConsultaContasAssociadasV2Data)await Invoke<ConsultaContasAssociadas>();
             AccountsManager.SelectedAccount = AccountsManager.PreferredOrLowestAccount;
+            EvreTor.Instance.DocumentValidationAlertList = ((AlertasValidacaoDocumentosOutputData)await Invoke<AlertasValidacaoDocumentos>()).ListaAlertas;
         }
 
         /// <summary>The matrix-card values at the positions the service asks.</summary>

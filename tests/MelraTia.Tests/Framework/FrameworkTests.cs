@@ -32,7 +32,7 @@ namespace MelraTia.Tests.Framework
             System.Environment.SetEnvironmentVariable("MELRATIA_DATA", data);
         }
 
-        /// <summary>Answers every call of the interface it stands for, recording them; bool queries answer true.</summary>
+        /// <summary>Answers every call of the interface it stands for, recording them; bool queries answer true, tasks end at once.</summary>
         public class Recorder<T> : DispatchProxy
         {
             public static readonly List<(string Name, object[] Args)> Calls = new List<(string, object[])>();
@@ -41,7 +41,7 @@ namespace MelraTia.Tests.Framework
             {
                 lock (Calls)
                     Calls.Add((method.Name, args));
-                return method.ReturnType == typeof(bool) ? true : method.ReturnType.IsValueType && method.ReturnType != typeof(void) ? Activator.CreateInstance(method.ReturnType) : null;
+                return method.ReturnType == typeof(bool) ? true : method.ReturnType == typeof(Task) ? Task.CompletedTask : method.ReturnType.IsValueType && method.ReturnType != typeof(void) ? Activator.CreateInstance(method.ReturnType) : null;
             }
         }
 
