@@ -56,15 +56,26 @@ namespace MelraTia.Tests.Bank
         }
 
         [Fact]
-        public async Task Login_OpensASessionWithTheRightPinAndRefusesAWrongOne()
+        public async Task LoginScreen_FingerprintReplaysTheStoredPinThenTheContractLoadsTheAccountsAndAWrongPinShowsTheServersError()
         {
             await RegisterDevice("1234");
+            var app = EvreTor.Instance;
+            app.AlertsService = DispatchProxy.Create<IAlertsService, FrameworkTests.Recorder<IAlertsService>>();
+            app.NavigationService = DispatchProxy.Create<MelraTia.Core.INavigationService, FrameworkTests.Recorder<MelraTia.Core.INavigationService>>();
+            var login = new LoginViewModel();
 
-            var wrong = await Assert.ThrowsAsync<ServiceException>(() => StartSession("9999"));
-            Assert.Equal("INVALID_PIN", wrong.Code);
-            Assert.True((await StartSession("1234")).MustSignContract);
+            await login.PerformLoginWithFingerprint();
+            var disclaimer = FrameworkTests.Recorder<MelraTia.Core.INavigationService>.Calls.Last(c => c.Name == nameof(MelraTia.Core.INavigationService.GoToDisclaimer));
+            // As DisclaimerViewModel does on acceptance: the signature, then the login's loading.
             await Invoke<SignContract>();
-            Assert.False((await StartSession("1234")).MustSignContract);
+            await ((Func<Task<OutputData>>)disclaimer.Args[0])();
+            Assert.True(_state.Subscription(Subscription).ContractSigned);
+            Assert.Equal(Account, AccountsManager.SelectedAccount.AccountNumber);
+            Assert.True(BalanceManager.ContainsBalanceForAccount(Account));
+
+            (login.PinComponent.Pin1.InputValue, login.PinComponent.Pin2.InputValue, login.PinComponent.Pin3.InputValue, login.PinComponent.Pin4.InputValue) = ("9", "9", "9", "9");
+            await login.PerformLogin();
+            Assert.Contains(FrameworkTests.Recorder<IAlertsService>.Calls, c => c.Name == nameof(IAlertsService.ShowAlert) && (string)c.Args[1] == "O PIN está incorreto.");
         }
 
         [Fact]
