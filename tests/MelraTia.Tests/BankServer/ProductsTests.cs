@@ -70,7 +70,8 @@ namespace MelraTia.Tests.Bank
         {
             await Login();
             var change = new AlteracaoModalidadePagamentoCartaoCreditoData { NrContaCartao = "91000000505", ModalidadePagamento = "50" };
-            await Assert.ThrowsAsync<ServiceException>(async () => await Invoke<AlteracaoModalidadePagamentoCartaoCredito>(change, new ChallengeData { Value1 = "x", Value2 = "x", Value3 = "x" }));
+            var refused = await Assert.ThrowsAsync<ServiceException>(async () => await Invoke<AlteracaoModalidadePagamentoCartaoCredito>(change, new ChallengeData { Value1 = "x", Value2 = "x", Value3 = "x" }));
+            Assert.Equal("INVALID_CHALLENGE", refused.Code);
             await Confirm<AlteracaoModalidadePagamentoCartaoCredito>(change);
 
             Assert.Equal("50", _state.Cards.Single(c => c.CardAccount == "91000000505").PaymentMode);
@@ -133,7 +134,7 @@ namespace MelraTia.Tests.Bank
             await Invoke<CreateCardPinRequest>(request);
             var card = _state.Cards.Single(c => c.CardNumber == "4123450000001234");
 
-            request.card.pin_token = "000000";
+            request.card.pin_token = card.PendingPinCode + "9";
             Assert.Equal("INVALID_CODE", (await Assert.ThrowsAsync<ServiceException>(() => Invoke<CreateCardPinRequest>(request))).Code);
             request.card.pin_token = card.PendingPinCode;
             await Invoke<CreateCardPinRequest>(request);
