@@ -32,6 +32,7 @@ namespace MelraTia.Tests.Bank
         const string Account = "40000000101";
         BankState _state;
         string _url;
+        readonly string _data = System.IO.Directory.CreateTempSubdirectory("melratia-tests").FullName;
 
         public async Task InitializeAsync()
         {
@@ -40,25 +41,41 @@ namespace MelraTia.Tests.Bank
             AlriTo.Core.Utils.Environment.ServerUrl = _url;
             // No outside network here: the public-IP lookup at login is refused at once instead of waiting on name lookups.
             System.Net.WebRequest.DefaultWebProxy = new System.Net.WebProxy("http://127.0.0.1:9", true);
-            System.Environment.SetEnvironmentVariable("MELRATIA_DATA", System.IO.Path.Combine(System.IO.Path.GetTempPath(), "melratia-framework-tests"));
+            // The phone's storage (vault, language files) starts empty for each test.
+            System.Environment.SetEnvironmentVariable("MELRATIA_DATA", _data);
             var app = EvreTor.Instance;
             app.DeviceService = DispatchProxy.Create<IVMDeviceService, FrameworkTests.Recorder<IVMDeviceService>>();
             app.AnalyticsService ??= new AnalyticsService(new System.Collections.Generic.List<IAnalyticsService>());
-            app.LanguageService ??= new LanguageService();
+            app.LanguageService = new LanguageService();
         }
 
-        public Task DisposeAsync() => BankServerHost.StopAsync(_url);
+        public Task DisposeAsync()
+        {
+            System.IO.Directory.Delete(_data, true);
+            return BankServerHost.StopAsync(_url);
+        }
 
         [Fact]
-        public async Task Login_OpensASessionWithTheRightPinAndRefusesAWrongOne()
+        public async Task LoginScreen_FingerprintReplaysTheStoredPinThenTheContractLoadsTheAccountsAndAWrongPinShowsTheServersError()
         {
             await RegisterDevice("1234");
+            var app = EvreTor.Instance;
+            app.AlertsService = DispatchProxy.Create<IAlertsService, FrameworkTests.Recorder<IAlertsService>>();
+            app.NavigationService = DispatchProxy.Create<MelraTia.Core.INavigationService, FrameworkTests.Recorder<MelraTia.Core.INavigationService>>();
+            var login = new LoginViewModel();
 
-            var wrong = await Assert.ThrowsAsync<ServiceException>(() => StartSession("9999"));
-            Assert.Equal("INVALID_PIN", wrong.Code);
-            Assert.True((await StartSession("1234")).MustSignContract);
+            await login.PerformLoginWithFingerprint();
+            var disclaimer = FrameworkTests.Recorder<MelraTia.Core.INavigationService>.Calls.Last(c => c.Name == nameof(MelraTia.Core.INavigationService.GoToDisclaimer));
+            // As DisclaimerViewModel does on acceptance: the signature, then the login's loading.
             await Invoke<SignContract>();
-            Assert.False((await StartSession("1234")).MustSignContract);
+            await ((Func<Task<OutputData>>)disclaimer.Args[0])();
+            Assert.True(_state.Subscription(Subscription).ContractSigned);
+            Assert.Equal(Account, AccountsManager.SelectedAccount.AccountNumber);
+            Assert.True(BalanceManager.ContainsBalanceForAccount(Account));
+
+            (login.PinComponent.Pin1.InputValue, login.PinComponent.Pin2.InputValue, login.PinComponent.Pin3.InputValue, login.PinComponent.Pin4.InputValue) = ("9", "9", "9", "9");
+            await login.PerformLogin();
+            Assert.Contains(FrameworkTests.Recorder<IAlertsService>.Calls, c => c.Name == nameof(IAlertsService.ShowAlert) && (string)c.Args[1] == "O PIN está incorreto.");
         }
 
         [Fact]
@@ -96,12 +113,45 @@ namespace MelraTia.Tests.Bank
         }
 
         [Fact]
-        public async Task Enquiries_ListTheCustomersAccountsTheirIbanAndTheIntegratedPosition()
+        public async Task Language_ChosenFromTheServersFiles_GivesTheTextsAndStaysChosenAndTheFileMapsTheBranches()
+        {
+            // As ChooseLanguageViewModel does: the server's list and files, then the row's language.
+            await LanguageManager.Current.UpdateLanguages();
+            EvreTor.Instance.LanguageService = await LanguageService.SetLanguage(LanguageManager.enGBID);
+            Assert.Equal("No connection to the bank", EvreTor.Instance.LanguageService["Ecra_Title_SemLigacaoAoBanco", "", TextResource.ECRAS]);
+            await LanguageManager.LanguageConfigurationManagerAsync();
+            Assert.Equal(LanguageManager.enGBID, LanguageManager.Current.CurrentLanguage.LanguageVersion.LanguageID);
+
+            var map = Assert.IsType<ParticularesMapPointsData>(await Invoke<GetParticularesMapPoints>());
+            Assert.Equal(_state.Branches.Select(b => b.Name), map.Points.Select(p => p.OtherInfo.Nome_Balcao));
+        }
+
+        [Fact]
+        public async Task Dashboard_OffersThePreApprovedCreditTheServerGrantsAndAsksForTheExpiringDocument()
+        {
+            _state.Customers.Single(c => c.CustomerNumber == "1000001").DocumentValidUntil = DateTime.Today.AddDays(10);
+            await Login();
+            EvreTor.Instance.AlertsService = DispatchProxy.Create<IAlertsService, FrameworkTests.Recorder<IAlertsService>>();
+            EvreTor.Instance.NavigationService = DispatchProxy.Create<MelraTia.Core.INavigationService, FrameworkTests.Recorder<MelraTia.Core.INavigationService>>();
+            var dashboard = new NewDashboardViewModel();
+            await dashboard.LoadCAProntoAsync(true);
+            await dashboard.HandlePopups();
+
+            Assert.True(dashboard.HasCAProntoValidLimits);
+            Assert.True(EvreTor.Instance.IsObsaBexAvailable);
+            var popup = FrameworkTests.Recorder<MelraTia.Core.INavigationService>.Calls.Single(c => c.Name == nameof(MelraTia.Core.INavigationService.GoToDocumentValidation));
+            Assert.Equal("DOC_A_EXPIRAR", popup.Args[0]);
+        }
+
+        [Fact]
+        public async Task Enquiries_ListTheAccountsWithThePreferredSelectedTheirMovementsIbanAndTheIntegratedPosition()
         {
             await Login();
 
             var accounts = Assert.IsType<ConsultaContasAssociadasV2Data>(await Invoke<ConsultaContasAssociadas>());
             Assert.Equal(new[] { Account, "40000000202" }, accounts.AccountNumbers.Select(a => a.AccountNumber));
+            Assert.Equal(Account, AccountsManager.SelectedAccount.AccountNumber);
+            Assert.Equal(3, Assert.IsType<MovimentosData>(await Invoke<ConsultaMovimentos>(new AccountNumberData(Account))).Movimentos.Count);
             var iban = Assert.IsType<IBANData>(await Invoke<ConsultaNib>(new AccountNumberData(Account)));
             Assert.Equal(_state.Account(Account).Iban, iban.IBAN);
             var position = Assert.IsType<PosicaoIntegradaData>(await Invoke<ConsultaPosicaoIntegrada>());
@@ -114,11 +164,11 @@ namespace MelraTia.Tests.Bank
         {
             await Login();
             var customer = _state.Subscription(Subscription).CustomerNumber;
-            await Invoke<AlteracaoConsentimentosCliente>(new AlteracaoConsentimentosClienteData { NrCliente = customer, ProdutosNaoSimilares = true, ProdutosDeTerceiros = false });
+            await Invoke<AlteracaoConsentimentosCliente>(new AlteracaoConsentimentosClienteData { NrCliente = customer, ProdutosNaoSimilares = false, ProdutosDeTerceiros = true });
 
             var consents = Assert.IsType<ConsultaConsentimentosClienteOuputData>(await Invoke<ConsultaConsentimentosCliente>(new ConsultaConsentimentosClienteData { NrCliente = customer }));
-            Assert.True(consents.ProdutosNaoSimilares);
-            Assert.False(consents.ProdutosDeTerceiros);
+            Assert.False(consents.ProdutosNaoSimilares);
+            Assert.True(consents.ProdutosDeTerceiros);
         }
 
         [Fact]
@@ -233,6 +283,7 @@ namespace MelraTia.Tests.Bank
             // As LoginViewModel does after the session opens: the accounts, and the preferred one selected.
             AccountsManager.AccountAssociatedData = (ConsultaContasAssociadasV2Data)await Invoke<ConsultaContasAssociadas>();
             AccountsManager.SelectedAccount = AccountsManager.PreferredOrLowestAccount;
+            EvreTor.Instance.DocumentValidationAlertList = ((AlertasValidacaoDocumentosOutputData)await Invoke<AlertasValidacaoDocumentos>()).ListaAlertas;
         }
 
         /// <summary>The matrix-card values at the positions the service asks.</summary>
