@@ -40,6 +40,11 @@ namespace DorroVan
         public static VMColor CAMidGray => new VMColor(172, 172, 172, 255, "ca_light_gray");
         public static VMColor CALightGray => new VMColor(219, 217, 217, 255, "ca_light_gray");
 
+        /// <summary>
+        /// The action bar's colour.
+        /// </summary>
+        public static VMColor DrateTor => CAMainDarkGreen;
+
         public static VMColor CAOrange => new VMColor(223, 108, 0, 255, "ca_orange");
 
         public static VMColor CAChartOrange => new VMColor(254, 200, 120, 255, "ca_chart_orange");
