@@ -232,6 +232,8 @@ namespace Android.Widget
             }
         }
 
+        internal override long ItemIdAt(int position) => position;
+
         public override bool PerformItemClick(View view, int position, long id)
         {
             int group = position >> 16, child = position & 0xFFFF;
