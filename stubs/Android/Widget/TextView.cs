@@ -218,8 +218,8 @@ namespace Android.Widget
         public Switch(Context context) : base(context) { }
         public Switch(Context context, IAttributeSet attrs) : base(context, attrs) { }
         public bool ShowText { get; set; }
-        public Drawable ThumbDrawable { get; set; }
-        public Drawable TrackDrawable { get; set; }
+        public Drawable ThumbDrawable { get; set; } = new ColorDrawable(Color.White);
+        public Drawable TrackDrawable { get; set; } = new ColorDrawable(Color.White);
         public void JumpDrawablesToCurrentState() { }
     }
 }
