@@ -12,6 +12,12 @@ namespace MelraTia.Droid.Activities
 	public class ImmediateTransferResumeActivity
 		: BaseListActivity<ImmediateTransferResumeViewModel>
 	{
+		protected override void OnCreate(Android.OS.Bundle bundle)
+		{
+			SetContentView(Resource.Layout.transaction_resume_list);
+			base.OnCreate(bundle);
+		}
+
 		public override void BindClicks()
 		{
 			base.BindClicks();

@@ -14,6 +14,12 @@ namespace MelraTia.Droid.Activities
     public class ServicesPaymentsResumeActivity :
         BaseListActivity<ServicePaymentResumeViewModel>
     {
+        protected override void OnCreate(Android.OS.Bundle bundle)
+        {
+            SetContentView(Resource.Layout.Fragment_Fixed_Button_List);
+            base.OnCreate(bundle);
+        }
+
         public override void BindClicks()
         {
             base.BindClicks();

@@ -14,6 +14,12 @@ namespace MelraTia.Droid.Activities
     public class SocialSecurityPaymentResumeActivity :
         BaseListActivity<SocialSecurityPaymentResumeViewModel>
     {
+        protected override void OnCreate(Android.OS.Bundle bundle)
+        {
+            SetContentView(Resource.Layout.Fragment_Fixed_Button_List);
+            base.OnCreate(bundle);
+        }
+
         /// <summary>
         /// The resume screen has separate dashboard buttons for the success and failure layouts,
         /// each bound to its own view model action.

@@ -12,6 +12,12 @@ namespace MelraTia.Droid.Activities
 	public class StatePaymentResumeActivity
 		: BaseListActivity<StatePaymentResumeViewModel>
 	{
+		protected override void OnCreate(Android.OS.Bundle bundle)
+		{
+			SetContentView(Resource.Layout.transaction_resume_list);
+			base.OnCreate(bundle);
+		}
+
 		public override void BindClicks()
 		{
 			base.BindClicks();
