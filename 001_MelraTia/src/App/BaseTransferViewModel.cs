@@ -761,10 +761,9 @@ namespace MelraTia.App
             {
                 case InterbankTransferViewModel _:
                 case ImmediateTransferViewModel _:
-                    // This cast assumes national input; for an interbank item, transfer is null
-                    // and the next line throws.
+                    // Only a national item carries the beneficiary's name.
                     TransferenciaNacionalInput transfer = data.Data as TransferenciaNacionalInput;
-                    if (!string.IsNullOrWhiteSpace(transfer.dadosBeneficiario.NomeBenificiario))
+                    if (!string.IsNullOrWhiteSpace(transfer?.dadosBeneficiario.NomeBenificiario))
                     {
                         BeneficiaryListEntryInput.InputTextField.InputValue = transfer.dadosBeneficiario.NomeBenificiario;
                     }
