@@ -29,7 +29,7 @@ namespace BankServer
             {
                 call.OwnAccount(call.Str("NrConta"));
                 var duc = Duc(call, call.Str("DUC"));
-                return new { TipoRecolha = "DUC", DataLimite = DateTime.Today.AddDays(30), DescImposto = Sibal(call, duc.SibalCode), Montante = duc.Amount, TipoDUC = duc.SibalCode, TipoImposto = duc.SibalCode };
+                return new { TipoRecolha = string.IsNullOrEmpty(duc.TaxpayerNif) ? "RV" : "RVN", DataLimite = DateTime.Today.AddDays(30), DescImposto = Sibal(call, duc.SibalCode), Montante = duc.Amount, TipoDUC = duc.SibalCode, TipoImposto = duc.SibalCode };
             });
             MethodLayer.Add("CAPagamentoDUC", Access.Session, call =>
             {
