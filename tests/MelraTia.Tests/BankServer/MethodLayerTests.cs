@@ -103,13 +103,22 @@ namespace MelraTia.Tests.Bank
         }
 
         [Fact]
-        public async Task Logout_EndsTheSessionOnTheServer()
+        public async Task Logout_ConfirmedInTheMenu_EndsTheSessionOnTheServerAndLeavesTheApp()
         {
             await Login();
-            await Invoke<EndSession>();
+            EvreTor.Instance.AlertsService = DispatchProxy.Create<IAlertsService, FrameworkTests.Recorder<IAlertsService>>();
+            EvreTor.Instance.NavigationService = DispatchProxy.Create<MelraTia.Core.INavigationService, FrameworkTests.Recorder<MelraTia.Core.INavigationService>>();
+            var navigation = FrameworkTests.Recorder<MelraTia.Core.INavigationService>.Calls;
+            navigation.Clear();
 
+            new MenuViewModel().Logout();
+            ((Action)FrameworkTests.Recorder<IAlertsService>.Calls.Last(c => c.Name == nameof(IAlertsService.ShowConfirmation)).Args[5])();
+            for (var i = 0; i < 250 && !navigation.Exists(c => c.Name == nameof(MelraTia.Core.INavigationService.LogOut)); i++)
+                await Task.Delay(20);
+
+            Assert.Contains(navigation, c => c.Name == nameof(MelraTia.Core.INavigationService.LogOut));
             Assert.Empty(_state.Sessions);
-            await Assert.ThrowsAsync<ServiceException>(() => Invoke<ConsultaSaldo>(new AccountNumberData(Account)));
+            Assert.False(EvreTor.Instance.IsLoggedIn);
         }
 
         [Fact]

@@ -175,8 +175,9 @@ namespace MelraTia.Tests.Bank
         public async Task GoalReinforcement_MovesMoneyFromTheCurrentAccountIntoTheGoal()
         {
             await Login();
-            // As the app does it: the transfer into the savings account, then the goal's share of it (not debited twice).
-            MelraTia.App.EvreTor.Instance.CurrentOperationDate = System.DateTime.UtcNow;
+            // As the app does it: the savings account's contract loaded for the confirmation, the transfer into it, then the goal's share of it (not debited twice).
+            MelraTia.App.EvreTor.Instance.ConsultaCompleta = Assert.IsType<MelraTia.Core.Output.MyProject.ConsultaCompletaOutputData>(
+                await Invoke<ConsultaCompleta>(new ConsultaCompletaInputData { NrConta = "40000000202" }));
             await Invoke<TransferenciaPP>(new TransferenciaPpInputData { NrCtaPp = "40000000202", Montante = 200m, NrCtaContrapartida = Account });
             await Invoke<ReinforceGoals>(new ReinforceGoalsInputData { GoalReinforcementDto = new List<GoalReinforcementDto> { new GoalReinforcementDto { GoalId = "G1", Amount = 200m } } });
 
