@@ -148,7 +148,7 @@ namespace MelraTia.Tests.Bank
 
             Assert.True(dashboard.HasCAProntoValidLimits);
             Assert.True(EvreTor.Instance.IsObsaBexAvailable);
-            var popup = FrameworkTests.Recorder<MelraTia.Core.INavigationService>.Calls.Single(c => c.Name == nameof(MelraTia.Core.INavigationService.GoToDocumentValidation));
+            var popup = FrameworkTests.Recorder<MelraTia.Core.INavigationService>.Calls.Last(c => c.Name == nameof(MelraTia.Core.INavigationService.GoToDocumentValidation));
             Assert.Equal("DOC_A_EXPIRAR", popup.Args[0]);
         }
 

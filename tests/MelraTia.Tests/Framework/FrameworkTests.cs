@@ -22,7 +22,8 @@ using Xunit;
 namespace MelraTia.Tests.Framework
 {
     /// <summary>The framework's own rules, and one view model driven as the app drives it.</summary>
-    [Collection("Framework")]
+    // The app's process-wide state (EvreTor, the vault) is shared with the bank tests and the app's start: run alone.
+    [Collection("BankServer")]
     public class FrameworkTests
     {
         public FrameworkTests()
@@ -53,6 +54,7 @@ namespace MelraTia.Tests.Framework
             app.DeviceService = DispatchProxy.Create<IVMDeviceService, Recorder<IVMDeviceService>>();
             app.AnalyticsService = new AnalyticsService(new List<IAnalyticsService>());
             app.LanguageService = new LanguageService();
+            Recorder<IAlertsService>.Calls.Clear();
             var viewModel = new RegistrationViewModel();
 
             viewModel.SubscriptionId.InputValue = "123456789";
