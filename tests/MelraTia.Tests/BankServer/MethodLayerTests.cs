@@ -189,6 +189,9 @@ namespace MelraTia.Tests.Bank
 
             var refused = await Assert.ThrowsAsync<ServiceException>(() => Confirm<TransferenciaInterbancaria>(Transfer(2500.01)));
             Assert.Equal("INSUFFICIENT_FUNDS", refused.Code);
+            var fee = Assert.Single(Assert.IsType<ComissoesData>(await Invoke<PrecarioDadosComissaoTransferenciaInterbancaria>(
+                new ComissaoTransferenciaInterbancariaData { ContaOrigem = Account, ContaDestino = payee.Nib, Montante = 100m })).Comissoes);
+            Assert.Equal(0m, fee.ValorComissao + fee.ValorImposto);
             await Confirm<TransferenciaInterbancaria>(Transfer(100));
 
             var balance = Assert.IsType<SaldoData>(await Invoke<ConsultaSaldo>(new AccountNumberData(Account)));
