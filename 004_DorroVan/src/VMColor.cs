@@ -26,10 +26,6 @@ namespace DorroVan
         /// </summary>
         public static VMColor CABackgroundColor => new VMColor(247, 247, 248, 255, "ca_background_color");
         public static VMColor CAMainDarkGreen => new VMColor(0, 150, 94, 255, "ca_main_dark_green");
-        /// <summary>
-        /// The action bar's colour.
-        /// </summary>
-        public static VMColor DrateTor => CAMainDarkGreen;
         public static VMColor CAMainDarkGreenSelected => new VMColor(65, 188, 139, 255, "ca_dark_green_selected");
         public static VMColor CALightGreen => new VMColor(136, 192, 87, 255, "ca_light_green");
         public static VMColor CAChartGreen => new VMColor(174, 210, 107, 255, "ca_chart_green");

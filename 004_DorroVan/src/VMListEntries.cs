@@ -25,27 +25,6 @@ namespace DorroVan
     }
 
     /// <summary>
-    /// The operation's amount row.
-    /// </summary>
-    public class VMListEntryAmount : VMListEntry
-    {
-    }
-
-    /// <summary>
-    /// The account's balance row.
-    /// </summary>
-    public class VMListEntryBalance : VMListEntry
-    {
-    }
-
-    /// <summary>
-    /// The place of a challenge in a list; the challenge itself is asked on its own screen.
-    /// </summary>
-    public class VMListEntryChallenge : VMListEntry
-    {
-    }
-
-    /// <summary>
     /// A block of text over at most maxLines lines, drawn in the style detailType names.
     /// </summary>
     public class VMListEntryDetail : VMListEntry

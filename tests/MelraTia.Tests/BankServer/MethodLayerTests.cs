@@ -204,9 +204,17 @@ namespace MelraTia.Tests.Bank
         }
 
         [Fact]
-        public async Task NationalTransfer_ToAnotherBank_ChargesTheQuotedCommission()
+        public async Task ImmediateTransfer_TakesOnlyAnotherBanksIbanAndChargesTheQuotedCommission()
         {
             await Login();
+            EvreTor.Instance.AlertsService = DispatchProxy.Create<IAlertsService, FrameworkTests.Recorder<IAlertsService>>();
+            var form = new ImmediateTransferViewModel();
+            form.ViewDidLoad();
+            form.SetDestinationAccount(_state.Account("40000000303").Iban);
+            Assert.False(form.ValidateFields(null));
+            form.SetDestinationAccount("PT50003500000012345678909");
+            Assert.True(form.ValidateFields(null));
+
             var transfer = new TransferenciaNacionalData
             {
                 dadosGerais = new TransferenciaNacionalInputDadosGerais(), dadosBancoBeneficiario = new TransferenciaNacionalInputDadosBancoBeneficiario(),
