@@ -3,6 +3,7 @@ using System.Linq;
 using System.Threading.Tasks;
 using AlriTo.Core.Data;
 using AlriTo.Core.Exceptions;
+using meltania.Proxies;
 using meltania.Proxies.MyProject;
 using MelraTia.Core.Input;
 using MelraTia.Core.Input.App2App;
@@ -37,6 +38,8 @@ namespace MelraTia.Tests.Bank
                 new PedidoCartaoVirtualWithChallengeInputData { SubscriptionId = Subscription, AccountNumber = Account }));
 
             Assert.Contains(_state.Cards, c => c.CardNumber == card.card_number && c.Type == "V" && c.AccountNumber == Account);
+            var listed = Assert.IsType<CartaoRequestData>(await Invoke<ConsultaCartoes>(new CartaoData { Type = (int)CmdCardTypes.Virtual })).Cartoes;
+            Assert.Equal(card.card_number, Assert.Single(listed).NrCartao);
         }
 
         [Fact]
@@ -67,7 +70,8 @@ namespace MelraTia.Tests.Bank
         {
             await Login();
             var change = new AlteracaoModalidadePagamentoCartaoCreditoData { NrContaCartao = "91000000505", ModalidadePagamento = "50" };
-            await Assert.ThrowsAsync<ServiceException>(async () => await Invoke<AlteracaoModalidadePagamentoCartaoCredito>(change, new ChallengeData { Value1 = "x", Value2 = "x", Value3 = "x" }));
+            var refused = await Assert.ThrowsAsync<ServiceException>(async () => await Invoke<AlteracaoModalidadePagamentoCartaoCredito>(change, new ChallengeData { Value1 = "x", Value2 = "x", Value3 = "x" }));
+            Assert.Equal("INVALID_CHALLENGE", refused.Code);
             await Confirm<AlteracaoModalidadePagamentoCartaoCredito>(change);
 
             Assert.Equal("50", _state.Cards.Single(c => c.CardAccount == "91000000505").PaymentMode);
@@ -79,11 +83,23 @@ namespace MelraTia.Tests.Bank
             await Login();
             var card = _state.Cards.Single(c => c.CardNumber == "4123450000009999");
             card.Status = "ORDERED";
-            var listed = Assert.IsType<CartaoRequestData>(await Invoke<ConsultaCartoes>(new CartaoData())).Cartoes.Single(c => c.NrCartao == card.CardNumber);
+            var listed = Assert.IsType<CartaoRequestData>(await Invoke<ConsultaCartoes>(new CartaoData { Type = (int)CmdCardTypes.Physical })).Cartoes.Single(c => c.NrCartao == card.CardNumber);
             Assert.Equal("01", listed.CodigoSituacaoCartao);
 
             await Confirm<InserirRetirarCartaoListaNegra>(new ActivarCartaoData { NrCartao = listed.NrCartao, AccaoPretendida = "02", NomeCartao = listed.NomeCliente });
             Assert.Equal("ACTIVE", card.Status);
+        }
+
+        [Fact]
+        public async Task PhysicalCardRequest_ForAnAccountWithoutACard_OrdersItAndChargesTheAnnualFee()
+        {
+            await Login();
+            var state = new ConsultaEstadoPedidoCartaoInputData { SubscriptionId = Subscription, NrConta = "40000000202" };
+            Assert.Equal("0", Assert.IsType<ConsultaEstadoPedidoCartaoOutputData>(await Invoke<ConsultaEstadoPedidoCartao>(state)).Estado);
+            await Confirm<PedidoCartaoDebito>(new PedidoCartaoDebitoInputData { NrConta = "40000000202", NrCliente = "1000001", TipoDeCartao = "D", TipoCartao = (int)CmdCardTypes.Physical });
+
+            Assert.Equal("2", Assert.IsType<ConsultaEstadoPedidoCartaoOutputData>(await Invoke<ConsultaEstadoPedidoCartao>(state)).Estado);
+            Assert.Equal(5981.28m, _state.Account("40000000202").Balance);
         }
 
         [Fact]
@@ -118,7 +134,7 @@ namespace MelraTia.Tests.Bank
             await Invoke<CreateCardPinRequest>(request);
             var card = _state.Cards.Single(c => c.CardNumber == "4123450000001234");
 
-            request.card.pin_token = "000000";
+            request.card.pin_token = card.PendingPinCode + "9";
             Assert.Equal("INVALID_CODE", (await Assert.ThrowsAsync<ServiceException>(() => Invoke<CreateCardPinRequest>(request))).Code);
             request.card.pin_token = card.PendingPinCode;
             await Invoke<CreateCardPinRequest>(request);
@@ -194,6 +210,15 @@ namespace MelraTia.Tests.Bank
             Assert.Equal(2000m, _state.Accounts.Single(a => a.Kind == "CCO").Balance);
             var refused = await Assert.ThrowsAsync<ServiceException>(() => Invoke<Calculate>(new CalculateInputData { Ammount = 6500, Term = 24 }));
             Assert.Equal("INVALID_AMOUNT", refused.Code);
+        }
+
+        [Fact]
+        public async Task Insurance_ListsThePoliciesOfTheCustomerNotTheFunds()
+        {
+            await Login();
+            var policies = Assert.IsType<InsuranceData>(await Invoke<ListaApolices>(new ListaApolicesData { NIF = MelraTia.App.AccountsManager.AccountAssociatedData.Nif })).Seguros;
+
+            Assert.Equal("Seguro Vida", Assert.Single(policies).ProdutoDescricao);
         }
 
         [Fact]
