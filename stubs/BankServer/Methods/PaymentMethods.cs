@@ -112,7 +112,7 @@ namespace BankServer
         static object TopUp(MethodCall call)
         {
             var entityId = call.Str("entityId") ?? call.Str("Entidade");
-            var mobileOperator = call.State.MobileOperators.FirstOrDefault(o => o.Entity == entityId || o.Code == call.Str("Service"))
+            var mobileOperator = call.State.MobileOperators.FirstOrDefault(o => o.Entity == entityId || o.Entity == call.Str("Entidade") || o.Code == call.Str("Service"))
                 ?? throw new BankError("INVALID_OPERATOR", "Operador inexistente.");
             var phone = (call.Str("reference") ?? "").Trim();
             if (phone.Length != 9 || !phone.StartsWith("9") || !phone.All(char.IsDigit))
