@@ -23,8 +23,7 @@ namespace MelraTia.Droid.Activities
         }
 
         /// <summary>
-        /// Every value is read as a string. A missing Latitude or Longitude extra makes
-        /// double.Parse throw, and parsing uses the current culture.
+        /// Every value is read as a string but the coordinates, which come as doubles.
         /// </summary>
         void GetPOIFromExtra()
         {
@@ -32,8 +31,8 @@ namespace MelraTia.Droid.Activities
             var pointOfInterestData = new ViewModelData2();
             pointOfInterestData.Title = (string)extras.Get("Title");
             pointOfInterestData.Detail = (string)extras.Get("Detail");
-            pointOfInterestData.Latitude = double.Parse((string)extras.Get("Latitude"));
-            pointOfInterestData.Longitude = double.Parse((string)extras.Get("Longitude"));
+            pointOfInterestData.Latitude = (double)extras.Get("Latitude");
+            pointOfInterestData.Longitude = (double)extras.Get("Longitude");
 
             pointOfInterestData.OtherInfo = new ViewModelData.BalcaoEmpresaData();
             pointOfInterestData.OtherInfo.Nome_CCAM = (string)extras.Get("Nome_CCAM");

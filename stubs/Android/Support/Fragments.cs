@@ -60,7 +60,8 @@ namespace Android.Support.V4.App
         public bool IsResumed => State == FragmentState.Resumed;
         public bool IsHidden { get; internal set; }
         public bool IsVisible => IsAdded && !IsHidden && View != null;
-        public LayoutInflater LayoutInflater => LayoutInflater.From(Activity);
+        /// <summary>A fragment's inflater puts the &lt;fragment&gt; elements of its layout in its child fragment manager.</summary>
+        public LayoutInflater LayoutInflater => LayoutInflater.From(Activity).ForFragments(ChildFragmentManager);
 
         public virtual void OnAttach(Context context) { if (context is Activity a) OnAttach(a); }
         public virtual void OnAttach(Activity activity) { }

@@ -33,6 +33,10 @@ namespace Android.Views
 
         public LayoutInflater CloneInContext(Context newContext) => new LayoutInflater(newContext);
 
+        Android.Support.V4.App.FragmentManager _fragments;
+
+        internal LayoutInflater ForFragments(Android.Support.V4.App.FragmentManager fragments) { _fragments = fragments; return this; }
+
         public View Inflate(int resource, ViewGroup root) => Inflate(resource, root, root != null);
 
         public View Inflate(int resource, ViewGroup root, bool attachToRoot)
@@ -118,8 +122,8 @@ namespace Android.Views
             var frame = new Android.Widget.FrameLayout(Context, attrs);
             var name = attrs.GetAttributeValue("name") ?? attrs.GetAttributeValue("class");
             var type = FindType(name) ?? throw new InflateException("Binary XML: error inflating class fragment " + name);
-            if (Context is Android.Support.V4.App.FragmentActivity activity)
-                activity.SupportFragmentManager.AddFromLayout((Android.Support.V4.App.Fragment)Activator.CreateInstance(type), frame);
+            var manager = _fragments ?? (Context as Android.Support.V4.App.FragmentActivity)?.SupportFragmentManager;
+            manager?.AddFromLayout((Android.Support.V4.App.Fragment)Activator.CreateInstance(type), frame);
             return frame;
         }
 
