@@ -158,16 +158,17 @@ namespace BankServer
             return pin;
         }
 
-        /// <summary>A teen's new e-mail or phone gets a code; the code comes back as a token and confirms it.</summary>
+        /// <summary>A teen's new e-mail or phone gets a code of eight digits (the teen screens take eight); the code comes
+        /// back as a token and confirms it.</summary>
         static object Contact(MethodCall call, Teen teen, string operation)
         {
             switch (operation)
             {
                 case "SetClientEmail":
-                    (teen.PendingEmail, teen.PendingEmailCode) = (call.Str("Email"), AccountMethods.SendCode(call.Str("Email")));
+                    (teen.PendingEmail, teen.PendingEmailCode) = (call.Str("Email"), AccountMethods.SendCode(call.Str("Email"), 8));
                     return null;
                 case "SetClientMobilePhone":
-                    (teen.PendingPhone, teen.PendingPhoneCode) = (call.Str("MobilePhone"), AccountMethods.SendCode(call.Str("MobilePhone")));
+                    (teen.PendingPhone, teen.PendingPhoneCode) = (call.Str("MobilePhone"), AccountMethods.SendCode(call.Str("MobilePhone"), 8));
                     return null;
                 case "ConfirmClientEmail":
                     var email = teen.PendingEmailCode != null && teen.PendingEmailCode == Decrypt(call.Str("EmailToken"), call.Subscription);
