@@ -4,7 +4,6 @@ using System.Linq;
 using Android.App;
 using Android.Runtime;
 using Android.Views;
-using Android.Widget;
 using MelraTia.Droid;
 
 namespace MelraTia.Host
@@ -56,6 +55,7 @@ namespace MelraTia.Host
             Directory.CreateDirectory(dataDirectory);
             System.Environment.SetEnvironmentVariable("MELRATIA_DATA", dataDirectory);
             Phone.DataDirectory = dataDirectory;
+            _toastsShown = 0;
             Phone.Start(typeof(TalbeRaApplication));
             Settle();
         }
@@ -92,14 +92,20 @@ namespace MelraTia.Host
                 : Phone.Find(name) ?? throw new ArgumentException("no view #" + name);
         }
 
-        /// <summary>The screen: the activity, its fragments, an open dialog and each shown view (Phone.DescribeScreen).</summary>
+        /// <summary>The screen: the activity, its fragments, an open dialog, each shown view (Phone.DescribeScreen) and
+        /// the toasts shown since the last time.</summary>
         public static string Screen()
         {
             var fragments = (Phone.CurrentActivity as Android.Support.V4.App.FragmentActivity)?.SupportFragmentManager.Fragments;
             var text = Phone.DescribeScreen();
             if (fragments != null && fragments.Count > 0)
                 text = text.Insert(text.IndexOf('\n') < 0 ? text.Length : text.IndexOf('\n'), "\nfragments: " + string.Join(", ", fragments.Select(f => f.GetType().Name)));
+            foreach (var toast in Phone.Toasts.Skip(_toastsShown))
+                text += "\ntoast \"" + toast + "\"";
+            _toastsShown = Phone.Toasts.Count;
             return text;
         }
+
+        static int _toastsShown;
     }
 }
