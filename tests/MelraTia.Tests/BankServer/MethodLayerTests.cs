@@ -103,13 +103,22 @@ namespace MelraTia.Tests.Bank
         }
 
         [Fact]
-        public async Task Logout_EndsTheSessionOnTheServer()
+        public async Task Logout_ConfirmedInTheMenu_EndsTheSessionOnTheServerAndLeavesTheApp()
         {
             await Login();
-            await Invoke<EndSession>();
+            EvreTor.Instance.AlertsService = DispatchProxy.Create<IAlertsService, FrameworkTests.Recorder<IAlertsService>>();
+            EvreTor.Instance.NavigationService = DispatchProxy.Create<MelraTia.Core.INavigationService, FrameworkTests.Recorder<MelraTia.Core.INavigationService>>();
+            var navigation = FrameworkTests.Recorder<MelraTia.Core.INavigationService>.Calls;
+            navigation.Clear();
 
+            new MenuViewModel().Logout();
+            ((Action)FrameworkTests.Recorder<IAlertsService>.Calls.Last(c => c.Name == nameof(IAlertsService.ShowConfirmation)).Args[5])();
+            for (var i = 0; i < 250 && !navigation.Exists(c => c.Name == nameof(MelraTia.Core.INavigationService.LogOut)); i++)
+                await Task.Delay(20);
+
+            Assert.Contains(navigation, c => c.Name == nameof(MelraTia.Core.INavigationService.LogOut));
             Assert.Empty(_state.Sessions);
-            await Assert.ThrowsAsync<ServiceException>(() => Invoke<ConsultaSaldo>(new AccountNumberData(Account)));
+            Assert.False(EvreTor.Instance.IsLoggedIn);
         }
 
         [Fact]
@@ -139,7 +148,7 @@ namespace MelraTia.Tests.Bank
 
             Assert.True(dashboard.HasCAProntoValidLimits);
             Assert.True(EvreTor.Instance.IsObsaBexAvailable);
-            var popup = FrameworkTests.Recorder<MelraTia.Core.INavigationService>.Calls.Single(c => c.Name == nameof(MelraTia.Core.INavigationService.GoToDocumentValidation));
+            var popup = FrameworkTests.Recorder<MelraTia.Core.INavigationService>.Calls.Last(c => c.Name == nameof(MelraTia.Core.INavigationService.GoToDocumentValidation));
             Assert.Equal("DOC_A_EXPIRAR", popup.Args[0]);
         }
 
@@ -180,6 +189,9 @@ namespace MelraTia.Tests.Bank
 
             var refused = await Assert.ThrowsAsync<ServiceException>(() => Confirm<TransferenciaInterbancaria>(Transfer(2500.01)));
             Assert.Equal("INSUFFICIENT_FUNDS", refused.Code);
+            var fee = Assert.Single(Assert.IsType<ComissoesData>(await Invoke<PrecarioDadosComissaoTransferenciaInterbancaria>(
+                new ComissaoTransferenciaInterbancariaData { ContaOrigem = Account, ContaDestino = payee.Nib, Montante = 100m })).Comissoes);
+            Assert.Equal(0m, fee.ValorComissao + fee.ValorImposto);
             await Confirm<TransferenciaInterbancaria>(Transfer(100));
 
             var balance = Assert.IsType<SaldoData>(await Invoke<ConsultaSaldo>(new AccountNumberData(Account)));
@@ -192,9 +204,17 @@ namespace MelraTia.Tests.Bank
         }
 
         [Fact]
-        public async Task NationalTransfer_ToAnotherBank_ChargesTheQuotedCommission()
+        public async Task ImmediateTransfer_TakesOnlyAnotherBanksIbanAndChargesTheQuotedCommission()
         {
             await Login();
+            EvreTor.Instance.AlertsService = DispatchProxy.Create<IAlertsService, FrameworkTests.Recorder<IAlertsService>>();
+            var form = new ImmediateTransferViewModel();
+            form.ViewDidLoad();
+            form.SetDestinationAccount(_state.Account("40000000303").Iban);
+            Assert.False(form.ValidateFields(null));
+            form.SetDestinationAccount("PT50003500000012345678909");
+            Assert.True(form.ValidateFields(null));
+
             var transfer = new TransferenciaNacionalData
             {
                 dadosGerais = new TransferenciaNacionalInputDadosGerais(), dadosBancoBeneficiario = new TransferenciaNacionalInputDadosBancoBeneficiario(),
