@@ -32,8 +32,6 @@ namespace MelraTia.Tests.Host
             AlriTo.Core.Utils.Environment.ServerUrl = url;
             // a new process has no pending link; tests before this one in the process may have left one
             MelraTia.App.EvreTor.Instance.A2APSD2RequestURL = MelraTia.App.EvreTor.Instance.DeepLinkUrl = null;
-            // no outside network: the public-IP lookup at login is refused at once
-            System.Net.WebRequest.DefaultWebProxy = new System.Net.WebProxy("http://127.0.0.1:9", true);
             try
             {
                 Program.Start(Path.Combine(Path.GetTempPath(), "melratia-start-" + Guid.NewGuid().ToString("N")));

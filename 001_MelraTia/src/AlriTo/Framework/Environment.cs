@@ -24,6 +24,8 @@ namespace AlriTo.Core.Utils
         public static string GetCheckVersionBaseUrl() => ServerUrl.TrimEnd('/') + "/";
         public static string GetCheckVersionUrl() => GetCheckVersionBaseUrl() + "checkversion";
         public static string GetOperationsAvailabilityUrl() => GetCheckVersionBaseUrl() + "operations/availability";
+        /// <summary>The service that answers the device's public IP address.</summary>
+        public static string GetExternalIpUrl() => GetCheckVersionBaseUrl() + "ip";
         public static string GetDisclaimerURL() => GetCheckVersionBaseUrl() + "content/disclaimer";
         /// <summary>The list of the languages the server has, and each language file under it by id.</summary>
         public static string GetLanguagesUrl() => GetCheckVersionBaseUrl() + "content/languages";

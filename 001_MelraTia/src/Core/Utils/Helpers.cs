@@ -34,21 +34,14 @@ namespace MelraTia.Core.Utils {
         }
 
         /// <summary>
-        /// Tries each public IP service in order and stops at the first non-empty reply; if all
+        /// Tries each IP service (the one the environment names) in order and stops at the first non-empty reply; if all
         /// fail, it returns an empty string.
         /// </summary>
         public static string GetExternalIPAddress()
         {
             var externalIP = string.Empty;
 
-            string[] ipProviders = new string[]
-            {
-                "https://ipinfo.io/ip",
-                "https://checkip.amazonaws.com/",
-                "https://api.ipify.org",
-                "https://ipv4.icanhazip.com",
-                "https://ipv4.wtfismyip.com/text"
-            };
+            string[] ipProviders = { AlriTo.Core.Utils.Environment.GetExternalIpUrl() };
 
             using(var client = new WebClient())
             {
