@@ -29,7 +29,7 @@ namespace BankServer
             {
                 call.OwnAccount(call.Str("NrConta"));
                 var duc = Duc(call, call.Str("DUC"));
-                return new { TipoRecolha = "DUC", DataLimite = DateTime.Today.AddDays(30), DescImposto = Sibal(call, duc.SibalCode), Montante = duc.Amount, TipoDUC = duc.SibalCode, TipoImposto = duc.SibalCode };
+                return new { TipoRecolha = string.IsNullOrEmpty(duc.TaxpayerNif) ? "RV" : "RVN", DataLimite = DateTime.Today.AddDays(30), DescImposto = Sibal(call, duc.SibalCode), Montante = duc.Amount, TipoDUC = duc.SibalCode, TipoImposto = duc.SibalCode };
             });
             MethodLayer.Add("CAPagamentoDUC", Access.Session, call =>
             {
@@ -112,7 +112,7 @@ namespace BankServer
         static object TopUp(MethodCall call)
         {
             var entityId = call.Str("entityId") ?? call.Str("Entidade");
-            var mobileOperator = call.State.MobileOperators.FirstOrDefault(o => o.Entity == entityId || o.Code == call.Str("Service"))
+            var mobileOperator = call.State.MobileOperators.FirstOrDefault(o => o.Entity == entityId || o.Entity == call.Str("Entidade") || o.Code == call.Str("Service"))
                 ?? throw new BankError("INVALID_OPERATOR", "Operador inexistente.");
             var phone = (call.Str("reference") ?? "").Trim();
             if (phone.Length != 9 || !phone.StartsWith("9") || !phone.All(char.IsDigit))
