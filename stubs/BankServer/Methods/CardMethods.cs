@@ -17,6 +17,9 @@ namespace BankServer
         static readonly Dictionary<string, string> Situations = new Dictionary<string, string>
             { ["ORDERED"] = "01", ["ACTIVE"] = "02", ["SUSPENDED"] = "05", ["CANCELLED"] = "06", ["BLOCKED"] = "07", ["REPLACED"] = "09" };
 
+        static readonly Dictionary<string, string> SituationNames = new Dictionary<string, string>
+            { ["ORDERED"] = "Encomendado", ["ACTIVE"] = "Activo", ["SUSPENDED"] = "Suspenso", ["CANCELLED"] = "Cancelado", ["BLOCKED"] = "Bloqueado", ["REPLACED"] = "Substituído" };
+
         /// <summary>A physical card's virtual twin for the wallet: the virtual card on its account.</summary>
         static Card Twin(MethodCall call, Card card) =>
             card.Type == "V" ? null : call.State.Cards.FirstOrDefault(v => v.Type == "V" && v.AccountNumber == card.AccountNumber && v.Status != "CANCELLED");
@@ -36,7 +39,7 @@ namespace BankServer
                     .Select(c => new
                     {
                         NrConta = c.AccountNumber, NrCartao = c.CardNumber, NrContaCartao = c.CardAccount, DesignacaoCartao = c.Name, NomeCliente = call.Customer.Name,
-                        CodigoSituacaoCartao = SituationCode(c), DataValidade = c.ValidUntil, DataInicio = c.ValidUntil.AddYears(-4).ToString("yyyy-MM-dd"),
+                        CodigoSituacaoCartao = SituationCode(c), SituacaoCartao = SituationNames.GetValueOrDefault(c.Status), DataValidade = c.ValidUntil.ToString("MM/yy"), DataInicio = c.ValidUntil.AddYears(-4).ToString("yyyy-MM-dd"),
                         NrCartaoVirtual = Twin(call, c)?.CardNumber, PinCartaoVirtualAtribuido = AccountMethods.Flag(Twin(call, c)?.Pin != null),
                         TokenizacaoCartaoVirtualConcluida = AccountMethods.Flag(Twin(call, c)?.WalletTokens.ContainsValue("ACTIVE") == true),
                         TipoCartao = c.Type, IsVirtualCard = c.Type == "V", LimiteCredito = c.Limit, Divida = c.Debt
@@ -219,7 +222,7 @@ namespace BankServer
                 call.Challenge();
                 var card = new Card
                 {
-                    CardNumber = NewCardNumber(call.State, "412345"), AccountNumber = account.AccountNumber, CustomerNumber = account.CustomerNumber,
+                    CardNumber = NewCardNumber(call.State, "440644"), AccountNumber = account.AccountNumber, CustomerNumber = account.CustomerNumber,
                     Name = type.Description, Type = "D", Status = "ORDERED"
                 };
                 call.State.Cards.Add(card);

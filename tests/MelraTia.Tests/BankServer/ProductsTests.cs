@@ -81,7 +81,7 @@ namespace MelraTia.Tests.Bank
         public async Task CardActivation_ActivatesTheOrderedCardTheListShows()
         {
             await Login();
-            var card = _state.Cards.Single(c => c.CardNumber == "4123450000009999");
+            var card = _state.Cards.Single(c => c.CardNumber == "4406440000009999");
             card.Status = "ORDERED";
             var listed = Assert.IsType<CartaoRequestData>(await Invoke<ConsultaCartoes>(new CartaoData { Type = (int)CmdCardTypes.Physical })).Cartoes.Single(c => c.NrCartao == card.CardNumber);
             Assert.Equal("01", listed.CodigoSituacaoCartao);
@@ -106,11 +106,11 @@ namespace MelraTia.Tests.Bank
         public async Task CardCancellation_WithReplacement_OrdersANewCardAndTheCancelledOneStaysCancelled()
         {
             await Login();
-            var cancel = new UpdateCardStatusInputData { Card = new AlriTo.Core.Framework.Proxies.CardWallets.UpdateCardStatusCard { CardNumber = "4123450000001234", CardStatus = "06" } };
+            var cancel = new UpdateCardStatusInputData { Card = new AlriTo.Core.Framework.Proxies.CardWallets.UpdateCardStatusCard { CardNumber = "4406440100001234", CardStatus = "06" } };
             await Invoke<UpdateCardStatus>(cancel);
-            await Confirm<ReplaceCard>(new ReplaceCardInputData { card = new meltania.Proxies.Cartoes.ReplaceCardInputCard { SubscriptionId = Subscription, old_card_number = "4123450000001234", mailing_address_line_1 = "Rua A" } });
+            await Confirm<ReplaceCard>(new ReplaceCardInputData { card = new meltania.Proxies.Cartoes.ReplaceCardInputCard { SubscriptionId = Subscription, old_card_number = "4406440100001234", mailing_address_line_1 = "Rua A" } });
 
-            Assert.Contains(_state.Cards, c => c.Status == "ORDERED" && c.AccountNumber == Account && c.CardNumber != "4123450000001234");
+            Assert.Contains(_state.Cards, c => c.Status == "ORDERED" && c.AccountNumber == Account && c.CardNumber != "4406440100001234");
             cancel.Card.CardStatus = "02";
             Assert.Equal("INVALID_STATUS", (await Assert.ThrowsAsync<ServiceException>(() => Invoke<UpdateCardStatus>(cancel))).Code);
         }
@@ -120,9 +120,9 @@ namespace MelraTia.Tests.Bank
         {
             await Login();
             await Invoke<UpdateCardTransactionControl>(new UpdateCardTransactionControlInputData
-                { SubscriptionId = Subscription, card_number = "4123450000001234", limit_codes = new[] { new meltania.Proxies.Cartoes.card_controls_codes { limit_code = "ECOMMERCE", status = "Enable" } } });
+                { SubscriptionId = Subscription, card_number = "4406440100001234", limit_codes = new[] { new meltania.Proxies.Cartoes.card_controls_codes { limit_code = "ECOMMERCE", status = "Enable" } } });
 
-            var info = Assert.IsType<GetCardInfoOutputData>(await Invoke<GetCardInfo>(new GetCardInfoInputData { card = new meltania.Proxies.Cartoes.GetCardInfoDetails { card_number = "4123450000001234" } }));
+            var info = Assert.IsType<GetCardInfoOutputData>(await Invoke<GetCardInfo>(new GetCardInfoInputData { card = new meltania.Proxies.Cartoes.GetCardInfoDetails { card_number = "4406440100001234" } }));
             Assert.Equal("1", info.card_limit_ecommerce_control_collection[0].enable_indicator);
         }
 
@@ -130,9 +130,9 @@ namespace MelraTia.Tests.Bank
         public async Task PhysicalCardPin_IsRequestedOnlyWithTheSmsCode()
         {
             await Login();
-            var request = new CreateCardPinRequestInputData { card = new meltania.Proxies.Cartoes.CardPinRequest { SubscriptionId = Subscription, card_number = "4123450000001234" } };
+            var request = new CreateCardPinRequestInputData { card = new meltania.Proxies.Cartoes.CardPinRequest { SubscriptionId = Subscription, card_number = "4406440100001234" } };
             await Invoke<CreateCardPinRequest>(request);
-            var card = _state.Cards.Single(c => c.CardNumber == "4123450000001234");
+            var card = _state.Cards.Single(c => c.CardNumber == "4406440100001234");
 
             request.card.pin_token = card.PendingPinCode + "9";
             Assert.Equal("INVALID_CODE", (await Assert.ThrowsAsync<ServiceException>(() => Invoke<CreateCardPinRequest>(request))).Code);
@@ -146,9 +146,9 @@ namespace MelraTia.Tests.Bank
         {
             await Login();
             // PIN field 041234FFFFFFFFFF XOR card field 0000345000000123 (the 12 digits before the check digit)
-            await Invoke<SetCardPin>(new SetCardPinInputData { Card = new AlriTo.Core.Framework.Proxies.CardWallets.SetCardPinCard { CardNumber = "4123450000001234", Pin = "041200AFFFFFFEDC" } });
+            await Invoke<SetCardPin>(new SetCardPinInputData { Card = new AlriTo.Core.Framework.Proxies.CardWallets.SetCardPinCard { CardNumber = "4406440100001234", Pin = "041200AFFFFFFEDC" } });
 
-            Assert.Equal("1234", _state.Cards.Single(c => c.CardNumber == "4123450000001234").Pin);
+            Assert.Equal("1234", _state.Cards.Single(c => c.CardNumber == "4406440100001234").Pin);
         }
 
         [Fact]
