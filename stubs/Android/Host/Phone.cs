@@ -344,13 +344,15 @@ namespace Android.Runtime
         /// <summary>The id name of a view ("" when it has none).</summary>
         public static string IdName(View view) => ResourceRegistry.GetName(view.Id) ?? "";
 
-        /// <summary>Types into a text field: focuses it and replaces its text (the text-changed events fire).</summary>
+        /// <summary>Types into a text field: focuses it and replaces its text (the text-changed events fire; text that
+        /// extends what is there comes as keys typed at its end, so a field that takes one key at a time is typed
+        /// key by key: Type(field, field.Text + key)).</summary>
         public static void Type(View view, string text)
         {
             if (!(view is EditText edit)) throw new InvalidOperationException(Describe(view) + " is not a text field");
             EnsureUsable(view);
             view.RequestFocus();
-            edit.Text = text;
+            edit.SetText(new Android.Text.SpannableString(text), true);
             edit.SetSelection(edit.Length());
         }
 

@@ -41,18 +41,25 @@ namespace Android.Widget
         public ICharSequence TextFormatted
         {
             get => _text;
-            set
-            {
-                var text = value ?? new SpannableString("");
-                var old = _text.ToString();
-                foreach (var f in _filters)
-                    text = f.FilterFormatted(text, 0, text.Length(), new SpannedString(old), 0, old.Length) ?? text;
-                var now = text.ToString();
-                BeforeTextChanged?.Invoke(this, new TextChangedEventArgs(new SpannableString(old), 0, old.Length, now.Length));
-                _text = text;
-                TextChanged?.Invoke(this, new TextChangedEventArgs(new SpannableString(now), 0, old.Length, now.Length));
-                AfterTextChanged?.Invoke(this, new AfterTextChangedEventArgs(new SpannableStringBuilder(now)));
-            }
+            set => SetText(value, false);
+        }
+
+        /// <summary>
+        /// A keyboard's edit names only the changed span: text typed at the end of what is there comes as an insert at
+        /// the old end, as on a phone; a set from code names the whole text.
+        /// </summary>
+        internal void SetText(ICharSequence value, bool typed)
+        {
+            var text = value ?? new SpannableString("");
+            var old = _text.ToString();
+            foreach (var f in _filters)
+                text = f.FilterFormatted(text, 0, text.Length(), new SpannedString(old), 0, old.Length) ?? text;
+            var now = text.ToString();
+            var start = typed && now.StartsWith(old, StringComparison.Ordinal) ? old.Length : 0;
+            BeforeTextChanged?.Invoke(this, new TextChangedEventArgs(new SpannableString(old), start, old.Length - start, now.Length - start));
+            _text = text;
+            TextChanged?.Invoke(this, new TextChangedEventArgs(new SpannableString(now), start, old.Length - start, now.Length - start));
+            AfterTextChanged?.Invoke(this, new AfterTextChangedEventArgs(new SpannableStringBuilder(now)));
         }
 
         public int Length() => _text.Length();
