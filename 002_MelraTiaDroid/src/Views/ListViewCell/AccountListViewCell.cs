@@ -23,7 +23,6 @@ namespace MelraTia.Droid.Views.ListViewCell
 
             ComponentBinder.Bind(v.FindViewById<TextView>(Resource.Id.textViewTitle), option.TitleLabel);
             v.FindViewById<ImageView>(Resource.Id.imageview_check).Visibility = option.IsSelected ? ViewStates.Visible : ViewStates.Invisible;
-            ComponentBinder.Bind(v, position, entryList);
 
             return v;
         }

@@ -28,7 +28,6 @@ namespace MelraTia.Droid.Views.ListViewCell
             ComponentBinder.Bind(v.FindViewById<TextView>(Resource.Id.textViewAccountNickname), selector.AccountNicknameLabel);
             ComponentBinder.Bind(v.FindViewById<TextView>(Resource.Id.textViewAccountNumberForNicknamedAccount), selector.AccountNumberForNicknameAccountLabel);
             ComponentBinder.Bind(v.FindViewById<ImageView>(Resource.Id.imageViewIcon), selector.IconImage.ImageName, activity);
-            ComponentBinder.Bind(v, position, entryList);
 
             return v;
         }

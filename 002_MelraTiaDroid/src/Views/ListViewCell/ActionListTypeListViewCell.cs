@@ -24,7 +24,6 @@ namespace MelraTia.Droid.Views.ListViewCell
             ComponentBinder.Bind(v.FindViewById<TextView>(Resource.Id.textview_label), action.TitleLabel);
             ComponentBinder.Bind(v.FindViewById<ImageView>(Resource.Id.imageview_icon), action.DetailImage.ImageName, activity);
             v.FindViewById<View>(Resource.Id.divider).Visibility = action.IsLast ? ViewStates.Gone : ViewStates.Visible;
-            ComponentBinder.Bind(v, position, entryList);
 
             return v;
         }

@@ -23,7 +23,6 @@ namespace MelraTia.Droid.Views.ListViewCell
 
             ComponentBinder.Bind(v.FindViewById<TextView>(Resource.Id.textview_label), action);
             ComponentBinder.Bind(v.FindViewById<ImageView>(Resource.Id.imageview_icon), action, activity);
-            ComponentBinder.Bind(v, position, entryList);
 
             return v;
         }

@@ -19,7 +19,6 @@ namespace MelraTia.Droid.Views.ListViewCell
         public static View GetCell(Context activity, int position, VMListEntry entryList, View convertView, ViewGroup parent)
         {
             View v = SetCellBase(Resource.Layout.BalanceListItem, position, activity, parent, entryList);
-            ComponentBinder.Bind(v, position, entryList);
             return v;
         }
     }

@@ -17,14 +17,15 @@ namespace MelraTia.Droid.Views.ListViewCell
         }
 
         /// <summary>
-        /// Inflates a new row for the list (rows are never recycled) and gives it list layout
-        /// params, full width and its own height.
+        /// Inflates a new row for the list (rows are never recycled), gives it list layout params,
+        /// full width and its own height, and ties a tap on it to the entry's Selected.
         /// </summary>
         protected static View SetCellBase(int layoutResource, int position, Context activity, ViewGroup parent, VMListEntry entryList)
         {
             var inflater = (LayoutInflater)activity.GetSystemService(Context.LayoutInflaterService);
             View view = inflater.Inflate(layoutResource, parent, false);
             view.LayoutParameters = new AbsListView.LayoutParams(ViewGroup.LayoutParams.MatchParent, ViewGroup.LayoutParams.WrapContent);
+            Utils.ComponentBinder.Bind(view, position, entryList);
             return view;
         }
     }
