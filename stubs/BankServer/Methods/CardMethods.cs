@@ -39,7 +39,8 @@ namespace BankServer
                     .Select(c => new
                     {
                         NrConta = c.AccountNumber, NrCartao = c.CardNumber, NrContaCartao = c.CardAccount, DesignacaoCartao = c.Name, NomeCliente = call.Customer.Name,
-                        CodigoSituacaoCartao = SituationCode(c), SituacaoCartao = SituationNames.GetValueOrDefault(c.Status), DataValidade = c.ValidUntil.ToString("MM/yy"), DataInicio = c.ValidUntil.AddYears(-4).ToString("yyyy-MM-dd"),
+                        CodigoSituacaoCartao = SituationCode(c), SituacaoCartao = SituationNames.GetValueOrDefault(c.Status),
+                        EntidadeMB = c.CardAccount == null ? null : CardEntity, ReferenciaMB = Reference(c), DataValidade = c.ValidUntil.ToString("MM/yy"), DataInicio = c.ValidUntil.AddYears(-4).ToString("yyyy-MM-dd"),
                         NrCartaoVirtual = Twin(call, c)?.CardNumber, PinCartaoVirtualAtribuido = AccountMethods.Flag(Twin(call, c)?.Pin != null),
                         TokenizacaoCartaoVirtualConcluida = AccountMethods.Flag(Twin(call, c)?.WalletTokens.ContainsValue("ACTIVE") == true),
                         TipoCartao = c.Type, IsVirtualCard = c.Type == "V", LimiteCredito = c.Limit, Divida = c.Debt
@@ -59,7 +60,7 @@ namespace BankServer
                         SaldoDividaContaCartao = card.Debt, SaldoDividaContaPrestacaoes = card.InstalmentDebt,
                         SaldoDisponivelContaCartao = Available(card), SaldoDisponivelContaPrestacaoes = Available(card),
                         ModalidadeActualPagamento = card.PaymentMode, PagamentoMinimoObrigatorio = MinimumPayment(card), DataLimitePagamento = due,
-                        EntidadeMB = CardEntity, ReferenciaMB = card.CardAccount.Substring(card.CardAccount.Length - 9), PagamentoAtraso = 0m,
+                        EntidadeMB = CardEntity, ReferenciaMB = Reference(card), PagamentoAtraso = 0m,
                         DataProximoPagamento = due, ValorProximoPagamento = MinimumPayment(card), DataUltimoFecho = closing
                     }
                 };
@@ -271,6 +272,9 @@ namespace BankServer
 
         static void Move(Card card, decimal amount, string dc, string description) =>
             card.Movements.Add(new CardMovement { Date = DateTime.Now, Amount = amount, DC = dc, Description = description });
+
+        /// <summary>The MB reference a card account is paid into (its last nine digits).</summary>
+        static string Reference(Card card) => card.CardAccount?.Substring(card.CardAccount.Length - 9);
 
         static string NewCardNumber(BankState state, string prefix) => prefix + (state.Cards.Count + 1).ToString("0000000000");
 
