@@ -31,6 +31,8 @@ namespace MelraTia.Core.ViewModels.Cmd.Base
 
         public new abstract Task CreateDataList();
 
+        public override Task ViewDidLoad() => CreateDataList();
+
         public abstract bool IsValid();
 
         public override void ShowHelp() =>
