@@ -20,9 +20,9 @@ namespace BankServer
         static readonly Dictionary<string, string> SituationNames = new Dictionary<string, string>
             { ["ORDERED"] = "Encomendado", ["ACTIVE"] = "Activo", ["SUSPENDED"] = "Suspenso", ["CANCELLED"] = "Cancelado", ["BLOCKED"] = "Bloqueado", ["REPLACED"] = "Substituído" };
 
-        /// <summary>A physical card's virtual twin for the wallet: the virtual card on its account.</summary>
+        /// <summary>A physical card's virtual twin for the wallet: the virtual card on its account (a virtual card is its own).</summary>
         static Card Twin(MethodCall call, Card card) =>
-            card.Type == "V" ? null : call.State.Cards.FirstOrDefault(v => v.Type == "V" && v.AccountNumber == card.AccountNumber && v.Status != "CANCELLED");
+            card.Type == "V" ? card : call.State.Cards.FirstOrDefault(v => v.Type == "V" && v.AccountNumber == card.AccountNumber && v.Status != "CANCELLED");
 
         public static string SituationCode(Card card) => card.Type == "V" && card.Status == "ACTIVE" ? "00" : Situations.GetValueOrDefault(card.Status, card.Status);
 
@@ -34,8 +34,8 @@ namespace BankServer
             MethodLayer.Add("CAConsultaCartoes", Access.Session, call => new
             {
                 NrCliente = call.Customer.CustomerNumber,
-                // The app asks its card kinds (CmdCardTypes): 0 the physical cards, 1 the virtual ones.
-                Cartoes = call.State.Cards.Where(c => c.CustomerNumber == call.Subscription.CustomerNumber && (call.Find("TipoCartao") == null || ((int)call.Find("TipoCartao") == 1) == (c.Type == "V")))
+                // The app asks its card kinds (CmdCardTypes): 0 the physical cards, 1 the virtual ones (4 too, after a virtual card's request).
+                Cartoes = call.State.Cards.Where(c => c.CustomerNumber == call.Subscription.CustomerNumber && (call.Find("TipoCartao") == null || ((int)call.Find("TipoCartao") is 1 or 4) == (c.Type == "V")))
                     .Select(c => new
                     {
                         NrConta = c.AccountNumber, NrCartao = c.CardNumber, NrContaCartao = c.CardAccount, DesignacaoCartao = c.Name, NomeCliente = call.Customer.Name,

@@ -15,7 +15,7 @@ namespace BankServer
         {
             MethodLayer.Add("PedidoCartaoVirtual", Access.Session, call => VirtualCard(call, call.Str("AccountNumber"), false));
             MethodLayer.Add("PedidoCartaoVirtualWithChallenge", Access.Session, call => VirtualCard(call, call.Str("AccountNumber"), true));
-            MethodLayer.Add("GetCardSecurity", Access.Session, call => new { Security = CardMethods.OwnCard(call, call.Str("CardNumber")).Cvv });
+            MethodLayer.Add("GetCardSecurity", Access.Session, call => new { Security = CardMethods.OwnCard(call, call.Str("card_number")).Cvv });
             MethodLayer.Add("SetCardPin", Access.Session, call => { SetPin(call); return null; });
             MethodLayer.Add("SetCardPinWithChallenge", Access.Session, call =>
             {
@@ -118,7 +118,7 @@ namespace BankServer
         /// </summary>
         static object EncryptedDetails(MethodCall call)
         {
-            var card = CardMethods.OwnCard(call, call.Str("CardNumber"));
+            var card = CardMethods.OwnCard(call, call.Str("card_number"));
             var details = JsonConvert.SerializeObject(new { accountNumber = card.CardNumber, expiryMonth = card.ValidUntil.ToString("MM"), expiryYear = card.ValidUntil.ToString("yy"), name = call.Customer.Name });
             using var aes = Aes.Create();
             aes.KeySize = 256;
