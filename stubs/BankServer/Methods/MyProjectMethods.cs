@@ -103,7 +103,7 @@ namespace BankServer
             });
             MethodLayer.Add("ConsultaContasSAVPorAdesaoParticular", Access.Session, call => new
             {
-                Contas = Savings(call).Select(a => new { Conta = a.AccountNumber, Produto = a.ProductCode, ContaProduto = a.Product, SaldoContabilistico = a.Balance, DataVencimento = a.Maturity ?? default }).ToList(),
+                Contas = Savings(call).Select(a => new { Conta = a.AccountNumber, Produto = a.ProductCode, ContaProduto = a.LinkedAccount + "_" + a.ProductCode, SaldoContabilistico = a.Balance, DataVencimento = a.Maturity ?? default }).ToList(),
                 More = "N"
             });
             MethodLayer.Add("AberturaPoupanca", Access.Session, call =>
@@ -122,7 +122,7 @@ namespace BankServer
                     Balcao = a.BranchCode, DataAbertura = a.OpenedOn, Situacao = a.Closed ? "FECHADA" : "ACTIVA", ContaAssociada = a.LinkedAccount, ContaLancamento = a.LinkedAccount,
                     ValorUltimoDeposito = last.FirstOrDefault(m => m.DC == "1")?.Amount ?? 0, DataUltimoDeposito = last.FirstOrDefault(m => m.DC == "1")?.OperationDate ?? default,
                     ValorUltimoLevantamento = last.FirstOrDefault(m => m.DC == "0")?.Amount ?? 0, DataUltimoLevantamento = last.FirstOrDefault(m => m.DC == "0")?.OperationDate ?? default,
-                    DataVencimento = a.Maturity ?? default,
+                    DataVencimento = a.Maturity ?? default, Prazo = a.Units + "M",
                     SaldoMinimo = a.MinimumBalance, Taxa = a.Rate, TaxaInicial = a.Rate, SaldoContabilistico = a.Balance
                 };
             });
