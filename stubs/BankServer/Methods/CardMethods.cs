@@ -17,9 +17,12 @@ namespace BankServer
         static readonly Dictionary<string, string> Situations = new Dictionary<string, string>
             { ["ORDERED"] = "01", ["ACTIVE"] = "02", ["SUSPENDED"] = "05", ["CANCELLED"] = "06", ["BLOCKED"] = "07", ["REPLACED"] = "09" };
 
-        /// <summary>A physical card's virtual twin for the wallet: the virtual card on its account.</summary>
+        static readonly Dictionary<string, string> SituationNames = new Dictionary<string, string>
+            { ["ORDERED"] = "Encomendado", ["ACTIVE"] = "Activo", ["SUSPENDED"] = "Suspenso", ["CANCELLED"] = "Cancelado", ["BLOCKED"] = "Bloqueado", ["REPLACED"] = "Substituído" };
+
+        /// <summary>A physical card's virtual twin for the wallet: the virtual card on its account (a virtual card is its own).</summary>
         static Card Twin(MethodCall call, Card card) =>
-            card.Type == "V" ? null : call.State.Cards.FirstOrDefault(v => v.Type == "V" && v.AccountNumber == card.AccountNumber && v.Status != "CANCELLED");
+            card.Type == "V" ? card : call.State.Cards.FirstOrDefault(v => v.Type == "V" && v.AccountNumber == card.AccountNumber && v.Status != "CANCELLED");
 
         public static string SituationCode(Card card) => card.Type == "V" && card.Status == "ACTIVE" ? "00" : Situations.GetValueOrDefault(card.Status, card.Status);
 
@@ -31,12 +34,13 @@ namespace BankServer
             MethodLayer.Add("CAConsultaCartoes", Access.Session, call => new
             {
                 NrCliente = call.Customer.CustomerNumber,
-                // The app asks its card kinds (CmdCardTypes): 0 the physical cards, 1 the virtual ones.
-                Cartoes = call.State.Cards.Where(c => c.CustomerNumber == call.Subscription.CustomerNumber && (call.Find("TipoCartao") == null || ((int)call.Find("TipoCartao") == 1) == (c.Type == "V")))
+                // The app asks its card kinds (CmdCardTypes): 0 the physical cards, 1 the virtual ones (4 too, after a virtual card's request).
+                Cartoes = call.State.Cards.Where(c => c.CustomerNumber == call.Subscription.CustomerNumber && (call.Find("TipoCartao") == null || ((int)call.Find("TipoCartao") is 1 or 4) == (c.Type == "V")))
                     .Select(c => new
                     {
                         NrConta = c.AccountNumber, NrCartao = c.CardNumber, NrContaCartao = c.CardAccount, DesignacaoCartao = c.Name, NomeCliente = call.Customer.Name,
-                        CodigoSituacaoCartao = SituationCode(c), DataValidade = c.ValidUntil, DataInicio = c.ValidUntil.AddYears(-4).ToString("yyyy-MM-dd"),
+                        CodigoSituacaoCartao = SituationCode(c), SituacaoCartao = SituationNames.GetValueOrDefault(c.Status),
+                        EntidadeMB = c.CardAccount == null ? null : CardEntity, ReferenciaMB = Reference(c), DataValidade = c.ValidUntil.ToString("MM/yy"), DataInicio = c.ValidUntil.AddYears(-4).ToString("yyyy-MM-dd"),
                         NrCartaoVirtual = Twin(call, c)?.CardNumber, PinCartaoVirtualAtribuido = AccountMethods.Flag(Twin(call, c)?.Pin != null),
                         TokenizacaoCartaoVirtualConcluida = AccountMethods.Flag(Twin(call, c)?.WalletTokens.ContainsValue("ACTIVE") == true),
                         TipoCartao = c.Type, IsVirtualCard = c.Type == "V", LimiteCredito = c.Limit, Divida = c.Debt
@@ -56,7 +60,7 @@ namespace BankServer
                         SaldoDividaContaCartao = card.Debt, SaldoDividaContaPrestacaoes = card.InstalmentDebt,
                         SaldoDisponivelContaCartao = Available(card), SaldoDisponivelContaPrestacaoes = Available(card),
                         ModalidadeActualPagamento = card.PaymentMode, PagamentoMinimoObrigatorio = MinimumPayment(card), DataLimitePagamento = due,
-                        EntidadeMB = CardEntity, ReferenciaMB = card.CardAccount.Substring(card.CardAccount.Length - 9), PagamentoAtraso = 0m,
+                        EntidadeMB = CardEntity, ReferenciaMB = Reference(card), PagamentoAtraso = 0m,
                         DataProximoPagamento = due, ValorProximoPagamento = MinimumPayment(card), DataUltimoFecho = closing
                     }
                 };
@@ -219,7 +223,7 @@ namespace BankServer
                 call.Challenge();
                 var card = new Card
                 {
-                    CardNumber = NewCardNumber(call.State, "412345"), AccountNumber = account.AccountNumber, CustomerNumber = account.CustomerNumber,
+                    CardNumber = NewCardNumber(call.State, "440644"), AccountNumber = account.AccountNumber, CustomerNumber = account.CustomerNumber,
                     Name = type.Description, Type = "D", Status = "ORDERED"
                 };
                 call.State.Cards.Add(card);
@@ -268,6 +272,9 @@ namespace BankServer
 
         static void Move(Card card, decimal amount, string dc, string description) =>
             card.Movements.Add(new CardMovement { Date = DateTime.Now, Amount = amount, DC = dc, Description = description });
+
+        /// <summary>The MB reference a card account is paid into (its last nine digits).</summary>
+        static string Reference(Card card) => card.CardAccount?.Substring(card.CardAccount.Length - 9);
 
         static string NewCardNumber(BankState state, string prefix) => prefix + (state.Cards.Count + 1).ToString("0000000000");
 

@@ -103,7 +103,7 @@ namespace BankServer
             });
             MethodLayer.Add("ConsultaContasSAVPorAdesaoParticular", Access.Session, call => new
             {
-                Contas = Savings(call).Select(a => new { Conta = a.AccountNumber, Produto = a.ProductCode, ContaProduto = a.Product, SaldoContabilistico = a.Balance, DataVencimento = a.Maturity ?? default }).ToList(),
+                Contas = Savings(call).Select(a => new { Conta = a.AccountNumber, Produto = a.ProductCode, ContaProduto = a.LinkedAccount + "_" + a.ProductCode, SaldoContabilistico = a.Balance, DataVencimento = a.Maturity ?? default }).ToList(),
                 More = "N"
             });
             MethodLayer.Add("AberturaPoupanca", Access.Session, call =>
