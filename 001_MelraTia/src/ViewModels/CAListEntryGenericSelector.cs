@@ -25,6 +25,7 @@ namespace MelraTia.ViewModels
         public CAListEntryGenericSelector(string title, IVMSelectableItem selectedItem = null, string placeholder = null)
         {
             IconImage = new VMUIComponentImage {ImageName = "seta_cinza"};
+            this.selectedItem = selectedItem;
             // With no initial item the label shows the placeholder, and an empty string when the
             // placeholder is null too.
             SelectedItemLabel = new VMUIComponentLabel { Text = selectedItem != null ? selectedItem.Description : placeholder ?? string.Empty };
