@@ -137,8 +137,9 @@ namespace MelraTia.Tests.Host
         static void Pay(BankState state, string payButton, string successButton)
         {
             Tap(Find(payButton));
+            Assert.True(Phone.RunUntil(() => Phone.CurrentActivity is ChallengeActivity), Phone.DescribeScreen());
             AnswerChallenge(state.Subscription(SubscriptionId));
-            Assert.NotNull(Phone.Find(successButton));
+            Assert.True(Phone.RunUntil(() => Phone.Find(successButton) != null));
         }
 
         static void AnswerChallenge(Subscription subscription)
