@@ -25,8 +25,10 @@ namespace BankServer
                 var names = call.Find("ParamNameList")?.ToObject<string[]>() ?? new string[0];
                 var values = call.Find("ParamValueList")?.ToObject<string[]>() ?? new string[0];
                 var lines = names.Zip(values, (n, v) => $"{n}: {v}").ToList();
-                if (!string.IsNullOrEmpty(call.Str("LogentryId")) && call.Str("LogentryId") != "0")
-                    lines.AddRange(Describe(OwnTransaction(call, call.Str("LogentryId"))));
+                // A receipt describes its operation; a contract document (the teen app's) carries a log entry that names none.
+                var operation = call.State.Transactions.FirstOrDefault(t => t.TransactionId == call.Str("LogentryId") && t.SubscriptionId == call.Subscription.SubscriptionId);
+                if (operation != null)
+                    lines.AddRange(Describe(operation));
                 var pdf = Pdf.Build(call.Str("ReportDescription") ?? "Comprovativo", lines);
                 var id = 0L;
                 if (call.Find("IsToSave")?.ToObject<bool>() == true)
