@@ -27,7 +27,7 @@ namespace BankServer
             MethodLayer.Add("AberturaConta", Access.Session, Open);
             MethodLayer.Add("ConsultaContasCDPorAdesaoParticular", Access.Session, call => new
             {
-                Contas = Deposits(call).Select(d => new { Conta = d.AccountNumber, Produto = d.Product, SaldoContabilistico = d.Balance }).ToArray(), MORE = "N"
+                Contas = Deposits(call).Select(d => new { Conta = d.AccountNumber, Produto = d.ProductCode, ProdutoDescricao = d.Product, SaldoContabilistico = d.Balance, DataVencimento = d.Maturity ?? default }).ToArray(), MORE = "N"
             });
             MethodLayer.Add("ContasPossiveisLiquidar", Access.Session, call => new
             {

@@ -112,9 +112,10 @@ namespace BankServer
                 var account = OpenSavings(call, product, call.OwnAccount(call.Str("DoAssociada")));
                 return new { PmcLogEntryID = 0L, NrContaDepositoPrazo = account.AccountNumber };
             });
+            // The full query of a savings account or of a term deposit (DPNet's detail).
             MethodLayer.Add("ConsultaCompleta", Access.Session, call =>
             {
-                var a = SavingsAccount(call, call.Str("NrConta"));
+                var a = call.OwnAccount(call.Str("NrConta"));
                 var last = a.Movements.OrderByDescending(m => m.OperationDate);
                 return new
                 {
@@ -122,7 +123,9 @@ namespace BankServer
                     Balcao = a.BranchCode, DataAbertura = a.OpenedOn, Situacao = a.Closed ? "FECHADA" : "ACTIVA", ContaAssociada = a.LinkedAccount, ContaLancamento = a.LinkedAccount,
                     ValorUltimoDeposito = last.FirstOrDefault(m => m.DC == "1")?.Amount ?? 0, DataUltimoDeposito = last.FirstOrDefault(m => m.DC == "1")?.OperationDate ?? default,
                     ValorUltimoLevantamento = last.FirstOrDefault(m => m.DC == "0")?.Amount ?? 0, DataUltimoLevantamento = last.FirstOrDefault(m => m.DC == "0")?.OperationDate ?? default,
-                    DataVencimento = a.Maturity ?? default, Prazo = a.Units + "M",
+                    DataVencimento = a.Maturity ?? default, Prazo = a.Units + "M", DescricaoBalcao = call.State.Branches.FirstOrDefault(b => b.Code == a.BranchCode)?.Name,
+                    // The app's codes: capitalisation 1 (else 2, interest to the current account), at maturity 3 renews (else 1).
+                    CodigoCapitalizacao = a.Capitalisation is "S" or "1" ? "1" : "2", AccaoVencimento = a.Renewal is "S" or "1" ? "3" : "1",
                     SaldoMinimo = a.MinimumBalance, Taxa = a.Rate, TaxaInicial = a.Rate, SaldoContabilistico = a.Balance
                 };
             });
