@@ -216,7 +216,10 @@ namespace BankServer
         public string Code, Description, TermDescription;
         public int Units;
         public decimal Rate, Minimum, Maximum, MinimumBalance;
-        public bool Reinforcement, Savings;
+        public bool Reinforcement, Savings, Days;
+
+        /// <summary>When a deposit of this product made on the day matures: its units are days or months.</summary>
+        public DateTime Maturity(DateTime day) => Days ? day.AddDays(Units) : day.AddMonths(Units);
     }
 
     /// <summary>The pre-approved personal credit's terms: nominal rate, amount and term bounds, opening fee, early-repayment fee.</summary>

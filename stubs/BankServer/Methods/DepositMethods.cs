@@ -16,7 +16,7 @@ namespace BankServer
                 ListaProdutos = call.State.DepositProducts.Select(p => new
                 {
                     Produto = p.Code, DescricaoProduto = p.Description, DescricaoPrazo = p.TermDescription, NrUnidades = p.Units, Taxa = p.Rate, TaxaLiquida = Math.Round(p.Rate * (1 - InterestTax), 3),
-                    MinimoAbertura = p.Minimum, MaximoAbertura = p.Maximum, DataVencimento = DateTime.Today.AddMonths(p.Units)
+                    MinimoAbertura = p.Minimum, MaximoAbertura = p.Maximum, DataVencimento = p.Maturity(DateTime.Today)
                 }).ToList()
             });
             MethodLayer.Add("AberturaDPValidaDO", Access.Session, call =>
@@ -62,8 +62,10 @@ namespace BankServer
             MethodLayer.Add("LiquidacaoParcial", Access.Session, call => Liquidate(call, false));
         }
 
+        /// <summary>A product by its code; of a product sold in several terms (DP Net), the one of the units asked.</summary>
         static DepositProduct Product(MethodCall call, string code) =>
-            call.State.DepositProducts.FirstOrDefault(p => p.Code == code) ?? throw new BankError("INVALID_PRODUCT", "Produto inexistente.");
+            call.State.DepositProducts.FirstOrDefault(p => p.Code == code && (call.Find("NrUnidades") == null || (int)call.Find("NrUnidades") == p.Units))
+            ?? call.State.DepositProducts.FirstOrDefault(p => p.Code == code) ?? throw new BankError("INVALID_PRODUCT", "Produto inexistente.");
 
         static System.Collections.Generic.IEnumerable<Account> Deposits(MethodCall call) =>
             call.State.Accounts.Where(a => a.CustomerNumber == call.Subscription.CustomerNumber && a.Kind == "DP" && !a.Closed);
@@ -84,7 +86,7 @@ namespace BankServer
             {
                 AccountNumber = (45000000000L + (call.State.Accounts.Count + 1) * 101).ToString(), CustomerNumber = from.CustomerNumber, Product = product.Description, Kind = "DP",
                 ProductCode = product.Code, BranchCode = from.BranchCode, Rate = product.Rate, Units = product.Units, MinimumBalance = product.MinimumBalance, LinkedAccount = from.AccountNumber,
-                OpenedOn = DateTime.Today, Maturity = DateTime.Today.AddMonths(product.Units), Renewal = call.Str("Renovacao"), Capitalisation = call.Str("Capitalizacao"), OpenedInApp = true
+                OpenedOn = DateTime.Today, Maturity = product.Maturity(DateTime.Today), Renewal = call.Str("Renovacao"), Capitalisation = call.Str("Capitalizacao"), OpenedInApp = true
             };
             call.State.Accounts.Add(deposit);
             var transaction = Ledger.Post(call, from, amount, (0m, 0m), "DP", "CONSTITUICAO DEPOSITO " + deposit.AccountNumber, deposit);
