@@ -94,7 +94,7 @@ namespace Android.Widget
     {
         public AbsSeekBar(Context context) : base(context) { }
         public AbsSeekBar(Context context, IAttributeSet attrs) : base(context, attrs) { }
-        public Drawable Thumb { get; set; }
+        public Drawable Thumb { get; set; } = new ColorDrawable(Color.White);
     }
 
     public class SeekBar : AbsSeekBar
