@@ -7,7 +7,7 @@ namespace BankServer
     static class DepositMethods
     {
         /// <summary>Withholding tax on interest.</summary>
-        const decimal InterestTax = 0.28m;
+        internal const decimal InterestTax = 0.28m;
 
         public static void Register()
         {
@@ -63,7 +63,7 @@ namespace BankServer
         }
 
         /// <summary>A product by its code; of a product sold in several terms (DP Net), the one of the units asked.</summary>
-        static DepositProduct Product(MethodCall call, string code) =>
+        internal static DepositProduct Product(MethodCall call, string code) =>
             call.State.DepositProducts.FirstOrDefault(p => p.Code == code && (call.Find("NrUnidades") == null || (int)call.Find("NrUnidades") == p.Units))
             ?? call.State.DepositProducts.FirstOrDefault(p => p.Code == code) ?? throw new BankError("INVALID_PRODUCT", "Produto inexistente.");
 

@@ -131,13 +131,13 @@ namespace BankServer
             });
             MethodLayer.Add("ConsultaFIN", Access.Session, call =>
             {
-                var product = call.State.DepositProducts.FirstOrDefault(p => p.Code == call.Str("Produto")) ?? throw new BankError("INVALID_PRODUCT", "Produto inexistente.");
+                var product = DepositMethods.Product(call, call.Str("Produto"));
                 return new
                 {
                     Produto = product.Code, DescritivoProduto = product.Description, NomeCliente = call.Customer.Name, NrCliente = call.Customer.CustomerNumber, NrConta = call.Str("NrDOAssociada"),
-                    Prazo = product.TermDescription, DataInicio = DateTime.Today.ToString("yyyy-MM-dd"), DataVencimento = DateTime.Today.AddMonths(product.Units).ToString("yyyy-MM-dd"),
+                    Prazo = product.TermDescription, DataInicio = DateTime.Today.ToString("yyyy-MM-dd"), DataVencimento = product.Maturity(DateTime.Today).ToString("yyyy-MM-dd"),
                     Renovacao = call.Str("Renovacao"), MontanteMinimoAbertura = product.Minimum.ToString("0.00"), MontanteMaximoAbertura = product.Maximum.ToString("0.00"),
-                    SaldoMinimoManutencao = product.MinimumBalance.ToString("0.00"), RetencaoImposto = "28%",
+                    SaldoMinimoManutencao = product.MinimumBalance.ToString("0.00"), RetencaoImposto = (DepositMethods.InterestTax * 100).ToString("0.0", System.Globalization.CultureInfo.InvariantCulture), RetencaoImpostoAcores = (DepositMethods.InterestTax * 100).ToString("0.0", System.Globalization.CultureInfo.InvariantCulture),
                     TaxaFixa = new[] { new { Escalao = "1", TaxaAnualNominalBruta = product.Rate.ToString("0.000"), TaxaAnualNominalLiquida = (product.Rate * 0.72m).ToString("0.000") } }
                 };
             });
