@@ -145,8 +145,8 @@ namespace MelraTia.Tests.Bank
         public async Task CardPin_SentAsAnIsoFormat0Block_IsStoredInClear()
         {
             await Login();
-            // PIN field 041234FFFFFFFFFF XOR card field 0000345000000123 (the 12 digits before the check digit)
-            await Invoke<SetCardPin>(new SetCardPinInputData { Card = new AlriTo.Core.Framework.Proxies.CardWallets.SetCardPinCard { CardNumber = "4406440100001234", Pin = "041200AFFFFFFEDC" } });
+            // PIN field 041234FFFFFFFFFF XOR card field 0000644010000123 (the 12 digits before the check digit)
+            await Invoke<SetCardPin>(new SetCardPinInputData { Card = new AlriTo.Core.Framework.Proxies.CardWallets.SetCardPinCard { CardNumber = "4406440100001234", Pin = "041250BFEFFFFEDC" } });
 
             Assert.Equal("1234", _state.Cards.Single(c => c.CardNumber == "4406440100001234").Pin);
         }
