@@ -112,9 +112,10 @@ namespace BankServer
                 var account = OpenSavings(call, product, call.OwnAccount(call.Str("DoAssociada")));
                 return new { PmcLogEntryID = 0L, NrContaDepositoPrazo = account.AccountNumber };
             });
+            // The full query of a savings account or of a term deposit (DPNet's detail).
             MethodLayer.Add("ConsultaCompleta", Access.Session, call =>
             {
-                var a = SavingsAccount(call, call.Str("NrConta"));
+                var a = call.OwnAccount(call.Str("NrConta"));
                 var last = a.Movements.OrderByDescending(m => m.OperationDate);
                 return new
                 {
@@ -122,19 +123,21 @@ namespace BankServer
                     Balcao = a.BranchCode, DataAbertura = a.OpenedOn, Situacao = a.Closed ? "FECHADA" : "ACTIVA", ContaAssociada = a.LinkedAccount, ContaLancamento = a.LinkedAccount,
                     ValorUltimoDeposito = last.FirstOrDefault(m => m.DC == "1")?.Amount ?? 0, DataUltimoDeposito = last.FirstOrDefault(m => m.DC == "1")?.OperationDate ?? default,
                     ValorUltimoLevantamento = last.FirstOrDefault(m => m.DC == "0")?.Amount ?? 0, DataUltimoLevantamento = last.FirstOrDefault(m => m.DC == "0")?.OperationDate ?? default,
-                    DataVencimento = a.Maturity ?? default, Prazo = a.Units > 0 ? a.Units + "M" : "",
+                    DataVencimento = a.Maturity ?? default, Prazo = a.Units > 0 ? a.Units + "M" : "", DescricaoBalcao = call.State.Branches.FirstOrDefault(b => b.Code == a.BranchCode)?.Name,
+                    // The app's codes: capitalisation 1 (else 2, interest to the current account), at maturity 3 renews (else 1).
+                    CodigoCapitalizacao = a.Capitalisation is "S" or "1" ? "1" : "2", AccaoVencimento = a.Renewal is "S" or "1" ? "3" : "1",
                     SaldoMinimo = a.MinimumBalance, Taxa = a.Rate, TaxaInicial = a.Rate, SaldoContabilistico = a.Balance
                 };
             });
             MethodLayer.Add("ConsultaFIN", Access.Session, call =>
             {
-                var product = call.State.DepositProducts.FirstOrDefault(p => p.Code == call.Str("Produto")) ?? throw new BankError("INVALID_PRODUCT", "Produto inexistente.");
+                var product = DepositMethods.Product(call, call.Str("Produto"));
                 return new
                 {
                     Produto = product.Code, DescritivoProduto = product.Description, NomeCliente = call.Customer.Name, NrCliente = call.Customer.CustomerNumber, NrConta = call.Str("NrDOAssociada"),
-                    Prazo = product.TermDescription, DataInicio = DateTime.Today.ToString("yyyy-MM-dd"), DataVencimento = DateTime.Today.AddMonths(product.Units).ToString("yyyy-MM-dd"),
+                    Prazo = product.TermDescription, DataInicio = DateTime.Today.ToString("yyyy-MM-dd"), DataVencimento = product.Maturity(DateTime.Today).ToString("yyyy-MM-dd"),
                     Renovacao = call.Str("Renovacao"), MontanteMinimoAbertura = product.Minimum.ToString("0.00"), MontanteMaximoAbertura = product.Maximum.ToString("0.00"),
-                    SaldoMinimoManutencao = product.MinimumBalance.ToString("0.00"), RetencaoImposto = "28%",
+                    SaldoMinimoManutencao = product.MinimumBalance.ToString("0.00"), RetencaoImposto = (DepositMethods.InterestTax * 100).ToString("0.0", System.Globalization.CultureInfo.InvariantCulture), RetencaoImpostoAcores = (DepositMethods.InterestTax * 100).ToString("0.0", System.Globalization.CultureInfo.InvariantCulture),
                     TaxaFixa = new[] { new { Escalao = "1", TaxaAnualNominalBruta = product.Rate.ToString("0.000"), TaxaAnualNominalLiquida = (product.Rate * 0.72m).ToString("0.000") } }
                 };
             });
