@@ -143,14 +143,14 @@ namespace BankServer
             };
         }
 
-        /// <summary>The movements between the dates given, newest first; without dates, the last twenty.</summary>
+        /// <summary>The movements between the dates given, oldest first (the app reverses them to show); without dates, the last twenty.</summary>
         static object Movements(MethodCall call)
         {
             var account = call.OwnAccount(call.Str("accountNumber"));
             var start = call.Date("startDate");
             var end = call.Date("endDate");
             var movements = account.Movements.Where(m => (start == null || m.OperationDate.Date >= start.Value.Date) && (end == null || m.OperationDate.Date <= end.Value.Date))
-                .OrderByDescending(m => m.OperationDate).Take(start == null && end == null ? 20 : int.MaxValue);
+                .OrderByDescending(m => m.OperationDate).Take(start == null && end == null ? 20 : int.MaxValue).OrderBy(m => m.OperationDate);
             return new
             {
                 Header = new { accountNumber = account.AccountNumber, firstAccountOwnerName = call.Customer.Name },
