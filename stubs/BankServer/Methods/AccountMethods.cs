@@ -85,9 +85,10 @@ namespace BankServer
 
         public static string Flag(bool value) => value ? "1" : "0";
 
-        public static string SendCode(string to)
+        /// <summary>Sends a code of that many digits (the teen app's screens take eight).</summary>
+        public static string SendCode(string to, int digits = 6)
         {
-            var code = RandomNumberGenerator.GetInt32(100000, 1000000).ToString();
+            var code = RandomNumberGenerator.GetInt32((int)Math.Pow(10, digits - 1), (int)Math.Pow(10, digits)).ToString();
             Console.WriteLine($"Validation code for {to}: {code}");
             return code;
         }

@@ -164,10 +164,10 @@ namespace BankServer
             switch (operation)
             {
                 case "SetClientEmail":
-                    (teen.PendingEmail, teen.PendingEmailCode) = (call.Str("Email"), AccountMethods.SendCode(call.Str("Email")));
+                    (teen.PendingEmail, teen.PendingEmailCode) = (call.Str("Email"), AccountMethods.SendCode(call.Str("Email"), 8));
                     return null;
                 case "SetClientMobilePhone":
-                    (teen.PendingPhone, teen.PendingPhoneCode) = (call.Str("MobilePhone"), AccountMethods.SendCode(call.Str("MobilePhone")));
+                    (teen.PendingPhone, teen.PendingPhoneCode) = (call.Str("MobilePhone"), AccountMethods.SendCode(call.Str("MobilePhone"), 8));
                     return null;
                 case "ConfirmClientEmail":
                     var email = teen.PendingEmailCode != null && teen.PendingEmailCode == Decrypt(call.Str("EmailToken"), call.Subscription);
