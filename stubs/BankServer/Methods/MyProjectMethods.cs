@@ -123,7 +123,7 @@ namespace BankServer
                     Balcao = a.BranchCode, DataAbertura = a.OpenedOn, Situacao = a.Closed ? "FECHADA" : "ACTIVA", ContaAssociada = a.LinkedAccount, ContaLancamento = a.LinkedAccount,
                     ValorUltimoDeposito = last.FirstOrDefault(m => m.DC == "1")?.Amount ?? 0, DataUltimoDeposito = last.FirstOrDefault(m => m.DC == "1")?.OperationDate ?? default,
                     ValorUltimoLevantamento = last.FirstOrDefault(m => m.DC == "0")?.Amount ?? 0, DataUltimoLevantamento = last.FirstOrDefault(m => m.DC == "0")?.OperationDate ?? default,
-                    DataVencimento = a.Maturity ?? default, Prazo = a.Units + "M", DescricaoBalcao = call.State.Branches.FirstOrDefault(b => b.Code == a.BranchCode)?.Name,
+                    DataVencimento = a.Maturity ?? default, Prazo = a.Units > 0 ? a.Units + "M" : "", DescricaoBalcao = call.State.Branches.FirstOrDefault(b => b.Code == a.BranchCode)?.Name,
                     // The app's codes: capitalisation 1 (else 2, interest to the current account), at maturity 3 renews (else 1).
                     CodigoCapitalizacao = a.Capitalisation is "S" or "1" ? "1" : "2", AccaoVencimento = a.Renewal is "S" or "1" ? "3" : "1",
                     SaldoMinimo = a.MinimumBalance, Taxa = a.Rate, TaxaInicial = a.Rate, SaldoContabilistico = a.Balance

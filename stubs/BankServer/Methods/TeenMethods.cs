@@ -158,7 +158,8 @@ namespace BankServer
             return pin;
         }
 
-        /// <summary>A teen's new e-mail or phone gets a code; the code comes back as a token and confirms it.</summary>
+        /// <summary>A teen's new e-mail or phone gets a code of eight digits (the teen screens take eight); the code comes
+        /// back as a token and confirms it.</summary>
         static object Contact(MethodCall call, Teen teen, string operation)
         {
             switch (operation)
