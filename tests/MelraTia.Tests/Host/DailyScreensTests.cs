@@ -91,7 +91,7 @@ namespace MelraTia.Tests.Host
             });
         }
 
-        static void LoggedIn(Action<BankState> walk)
+        internal static void LoggedIn(Action<BankState> walk)
         {
             var state = BankState.Load();
             var subscription = state.Subscription(SubscriptionId);
@@ -141,7 +141,7 @@ namespace MelraTia.Tests.Host
             Assert.NotNull(Phone.Find(successButton));
         }
 
-        static void AnswerChallenge(Subscription subscription)
+        internal static void AnswerChallenge(Subscription subscription)
         {
             Assert.IsType<ChallengeActivity>(Phone.CurrentActivity);
             var cells = subscription.PendingChallenge;
@@ -150,15 +150,15 @@ namespace MelraTia.Tests.Host
         }
 
         /// <summary>Opens a screen no tab of the app reaches (the Enquiries and Movimentar tabs are not wired).</summary>
-        static void Navigate(Action<MelraTia.Core.Application.BaseNavigationService> go)
+        internal static void Navigate(Action<MelraTia.Core.Application.BaseNavigationService> go)
         {
             Phone.CurrentActivity.RunOnUiThread(() => go((MelraTia.Core.Application.BaseNavigationService)MelraTia.App.EvreTor.Instance.NavigationService));
             Program.Settle();
         }
 
-        static View Find(string id) => Phone.Find(id) ?? throw new InvalidOperationException("no #" + id + "\n" + Phone.DescribeScreen());
+        internal static View Find(string id) => Phone.Find(id) ?? throw new InvalidOperationException("no #" + id + "\n" + Phone.DescribeScreen());
 
-        static View WithText(string text)
+        internal static View WithText(string text)
         {
             Phone.RunUntil(() => Phone.Views().OfType<TextView>().Any(v => v.Text == text));
             return Phone.Views().OfType<TextView>().FirstOrDefault(v => v.Text == text);
@@ -168,8 +168,8 @@ namespace MelraTia.Tests.Host
 
         static EditText Field(int n) => Fields().ElementAt(n);
 
-        static void Type(View view, string text) { Phone.Type(view, text); Program.Settle(); }
+        internal static void Type(View view, string text) { Phone.Type(view, text); Program.Settle(); }
 
-        static void Tap(View view) { Phone.Tap(view); Program.Settle(); }
+        internal static void Tap(View view) { Phone.Tap(view); Program.Settle(); }
     }
 }
