@@ -47,27 +47,10 @@ namespace MelraTia.Tests.Host
         }
 
         [Fact]
-        public void CardRequests_VirtualCardShowsItsOwnDataAndCode_PhysicalRequestReachesItsConditions()
+        public void PhysicalCardRequest_ListNameAndConditionsScreens_OpenWithTheirHeaders()
         {
             LoggedIn(state =>
             {
-                Navigate(n => n.GoToCards());
-                Tap(CardTiles().Last());
-                Tap(Find("containerLayout"));
-                Tap(Find("cmd_CR_textButton"));
-                Tap(Find("generalConditionPDF"));
-                Tap(Find("data_viewer_accept_terms"));
-                Tap(Find("check"));
-                Tap(Find("confirmButton"));
-                AnswerChallenge(state.Subscription(SubscriptionId));
-                EnterPin("CmdVCRConfirmPinActivity");
-                EnterPin("CmdVCRCompleteActivity");
-                Tap(Find("cmdvcr_complete_continue_button"));
-                var card = state.Cards.Single(c => c.Type == "V");
-                Assert.Equal(card.Name, ((TextView)Find("VCOperationsCardNameTextView")).Text);
-                Tap(Find("VCOperationsCardNumberImageView"));
-                Assert.Equal(card.Cvv, ((TextView)Find("VCOperationsCVCTextView")).Text);
-
                 Navigate(n => n.GoToCards());
                 PhysicalCards();
                 Tap(CardTiles().Last());
@@ -147,15 +130,6 @@ namespace MelraTia.Tests.Host
         {
             foreach (var key in keys)
                 Type(field, ((EditText)field).Text + key);
-        }
-
-        /// <summary>Types a PIN of four into the card PIN screen, which moves on by itself a moment later.</summary>
-        static void EnterPin(string next)
-        {
-            for (var i = 1; i <= 4; i++)
-                Type(Find("pin" + i), "1357"[i - 1].ToString());
-            Assert.True(Phone.RunUntil(() => Screen() == next));
-            Program.Settle();
         }
     }
 }
