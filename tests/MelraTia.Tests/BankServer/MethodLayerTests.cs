@@ -39,8 +39,6 @@ namespace MelraTia.Tests.Bank
             _state = BankState.Load();
             _url = await BankServerHost.StartAsync(0, _state);
             AlriTo.Core.Utils.Environment.ServerUrl = _url;
-            // No outside network here: the public-IP lookup at login is refused at once instead of waiting on name lookups.
-            System.Net.WebRequest.DefaultWebProxy = new System.Net.WebProxy("http://127.0.0.1:9", true);
             // The phone's storage (vault, language files) starts empty for each test.
             System.Environment.SetEnvironmentVariable("MELRATIA_DATA", _data);
             var app = EvreTor.Instance;
