@@ -86,12 +86,7 @@ namespace BankServer
                 }
                 await Reply(context, result.Status, result.Answer);
             });
-            app.MapGet("/ama/authorize", context =>
-            {
-                context.Response.ContentType = "text/html; charset=utf-8";
-                return context.Response.WriteAsync($"<html><body><h1>Autenticação.gov</h1><form method='post'><input type='hidden' name='process_id' value='{System.Net.WebUtility.HtmlEncode(context.Request.Query["process_id"])}'/>" +
-                    "NIF <input name='nif'/> PIN <input name='pin' type='password'/><button>Autorizar</button></form></body></html>");
-            });
+            app.MapGet("/ama/authorize", context => SignInPage(context, context.Request.Query["process_id"], null));
             app.MapPost("/ama/authorize", async context =>
             {
                 var form = await context.Request.ReadFormAsync();
@@ -109,11 +104,19 @@ namespace BankServer
                     }
                 }
                 if (location == null)
-                    await Reply(context, 401, new { error = "invalid_credentials" });
+                    await SignInPage(context, form["process_id"], "O NIF ou o PIN não estão corretos.");
                 else
                     context.Response.Redirect(location);
             });
             app.MapGet("/ama/done", context => context.Response.WriteAsync("Autorizado."));
+        }
+
+        /// <summary>The sign-in form; after a wrong NIF or PIN it comes back with the error above the fields, as the page does.</summary>
+        static Task SignInPage(HttpContext context, string processId, string error)
+        {
+            context.Response.ContentType = "text/html; charset=utf-8";
+            return context.Response.WriteAsync($"<html><body><h1>Autenticação.gov</h1>{(error == null ? "" : $"<p class='error'>{error}</p>")}<form method='post'><input type='hidden' name='process_id' value='{System.Net.WebUtility.HtmlEncode(processId)}'/>" +
+                "NIF <input name='nif'/> PIN <input name='pin' type='password'/><button>Autorizar</button></form></body></html>");
         }
 
         static (int, object) Route(BankState state, HttpContext context, string method, string path, JObject request)
@@ -151,7 +154,10 @@ namespace BankServer
                 case "POST service/ama/authorization":
                     return (200, Authorise(state, Current(), (string)request["ama_token"]));
                 case "GET service/ama/customer":
-                    var c = Citizen(Current(Tail(3)));
+                    var reading = Current(Tail(3));
+                    var c = Citizen(reading);
+                    if (reading.Status == OpeningStatus.AMAFetchingData)
+                        reading.Status = OpeningStatus.AMAReturned;
                     return (200, new
                     {
                         customer = new
@@ -238,13 +244,14 @@ namespace BankServer
 
         static Citizen Citizen(OpeningProcess process) => process.Citizen ?? throw new BankError("NO_AMA_DATA", "O processo ainda não tem a autorização da Autenticação.gov.");
 
+        /// <summary>The sign-in's identity joins the process, which then stands at AMAFetchingData until the app reads the customer's data.</summary>
         static object Authorise(BankState state, OpeningProcess process, string token)
         {
             if (token == null || !state.AmaTokens.Remove(token, out var citizen))
                 throw new BankError("AMA_TOKEN_INVALID", "A autorização da Autenticação.gov não é válida.");
             process.Citizen = citizen;
             process.Status = state.Customers.Any(c => c.Nif == citizen.Nif) ? OpeningStatus.AlreadyClient
-                : citizen.BirthDate.AddYears(18) > DateTime.Today ? OpeningStatus.NotInAdulthood : OpeningStatus.AMAReturned;
+                : citizen.BirthDate.AddYears(18) > DateTime.Today ? OpeningStatus.NotInAdulthood : OpeningStatus.AMAFetchingData;
             return new { };
         }
 

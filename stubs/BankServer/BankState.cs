@@ -335,7 +335,7 @@ namespace BankServer
     public class OpeningProcess
     {
         public string ProcessId, DeviceId, Email, EmailCode, MobileCode, Pin, Password, SmsToken;
-        public OpeningStatus Status = OpeningStatus.Started;
+        public OpeningStatus Status = OpeningStatus.NotStarted;
         public bool EmailVerified;
         public Citizen Citizen;
         public Dictionary<string, Newtonsoft.Json.Linq.JToken> Steps = new Dictionary<string, Newtonsoft.Json.Linq.JToken>();

@@ -2,29 +2,45 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Net.Http;
 using System.Threading.Tasks;
+using DorroVan;
 using MelraTia.App;
 using MelraTia.Core.HttpRequests.Models.CMD.Requests;
 using MelraTia.Core.HttpRequests.Services.CMD;
+using MelraTia.Core.Utils;
+using MelraTia.Core.ViewModels.Cmd;
+using MelraTia.Tests.Framework;
 using Xunit;
 
 namespace MelraTia.Tests.Bank
 {
     public partial class MethodLayerTests
     {
-        /// <summary>The account-opening services as the Cmd view models call them; the digital-ID sign-in is the web page the app shows.</summary>
+        /// <summary>
+        /// The account-opening services as the Cmd view models call them, from a new process; the digital-ID sign-in is the web page the
+        /// app shows, whose address after the sign-in CmdGovAuthenticationViewModel takes on to the customer's data.
+        /// </summary>
         [Fact]
-        public async Task AccountOpening_FromTokenToChallenge_CreatesACustomerWhoCanRegisterTheApp()
+        public async Task AccountOpening_FromANewProcessThroughTheSignInToChallenge_CreatesACustomerWhoCanRegisterTheApp()
         {
+            EvreTor.Instance.AlertsService = System.Reflection.DispatchProxy.Create<IAlertsService, FrameworkTests.Recorder<IAlertsService>>();
+            EvreTor.Instance.NavigationService = System.Reflection.DispatchProxy.Create<MelraTia.Core.INavigationService, FrameworkTests.Recorder<MelraTia.Core.INavigationService>>();
             EvreTor.Instance.CmdClearAccountCreationCache();
             var processId = await EvreTor.Instance.CmdCache.GetProcessId(true);
+            Assert.Equal((int)CmdAccountCreationStep.NotStarted, (await OpeningProcessStatusService.Invoke()).StatusId);
             var link = await AmaAuthenticationLinkService.Invoke();
             using var browser = new HttpClient(new HttpClientHandler { AllowAutoRedirect = false });
-            var signIn = await browser.PostAsync(link.AuthUrl, new FormUrlEncodedContent(new Dictionary<string, string> { ["process_id"] = processId, ["nif"] = "245678903", ["pin"] = "1234" }));
-            var amaToken = signIn.Headers.Location.Fragment.Split('#', '&').First(p => p.StartsWith("access_token=")).Substring("access_token=".Length);
+            Task<HttpResponseMessage> SignIn(string pin) =>
+                browser.PostAsync(link.AuthUrl, new FormUrlEncodedContent(new Dictionary<string, string> { ["process_id"] = processId, ["nif"] = "245678903", ["pin"] = pin }));
 
-            Assert.True(await AmaAuthorizationService.Invoke(new AmaAuthorizationRequest { AmaToken = amaToken, ProcessId = processId }));
-            var identity = await CustomerDataAmaService.Invoke();
-            Assert.Equal(("245678903", "Marta"), (identity.Customers.TaxNumber, identity.Customers.Name));
+            var refused = await SignIn("9999");
+            Assert.Contains("O NIF ou o PIN não estão corretos.", await refused.Content.ReadAsStringAsync());
+            var government = new CmdGovAuthenticationViewModel();
+            Assert.True(government.GetAuthTokenFrom((await SignIn("1234")).Headers.Location.ToString()));
+            await government.NavigateNextAsync();
+
+            Assert.Equal(nameof(MelraTia.Core.INavigationService.GoToCmdSetEmail), FrameworkTests.Recorder<MelraTia.Core.INavigationService>.Calls.Last().Name);
+            Assert.Equal((int)CmdAccountCreationStep.AMAReturned, (await OpeningProcessStatusService.Invoke()).StatusId);
+            Assert.StartsWith("Marta", EvreTor.Instance.CmdCache.CustomerName);
             Assert.True(await SaveOpeningBranchService.Invoke(new SaveOpeningBranchRequest { Code = 202, ProcessId = processId }));
             Assert.True(await SaveOpeningGeneralTermsService.Invoke(new SaveOpeningGeneralTermsRequest { GeneralTerms = true, ProcessId = processId }));
             Assert.True(await SaveOpeningGeneralDataProtectionService.Invoke(new SaveOpeningGeneralDataProtectionRequest { CommunicationFromCA = true, ProcessId = processId }));
