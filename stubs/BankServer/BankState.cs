@@ -53,7 +53,10 @@ namespace BankServer
         [JsonIgnore] public HashSet<string> OpeningTokens = new HashSet<string>();
         [JsonIgnore] public Dictionary<string, Citizen> AmaTokens = new Dictionary<string, Citizen>();
         [JsonIgnore] public System.Security.Cryptography.RSA WalletKey = System.Security.Cryptography.RSA.Create(2048);
+        /// <summary>The device handles registered for notifications (RegistarDispositivo), with their subscription.</summary>
         [JsonIgnore] public Dictionary<string, string> RegisteredDevices = new Dictionary<string, string>();
+        /// <summary>The push messages waiting for each device handle, answered once at GET /push/{handle}.</summary>
+        [JsonIgnore] public Dictionary<string, List<object>> PushMessages = new Dictionary<string, List<object>>();
         [JsonIgnore] public TimeSpan SessionTimeout = TimeSpan.FromMinutes(10);
 
         public static string DefaultDataFile => Path.Combine(AppContext.BaseDirectory, "bankdata.json");

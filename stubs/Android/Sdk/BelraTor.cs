@@ -1,13 +1,17 @@
 // Stands in for the payment-authorisation SDK, the Java library behind 003's Lorderio.Elvetix.SW.Belrator.BelraTor,
 // registered in the stand-in VM under that class's JNI name. A plain sign-in service on the device: register keeps
 // the wallet (phone, PIN, activation code, ids), init opens it with the PIN, and the purchases waiting for the
-// customer's authorisation are listed, read, confirmed or rejected with it. Each call answers its listener with a
-// status code and a description, as the Java SDK does.
+// customer's authorisation are listed, read, confirmed or rejected with it at the bank's MB WAY service (the bank
+// server MELRATIA_SERVER names, default http://127.0.0.1:5080). Each call answers its listener with a status code and
+// a description, as the Java SDK does.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
+using System.Net.Http;
 using System.Runtime.CompilerServices;
+using System.Text;
+using System.Text.Json;
 using Java.Interop;
 
 namespace Sdk.Belrator
@@ -19,7 +23,7 @@ namespace Sdk.Belrator
 		const string StatusCallback = "(Ljava/lang/String;Ljava/lang/String;)V";
 
 		static readonly object gate = new object ();
-		static readonly List<PendingOperation> pending = new List<PendingOperation> ();
+		static readonly HttpClient http = new HttpClient ();
 		static string [] wallet;
 		static bool open;
 
@@ -33,14 +37,6 @@ namespace Sdk.Belrator
 			JavaVM.RegisterClass ("lorderio/elvetix/sw/belrator/model/OperationData", typeof (OperationData));
 			JavaVM.RegisterClass ("lorderio/elvetix/sw/belrator/model/PendingOperation", typeof (PendingOperation));
 			JavaVM.RegisterClass ("lorderio/elvetix/sw/belrator/implementation/utils/CONST$EnumSdkEnv", typeof (EnumSdkEnv));
-		}
-
-		// A merchant's purchase that waits for the customer's authorisation (what the SDK's server pushes), known to the
-		// SDK by its id: the bank's service operation code past its first ten characters.
-		public static void AddPendingOperation (string serviceOperationCode, int amount, int currencyCode, string merchantName, string description)
-		{
-			lock (gate)
-				pending.Add (new PendingOperation (serviceOperationCode, amount, currencyCode, merchantName, description));
 		}
 
 		public static void init (object context, string pin, EnumSdkEnv env, object listener)
@@ -69,7 +65,7 @@ namespace Sdk.Belrator
 		public static void requestStrongAuthenticationWithoutPopup (string pin, string serviceOperationCode, object listener)
 		{
 			PendingOperation operation;
-			string status = Find (pin, serviceOperationCode, false, out operation);
+			string status = Find (pin, serviceOperationCode, null, out operation);
 			if (operation != null)
 				Answer (listener, "onResult", "(Lsibs/elvetix/sw/belrator/model/OperationData;Ljava/lang/String;Ljava/lang/String;)V", status, new OperationData (operation));
 			else
@@ -86,7 +82,7 @@ namespace Sdk.Belrator
 			string pin;
 			lock (gate)
 				pin = wallet? [2];
-			Answer (listener, "onResult", StatusCallback, Find (pin, serviceOperationCode, true, out _));
+			Answer (listener, "onResult", StatusCallback, Find (pin, serviceOperationCode, false, out _));
 		}
 
 		// The wallet's pending operations; a code narrows them to that operation.
@@ -95,7 +91,7 @@ namespace Sdk.Belrator
 			string status;
 			var found = new List<object> ();
 			lock (gate) {
-				status = Check (pin);
+				var pending = Pending (pin, out status);
 				if (status == Success)
 					found.AddRange (pending.Where (o => string.IsNullOrEmpty (serviceOperationCode) || o.getServiceOperationCode () == serviceOperationCode));
 			}
@@ -104,16 +100,40 @@ namespace Sdk.Belrator
 
 		static string Check (string pin) => !open ? NotOpen : wallet [2] != pin ? WrongPin : Success;
 
-		// The operation of that code once the PIN opens the wallet; settling it takes it off the pending list.
-		static string Find (string pin, string serviceOperationCode, bool settle, out PendingOperation operation)
+		// The purchases waiting for the wallet's holder at the bank, once the PIN opens the wallet (the bank checks it too).
+		static List<PendingOperation> Pending (string pin, out string status)
+		{
+			status = Check (pin);
+			if (status != Success)
+				return new List<PendingOperation> ();
+			var answer = Ask ("/mbway/pending", new { Ids = wallet [4], Pin = pin });
+			if (answer == null)
+				status = WrongPin;
+			return answer?.EnumerateArray ().Select (o => new PendingOperation (o.GetProperty ("Id").GetString (), (int) Math.Round (o.GetProperty ("Amount").GetDecimal () * 100), 9782,
+				o.GetProperty ("Merchant").GetString (), o.GetProperty ("Description").GetString ())).ToList () ?? new List<PendingOperation> ();
+		}
+
+		// The operation of that code once the PIN opens the wallet; an answer (authorised or not) settles it at the bank,
+		// which takes it off the pending list.
+		static string Find (string pin, string serviceOperationCode, bool? authorise, out PendingOperation operation)
 		{
 			lock (gate) {
-				string status = Check (pin);
-				operation = status == Success ? pending.FirstOrDefault (o => o.getServiceOperationCode () == serviceOperationCode) : null;
-				if (operation != null && settle)
-					pending.Remove (operation);
+				operation = Pending (pin, out string status).FirstOrDefault (o => o.getServiceOperationCode () == serviceOperationCode);
+				if (operation != null && authorise != null && Ask ("/mbway/answer", new { Ids = wallet [4], Pin = pin, Id = serviceOperationCode, Authorised = authorise }) == null)
+					operation = null;
 				return status == Success && operation == null ? NotPending : status;
 			}
+		}
+
+		// A JSON request to the bank's MB WAY service; null when the bank refuses it.
+		static JsonElement? Ask (string route, object request)
+		{
+			string server = Environment.GetEnvironmentVariable ("MELRATIA_SERVER");
+			var message = new HttpRequestMessage (HttpMethod.Post, (string.IsNullOrEmpty (server) ? "http://127.0.0.1:5080" : server.TrimEnd ('/')) + route) {
+				Content = new StringContent (JsonSerializer.Serialize (request), Encoding.UTF8, "application/json")
+			};
+			using var response = http.Send (message);
+			return response.IsSuccessStatusCode ? JsonDocument.Parse (response.Content.ReadAsStream ()).RootElement.Clone () : null;
 		}
 
 		// Calls the listener's Java method with the leading arguments, then the status and its description.

@@ -37,7 +37,7 @@ namespace BankServer
             {
                 var handle = call.Str("DeviceHandle") ?? throw new BankError("INVALID_DEVICE", "Dispositivo sem identificador.");
                 var id = Convert.ToHexString(SHA256.HashData(Encoding.UTF8.GetBytes(call.Subscription.SubscriptionId + handle))).Substring(0, 16);
-                call.State.RegisteredDevices[id] = handle;
+                call.State.RegisteredDevices[handle] = call.Subscription.SubscriptionId;
                 return new { IdRegisto = id };
             });
             MethodLayer.Add("ConsultaCartoesWallet", Access.Session, call =>

@@ -1,32 +1,90 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Net.Http;
 using System.Threading.Tasks;
-using MelraTia.Core.Application;
-using MelraTia.Core.Models;
+using AlriTo.Core.Data;
+using DorroVan;
+using MelraTia.App;
+using MelraTia.Core.Input.CardWallets;
+using MelraTia.Core.Input.ValmeLix;
+using MelraTia.Core.Output.ValmeLix;
+using MelraTia.Core.Services.CardWallets;
+using MelraTia.Core.Services.ValmeLix;
+using MelraTia.Core.Services;
+using MelraTia.Core.ViewModels.ValmeLix;
 using MelraTia.Droid.Activities.ValmeLix;
+using MelraTia.Tests.Framework;
+using meltania.Proxies;
+using Newtonsoft.Json.Linq;
 using Xunit;
 
-namespace MelraTia.Tests.Lorderio
+namespace MelraTia.Tests.Bank
 {
-    // BelraTorService's calls go through 003's BelraTor bindings and the JNI routing to the SDK stand-in, whose
-    // answers come back to its listeners.
-    public class BelraTorSdkTests
+    // The "Compra Online" screens' view models with BelraTorService, whose calls go through 003's BelraTor bindings and the JNI routing
+    // to the SDK stand-in; the stand-in reads and answers the purchases at the bank server's MB WAY service.
+    public partial class MethodLayerTests
     {
         [Fact]
-        public async Task InitOpensTheRegisteredWalletWithItsPinThenListsThePendingOperations()
+        public async Task OnlinePurchases_ListedThroughTheSdk_OneAuthorisedAndOneRejectedSettleAtTheBankAndTheCardShowsTheAuthorisedOne()
         {
-            Sdk.Belrator.BelraTor.AddPendingOperation("ABCDEF", 1250, 9782, "Loja Azul", "Encomenda 7");
-            var service = new BelraTorService(null);
+            await SignInForOnlinePurchases();
+            // The list as its screen loads it: the bank's purchases waiting for the holder, each read through the SDK.
+            var list = new ValmeLixOperationsListViewModel { I3DSecure = new BelraTorService(null) };
+            Appear(list, () => list.Operations?.PendingOperations.Count == 2);
+            var purchases = list.Operations.PendingOperations;
+            Assert.Equal(new[] { ("Livraria Online", 2490), ("Loja de Música", 999) }, purchases.Select(p => (p.MerchantName, p.Amount)));
 
-            Assert.Equal(BelraTorStatus.SUCCESS, await service.RegisterBelraTor("351", "912345678", "1357", "A1B2C3", "7"));
-            Assert.Equal(int.Parse(Sdk.Belrator.BelraTor.WrongPin), (int) await service.InitBelraTor("9999"));
-            Assert.Equal(BelraTorStatus.SUCCESS, await service.InitBelraTor("1357"));
+            await new ValmeLixConfirmationViewModel { I3DSecure = new BelraTorService(null), OperationData = purchases[0] }.ValmeLixAuthAction(ValmeLixAction.Accept);
+            await new ValmeLixConfirmationViewModel { I3DSecure = new BelraTorService(null), OperationData = purchases[1] }.ValmeLixAuthAction(ValmeLixAction.Reject);
 
-            ValmeLixPendingOperationsData result = await service.GetPendingOperations("", "1357");
+            Assert.Equal(2, FrameworkTests.Recorder<MelraTia.Core.INavigationService>.Calls.Count(c => c.Name == nameof(MelraTia.Core.INavigationService.GoToValmeLixAuthComplete)));
+            Assert.Equal(new[] { "AUTHORISED", "REJECTED" }, _state.SecureAuthorisations.Select(a => a.State));
+            Assert.Empty(Assert.IsType<ConsultarMobile3DSOutputData>(await Invoke<ConsultarMobile3DS>(new ConsultarMobile3DSInputData())).Cartoes);
+            Assert.Empty((await new BelraTorService(null).GetPendingOperations("", EvreTor.Instance.ValmeLixPin)).PendingOperations);
+            var movements = Assert.IsType<ConsultaMovimentosCartaoCreditoRequestData>(await Invoke<ConsultaMovimentosCartaoCredito>(
+                new MovimentoCartaoCreditoData { NrContaCartao = "91000000505", DataInicio = System.DateTime.Today, DataFim = System.DateTime.Today }));
+            Assert.Equal(("D", -24.90m), movements.Movimentos.Where(m => m.LinhaDescritivo1 == "LIVRARIA ONLINE").Select(m => (m.DC, m.Montante)).Single());
+        }
 
-            Assert.Equal(BelraTorStatus.SUCCESS, result.Status);
-            ValmeLixPendingOperationData operation = Assert.Single(result.PendingOperations);
-            Assert.Equal(1250, operation.Amount);
-            Assert.Equal("Loja Azul", operation.MerchantName);
-            Assert.Equal("ABCDEF", operation.ServiceOperationCode);
+        [Fact]
+        public async Task MerchantPurchase_AfterLogin_ReachesTheRegisteredDeviceAsAPushThatOpensItsConfirmation()
+        {
+            await SignInForOnlinePurchases();
+            // As NewDashboardViewModel registers the device's Firebase token after the login.
+            await Invoke<RegistarDispositivo>(new RegistarDispositivoInputData { DeviceHandle = "firebase-token-7", TagNotificacao = "Subs" });
+            using var merchant = new HttpClient { BaseAddress = new System.Uri(_url) };
+            var purchase = await merchant.PostAsync("/merchant/purchase", new StringContent("{\"CardNumber\":\"5583240000005678\",\"Merchant\":\"Loja Verde\",\"Amount\":12.50}", System.Text.Encoding.UTF8, "application/json"));
+            var code = (string)JObject.Parse(await purchase.Content.ReadAsStringAsync())["OperationCode"];
+
+            var push = (JObject)Assert.Single(JArray.Parse(await merchant.GetStringAsync("/push/firebase-token-7")));
+            Assert.Empty(JArray.Parse(await merchant.GetStringAsync("/push/firebase-token-7")));
+            Plugin.CurrentActivity.CrossCurrentActivity.Current.Activity = new global::Android.App.Activity();
+            Firebase.Messaging.FirebaseMessagingService.Deliver(typeof(MelraTia.Droid.Services.CAFirebaseMessagingService),
+                new Firebase.Messaging.RemoteMessage(push["Data"].ToObject<Dictionary<string, string>>(), (string)push["Title"], (string)push["Body"]));
+            // MainActivity's valmelix link opens the confirmation with no operation: it reads the pushed one through the SDK.
+            var confirmation = new ValmeLixConfirmationViewModel { I3DSecure = new BelraTorService(null) };
+            Appear(confirmation, () => confirmation.OperationData != null);
+
+            Assert.Equal(("Loja Verde", 1250, code), (confirmation.OperationData.MerchantName, confirmation.OperationData.Amount, confirmation.OperationData.ServiceOperationCode));
+        }
+
+        /// <summary>The login, and the SDK's service at this test's bank server with no wallet opened yet on the app's side, as after a logout.</summary>
+        async Task SignInForOnlinePurchases()
+        {
+            await Login();
+            System.Environment.SetEnvironmentVariable("MELRATIA_SERVER", _url);
+            EvreTor.Instance.ClearValmeLixData();
+            EvreTor.Instance.AlertsService = System.Reflection.DispatchProxy.Create<IAlertsService, FrameworkTests.Recorder<IAlertsService>>();
+            EvreTor.Instance.NavigationService = System.Reflection.DispatchProxy.Create<MelraTia.Core.INavigationService, FrameworkTests.Recorder<MelraTia.Core.INavigationService>>();
+            FrameworkTests.Recorder<MelraTia.Core.INavigationService>.Calls.Clear();
+        }
+
+        /// <summary>A screen's view model appears on the UI thread, to which its calls come back as on the phone, until the screen shows what is asked.</summary>
+        static void Appear(BaseValmeLixViewModel viewModel, System.Func<bool> shown)
+        {
+            global::Android.OS.Looper.Reset();
+            new global::Android.OS.Handler().Post(viewModel.ViewWillAppear);
+            Assert.True(global::Android.Runtime.Phone.RunUntil(shown));
         }
     }
 }
