@@ -1,5 +1,5 @@
 // Stands in for the bank's servers: the bank's own records (customers, subscriptions, accounts, cards, payees),
-// kept in memory and seeded from bankdata.json beside the server.
+// kept in memory and seeded from bankdata.json beside the server (the language files from languages.json).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -58,8 +58,14 @@ namespace BankServer
 
         public static string DefaultDataFile => Path.Combine(AppContext.BaseDirectory, "bankdata.json");
 
-        public static BankState Load(string file = null) =>
-            JsonConvert.DeserializeObject<BankState>(File.ReadAllText(file ?? DefaultDataFile));
+        public static BankState Load(string file = null)
+        {
+            file ??= DefaultDataFile;
+            var state = JsonConvert.DeserializeObject<BankState>(File.ReadAllText(file));
+            // The language files (texts by section, a file a language) lie in languages.json beside the data file.
+            state.Languages = JsonConvert.DeserializeObject<Dictionary<string, LanguageFile>>(File.ReadAllText(Path.Combine(Path.GetDirectoryName(Path.GetFullPath(file)), "languages.json")));
+            return state;
+        }
 
         public Subscription Subscription(string id) => Subscriptions.FirstOrDefault(s => s.SubscriptionId == id);
         public Customer Customer(string number) => Customers.FirstOrDefault(c => c.CustomerNumber == number);
