@@ -55,7 +55,7 @@ namespace MelraTia.Host
             Directory.CreateDirectory(dataDirectory);
             System.Environment.SetEnvironmentVariable("MELRATIA_DATA", dataDirectory);
             Phone.DataDirectory = dataDirectory;
-            _toastsShown = 0;
+            _toastsShown = _intentsShown = 0;
             Phone.Start(typeof(TalbeRaApplication));
             Settle();
         }
@@ -92,8 +92,8 @@ namespace MelraTia.Host
                 : Phone.Find(name) ?? throw new ArgumentException("no view #" + name);
         }
 
-        /// <summary>The screen: the activity, its fragments, an open dialog, each shown view (Phone.DescribeScreen) and
-        /// the toasts shown since the last time.</summary>
+        /// <summary>The screen: the activity, its fragments, an open dialog, each shown view (Phone.DescribeScreen), the
+        /// toasts shown and the intents sent out of the app since the last time.</summary>
         public static string Screen()
         {
             var fragments = (Phone.CurrentActivity as Android.Support.V4.App.FragmentActivity)?.SupportFragmentManager.Fragments;
@@ -103,9 +103,21 @@ namespace MelraTia.Host
             foreach (var toast in Phone.Toasts.Skip(_toastsShown))
                 text += "\ntoast \"" + toast + "\"";
             _toastsShown = Phone.Toasts.Count;
+            foreach (var intent in Phone.ExternalIntents.Skip(_intentsShown))
+                text += "\nintent " + Outside(intent);
+            _intentsShown = Phone.ExternalIntents.Count;
             return text;
         }
 
-        static int _toastsShown;
+        static int _toastsShown, _intentsShown;
+
+        /// <summary>An intent the app sends out of itself (a dialler, e-mail, browser, maps), as one line: its action, data
+        /// or type and extras (a chooser's: its target's).</summary>
+        static string Outside(Android.Content.Intent intent)
+        {
+            if (intent.Extras?.Get(Android.Content.Intent.ExtraIntent) is Android.Content.Intent target) intent = target;
+            var extras = intent.Extras?.KeySet().Select(k => k.Replace("android.intent.extra.", "") + "=" + (intent.Extras.Get(k) is string[] list ? string.Join(",", list) : intent.Extras.Get(k)));
+            return string.Join(" ", new[] { intent.Action?.Replace("android.intent.action.", ""), intent.Data?.ToString(), intent.Type }.Concat(extras ?? new string[0]).Where(p => !string.IsNullOrEmpty(p)));
+        }
     }
 }

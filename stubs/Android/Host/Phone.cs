@@ -459,6 +459,7 @@ namespace Android.Runtime
             if (name != "") parts.Add("#" + name);
             if (!v.Enabled) parts.Add("disabled");
             if (v is CompoundButton cb) parts.Add(cb.Checked ? "checked" : "unchecked");
+            if (v.Selected && v.Parent is Android.Support.Design.Widget.TabLayout) parts.Add("selected");
             if (v is ProgressBar pb) parts.Add("progress=" + pb.Progress + "/" + pb.Max);
             if (v is TextView tv)
             {

@@ -1,5 +1,6 @@
 // Stands in for Android.Locations (Mono.Android) and Google Play Services (Android.Gms.Common, Maps, Tasks):
-// the phone's position is a host setting; a map keeps its markers and camera and calls back as Play Services does.
+// the phone's position is a host setting; a map keeps its markers and camera and calls back as Play Services does;
+// the map's view shows its markers and the open info window, which a tap reaches.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -138,11 +139,15 @@ namespace Android.Gms.Maps.Model
 
     public class Marker : Java.Lang.Object
     {
-        internal Marker(MarkerOptions o) { Position = o.Position; Title = o.Title; Snippet = o.Snippet; }
+        readonly Android.Gms.Maps.GoogleMap _map;
+        internal Marker(Android.Gms.Maps.GoogleMap map, MarkerOptions o) { _map = map; Position = o.Position; Title = o.Title; Snippet = o.Snippet; }
         public LatLng Position { get; set; }
         public string Title { get; set; }
         public string Snippet { get; set; }
         public bool Visible { get; set; } = true;
+        public bool IsInfoWindowShown => _map.InfoWindowMarker == this;
+        public void ShowInfoWindow() => _map.InfoWindowMarker = this;
+        public void HideInfoWindow() { if (IsInfoWindowShown) _map.InfoWindowMarker = null; }
     }
 }
 
@@ -167,11 +172,17 @@ namespace Android.Gms.Maps
         public static CameraUpdate ZoomTo(float zoom) => new CameraUpdate(c => new CameraPosition(c.Target, zoom));
     }
 
-    /// <summary>A map: its markers and camera; the host can click a marker's info window.</summary>
+    /// <summary>A map: its markers and camera, and the marker whose info window shows (one at a time, as on a phone: a tap
+    /// on a marker opens its info window, a tap on the info window raises InfoWindowClick).</summary>
     public class GoogleMap : Java.Lang.Object
     {
         readonly List<Marker> _markers = new List<Marker>();
         IOnCameraChangeListener _cameraListener;
+        Marker _infoWindow;
+
+        /// <summary>Raised when the markers or the shown info window change (the map's view redraws).</summary>
+        internal event Action Changed;
+        internal Marker InfoWindowMarker { get => _infoWindow; set { _infoWindow = value; Changed?.Invoke(); } }
 
         public IReadOnlyList<Marker> Markers => _markers;
         public CameraPosition CameraPosition { get; private set; } = new CameraPosition(new LatLng(0, 0), 2);
@@ -179,8 +190,8 @@ namespace Android.Gms.Maps
 
         public event EventHandler<InfoWindowClickEventArgs> InfoWindowClick;
 
-        public Marker AddMarker(MarkerOptions options) { var m = new Marker(options); _markers.Add(m); return m; }
-        public void Clear() => _markers.Clear();
+        public Marker AddMarker(MarkerOptions options) { var m = new Marker(this, options); _markers.Add(m); Changed?.Invoke(); return m; }
+        public void Clear() { _markers.Clear(); InfoWindowMarker = null; }
         public void MoveCamera(CameraUpdate update) { CameraPosition = update.Apply(CameraPosition); _cameraListener?.OnCameraChange(CameraPosition); }
         public void AnimateCamera(CameraUpdate update) => MoveCamera(update);
         public void AnimateCamera(CameraUpdate update, int durationMs, ICancelableCallback callback)
@@ -206,7 +217,35 @@ namespace Android.Gms.Maps
     public class SupportMapFragment : Android.Support.V4.App.Fragment
     {
         readonly GoogleMap _map = new GoogleMap();
-        public override Android.Views.View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState) => new Android.Widget.FrameLayout(Activity);
+        public override Android.Views.View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState) => new MapSurface(Activity, _map);
         public void GetMapAsync(IOnMapReadyCallback callback) => Looper.MainLooper.Post(() => callback.OnMapReady(_map));
+    }
+
+    /// <summary>The map as the user sees it: a view for each visible marker (its title; a tap opens its info window) and
+    /// the open info window (title and snippet; a tap clicks it).</summary>
+    sealed class MapSurface : Android.Widget.FrameLayout
+    {
+        public MapSurface(Context context, GoogleMap map) : base(context)
+        {
+            void Populate()
+            {
+                RemoveAllViews();
+                foreach (var marker in map.Markers.Where(m => m.Visible))
+                {
+                    var view = new MapMarker(Context) { Text = marker.Title };
+                    view.Click += (s, e) => marker.ShowInfoWindow();
+                    AddView(view);
+                    if (!marker.IsInfoWindowShown) continue;
+                    var info = new InfoWindow(Context) { Text = marker.Title + (string.IsNullOrEmpty(marker.Snippet) ? "" : " — " + marker.Snippet) };
+                    info.Click += (s, e) => map.ClickInfoWindow(marker);
+                    AddView(info);
+                }
+            }
+            map.Changed += Populate;
+            Populate();
+        }
+
+        sealed class MapMarker : Android.Widget.TextView { public MapMarker(Context context) : base(context) { } }
+        sealed class InfoWindow : Android.Widget.TextView { public InfoWindow(Context context) : base(context) { } }
     }
 }

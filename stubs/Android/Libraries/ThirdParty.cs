@@ -5,6 +5,8 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
+using System.Text.RegularExpressions;
 using Android.App;
 using Android.Content;
 using Android.Graphics.Drawables;
@@ -120,7 +122,8 @@ namespace Syncfusion.SfPdfViewer.Android
         public bool Enabled { get; set; } = true;
     }
 
-    /// <summary>A PDF viewer: keeps the loaded document's bytes; the host pages through it and saves it.</summary>
+    /// <summary>A PDF viewer: keeps the loaded document's bytes and shows its pages' text, a view for each line; a tap on
+    /// a line scrolls to its page; the host saves it.</summary>
     public class SfPdfViewer : FrameLayout
     {
         public SfPdfViewer(Context context) : base(context) { }
@@ -134,16 +137,41 @@ namespace Syncfusion.SfPdfViewer.Android
         public event EventHandler<PageChangedEventArgs> PageChanged;
         public event EventHandler<DocumentSaveInitiatedEventArgs> DocumentSaveInitiated;
 
-        /// <summary>Loads a PDF (page count read from its /Type /Page objects) and shows page 1.</summary>
+        /// <summary>Loads a PDF: its /Type /Page objects are the pages, each page's text the strings its (uncompressed)
+        /// content streams draw with Tj or TJ, a line each; then shows page 1.</summary>
         public void LoadDocument(Stream stream)
         {
             using var ms = new MemoryStream();
             stream.CopyTo(ms);
             Document = ms.ToArray();
-            var text = System.Text.Encoding.ASCII.GetString(Document);
-            PageCount = Math.Max(1, System.Text.RegularExpressions.Regex.Matches(text, @"/Type\s*/Page(?!s)").Count);
+            var text = System.Text.Encoding.Latin1.GetString(Document);
+            var objects = new Dictionary<string, string>();
+            foreach (Match o in Regex.Matches(text, @"(\d+)\s+0\s+obj(.*?)endobj", RegexOptions.Singleline)) objects[o.Groups[1].Value] = o.Groups[2].Value;
+            var pages = objects.Values.Where(o => Regex.IsMatch(o, @"/Type\s*/Page(?!s)")).ToList();
+            PageCount = Math.Max(1, pages.Count);
+            RemoveAllViews();
+            for (int p = 0; p < pages.Count; p++)
+            {
+                var page = p + 1;
+                var contents = Regex.Match(pages[p], @"/Contents\s*(\[[^\]]*\]|\d+\s+0\s+R)").Groups[1].Value;
+                foreach (Match reference in Regex.Matches(contents, @"(\d+)\s+0\s+R"))
+                {
+                    var content = Regex.Match(objects.GetValueOrDefault(reference.Groups[1].Value) ?? "", @"stream\r?\n(.*?)endstream", RegexOptions.Singleline).Groups[1].Value;
+                    foreach (Match shown in Regex.Matches(content, @"\((?:\\.|[^\\)])*\)\s*Tj|\[(?:\((?:\\.|[^\\)])*\)|[^\]])*\]\s*TJ", RegexOptions.Singleline))
+                    {
+                        var line = string.Concat(Regex.Matches(shown.Value, @"\(((?:\\.|[^\\)])*)\)").Select(m => Unescape(m.Groups[1].Value)));
+                        var view = new TextView(Context) { Text = line };
+                        view.Click += (s, e) => GoToPage(page);
+                        AddView(view);
+                    }
+                }
+            }
             GoToPage(1);
         }
+
+        /// <summary>A PDF string's text: its escapes (\n, \(, \ddd octal, …) undone.</summary>
+        static string Unescape(string s) => Regex.Replace(s, @"\\([0-7]{1,3}|.)", e => char.IsDigit(e.Groups[1].Value[0])
+            ? ((char)Convert.ToInt32(e.Groups[1].Value, 8)).ToString() : e.Groups[1].Value switch { "n" => "\n", "r" => "\r", "t" => "\t", var c => c });
 
         public void GoToPage(int pageNumber)
         {
@@ -152,7 +180,7 @@ namespace Syncfusion.SfPdfViewer.Android
             PageChanged?.Invoke(this, new PageChangedEventArgs(PageNumber, PageNumber == PageCount));
         }
 
-        public void Unload() { Document = null; PageCount = PageNumber = 0; }
+        public void Unload() { Document = null; PageCount = PageNumber = 0; RemoveAllViews(); }
 
         /// <summary>The save button of the viewer's toolbar.</summary>
         public void Save()

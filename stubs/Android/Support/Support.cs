@@ -291,12 +291,39 @@ namespace Android.Support.V4.Widget
 
 namespace Android.Support.Design.Widget
 {
+    /// <summary>Tabs set up with a pager: one tab for each page, titled as the adapter titles it and selected while its
+    /// page shows; a tap on a tab shows its page. The tabs follow the adapter's changes and the pager's page.</summary>
     public class TabLayout : FrameLayout
     {
         public TabLayout(Context context) : base(context) { }
         public TabLayout(Context context, IAttributeSet attrs) : base(context, attrs) { }
         public Android.Support.V4.View.ViewPager ViewPager { get; private set; }
-        public void SetupWithViewPager(Android.Support.V4.View.ViewPager viewPager) => ViewPager = viewPager;
+
+        public void SetupWithViewPager(Android.Support.V4.View.ViewPager viewPager)
+        {
+            ViewPager = viewPager;
+            viewPager.Adapter.Changed += Populate;
+            viewPager.PageSelected += (s, e) => Populate();
+            Populate();
+        }
+
+        void Populate()
+        {
+            RemoveAllViews();
+            for (int i = 0; i < ViewPager.Adapter.Count; i++)
+            {
+                var position = i;
+                var tab = new Tab(Context) { Text = ViewPager.Adapter.GetPageTitleFormatted(i)?.ToString() ?? "", Selected = i == ViewPager.CurrentItem };
+                tab.Click += (s, e) => ViewPager.CurrentItem = position;
+                AddView(tab);
+            }
+        }
+
+        /// <summary>A tab of the layout.</summary>
+        sealed class Tab : TextView
+        {
+            public Tab(Context context) : base(context) { }
+        }
     }
 
     public class TextInputLayout : LinearLayout
