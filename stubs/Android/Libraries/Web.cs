@@ -78,12 +78,14 @@ namespace Android.Webkit
         /// <summary>Fetches the page; the client hears OnPageStarted, then OnPageFinished (or OnReceivedHttpError) on the UI thread.</summary>
         public void LoadUrl(string url) => Load(url, null);
 
-        /// <summary>Loads a page (posting <paramref name="form"/> when given); a later load replaces it. A scheme other than
-        /// http(s) or about, or a network failure, shows Android's error page.</summary>
+        /// <summary>Loads a page (posting <paramref name="form"/> when given) after the caller returns, as a phone does; a
+        /// later load replaces it. A scheme other than http(s) or about, or a network failure, shows Android's error page.</summary>
         async void Load(string url, HttpContent form)
         {
             var load = ++_loads;
             Url = url;
+            await System.Threading.Tasks.Task.Yield();
+            if (load != _loads) return;
             _client.OnPageStarted(this, url, null);
             var scheme = Uri.TryCreate(url, UriKind.Absolute, out var uri) ? uri.Scheme : "";
             string html;
