@@ -1,6 +1,9 @@
 using System;
 using System.IO;
+using System.Collections.Generic;
 using System.Linq;
+using System.Net.Http;
+using System.Reflection;
 using Android.App;
 using Android.Runtime;
 using Android.Views;
@@ -13,16 +16,22 @@ namespace MelraTia.Host
     /// Android stand-in, then reads commands on standard input (help lists them).
     /// --server starts the bank server in-process on a free loopback port; else MELRATIA_SERVER names it.
     /// --data DIR keeps the app's files there (default: MELRATIA_DATA, else a new folder under the temp folder).
+    /// --fingerprint gives the phone a fingerprint sensor with a finger enrolled.
     /// </summary>
     public static class Program
     {
-        const string Help = "commands: show | type VIEW TEXT | tap VIEW | enter | back | button positive|negative|neutral | quit\n" +
+        const string Help = "commands: show | type VIEW TEXT | tap VIEW | enter | back | button positive|negative|neutral |\n" +
+                            "  home [MINUTES] | open | link URI | notification ID | finger known|unknown | quit\n" +
                             "VIEW is the [number] shown before a view (a list row's views too) or its id name";
 
         public static int Main(string[] args)
         {
             if (args.Contains("--server"))
+            {
                 AlriTo.Core.Utils.Environment.ServerUrl = BankServer.BankServerHost.StartAsync(0).GetAwaiter().GetResult();
+                System.Environment.SetEnvironmentVariable("MELRATIA_SERVER", AlriTo.Core.Utils.Environment.ServerUrl);
+            }
+            Android.Hardware.Fingerprints.FingerprintManager.HardwareDetected = Android.Hardware.Fingerprints.FingerprintManager.Enrolled = args.Contains("--fingerprint");
             var dataIndex = Array.IndexOf(args, "--data");
             var data = dataIndex >= 0 && dataIndex + 1 < args.Length ? args[dataIndex + 1]
                 : System.Environment.GetEnvironmentVariable("MELRATIA_DATA") ?? Path.Combine(Path.GetTempPath(), "melratia-" + Guid.NewGuid().ToString("N"));
@@ -79,8 +88,25 @@ namespace MelraTia.Host
                 case "enter": Phone.Enter(); break;
                 case "back": Phone.Back(); break;
                 case "button": Phone.PressDialogButton(Enum.Parse<DialogButtonType>(Word(words, 1), true)); break;
+                case "home": Home(words.Length > 1 ? int.Parse(words[1]) : 0); break;
+                case "open": Phone.Open(); break;
+                case "link": Phone.OpenLink(Word(words, 1)); break;
+                case "notification": NotificationManager.FromContext(Phone.Application).Open(int.Parse(Word(words, 1))); break;
+                case "finger": Android.Hardware.Fingerprints.FingerprintManager.Touch(Word(words, 1) == "known"); break;
                 default: Console.WriteLine(Help); break;
             }
+        }
+
+        /// <summary>The home key; then <paramref name="minutes"/> pass before the next command: the times the app noted
+        /// on going away (EvreTor's DateTime fields that changed) are moved back as far, as the phone's clock moves on.</summary>
+        static void Home(int minutes)
+        {
+            var app = MelraTia.App.EvreTor.Instance;
+            var times = app.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).Where(f => f.FieldType == typeof(DateTime)).ToList();
+            var before = times.Select(f => f.GetValue(app)).ToList();
+            Phone.Home();
+            for (var i = 0; i < times.Count; i++)
+                if (!Equals(times[i].GetValue(app), before[i])) times[i].SetValue(app, ((DateTime)times[i].GetValue(app)).AddMinutes(-minutes));
         }
 
         static string Word(string[] words, int i) => i < words.Length ? words[i] : throw new ArgumentException("missing argument");
@@ -96,6 +122,9 @@ namespace MelraTia.Host
         /// the toasts shown since the last time.</summary>
         public static string Screen()
         {
+            Push();
+            if (!Phone.IsForeground)
+                return "home screen (the app is in the background)" + string.Concat(Notifications());
             var fragments = (Phone.CurrentActivity as Android.Support.V4.App.FragmentActivity)?.SupportFragmentManager.Fragments;
             var text = Phone.DescribeScreen();
             if (fragments != null && fragments.Count > 0)
@@ -103,7 +132,37 @@ namespace MelraTia.Host
             foreach (var toast in Phone.Toasts.Skip(_toastsShown))
                 text += "\ntoast \"" + toast + "\"";
             _toastsShown = Phone.Toasts.Count;
-            return text;
+            if (Android.Hardware.Fingerprints.FingerprintManager.IsListening) text += "\nfingerprint sensor waiting for a finger";
+            return text + string.Concat(Notifications());
+        }
+
+        static IEnumerable<string> Notifications() => NotificationManager.FromContext(Phone.Application).Posted
+            .Select(n => "\nnotification " + n.Key + " \"" + n.Value.Title + "\" " + n.Value.Text);
+
+        sealed class PushMessage
+        {
+            public string Title { get; set; }
+            public string Body { get; set; }
+            public Dictionary<string, string> Data { get; set; }
+        }
+
+        static readonly HttpClient Http = new HttpClient();
+
+        /// <summary>Push delivery: the messages the bank server queued for the app's push token (GET /push/TOKEN, each
+        /// answered once) go to the app's messaging service; a 404 or no answer is no messages.</summary>
+        static void Push()
+        {
+            var token = Android.Preferences.PreferenceManager.GetDefaultSharedPreferences(Phone.Application).GetString("firebase.token", null);
+            if (token == null) return;
+            HttpResponseMessage answer;
+            try { answer = Http.GetAsync(AlriTo.Core.Utils.Environment.ServerUrl.TrimEnd('/') + "/push/" + token).GetAwaiter().GetResult(); }
+            catch (HttpRequestException) { return; }
+            using var _ = answer;
+            if (!answer.IsSuccessStatusCode) return;
+            var service = typeof(TalbeRaApplication).Assembly.GetTypes().First(t => t.IsSubclassOf(typeof(Firebase.Messaging.FirebaseMessagingService)));
+            foreach (var m in System.Text.Json.JsonSerializer.Deserialize<List<PushMessage>>(answer.Content.ReadAsStringAsync().GetAwaiter().GetResult()))
+                Firebase.Messaging.FirebaseMessagingService.Deliver(service, new Firebase.Messaging.RemoteMessage(m.Data, m.Title, m.Body));
+            Settle();
         }
 
         static int _toastsShown;

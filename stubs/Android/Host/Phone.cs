@@ -23,6 +23,7 @@ namespace Android.Runtime
         static readonly Dictionary<Activity, Android.Views.Menu> _menus = new Dictionary<Activity, Android.Views.Menu>();
         static (IMenu menu, Action<IMenuItem> onClick) _popup;
         static int _started;
+        static Type _launcher;
 
         /// <summary>The app's package and version, from its AndroidManifest.xml when there is one.</summary>
         public static string PackageName { get; set; } = "meltania.mobile";
@@ -70,11 +71,30 @@ namespace Android.Runtime
             launcher ??= applicationType.Assembly.GetTypes().FirstOrDefault(t => t.GetCustomAttribute<ActivityAttribute>()?.MainLauncher == true)
                 ?? throw new InvalidOperationException("No activity has MainLauncher = true");
             intent ??= new Intent(Intent.ActionMain);
-            intent.ComponentType = launcher;
+            intent.ComponentType = _launcher = launcher;
             StartActivity(null, intent.AddFlags(ActivityFlags.NewTask), -1);
             RunUntilIdle();
             return Application;
         }
+
+        /// <summary>The home key: the app's screen stops and the app goes to the background.</summary>
+        public static void Home()
+        {
+            if (CurrentActivity != null) Move(CurrentActivity, Activity.State.Stopped);
+        }
+
+        /// <summary>The app's launcher icon: its screens come back to the foreground where they were, or the launcher
+        /// activity starts when none is left.</summary>
+        public static void Open()
+        {
+            if (CurrentActivity != null) Move(CurrentActivity, Activity.State.Resumed);
+            else StartActivity(null, new Intent(Intent.ActionMain) { ComponentType = _launcher }.AddFlags(ActivityFlags.NewTask), -1);
+        }
+
+        /// <summary>A link tapped in another app: a VIEW intent for <paramref name="uri"/> starts the app's activity
+        /// whose intent filter takes it, on top of the app's screens.</summary>
+        public static void OpenLink(string uri)
+            => StartActivity(null, new Intent(Intent.ActionView, Android.Net.Uri.Parse(uri)).AddFlags(ActivityFlags.NewTask), -1);
 
         /// <summary>Forgets the running app (stack, dialogs, toasts, queue).</summary>
         public static void Reset()
@@ -116,23 +136,31 @@ namespace Android.Runtime
         {
             var type = intent.ComponentType;
             var flags = intent.Flags;
+            // Cleared screens leave the stack now (the top one paused) and are stopped and destroyed once the screen
+            // asked for has resumed, as on Android.
+            var cleared = new List<Activity>();
+            Activity renewed = null;
             if (flags.HasFlag(ActivityFlags.NewTask) && flags.HasFlag(ActivityFlags.ClearTask))
-                while (_stack.Count > 0) Remove(_stack[_stack.Count - 1], false);
+                cleared.AddRange(_stack);
             else if (flags.HasFlag(ActivityFlags.ClearTop) && _stack.FindLastIndex(a => a.GetType() == type) is int at && at >= 0)
             {
-                while (_stack.Count - 1 > at) Remove(_stack[_stack.Count - 1], false);
-                if (flags.HasFlag(ActivityFlags.SingleTop)) { Renew(_stack[at], intent); return; }
-                Remove(_stack[at], false);
+                if (flags.HasFlag(ActivityFlags.SingleTop)) renewed = _stack[at];
+                cleared.AddRange(_stack.Skip(renewed != null ? at + 1 : at));
             }
             else if (flags.HasFlag(ActivityFlags.SingleTop) && CurrentActivity?.GetType() == type && !CurrentActivity.IsFinishing)
-            {
-                Renew(CurrentActivity, intent);
-                return;
-            }
+                renewed = CurrentActivity;
+            cleared.Reverse();
+            foreach (var a in cleared) Remove(a, false, false);
+            if (renewed != null) Renew(renewed, intent);
+            else CreateOnTop(caller, intent, requestCode);
+            foreach (var a in cleared) Move(a, Activity.State.Destroyed);
+        }
 
+        static void CreateOnTop(Activity caller, Intent intent, int requestCode)
+        {
             var previous = CurrentActivity;
             if (previous?.LifeState == Activity.State.Resumed) Move(previous, Activity.State.Paused);
-            var activity = (Activity)Activator.CreateInstance(type);
+            var activity = (Activity)Activator.CreateInstance(intent.ComponentType);
             activity.Intent = intent;
             activity.Caller = caller;
             activity.RequestCode = requestCode;
@@ -165,7 +193,7 @@ namespace Android.Runtime
 
         /// <summary>Takes an activity off the stack; when it was on top the one below comes back (with its result)
         /// unless an activity started meanwhile is on top by then; the removed one is then destroyed.</summary>
-        static void Remove(Activity activity, bool resumeNext)
+        static void Remove(Activity activity, bool resumeNext, bool destroy = true)
         {
             var index = _stack.IndexOf(activity);
             if (index < 0) return;
@@ -177,7 +205,7 @@ namespace Android.Runtime
             _menus.Remove(activity);
             if (activity.Caller != null && activity.RequestCode >= 0 && _stack.Contains(activity.Caller))
                 activity.Caller.ActivityResult(activity.RequestCode, activity.ResultCode, activity.ResultData);
-            if (!wasTop || !resumeNext) { Move(activity, Activity.State.Destroyed); return; }
+            if (!wasTop || !resumeNext) { if (destroy) Move(activity, Activity.State.Destroyed); return; }
             Looper.MainLooper.Post(() =>
             {
                 if (CurrentActivity != null) Move(CurrentActivity, Activity.State.Resumed);
@@ -357,10 +385,11 @@ namespace Android.Runtime
         }
 
         /// <summary>Taps a view as a finger does: the touch goes to the view, then up to its parents until one takes
-        /// it (a touch handler, a click handler, a compound button's toggle, or a list row's item click).</summary>
+        /// it (a touch handler, a clickable view's click handler or compound button's toggle, or a list row's item
+        /// click); a disabled view takes it and does nothing.</summary>
         public static void Tap(View view)
         {
-            EnsureUsable(view);
+            EnsureShown(view);
             for (var v = view; v != null && v.Enabled; v = v.Parent as View)
             {
                 if (v.DispatchTouchEvent(new MotionEvent(MotionEventActions.Down)))
@@ -369,7 +398,7 @@ namespace Android.Runtime
                     return;
                 }
                 if (v.Focusable && v.FocusableInTouchMode) v.RequestFocus();
-                if (v.PerformClick()) return;
+                if (v.Clickable && v.PerformClick()) return;
                 if (v.Parent is AdapterView list && list.Rows.FirstOrDefault(r => r.view == v) is var row && row.view != null)
                 {
                     list.PerformItemClick(v, row.position, list.ItemIdAt(row.position));
@@ -378,9 +407,14 @@ namespace Android.Runtime
             }
         }
 
-        static void EnsureUsable(View view)
+        static void EnsureShown(View view)
         {
             if (!view.IsShown) throw new InvalidOperationException(Describe(view) + " is not shown");
+        }
+
+        static void EnsureUsable(View view)
+        {
+            EnsureShown(view);
             if (!view.Enabled) throw new InvalidOperationException(Describe(view) + " is disabled");
         }
 

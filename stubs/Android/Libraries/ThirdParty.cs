@@ -206,7 +206,8 @@ namespace Plugin.CurrentActivity
         void Init(Application application);
     }
 
-    /// <summary>Follows the activity that was last created or resumed (through the Application's lifecycle callbacks).</summary>
+    /// <summary>Follows the activity that was last created, started or resumed (through the Application's lifecycle
+    /// callbacks); a destroyed one stays until another takes its place.</summary>
     public static class CrossCurrentActivity
     {
         public static ICurrentActivity Current { get; } = new CurrentActivityImplementation();
@@ -222,11 +223,11 @@ namespace Plugin.CurrentActivity
             public void Init(Application application) => application.RegisterActivityLifecycleCallbacks(this);
             public void OnActivityCreated(Activity activity, Bundle savedInstanceState) => Activity = activity;
             public void OnActivityResumed(Activity activity) => Activity = activity;
-            public void OnActivityStarted(Activity activity) { }
+            public void OnActivityStarted(Activity activity) => Activity = activity;
             public void OnActivityPaused(Activity activity) { }
             public void OnActivityStopped(Activity activity) { }
             public void OnActivitySaveInstanceState(Activity activity, Bundle outState) { }
-            public void OnActivityDestroyed(Activity activity) { if (Activity == activity) Activity = null; }
+            public void OnActivityDestroyed(Activity activity) { }
         }
     }
 }

@@ -93,7 +93,7 @@ namespace Android.Support.V4.App
             {
                 switch (State)
                 {
-                    case FragmentState.Initial: OnAttach(Activity); OnCreate(null); break;
+                    case FragmentState.Initial: OnAttach((Context)Activity); OnCreate(null); break;
                     case FragmentState.Created: CreateView(); break;
                     case FragmentState.ViewCreated: OnStart(); break;
                     case FragmentState.Started: OnResume(); break;

@@ -90,20 +90,22 @@ namespace Android.Views
 
         public bool HasFocus => _hasFocus;
 
-        public event EventHandler Click;
+        EventHandler _click;
+        /// <summary>Adding a handler makes the view clickable, as setOnClickListener does.</summary>
+        public event EventHandler Click { add { _click += value; Clickable = true; } remove => _click -= value; }
         public event EventHandler<LongClickEventArgs> LongClick;
         public event EventHandler<TouchEventArgs> Touch;
         public event EventHandler<KeyEventArgs> KeyPress;
         public event EventHandler<FocusChangeEventArgs> FocusChange;
         public event EventHandler<ScrollChangeEventArgs> ScrollChange;
 
-        internal bool HasClickHandlers => Click != null;
+        internal bool HasClickHandlers => _click != null;
 
         /// <summary>Raises Click (as Android's performClick does); true if a handler ran.</summary>
         public virtual bool PerformClick()
         {
-            if (Click == null) return false;
-            Click(this, EventArgs.Empty);
+            if (_click == null) return false;
+            _click(this, EventArgs.Empty);
             return true;
         }
 

@@ -5,6 +5,7 @@ using Android.App;
 using Android.Content;
 using Android.OS;
 using Android.Runtime;
+using Android.Widget;
 using Xunit;
 
 namespace MelraTia.Tests.Android
@@ -37,6 +38,29 @@ namespace MelraTia.Tests.Android
             }
         }
 
+        public class Attached : global::Android.Support.V4.App.Fragment
+        {
+            public Context AttachedTo;
+            public override void OnAttach(Context context) { base.OnAttach(context); AttachedTo = context; }
+        }
+
+        public class Screen : global::Android.Support.V4.App.FragmentActivity
+        {
+            public readonly Attached Fragment = new Attached();
+            public Button Continue;
+            public int Clicks;
+            protected override void OnCreate(Bundle savedInstanceState)
+            {
+                base.OnCreate(savedInstanceState);
+                var root = new FrameLayout(this);
+                root.AddView(Continue = new Button(this));
+                Continue.Click += (s, e) => Clicks++;
+                Continue.Clickable = false;
+                SetContentView(root);
+                SupportFragmentManager.BeginTransaction().Add(Fragment, "f").Commit();
+            }
+        }
+
         static void Go(System.Type type, ActivityFlags flags = 0)
         {
             Phone.CurrentActivity.StartActivity(new Intent(Phone.CurrentActivity, type).AddFlags(flags));
@@ -44,7 +68,7 @@ namespace MelraTia.Tests.Android
         }
 
         [Fact]
-        public void StartRunsTheLifecycle_FinishGoesBack_ClearTopClearsTheStack()
+        public void StartRunsTheLifecycle_FinishGoesBack_ClearTopResumesBeforeClearing_HomeAndOpen()
         {
             Log.Clear();
             Phone.Start(typeof(Application), typeof(First));
@@ -63,8 +87,26 @@ namespace MelraTia.Tests.Android
             Go(typeof(First), ActivityFlags.ClearTop);
             Assert.Single(Phone.Activities);
             Assert.IsType<First>(Phone.CurrentActivity);
-            Assert.Contains("Third.Destroy", Log);
-            Assert.Contains("Second.Destroy", Log);
+            Assert.Equal(new[] { "Third.Pause", "First.Create", "First.Resume", "Third.Destroy", "Second.Destroy", "First.Destroy" }, Log);
+
+            Phone.Home();
+            Assert.False(Phone.IsForeground);
+            Log.Clear();
+            Phone.Open();
+            Assert.True(Phone.IsForeground);
+            Assert.Equal(new[] { "First.Resume" }, Log);
+        }
+
+        [Fact]
+        public void AFragmentIsAttachedToItsContext_ANonClickableViewTakesNoTap()
+        {
+            Phone.Start(typeof(Application), typeof(Screen));
+            var screen = (Screen)Phone.CurrentActivity;
+            Assert.Same(screen, screen.Fragment.AttachedTo);
+            Phone.Tap(screen.Continue);
+            screen.Continue.Clickable = true;
+            Phone.Tap(screen.Continue);
+            Assert.Equal(1, screen.Clicks);
         }
 
         [Fact]

@@ -105,8 +105,11 @@ namespace MelraTia.Tests.Host
                 Tap(Find("fragment_dp_net_select_acc_btn_continue"));
                 Type(Find("amount_editText"), "1000");
                 Tap(Find("dp_net_set_amount_continue_btn"));
-                Tap(Find("fragment_dp_net_contr_conf_fin_pre_tv"));
-                Tap(Find("data_viewer_accept_terms"));
+                foreach (var document in new[] { "fin_pre", "general_conditions", "fid" })
+                {
+                    Tap(Find("fragment_dp_net_contr_conf_" + document + "_tv"));
+                    Tap(Find("data_viewer_accept_terms"));
+                }
                 Tap(Find("fragment_dp_net_contr_conf_checkbox"));
                 Tap(Find("fragment_dp_net_contr_conf_button"));
                 AnswerChallenge(state.Subscription(SubscriptionId));
