@@ -118,8 +118,9 @@ namespace MelraTia.Host
                 : Phone.Find(name) ?? throw new ArgumentException("no view #" + name);
         }
 
-        /// <summary>The screen: the activity, its fragments, an open dialog, each shown view (Phone.DescribeScreen) and
-        /// the toasts shown since the last time.</summary>
+        /// <summary>The screen: the activity, its fragments, an open dialog, each shown view (Phone.DescribeScreen),
+        /// the toasts shown since the last time and the posted notifications (after the bank's pushes are delivered);
+        /// the home screen while the app is in the background.</summary>
         public static string Screen()
         {
             Push();
