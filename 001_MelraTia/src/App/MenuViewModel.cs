@@ -71,8 +71,9 @@ namespace MelraTia.App
                     if (hasBiometrics) Items.Insert(8, fingerprintManagementItem);
                     break;
                 case Platform.Android:
-                    // Index 2 puts biometrics after the purchase alerts and before privacy.
+                    // The four menus go before privacy; index 2 then puts biometrics after the purchase alerts.
                     // Platforms other than iOS and Android get only the six base entries.
+                    Items.InsertRange(2, new List<(string, string, EventHandler)>() { consultsItem, makeTransactions, cardsItem, forMe });
                     if (hasBiometrics) Items.Insert(2, fingerprintManagementItem);
                     break;
             }

@@ -33,12 +33,17 @@ namespace MelraTia.Tests.Host
                 Phone.Back();
                 Program.Settle();
 
-                Navigate(n => n.GoToIntegratedPosition());
+                Phone.Back();
+                Program.Settle();
+                TapOn("Consultar");
+                TapOn("Posição Integrada");
                 var groups = ((ExpandableListView)Find("stickyList")).Rows.Count;
                 Tap(WithText("PATRIMÓNIO"));
                 Assert.True(((ExpandableListView)Find("stickyList")).Rows.Count > groups);
 
-                Navigate(n => n.GoToBankBranchesMap());
+                Phone.Back();
+                Program.Settle();
+                TapOn("Mapa de Agências");
                 var map = ((FragmentActivity)Phone.CurrentActivity).SupportFragmentManager.Fragments.OfType<BankBranchesMapFragment>().Single().MMap;
                 Phone.RunUntil(() => map.Markers.Count > 0);
                 map.ClickInfoWindow(map.Markers[0]);
@@ -75,7 +80,8 @@ namespace MelraTia.Tests.Host
             LoggedIn(state =>
             {
                 var duc = state.DucReferences[0];
-                Navigate(n => n.GoToStatePayments());
+                TapOn("Movimentar");
+                TapOn("Estado");
                 Type(Field(0), duc.Reference);
                 Phone.RunUntil(() => Fields().Count() == 3);
                 Type(Field(2), "212345672");
@@ -83,7 +89,8 @@ namespace MelraTia.Tests.Host
                 Pay(state, "call_button", "go_to_dashboard_transaction_success_button");
                 Assert.True(duc.Paid);
 
-                Navigate(n => n.GoToSocialSecurityPayments());
+                Tap(Find("go_to_dashboard_transaction_success_button"));
+                TapOn("Segurança Social");
                 Tap(Find("textview_selected_option"));
                 Assert.IsType<MultiSelectionActivity>(Phone.CurrentActivity);
                 Tap(WithText("01"));
@@ -150,11 +157,11 @@ namespace MelraTia.Tests.Host
                 Type(Find("editTextChallenge" + (i + 1)), subscription.MatrixCard[cells[i]]);
         }
 
-        /// <summary>Opens a screen no tab of the app reaches (the Enquiries and Movimentar tabs are not wired).</summary>
-        internal static void Navigate(Action<MelraTia.Core.Application.BaseNavigationService> go)
+        /// <summary>Taps the last shown text holding these words: a drawer item, a row of the menu it opens.</summary>
+        internal static void TapOn(string words)
         {
-            Phone.CurrentActivity.RunOnUiThread(() => go((MelraTia.Core.Application.BaseNavigationService)MelraTia.App.EvreTor.Instance.NavigationService));
-            Program.Settle();
+            Phone.RunUntil(() => Phone.Views().OfType<TextView>().Any(v => v.Text.Contains(words)));
+            Tap(Phone.Views().OfType<TextView>().LastOrDefault(v => v.Text.Contains(words)) ?? throw new InvalidOperationException(Phone.DescribeScreen()));
         }
 
         internal static View Find(string id) => Phone.Find(id) ?? throw new InvalidOperationException("no #" + id + "\n" + Phone.DescribeScreen());

@@ -21,7 +21,7 @@ namespace MelraTia.Tests.Host
         {
             LoggedIn(state =>
             {
-                Navigate(n => n.GoToCards());
+                TapOn("Cartões");
                 PhysicalCards();
                 Tap(CardTiles().First());
                 Assert.Equal("CardDetailActivity", Screen());
@@ -51,7 +51,7 @@ namespace MelraTia.Tests.Host
         {
             LoggedIn(state =>
             {
-                Navigate(n => n.GoToCards());
+                TapOn("Cartões");
                 PhysicalCards();
                 Tap(CardTiles().Last());
                 Tap(Find("btn_select_card"));
