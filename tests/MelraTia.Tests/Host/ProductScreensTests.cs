@@ -4,6 +4,8 @@ using Android.Runtime;
 using Android.Support.V4.View;
 using Android.Views;
 using Android.Widget;
+using BankServer;
+using DorroVan;
 using MelraTia.Host;
 using Xunit;
 using static MelraTia.Tests.Host.DailyScreensTests;
@@ -17,7 +19,7 @@ namespace MelraTia.Tests.Host
         const string Account = "40000000101", SubscriptionId = "10000001";
 
         [Fact]
-        public void Cards_DetailShowsExpiryAndState_BeFreeTopUpPaysTheCardsReference()
+        public void Cards_DetailShowsExpiryAndState_BeFreeTopUpPaysTheCardsReference_ItsMovementsShowOnFirstOpening()
         {
             LoggedIn(state =>
             {
@@ -43,14 +45,23 @@ namespace MelraTia.Tests.Host
                 AnswerChallenge(state.Subscription(SubscriptionId));
                 Assert.NotNull(Find("btn_finishSuccess"));
                 Assert.Equal(-55m, befree.Debt);
+
+                Tap(Find("btn_finishSuccess"));
+                PhysicalCards();
+                Tap(CardTiles().ElementAt(3));
+                Tap(Find("btn_go_to_statements"));
+                Tap(Phone.Views().Where(v => Phone.IdName(v) == "textview_label").ElementAt(1)); // the movements row, whose label has no default text
+                Assert.True(Phone.RunUntil(() => Phone.Find("amountValueLabel") != null), Phone.DescribeScreen());
             });
         }
 
         [Fact]
-        public void PhysicalCardRequest_ListNameAndConditionsScreens_OpenWithTheirHeaders()
+        public void PhysicalCardRequest_ThroughItsScreens_TheDashboardShowsTheDebitedBalance()
         {
             LoggedIn(state =>
             {
+                Tap(Find("account_selector_layout"));
+                TapOn("Poupança");
                 TapOn("Cartões");
                 PhysicalCards();
                 Tap(CardTiles().Last());
@@ -60,7 +71,50 @@ namespace MelraTia.Tests.Host
                 Type(Find("nameEditText"), "ANA SOUSA");
                 Tap(Find("confirmButton"));
                 Assert.Equal("CmdPCRGeneralConditionsActivity", Screen());
+                Tap(Find("pcr_general_conditions_document_pdf"));
+                Tap(Find("data_viewer_accept_terms"));
+                Tap(Find("pcr_general_conditions_checkbox"));
+                Tap(Find("activity_button_confirm"));
+                Tap(Find("activity_button_confirm"));
+                Tap(Find("confirmButton"));
+                Assert.True(Phone.RunUntil(() => Screen() == "CmdPCRPinActivity"));
+                var subscription = state.Subscription(SubscriptionId);
+                var cells = subscription.PendingChallenge;
+                for (var i = 0; i < cells.Length; i++)
+                    Type(Find("password_edittext_" + (i + 1)), subscription.MatrixCard[cells[i]]);
+                Tap(Find("cmd_btn_goodbye"));
+                Phone.Back();
+                Program.Settle();
+                Assert.Equal(state.Account("40000000202").Balance.ToAmountFormat(), ((TextView)Find("textview_authorized_balance_title_numeric")).Text);
             });
+        }
+
+        [Fact]
+        public void CardCancel_WaitsForAReason_SendsTheChosenOne()
+        {
+            var update = MethodLayer.Handler("UpdateCardStatus");
+            string reason = null;
+            MethodLayer.Add("UpdateCardStatus", Access.Session, call => { reason = (string)call.Find("Card")["Reason"]; return update(call); });
+            try
+            {
+                LoggedIn(state =>
+                {
+                    TapOn("Cartões");
+                    PhysicalCards();
+                    Tap(CardTiles().ElementAt(1));
+                    Tap(Find("btn_go_to_statements"));
+                    TapOn("Cancelar Cartão");
+                    Assert.False(Find("noCardNeeded").Enabled);
+                    Tap(Find("stolenLayout"));
+                    Tap(Find("noCardNeeded"));
+                    Assert.Equal("CardCancelSuccessActivity", Screen());
+                    Assert.Equal("6", reason);
+                });
+            }
+            finally
+            {
+                MethodLayer.Add("UpdateCardStatus", Access.Session, update);
+            }
         }
 
         [Fact]

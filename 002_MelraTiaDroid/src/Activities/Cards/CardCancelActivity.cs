@@ -125,6 +125,7 @@ namespace MelraTia.Droid.Activities.Cards
             ViewModel.CardDamaged = false;
             ViewModel.CardLost = false;
             ViewModel.CardStolen = false;
+            ViewModel.OnCellPicked((int)reason);
             // Both action buttons are enabled only once a reason has been chosen here.
             _newCardButton.Enabled = true;
             _noCardNeededButton.Enabled = true;

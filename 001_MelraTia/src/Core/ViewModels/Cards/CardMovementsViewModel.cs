@@ -211,23 +211,22 @@ namespace MelraTia.Core.ViewModels.Cards
                 // or credit details load in parallel with the movements.
                 var getCardMovementsTask = !CardHelper.GetCardType(card.NrCartao).Equals(CardHelper.CardType.Buffet)
                 && !CardHelper.GetCardType(card.NrCartao).Equals(CardHelper.CardType.BeFree)
-                                        ? new Task(async () => await CallWebService(async () => await ServiceManager.Current.Invoke<ConsultaMovimentosCartao>(cardData)))
-                                        : new Task(async () => await CallWebService(async () => await ServiceManager.Current.Invoke<ConsultaMovimentos>(cardData)));
+                                        ? new Task<Task>(async () => await CallWebService(async () => await ServiceManager.Current.Invoke<ConsultaMovimentosCartao>(cardData)))
+                                        : new Task<Task>(async () => await CallWebService(async () => await ServiceManager.Current.Invoke<ConsultaMovimentos>(cardData)));
 
                 // Cards with credit properties show credit details; all others show balance rows.
-                var creditOrDebitTask = CardHelper.HasCreditCardProperties(card.NrCartao) ? new Task(async () => await CreateGetCreditCardDetailTask(card, false)) : new Task(async () => await AddBalanceListEntries());
+                var creditOrDebitTask = CardHelper.HasCreditCardProperties(card.NrCartao) ? new Task<Task>(async () => await CreateGetCreditCardDetailTask(card, false)) : new Task<Task>(async () => await AddBalanceListEntries());
 
                 try
                 {
                     ShowProgress();
 
-                    // Each Task wraps an async lambda, so WhenAll completes once each lambda
-                    // reaches its first await, not when the web call ends. The movement rows added
-                    // afterwards depend on CallWebServiceSucceed having already filled
-                    // ListMovements.
+                    // Each Task yields its async lambda's own task; unwrapped, WhenAll waits for the
+                    // web calls to end, so CallWebServiceSucceed has filled ListMovements before the
+                    // movement rows are added below.
                     creditOrDebitTask.Start();
                     getCardMovementsTask.Start();
-                    await Task.WhenAll(creditOrDebitTask, getCardMovementsTask);
+                    await Task.WhenAll(creditOrDebitTask.Unwrap(), getCardMovementsTask.Unwrap());
                 }
 
                 finally

@@ -82,6 +82,7 @@ namespace MelraTia.Core.ViewModels.Cmd.PhysicalCardRequest
                     NavigationService.GoToCmdPCRChallenge(challenge, CallTransactionWebService, NavigateBack, CallWebServiceSucceed, true);
                     break;
                 case PedidoCartaoDebitoOutputData _:
+                    BalanceManager.RemoveEntryForAccount(_request.NrConta);
                     EvreTor.Instance.AnalyticsService.NavigateToScreen(AnalyticsEvents.CmdPCRCardDetailsNav, AnalyticsEvents.CmdPCRUserCardSuccessNav);
                     NavigationService.GoToCmdPCRUserCardSuccess();
                     break;
