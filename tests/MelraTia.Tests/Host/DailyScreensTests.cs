@@ -107,6 +107,7 @@ namespace MelraTia.Tests.Host
             var data = System.Environment.GetEnvironmentVariable("MELRATIA_DATA");
             AlriTo.Core.Utils.Environment.ServerUrl = url;
             MelraTia.App.EvreTor.Instance.A2APSD2RequestURL = MelraTia.App.EvreTor.Instance.DeepLinkUrl = null;
+            state.Accounts.ForEach(a => MelraTia.App.AccountsManager.SetIBAN(a.AccountNumber, null)); // a fresh install has cached no IBAN
             System.Net.WebRequest.DefaultWebProxy = new System.Net.WebProxy("http://127.0.0.1:9", true);
             try
             {

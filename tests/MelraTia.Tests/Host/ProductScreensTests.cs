@@ -1,5 +1,9 @@
+using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
+using System.Text.RegularExpressions;
+using Android.App;
 using Android.Runtime;
 using Android.Support.V4.View;
 using Android.Views;
@@ -118,6 +122,34 @@ namespace MelraTia.Tests.Host
         }
 
         [Fact]
+        public void VirtualCardRequest_AfterAPinMismatch_TheRightPinIsTaken()
+        {
+            LoggedIn(state =>
+            {
+                TapOn("Cartões");
+                Tap(CardTiles().Last());
+                Tap(Find("containerLayout"));
+                Tap(Find("cmd_CR_textButton"));
+                Tap(Find("generalConditionPDF"));
+                Tap(Find("data_viewer_accept_terms"));
+                Tap(Find("check"));
+                Tap(Find("confirmButton"));
+                AnswerChallenge(state.Subscription(SubscriptionId));
+                EnterPin("1357", "CmdVCRConfirmPinActivity");
+                EnterPin("2468", "CmdVCRConfirmPinActivity");
+                Phone.PressDialogButton(DialogButtonType.Negative);
+                Program.Settle();
+                var events = new StringWriter();
+                var log = Console.Error;
+                Console.SetError(events);
+                try { EnterPin("1357", "CmdVCRConfirmPinActivity"); }
+                finally { Console.SetError(log); }
+                Assert.Single(Regex.Matches(events.ToString(), "Destino=Pedido de Cartao Virtual - Confirmar PIN"));
+                EnterPin("1357", "CmdVCRCompleteActivity");
+            });
+        }
+
+        [Fact]
         public void MyProject_AGoalOpensItsDetail_AReinforcementFromTheCurrentAccountFundsIt()
         {
             LoggedIn(state =>
@@ -184,6 +216,15 @@ namespace MelraTia.Tests.Host
         {
             foreach (var key in keys)
                 Type(field, ((EditText)field).Text + key);
+        }
+
+        /// <summary>Types a PIN of four into the card PIN screen, which moves on by itself a moment later.</summary>
+        static void EnterPin(string pin, string next)
+        {
+            for (var i = 1; i <= 4; i++)
+                Type(Find("pin" + i), pin[i - 1].ToString());
+            Assert.True(Phone.RunUntil(() => Screen() == next));
+            Program.Settle();
         }
     }
 }

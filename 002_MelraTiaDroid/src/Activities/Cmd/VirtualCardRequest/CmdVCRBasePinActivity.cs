@@ -87,8 +87,8 @@ namespace MelraTia.Droid.Activities.Cmd.VirtualCardRequest
         #endregion
 
         /// <summary>
-        /// The helper is rebuilt on every start, so returning to this screen shows four empty
-        /// fields with focus on the first.
+        /// The helper is built on the first start only (another would add its handlers to the same
+        /// fields again); every start shows four empty fields with focus on the first.
         /// </summary>
         protected override void OnStart()
         {
@@ -101,7 +101,7 @@ namespace MelraTia.Droid.Activities.Cmd.VirtualCardRequest
             EditText[] pinTextFields = { _pin1, _pin2, _pin3, _pin4 };
             // The helper calls NavigateNext once the fields are filled; the last argument is
             // passed as false.
-            _passwordBuilderHelper = new PasswordBuilderHelper(pinTextFields, this, _pinContainer, () => NavigateNext(), false);
+            _passwordBuilderHelper = _passwordBuilderHelper ?? new PasswordBuilderHelper(pinTextFields, this, _pinContainer, () => NavigateNext(), false);
             _passwordBuilderHelper.ClearInputAndSetFocusOnFirstPosition();
             Window.SetSoftInputMode(SoftInput.StateVisible);
             (GetSystemService(InputMethodService) as InputMethodManager).ShowSoftInput(_pin1,ShowFlags.Forced);
