@@ -1,9 +1,15 @@
+using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
+using System.Text.RegularExpressions;
+using Android.App;
 using Android.Runtime;
 using Android.Support.V4.View;
 using Android.Views;
 using Android.Widget;
+using BankServer;
+using DorroVan;
 using MelraTia.Host;
 using Xunit;
 using static MelraTia.Tests.Host.DailyScreensTests;
@@ -17,11 +23,11 @@ namespace MelraTia.Tests.Host
         const string Account = "40000000101", SubscriptionId = "10000001";
 
         [Fact]
-        public void Cards_DetailShowsExpiryAndState_BeFreeTopUpPaysTheCardsReference()
+        public void Cards_DetailShowsExpiryAndState_BeFreeTopUpPaysTheCardsReference_ItsMovementsShowOnFirstOpening()
         {
             LoggedIn(state =>
             {
-                Navigate(n => n.GoToCards());
+                TapOn("Cartões");
                 PhysicalCards();
                 Tap(CardTiles().First());
                 Assert.Equal("CardDetailActivity", Screen());
@@ -43,15 +49,24 @@ namespace MelraTia.Tests.Host
                 AnswerChallenge(state.Subscription(SubscriptionId));
                 Assert.NotNull(Find("btn_finishSuccess"));
                 Assert.Equal(-55m, befree.Debt);
+
+                Tap(Find("btn_finishSuccess"));
+                PhysicalCards();
+                Tap(CardTiles().ElementAt(3));
+                Tap(Find("btn_go_to_statements"));
+                Tap(Phone.Views().Where(v => Phone.IdName(v) == "textview_label").ElementAt(1)); // the movements row, whose label has no default text
+                Assert.True(Phone.RunUntil(() => Phone.Find("amountValueLabel") != null), Phone.DescribeScreen());
             });
         }
 
         [Fact]
-        public void PhysicalCardRequest_ListNameAndConditionsScreens_OpenWithTheirHeaders()
+        public void PhysicalCardRequest_ThroughItsScreens_TheDashboardShowsTheDebitedBalance()
         {
             LoggedIn(state =>
             {
-                Navigate(n => n.GoToCards());
+                Tap(Find("account_selector_layout"));
+                TapOn("Poupança");
+                TapOn("Cartões");
                 PhysicalCards();
                 Tap(CardTiles().Last());
                 Tap(Find("btn_select_card"));
@@ -60,6 +75,77 @@ namespace MelraTia.Tests.Host
                 Type(Find("nameEditText"), "ANA SOUSA");
                 Tap(Find("confirmButton"));
                 Assert.Equal("CmdPCRGeneralConditionsActivity", Screen());
+                Tap(Find("pcr_general_conditions_document_pdf"));
+                Tap(Find("data_viewer_accept_terms"));
+                Tap(Find("pcr_general_conditions_checkbox"));
+                Tap(Find("activity_button_confirm"));
+                Tap(Find("activity_button_confirm"));
+                Tap(Find("confirmButton"));
+                Assert.True(Phone.RunUntil(() => Screen() == "CmdPCRPinActivity"));
+                var subscription = state.Subscription(SubscriptionId);
+                var cells = subscription.PendingChallenge;
+                for (var i = 0; i < cells.Length; i++)
+                    Type(Find("password_edittext_" + (i + 1)), subscription.MatrixCard[cells[i]]);
+                Tap(Find("cmd_btn_goodbye"));
+                Phone.Back();
+                Program.Settle();
+                Assert.Equal(state.Account("40000000202").Balance.ToAmountFormat(), ((TextView)Find("textview_authorized_balance_title_numeric")).Text);
+            });
+        }
+
+        [Fact]
+        public void CardCancel_WaitsForAReason_SendsTheChosenOne()
+        {
+            var update = MethodLayer.Handler("UpdateCardStatus");
+            string reason = null;
+            MethodLayer.Add("UpdateCardStatus", Access.Session, call => { reason = (string)call.Find("Card")["Reason"]; return update(call); });
+            try
+            {
+                LoggedIn(state =>
+                {
+                    TapOn("Cartões");
+                    PhysicalCards();
+                    Tap(CardTiles().ElementAt(1));
+                    Tap(Find("btn_go_to_statements"));
+                    TapOn("Cancelar Cartão");
+                    Assert.False(Find("noCardNeeded").Enabled);
+                    Tap(Find("stolenLayout"));
+                    Tap(Find("noCardNeeded"));
+                    Assert.Equal("CardCancelSuccessActivity", Screen());
+                    Assert.Equal("6", reason);
+                });
+            }
+            finally
+            {
+                MethodLayer.Add("UpdateCardStatus", Access.Session, update);
+            }
+        }
+
+        [Fact]
+        public void VirtualCardRequest_AfterAPinMismatch_TheRightPinIsTaken()
+        {
+            LoggedIn(state =>
+            {
+                TapOn("Cartões");
+                Tap(CardTiles().Last());
+                Tap(Find("containerLayout"));
+                Tap(Find("cmd_CR_textButton"));
+                Tap(Find("generalConditionPDF"));
+                Tap(Find("data_viewer_accept_terms"));
+                Tap(Find("check"));
+                Tap(Find("confirmButton"));
+                AnswerChallenge(state.Subscription(SubscriptionId));
+                EnterPin("1357", "CmdVCRConfirmPinActivity");
+                EnterPin("2468", "CmdVCRConfirmPinActivity");
+                Phone.PressDialogButton(DialogButtonType.Negative);
+                Program.Settle();
+                var events = new StringWriter();
+                var log = Console.Error;
+                Console.SetError(events);
+                try { EnterPin("1357", "CmdVCRConfirmPinActivity"); }
+                finally { Console.SetError(log); }
+                Assert.Single(Regex.Matches(events.ToString(), "Destino=Pedido de Cartao Virtual - Confirmar PIN"));
+                EnterPin("1357", "CmdVCRCompleteActivity");
             });
         }
 
@@ -133,6 +219,15 @@ namespace MelraTia.Tests.Host
         {
             foreach (var key in keys)
                 Type(field, ((EditText)field).Text + key);
+        }
+
+        /// <summary>Types a PIN of four into the card PIN screen, which moves on by itself a moment later.</summary>
+        static void EnterPin(string pin, string next)
+        {
+            for (var i = 1; i <= 4; i++)
+                Type(Find("pin" + i), pin[i - 1].ToString());
+            Assert.True(Phone.RunUntil(() => Screen() == next));
+            Program.Settle();
         }
     }
 }
