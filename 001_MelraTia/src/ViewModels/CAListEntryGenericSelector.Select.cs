@@ -8,7 +8,7 @@ namespace MelraTia.ViewModels
         /// <summary>
         /// A tap hands this entry's options to the selection manager (an owner may hand others on
         /// SelectedComponentEvent), then opens the selection screen under this entry's title; the
-        /// entry takes the choice as that screen closes.
+        /// entry takes the choice as it is made there.
         /// </summary>
         public override void Select(int row)
         {
