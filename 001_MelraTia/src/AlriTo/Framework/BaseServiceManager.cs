@@ -23,6 +23,9 @@ namespace AlriTo.Core.Utils
 
         public async Task<OutputData> Invoke<T>(object input1 = null, object input2 = null) where T : BaseService, new()
         {
+            // The service runs after what the caller is doing on the UI thread (a screen's creation
+            // binds its buttons first), as it does when a lookup before it has to wait.
+            await Task.Yield();
             BeforeInvoke();
             OutputData output;
             try
