@@ -64,7 +64,7 @@ namespace MelraTia.App
 
                 ServiceCalled = "ConsultaMovimentos";
 
-                // The application-wide filter is cleared after a successful load that returns
+                // The application-wide filter is cleared after a successful load, with or without
                 // movements, or after a failure. A filter set there therefore applies to one load
                 // only.
                 MovementsFilterData filter = EvreTor.Instance.MovementsFilter;
@@ -149,13 +149,13 @@ namespace MelraTia.App
             };
             DataList.List.Add(ListEntryLastFifteenMovementsTopBar);
 
-            // A null or non-MovimentosData result shows the no-movements message. It returns
-            // before the filter is cleared, so the application-wide filter stays set for the next
-            // load.
+            // A null or non-MovimentosData result shows the no-movements message. The filter is
+            // cleared here too, so it applies to this load only.
             if (output == null || output as MovimentosData == null)
             {
                 VMListEntryMessage messageListeEntry = new VMListEntryMessage(LanguageService["Ecra_Message_SemMovimentos", string.Empty, TextResource.MESSAGE]);
                 DataList.List.Add(messageListeEntry);
+                InvalidateMovementsFilter();
                 UpdateView();
                 return;
             }
