@@ -761,11 +761,13 @@ namespace MelraTia.App
             {
                 case InterbankTransferViewModel _:
                 case ImmediateTransferViewModel _:
-                    // Only a national item carries the beneficiary's name.
+                    // A national item carries the beneficiary's name in dadosBeneficiario, an
+                    // interbank one (the national screen's frequents) in nomeBeneficiario.
                     TransferenciaNacionalInput transfer = data.Data as TransferenciaNacionalInput;
-                    if (!string.IsNullOrWhiteSpace(transfer?.dadosBeneficiario.NomeBenificiario))
+                    var name = transfer?.dadosBeneficiario.NomeBenificiario ?? (data.Data as TransferenciaInterbancariaInput)?.nomeBeneficiario;
+                    if (!string.IsNullOrWhiteSpace(name))
                     {
-                        BeneficiaryListEntryInput.InputTextField.InputValue = transfer.dadosBeneficiario.NomeBenificiario;
+                        BeneficiaryListEntryInput.InputTextField.InputValue = name;
                     }
 
                     break;
