@@ -67,6 +67,35 @@ namespace MelraTia.Droid.Fragments.Cmd.AccountCreation
             UpdateContent();
         }
 
+        public override void DefineViewComponents()
+        {
+            base.DefineViewComponents();
+
+            _scrollView = _rootView.FindViewById<ScrollView>(Resource.Id.KnowUserScrollView);
+            _constraintLayoutfrag = _rootView.FindViewById<ConstraintLayout>(Resource.Id.ConstraintLayoutfrag);
+            _elevationLayout = _rootView.FindViewById<ConstraintLayout>(Resource.Id.KnowUserElevationLayout);
+            _continueBtnTv = _continueButton;
+            _userCountry = _rootView.FindViewById<TextView>(Resource.Id.cmdUserBornFromLocation);
+            _selectUserCountry = _rootView.FindViewById<TextView>(Resource.Id.cmdAccountCreationSelectnaturalness);
+            _selectUserCouncil = _rootView.FindViewById<TextView>(Resource.Id.cmdAccountCreationSelectCouncils);
+            _councilEditText = _rootView.FindViewById<EditText>(Resource.Id.cmdACNaturalenessEditText);
+            _userCivilState = _rootView.FindViewById<TextView>(Resource.Id.cmdUserIsCivilState);
+            _selectUserCivilState = _rootView.FindViewById<TextView>(Resource.Id.cmdUserSelectCivilState);
+            _nationalityTv = _rootView.FindViewById<TextView>(Resource.Id.cmdUserNationalityMessage);
+            _hasAnotherNationalitySwitch = _rootView.FindViewById<Switch>(Resource.Id.cmd_switch_user_nationality);
+            _taxObligation = _rootView.FindViewById<TextView>(Resource.Id.cmdUserTaxObligationMessage);
+            _TaxObligationSwitch = _rootView.FindViewById<Switch>(Resource.Id.cmd_switch_user_TaxObligation);
+            _requiredMessageTv = _rootView.FindViewById<TextView>(Resource.Id.cmdRequiredMessage);
+
+            _userCountry.Text = ViewModel.CmdKnowUserNationalityInfoText;
+            _userCivilState.Text = ViewModel.CmdKnowUserCivilStatusText;
+            _nationalityTv.Text = ViewModel.CmdKnowUserNationalitySwitchText;
+            _taxObligation.Text = ViewModel.CmdKnowUserHasObligationsSwitchText;
+            _requiredMessageTv.Text = ViewModel.CmdKnowUserDisclamerText;
+            _continueBtnTv.Text = ViewModel.CmdKnowUserContinueButtonText;
+            _councilEditText.SetFilters(new IInputFilter[] { new InputFilterLengthFilter(ViewModel.CouncilCharacterLimit) });
+        }
+
         public override void BindClicks()
         {
             _scrollView.ScrollChange += (object sender, View.ScrollChangeEventArgs args) =>
