@@ -63,11 +63,14 @@ namespace meltania.Proxies.MyProject
     {
     }
 
-    public class CategoryDto
+    /// <summary>Sorts by type, the order the category screens list them in.</summary>
+    public class CategoryDto : IComparable<CategoryDto>
     {
         public Guid Id { get; set; }
         public CategoryType? Type { get; set; }
         public string Name { get; set; }
+
+        public int CompareTo(CategoryDto other) => Nullable.Compare(Type, other?.Type);
     }
 
     public class CategoryVisionDto
