@@ -139,7 +139,7 @@ namespace MelraTia.Droid.Activities.ObsaBex
 
             // The default text is written before TextChanged is attached (next line), so no
             // handler fires for it.
-            _totalAmount.Text = VMFormatter.ToAmountFormat(CapConstants.DefaultTotalAmount);
+            _totalAmount.Text = VMFormatter.ToAmountWithoutCurrencyChar(CapConstants.DefaultTotalAmount);
 
             _totalAmount.TextChanged += HandleTotalAmountTextChanged;
             _totalAmount.KeyPress += HandleTextClick;
@@ -242,7 +242,7 @@ namespace MelraTia.Droid.Activities.ObsaBex
             // The ratio is progress over the bar maximum. For example, progress 2500 with Max
             // 10000 gives 0.25, which the helper maps to an amount.
             var ratio = ((double) e.Progress / CapConstants.MaxTotalAmount);
-            var value = VMFormatter.ToAmountFormat((float) GetValueFromFillRatio(SliderType.TotalAmount, ratio));
+            var value = VMFormatter.ToAmountWithoutCurrencyChar((float) GetValueFromFillRatio(SliderType.TotalAmount, ratio));
 
             // The text is only written and recalculated when the formatted value actually differs.
             // Small bar moves that round to the same amount do nothing.
@@ -411,7 +411,7 @@ namespace MelraTia.Droid.Activities.ObsaBex
                     value = ConvertFloatToInt(CapConstants.MinTotalAmount);
 
                 _tAmountBar = false;
-                _totalAmount.Text = VMFormatter.ToAmountFormat(value);
+                _totalAmount.Text = VMFormatter.ToAmountWithoutCurrencyChar((decimal) value);
 
                 // This runs after the clamped text is written, so the other fields are derived
                 // from the final value.
@@ -550,7 +550,7 @@ namespace MelraTia.Droid.Activities.ObsaBex
             switch (sliderParams.ActiveSlider)
             {
                 case SliderType.TotalAmount:
-                    _totalAmount.Text = VMFormatter.ToAmountFormat(sliderParams.TotalAmount);
+                    _totalAmount.Text = VMFormatter.ToAmountWithoutCurrencyChar(sliderParams.TotalAmount);
                     _monthlyDeliveryAmount.Text = VMFormatter.ToAmountWithoutCurrencyChar(sliderParams.Monthly);
                     break;
                 case SliderType.Monthly:

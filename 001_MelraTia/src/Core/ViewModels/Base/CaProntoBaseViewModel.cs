@@ -22,11 +22,13 @@ namespace MelraTia.Core.ViewModels.Base
             Culture =  new CultureInfo("pt-PT");
             Culture.NumberFormat.NumberGroupSeparator = ".";
             Culture.NumberFormat.CurrencyGroupSeparator = ".";
+            // Two decimals as on the phone: the ICU culture data of other runtimes give pt-PT three.
+            Culture.NumberFormat.NumberDecimalDigits = 2;
         }
 
         /// <summary>
-        /// Uses "N" with the culture's default two decimals, so 1234.5 becomes "1.234,50". Culture
-        /// is null until ViewDidLoad has run.
+        /// Uses "N" with the culture's two decimals, so 1234.5 becomes "1.234,50". Culture is null
+        /// until ViewDidLoad has run.
         /// </summary>
         public virtual string FormatFloatToText(double value)
         {

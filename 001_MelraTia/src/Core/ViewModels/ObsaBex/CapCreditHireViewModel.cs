@@ -218,6 +218,8 @@ namespace MelraTia.Core.ViewModels.ObsaBex
                     break;
                 case SucessData data:
                     Console.WriteLine("Success data reached");
+                    // The credited account's cached balance is dropped so it reloads with the credit.
+                    BalanceManager.RemoveEntryForAccount(EvreTor.Instance.CapAccounts.SelectedAccount.NrConta);
                     NavigationService.GoToCapCreditComplete();
                     EvreTor.Instance.AnalyticsService.NavigateToScreen(AnalyticsEvents.CapCreditHireNav, AnalyticsEvents.CapCreditCompleteNav);
                     EvreTor.Instance.AnalyticsService.OperationExecuted(AnalyticsEvents.CapCreditCompleted);
