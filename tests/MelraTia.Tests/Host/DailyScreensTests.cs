@@ -134,7 +134,7 @@ namespace MelraTia.Tests.Host
         }
 
         /// <summary>On a resume screen: the pay button, the matrix-card challenge, then the success button shows.</summary>
-        static void Pay(BankState state, string payButton, string successButton)
+        internal static void Pay(BankState state, string payButton, string successButton)
         {
             Tap(Find(payButton));
             Assert.True(Phone.RunUntil(() => Phone.CurrentActivity is ChallengeActivity), Phone.DescribeScreen());
@@ -167,7 +167,7 @@ namespace MelraTia.Tests.Host
 
         static System.Collections.Generic.IEnumerable<EditText> Fields() => Phone.Views().OfType<EditText>().Where(v => Phone.IdName(v) == "etInputTextField");
 
-        static EditText Field(int n) => Fields().ElementAt(n);
+        internal static EditText Field(int n) => Fields().ElementAt(n);
 
         internal static void Type(View view, string text) { Phone.Type(view, text); Program.Settle(); }
 

@@ -126,7 +126,7 @@ namespace MelraTia.Tests.Host
         static IEnumerable<View> CardTiles() => Phone.Views().Where(v => Phone.IdName(v) == "btn_card_button");
 
         /// <summary>A field that takes one key at a time at its end (an amount).</summary>
-        static void TypeKeys(View field, string keys)
+        internal static void TypeKeys(View field, string keys)
         {
             foreach (var key in keys)
                 Type(field, ((EditText)field).Text + key);
