@@ -21,7 +21,7 @@ namespace MelraTia.Tests.Bank
 
             var menu = new MenuViewModel();
             menu.GenerateMenuEntries(false);
-            Assert.Equal(new[] { "Online purchases", "Privacy options", "", "Contacts", "Branch map" }, menu.Items.Skip(1).Select(i => i.Title));
+            Assert.Equal(new[] { "Online purchases", "Enquiries", "Move money", "Cards", "For me", "Privacy options", "", "Contacts", "Branch map" }, menu.Items.Skip(1).Select(i => i.Title));
 
             EvreTor.Instance.AlertsService = DispatchProxy.Create<IAlertsService, FrameworkTests.Recorder<IAlertsService>>();
             var form = new StatePaymentViewModel();

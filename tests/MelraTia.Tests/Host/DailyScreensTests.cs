@@ -35,15 +35,15 @@ namespace MelraTia.Tests.Host
 
                 Phone.Back();
                 Program.Settle();
-                TapOn("Consultar");
-                TapOn("Posição Integrada");
+                TapOn("Consultas");
+                TapOn("Posição integrada");
                 var groups = ((ExpandableListView)Find("stickyList")).Rows.Count;
                 Tap(WithText("PATRIMÓNIO"));
                 Assert.True(((ExpandableListView)Find("stickyList")).Rows.Count > groups);
 
                 Phone.Back();
                 Program.Settle();
-                TapOn("Mapa de Agências");
+                TapOn("Mapa de balcões");
                 var map = ((FragmentActivity)Phone.CurrentActivity).SupportFragmentManager.Fragments.OfType<BankBranchesMapFragment>().Single().MMap;
                 Phone.RunUntil(() => map.Markers.Count > 0);
                 map.ClickInfoWindow(map.Markers[0]);
@@ -142,7 +142,7 @@ namespace MelraTia.Tests.Host
         }
 
         /// <summary>On a resume screen: the pay button, the matrix-card challenge, then the success button shows.</summary>
-        static void Pay(BankState state, string payButton, string successButton)
+        internal static void Pay(BankState state, string payButton, string successButton)
         {
             Tap(Find(payButton));
             Assert.True(Phone.RunUntil(() => Phone.CurrentActivity is ChallengeActivity), Phone.DescribeScreen());
@@ -175,7 +175,7 @@ namespace MelraTia.Tests.Host
 
         static System.Collections.Generic.IEnumerable<EditText> Fields() => Phone.Views().OfType<EditText>().Where(v => Phone.IdName(v) == "etInputTextField");
 
-        static EditText Field(int n) => Fields().ElementAt(n);
+        internal static EditText Field(int n) => Fields().ElementAt(n);
 
         internal static void Type(View view, string text) { Phone.Type(view, text); Program.Settle(); }
 

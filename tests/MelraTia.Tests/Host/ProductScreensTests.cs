@@ -107,7 +107,7 @@ namespace MelraTia.Tests.Host
                     PhysicalCards();
                     Tap(CardTiles().ElementAt(1));
                     Tap(Find("btn_go_to_statements"));
-                    TapOn("Cancelar Cartão");
+                    TapOn("Cancelar cartão");
                     Assert.False(Find("noCardNeeded").Enabled);
                     Tap(Find("stolenLayout"));
                     Tap(Find("noCardNeeded"));
@@ -215,7 +215,7 @@ namespace MelraTia.Tests.Host
         static IEnumerable<View> CardTiles() => Phone.Views().Where(v => Phone.IdName(v) == "btn_card_button");
 
         /// <summary>A field that takes one key at a time at its end (an amount).</summary>
-        static void TypeKeys(View field, string keys)
+        internal static void TypeKeys(View field, string keys)
         {
             foreach (var key in keys)
                 Type(field, ((EditText)field).Text + key);
