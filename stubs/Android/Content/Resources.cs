@@ -34,7 +34,8 @@ namespace Android.Content.Res
         internal string ResolveText(string text)
             => text.StartsWith("@string/") ? ResourceRegistry.GetValue("string", text.Substring(8)) ?? text : text;
 
-        public int GetIdentifier(string name, string defType, string defPackage) => ResourceRegistry.GetId(defType, name);
+        /// <summary>The id of "name" of defType, or of a full name "package:type/name".</summary>
+        public int GetIdentifier(string name, string defType, string defPackage) => name.Contains('/') ? ResourceRegistry.Resolve("@" + name) : ResourceRegistry.GetId(defType, name);
 
         public int GetColor(int id) => Android.Graphics.Color.ParseColor(ResourceRegistry.GetValue(id) ?? throw NotFound(id));
 

@@ -210,8 +210,9 @@ namespace Android.Widget
 
     public class SearchView : LinearLayout
     {
-        public SearchView(Context context) : base(context) { }
-        public SearchView(Context context, IAttributeSet attrs) : base(context, attrs) { }
+        public SearchView(Context context) : this(context, null) { }
+        public SearchView(Context context, IAttributeSet attrs) : base(context, attrs)
+            => AddView(new ImageView(context) { Id = Android.Runtime.ResourceRegistry.GetId("id", "search_close_btn") }); // its clear button
 
         public string Query { get; private set; } = "";
 
