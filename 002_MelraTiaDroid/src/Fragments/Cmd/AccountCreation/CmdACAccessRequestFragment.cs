@@ -131,6 +131,26 @@ namespace MelraTia.Droid.Fragments.Cmd.AccountCreation
             UpdateContent();
         }
 
+        public override void DefineViewComponents()
+        {
+            base.DefineViewComponents();
+
+            _continueButton = _rootView.FindViewById<Button>(Resource.Id.buttonContinue);
+            _subDescription = _rootView.FindViewById<TextView>(Resource.Id.cmdSubtleDescription);
+            _userProfessionMsg = _rootView.FindViewById<TextView>(Resource.Id.cmdUserProfessionIs);
+            _userProfessionLink = _rootView.FindViewById<TextView>(Resource.Id.cmdAccountCreationSelectJob);
+            _requiredMsg = _rootView.FindViewById<TextView>(Resource.Id.cmdRequiredMessage);
+            _userNameEditText = _rootView.FindViewById<EditText>(Resource.Id.cmdeditTextUserNameCreation);
+            _userNIPCEditText = _rootView.FindViewById<EditText>(Resource.Id.cmdeditTextUserNIPCCreation);
+            _constraintLayoutfragBottom = _rootView.FindViewById<ConstraintLayout>(Resource.Id.constraintLayoutfragBottom);
+
+            _subDescription.Text = ViewModel.CmdARInfoText;
+            _userProfessionMsg.Text = ViewModel.CmdARProfessionText;
+            _requiredMsg.Text = ViewModel.CmdARDisclaimerText;
+            _continueButton.Text = ViewModel.CmdARContinueButtonText;
+            _userNIPCEditText.Hint = ViewModel.CmdARNIPCPlaceholderText;
+        }
+
         /// <summary>
         /// Binds the clicks.
         /// </summary>
