@@ -19,7 +19,7 @@ namespace MelraTia.Core.Utils
         public enum Status
         {
             ProcessUnderAnalysis = CmdAccountCreationStep.ProcessUnderAnalysis,
-            AccOpeningDone = CmdAccountCreationStep.AccountCreationSuccess
+            AccOpeningDone = CmdAccountCreationStep.Finished
         }
 
         public static async Task<int> TryGetStatusIterative(int iterationLimit)

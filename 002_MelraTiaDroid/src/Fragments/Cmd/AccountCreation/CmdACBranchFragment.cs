@@ -91,6 +91,7 @@ namespace MelraTia.Droid.Fragments.Cmd.AccountCreation
 			// from another screen.
 			_act.HideSoftInput();
 			base.OnResume();
+			ViewModel.UpdateUserInfo();
 			UpdateContent();
 		}
 
