@@ -213,7 +213,7 @@ namespace BankServer
                 case "GET customer/open/account":
                     var opened = Current(Tail(3));
                     var account = state.Account(opened.AccountNumber) ?? throw new BankError("NOT_OPENED", "A conta ainda não foi aberta.");
-                    return (200, new { customer_number = opened.CustomerNumber, iban = account.Iban, subscription_id = opened.SubscriptionId });
+                    return (200, new { customer_number = opened.CustomerNumber, iban = account.Nib, subscription_id = opened.SubscriptionId }); // the app puts the country prefix before it
                 case "GET customer/open/document":
                     return (200, Document(state, Current(Tail(3)), Tail(4)));
             }
@@ -262,9 +262,9 @@ namespace BankServer
             {
                 case "branch" when state.Branches.All(b => int.Parse(b.Code) != (int?)request["branch_code"]):
                     throw new BankError("INVALID_BRANCH", "Balcão inexistente.");
-                case "occupation" when List(state, "occupations").All(o => o[0] != (string)request["occupation_id"]):
+                case "occupation" when List(state, "occupations").All(o => int.Parse(o[0]) != (int?)request["occupation_id"]):
                     throw new BankError("INVALID_OCCUPATION", "Profissão inexistente.");
-                case "civil_status" when List(state, "civil_status").All(o => o[0] != (string)request["civil_status"]):
+                case "civil_status" when List(state, "civil_status").All(o => o[1] != (string)request["civil_status"]): // the app keeps and saves the name
                     throw new BankError("INVALID_CIVIL_STATUS", "Estado civil inexistente.");
                 case "nationality" when (bool?)request["has_another_nationality"] == true:
                     process.Status = OpeningStatus.OtherNationality;
@@ -284,7 +284,7 @@ namespace BankServer
         {
             var saved = process.Steps.TryGetValue(step, out var value) ? (JObject)value.DeepClone() : new JObject();
             if (step == "occupation" && saved["occupation_id"] != null)
-                saved["occupation_name"] = List(state, "occupations").FirstOrDefault(o => o[0] == (string)saved["occupation_id"])?[1];
+                saved["occupation_name"] = List(state, "occupations").FirstOrDefault(o => int.Parse(o[0]) == (int)saved["occupation_id"])?[1];
             if (step == "branch" && saved["branch_code"] != null)
                 return new { branch = state.Branches.Where(b => int.Parse(b.Code) == (int)saved["branch_code"]).Select(Branch).FirstOrDefault() };
             return saved;
@@ -352,16 +352,20 @@ namespace BankServer
             Console.WriteLine($"Account {account.AccountNumber} opened for {customer.Name}: subscription {subscription.SubscriptionId}, activation code {subscription.SmsCode}");
         }
 
-        /// <summary>The opening's documents: the contract summary, and the access card (subscription, matrix card, activation code).</summary>
+        /// <summary>The pre-contract documents the app shows before the opening, numbered as it asks them (FIN, FID, DIC, CG, GDPR, RS).</summary>
+        static readonly string[] PreContract = { "Ficha de Informação Normalizada", "Formulário de Informação do Depositante", "Documento de Informação sobre Comissões",
+            "Condições Gerais", "Informação aos Clientes Sobre o Tratamento de Dados Pessoais", "Regras de Utilização e de Segurança" };
+
+        /// <summary>The opening's documents: the pre-contract ones, and after the opening the access card (subscription, matrix card, activation code).</summary>
         static object Document(BankState state, OpeningProcess process, string document)
         {
-            var account = state.Account(process.AccountNumber) ?? throw new BankError("NOT_OPENED", "A conta ainda não foi aberta.");
-            var customer = state.Customer(process.CustomerNumber);
-            var subscription = state.Subscription(process.SubscriptionId);
-            var lines = document == "card"
+            var citizen = Citizen(process);
+            var subscription = document == "card" ? state.Subscription(process.SubscriptionId ?? "") ?? throw new BankError("NOT_OPENED", "A conta ainda não foi aberta.") : null;
+            var title = subscription != null ? "Cartão matriz e acesso à aplicação"
+                : int.TryParse(document, out var n) && n >= 0 && n < PreContract.Length ? PreContract[n] : throw new BankError("NOT_FOUND", "Documento inexistente.", "404");
+            var lines = subscription != null
                 ? new[] { $"Subscrição: {subscription.SubscriptionId}", $"Código de ativação: {subscription.SmsCode}" }.Concat(subscription.MatrixCard.Select(c => $"Posição {c.Key}: {c.Value}"))
-                : new[] { $"Titular: {customer.Name} (NIF {customer.Nif})", $"Conta: {account.AccountNumber}", $"IBAN: {account.Iban}", $"Balcão: {account.BranchCode}", $"Data de abertura: {account.OpenedOn:yyyy-MM-dd}" };
-            var title = document == "card" ? "Cartão matriz e acesso à aplicação" : "Contrato de abertura de conta";
+                : new[] { $"Titular: {citizen.Name} {citizen.Surname} (NIF {citizen.Nif})", "Produto: Conta à Ordem" };
             return new { account_document = Convert.ToBase64String(Pdf.Build(title, lines)), account_document_description = title };
         }
 
