@@ -58,18 +58,5 @@ namespace MelraTia.Tests.Bank
             Assert.Equal(customer.CustomerNumber, _state.Subscription(opened.SubscriptionId).CustomerNumber);
             Assert.IsType<AlriTo.Core.Data.ChallengePositionsData>(await Invoke<MelraTia.Core.Services.GetMobileDeviceId>(new AlriTo.Core.Data.GetMobileDeviceIdMobileData { SubscriptionId = opened.SubscriptionId }));
         }
-
-        /// <summary>A new opening process, signed in on the digital-ID page as its holder does it; returns the process id.</summary>
-        internal static async Task<string> SignedInOpening()
-        {
-            EvreTor.Instance.CmdClearAccountCreationCache();
-            var processId = await EvreTor.Instance.CmdCache.GetProcessId(true);
-            var link = await AmaAuthenticationLinkService.Invoke();
-            using var browser = new HttpClient(new HttpClientHandler { AllowAutoRedirect = false });
-            var signIn = await browser.PostAsync(link.AuthUrl, new FormUrlEncodedContent(new Dictionary<string, string> { ["process_id"] = processId, ["nif"] = "245678903", ["pin"] = "1234" }));
-            var amaToken = signIn.Headers.Location.Fragment.Split('#', '&').First(p => p.StartsWith("access_token=")).Substring("access_token=".Length);
-            Assert.True(await AmaAuthorizationService.Invoke(new AmaAuthorizationRequest { AmaToken = amaToken, ProcessId = processId }));
-            return processId;
-        }
     }
 }

@@ -98,7 +98,8 @@ namespace MelraTia.Tests.Host
             });
         }
 
-        internal static void LoggedIn(Action<BankState> walk)
+        /// <summary>A new install against a new server, logged in with subscription 10000001 (or left on the start screen).</summary>
+        internal static void LoggedIn(Action<BankState> walk, bool logIn = true)
         {
             var state = BankState.Load();
             var subscription = state.Subscription(SubscriptionId);
@@ -113,6 +114,11 @@ namespace MelraTia.Tests.Host
             {
                 Program.Start(Path.Combine(Path.GetTempPath(), "melratia-daily-" + Guid.NewGuid().ToString("N")));
                 Phone.RunUntil(() => ((ViewPager)Phone.Find("pager")).Adapter != null);
+                if (!logIn)
+                {
+                    walk(state);
+                    return;
+                }
                 Tap(Find("myMobileButton"));
                 Type(Find("subscriptionid_editText_subscriptionid"), SubscriptionId);
                 Tap(Find("subscriptionid_button_continue"));

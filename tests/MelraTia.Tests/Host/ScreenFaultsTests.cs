@@ -1,14 +1,11 @@
 using System.Linq;
 using System.Reflection;
-using System.Threading.Tasks;
 using Android.App;
 using Android.Runtime;
 using Android.Widget;
 using MelraTia.App;
-using MelraTia.Core.HttpRequests.Models.CMD.Requests;
 using MelraTia.Core.HttpRequests.Services.CMD;
 using MelraTia.Droid.Activities;
-using MelraTia.Droid.Activities.Cmd;
 using MelraTia.Host;
 using Xunit;
 using static MelraTia.Tests.Host.DailyScreensTests;
@@ -80,34 +77,73 @@ namespace MelraTia.Tests.Host
         }
 
         [Fact]
-        public void AccountOpening_TheConsentHoldsStartBack_ThePersonalDetailsStepPasses()
+        public void AccountOpening_FromTheStartScreen_TheConsentHoldsStartBack_AWrongDigitalIdPinIsRefused_EveryStepOpensTheAccount()
         {
             try
             {
                 LoggedIn(state =>
                 {
-                    Navigate(n => n.GoToCmdOnboarding());
+                    Tap(Find("cmdaberconta"));
                     Tap(Find("cmd_onBoarding_skip"));
                     Assert.False(Find("cmd_onBoarding_continue").Enabled);
                     Tap(Find("fragment_cmd_ob_pager_page_3_authorization_data_iv"));
-                    Assert.True(Find("cmd_onBoarding_continue").Enabled);
-
-                    // the digital-ID sign-in, then the birthplace and civil status the pickers would have saved
-                    Task.Run(async () =>
+                    Tap(Find("cmd_onBoarding_continue"));
+                    foreach (var pin in new[] { "9999", "1234" })
                     {
-                        var processId = await Bank.MethodLayerTests.SignedInOpening();
-                        Assert.True(await SaveOpeningBirthplaceService.Invoke(new SaveOpeningBirthplaceRequest { CountryId = "PT", CountryName = "Portugal", CountyName = "Lisboa", ProcessId = processId }));
-                        Assert.True(await SaveOpeningCivilStatusService.Invoke(new SaveOpeningCivilStatusRequest { Status = "S", ProcessId = processId }));
-                    }).GetAwaiter().GetResult();
+                        Assert.NotNull(WithText("Autorizar"));
+                        Type(Phone.Views().OfType<EditText>().Single(v => v.Hint == "nif"), "245678903");
+                        Type(Phone.Views().OfType<EditText>().Single(v => v.Hint == "pin"), pin);
+                        Tap(WithText("Autorizar"));
+                        if (pin == "9999")
+                            Assert.NotNull(WithText("O NIF ou o PIN não estão corretos."));
+                    }
+                    var process = state.OpeningProcesses.Values.Single();
+                    Tap(Find("buttonContinue"));
+                    Type(Find("code_fragment_etPassword"), process.EmailCode);
+                    Tap(Find("buttonContinue"));
+                    Tap(Find("cmd_continue"));
 
-                    Navigate(n => n.GoToCmdAccountCreation(-1));
-                    Phone.Tap(Find("buttonContinue"));
-                    Assert.True(Phone.RunUntil(() => ((CmdAccountCreationActivity)Phone.CurrentActivity)._currentPage == CmdAccountCreationProgress.AccessRequest));
-                });
+                    foreach (var (picker, choice) in new[] { ("cmdAccountCreationSelectnaturalness", "PORTUGAL"), ("cmdAccountCreationSelectCouncils", "Lisboa"), ("cmdUserSelectCivilState", "Solteiro") })
+                    {
+                        Tap(Find(picker));
+                        Tap(WithText(choice));
+                    }
+                    Assert.Equal("Solteiro", ((TextView)Find("cmdUserSelectCivilState")).Text);
+                    Tap(Find("buttonContinue"));
+                    Tap(Find("cmdAccountCreationSelectJob"));
+                    Tap(WithText("Trabalhador por conta de outrem"));
+                    Tap(Find("buttonContinue"));
+                    Tap(Find("associateAgencyTv"));
+                    Tap(WithText("Porto Aliados"));
+                    Assert.Equal("Porto Aliados", ((TextView)Find("agencyNameTv")).Text);
+                    Tap(Find("btn"));
+                    Type(Find("set_Pin_Main_et"), "2468");
+                    Tap(Find("btn"));
+                    TypeKeys(Find("edConfirmPIN"), "2468");
+                    Tap(Find("btNext"));
+                    Type(Find("cmdAcLoginInput_container_text"), "135792468024");
+                    Tap(Find("cmdAcLoginInput_button_continue"));
+                    Type(Find("cmdAcTextInput_container_text"), "135792468024");
+                    Tap(Find("cmdAcTextInput_button_continue"));
+                    foreach (var document in new[] { "FIN", "FID", "INFO", "CG", "GDPR", "RS" })
+                    {
+                        Tap(Find("tvDocument" + document));
+                        Tap(Find("data_viewer_accept_terms"));
+                    }
+                    Tap(Find("imvCheckBoxAgreement"));
+                    Tap(Find("btContinue"));
+                    Tap(Find("cmdAcLoginInput_button_continue"));
+                    Type(Find("cmd_ac_sms_main_password"), process.MobileCode);
+                    Tap(Find("CmdacsmsButtonNext"));
+
+                    Assert.Equal(process.SubscriptionId, ((TextView)Find("acession_number")).Text);
+                    Assert.Equal(state.Account(process.AccountNumber).Iban, ((TextView)Find("iban_number")).Text.Replace(" ", ""));
+                    Assert.Equal("0202", state.Account(process.AccountNumber).BranchCode);
+                }, logIn: false);
             }
             finally
             {
-                // the account-opening clients keep the address of the first server they call for the whole process
+                // the account-opening clients keep the address of the first server they call for the whole process (as on a phone): the next test's server is another
                 foreach (var client in new[] { typeof(BaseCmdACService), typeof(MelraTia.Core.HttpRequests.Services.AuthService) })
                     client.GetField("_service", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
             }
