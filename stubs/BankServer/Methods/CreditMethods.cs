@@ -46,7 +46,12 @@ namespace BankServer
             MethodLayer.Add("UpdatePreAprovedLimits", Access.Session, Hire);
             MethodLayer.Add("ConsultaContas_CCO_PorAdesaoParticular", Access.Session, call => new
             {
-                Contas = Loans(call).Select(l => new { Conta = l.AccountNumber, Destino = l.Product }).ToList(), MORE = "N"
+                // Destino is the credit's product code: the app lists those of its pre-approved credit (1800).
+                Contas = Loans(call).Select(l => new
+                {
+                    Conta = l.AccountNumber, Destino = l.ProductCode, DescricaoBalcao = call.State.Branches.FirstOrDefault(b => b.Code == l.BranchCode)?.Name, MontanteDivida = l.Balance,
+                    DataProximaPrestacao = NextInstalment(l), ValorProximaPrestacao = Math.Min(l.Instalment, l.Balance)
+                }).ToList(), MORE = "N"
             });
             MethodLayer.Add("ConsultaContaDetalhe_CCO_PorAdesaoParticular", Access.Session, call =>
             {
@@ -213,7 +218,7 @@ namespace BankServer
             var loan = new Account
             {
                 AccountNumber = (47000000000L + (call.State.Accounts.Count + 1) * 101).ToString(), CustomerNumber = current.CustomerNumber, Product = "Crédito Pessoal " + (simulation.Destination ?? ""),
-                Kind = "CCO", ProductCode = "CP", BranchCode = current.BranchCode, Balance = simulation.Amount, MinimumBalance = simulation.Amount, Rate = simulation.Rate, Units = simulation.Term,
+                Kind = "CCO", ProductCode = "1800", BranchCode = current.BranchCode, Balance = simulation.Amount, MinimumBalance = simulation.Amount, Rate = simulation.Rate, Units = simulation.Term,
                 Instalment = simulation.Instalment, LinkedAccount = current.AccountNumber, OpenedOn = DateTime.Today, Maturity = DateTime.Today.AddMonths(simulation.Term), OpenedInApp = true
             };
             call.State.Accounts.Add(loan);

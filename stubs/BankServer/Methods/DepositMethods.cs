@@ -67,6 +67,9 @@ namespace BankServer
             call.State.DepositProducts.FirstOrDefault(p => p.Code == code && (call.Find("NrUnidades") == null || (int)call.Find("NrUnidades") == p.Units))
             ?? call.State.DepositProducts.FirstOrDefault(p => p.Code == code) ?? throw new BankError("INVALID_PRODUCT", "Produto inexistente.");
 
+        /// <summary>Whether a deposit's term is in days: its product's (DP Net's terms are), else months.</summary>
+        internal static bool InDays(BankState state, Account deposit) => state.DepositProducts.Any(p => p.Code == deposit.ProductCode && p.Units == deposit.Units && p.Days);
+
         static System.Collections.Generic.IEnumerable<Account> Deposits(MethodCall call) =>
             call.State.Accounts.Where(a => a.CustomerNumber == call.Subscription.CustomerNumber && a.Kind == "DP" && !a.Closed);
 
@@ -125,7 +128,7 @@ namespace BankServer
             SaldoDisponivel = current.Balance, NrCtaDO = current.AccountNumber, NrContaDOAssociada = deposit.LinkedAccount, NomeAbrev = call.Customer.Name, NomeTitular = call.Customer.Name,
             NomeCompleto = call.Customer.Name, LinhaMorada1 = call.Customer.Address.Street, LinhaMorada2 = "", Estado = deposit.Closed ? "LIQUIDADO" : "ACTIVO", Localidade = call.Customer.Address.Locality, CodigoPostal = call.Customer.Address.PostalCode,
             Pais = call.Customer.Address.Country, CodigoProduto = deposit.ProductCode, DescricaoProduto = deposit.Product, DescricaoProdutoExtrato = deposit.Product, TaxaJuro = deposit.Rate,
-            DataAbertura = deposit.OpenedOn, DataInicio = deposit.OpenedOn, DataVencimento = deposit.Maturity, PrazoVencimento = deposit.Units + " meses", CodigoRenovacao = deposit.Renewal,
+            DataAbertura = deposit.OpenedOn, DataInicio = deposit.OpenedOn, DataVencimento = deposit.Maturity, PrazoVencimento = deposit.Units + (InDays(call.State, deposit) ? " dias" : " meses"), CodigoRenovacao = deposit.Renewal,
             CodigoCapitalizacao = deposit.Capitalisation, CodIRS_IRC = "28", SaldoContabilistico = deposit.Balance, SaldoContabilisticoFinal = deposit.Balance, MoedaConta = "EUR"
         };
     }

@@ -96,17 +96,17 @@ namespace BankServer
             foreach (var line in lines.Take(50))
                 text.Append(" (" + Escape(line) + ") Tj T*");
             text.Append(" ET");
-            var latin = Encoding.Latin1;
+            var ansi = CodePagesEncodingProvider.Instance.GetEncoding(1252); // WinAnsi, which has "€" where Latin-1 has none
             var objects = new[]
             {
                 "<< /Type /Catalog /Pages 2 0 R >>",
                 "<< /Type /Pages /Kids [3 0 R] /Count 1 >>",
                 "<< /Type /Page /Parent 2 0 R /MediaBox [0 0 595 842] /Resources << /Font << /F1 4 0 R >> >> /Contents 5 0 R >>",
                 "<< /Type /Font /Subtype /Type1 /BaseFont /Helvetica /Encoding /WinAnsiEncoding >>",
-                $"<< /Length {latin.GetByteCount(text.ToString())} >>\nstream\n{text}\nendstream"
+                $"<< /Length {ansi.GetByteCount(text.ToString())} >>\nstream\n{text}\nendstream"
             };
             var output = new MemoryStream();
-            void Write(string s) { var bytes = latin.GetBytes(s); output.Write(bytes, 0, bytes.Length); }
+            void Write(string s) { var bytes = ansi.GetBytes(s); output.Write(bytes, 0, bytes.Length); }
             Write("%PDF-1.4\n");
             var offsets = new List<long>();
             for (int i = 0; i < objects.Length; i++)

@@ -27,7 +27,8 @@ namespace BankServer
             });
             MethodLayer.Add("GetGoalsVision", Access.Session, call =>
             {
-                var project = Project(call);
+                // A customer without MyProject gets an empty vision: the app then opens its onboarding.
+                var project = FindProject(call) ?? new SavingsProject();
                 return new
                 {
                     SavingsAccountId = project.SavingsAccount, TotalBalance = Open(project).Sum(g => g.Balance), GoalsCount = Open(project).Count(), GoalsCountLimit = GoalsLimit,
@@ -123,7 +124,7 @@ namespace BankServer
                     Balcao = a.BranchCode, DataAbertura = a.OpenedOn, Situacao = a.Closed ? "FECHADA" : "ACTIVA", ContaAssociada = a.LinkedAccount, ContaLancamento = a.LinkedAccount,
                     ValorUltimoDeposito = last.FirstOrDefault(m => m.DC == "1")?.Amount ?? 0, DataUltimoDeposito = last.FirstOrDefault(m => m.DC == "1")?.OperationDate ?? default,
                     ValorUltimoLevantamento = last.FirstOrDefault(m => m.DC == "0")?.Amount ?? 0, DataUltimoLevantamento = last.FirstOrDefault(m => m.DC == "0")?.OperationDate ?? default,
-                    DataVencimento = a.Maturity ?? default, Prazo = a.Units > 0 ? a.Units + "M" : "", DescricaoBalcao = call.State.Branches.FirstOrDefault(b => b.Code == a.BranchCode)?.Name,
+                    DataVencimento = a.Maturity ?? default, Prazo = a.Units > 0 ? a.Units + (DepositMethods.InDays(call.State, a) ? "D" : "M") : "", DescricaoBalcao = call.State.Branches.FirstOrDefault(b => b.Code == a.BranchCode)?.Name,
                     // The app's codes: capitalisation 1 (else 2, interest to the current account), at maturity 3 renews (else 1).
                     CodigoCapitalizacao = a.Capitalisation is "S" or "1" ? "1" : "2", AccaoVencimento = a.Renewal is "S" or "1" ? "3" : "1",
                     SaldoMinimo = a.MinimumBalance, Taxa = a.Rate, TaxaInicial = a.Rate, SaldoContabilistico = a.Balance
@@ -183,8 +184,10 @@ namespace BankServer
             });
         }
 
-        static SavingsProject Project(MethodCall call) =>
-            call.State.SavingsProjects.FirstOrDefault(p => p.CustomerNumber == call.Subscription.CustomerNumber && p.SavingsAccount != null) ?? throw new BankError("NO_MYPROJECT", "O cliente não tem MyProject.");
+        static SavingsProject FindProject(MethodCall call) =>
+            call.State.SavingsProjects.FirstOrDefault(p => p.CustomerNumber == call.Subscription.CustomerNumber && p.SavingsAccount != null);
+
+        static SavingsProject Project(MethodCall call) => FindProject(call) ?? throw new BankError("NO_MYPROJECT", "O cliente não tem MyProject.");
 
         static IEnumerable<Goal> Open(SavingsProject project) => project.Goals.Where(g => !g.Closed);
 
@@ -239,14 +242,12 @@ namespace BankServer
             Note(goal, amount, description);
         }
 
+        /// <summary>Takes the amount out of the goal: the money itself leaves the savings account by the app's transfer (LevantamentoPP, LiquidacaoTotalPoupanca).</summary>
         static void Withdraw(MethodCall call, string goalId, decimal amount, bool close)
         {
-            var project = Project(call);
             var goal = GoalOf(call, goalId);
             if (amount < 0 || amount > goal.Balance)
                 throw new BankError("INVALID_AMOUNT", "O montante é superior ao saldo do objetivo.");
-            if (amount > 0)
-                Ledger.Post(call, call.State.Account(project.SavingsAccount), amount, (0m, 0m), "MYPROJECT", "LEVANTAMENTO OBJETIVO " + goal.Name, call.State.Account(project.CurrentAccount));
             goal.Balance -= amount;
             Note(goal, -amount, "LEVANTAMENTO");
             goal.Closed = close;

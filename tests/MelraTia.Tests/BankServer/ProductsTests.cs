@@ -200,7 +200,34 @@ namespace MelraTia.Tests.Bank
         }
 
         [Fact]
-        public async Task PreApprovedCredit_HiredFromASimulation_CreditsTheAccountLessTheOpeningFee()
+        public async Task DPNet_OfNinetyDays_GivesItsTermInDays()
+        {
+            await Login();
+            await Confirm<AberturaConta>(new AberturaContaInputData { Produto = "3353", NrDOAssociada = Account, Montante = 1000m, NrUnidades = 90, TipoPrazo = "D", Renovacao = "0", Capitalizacao = "0" });
+
+            var detail = Assert.IsType<MelraTia.Core.Output.MyProject.ConsultaCompletaOutputData>(await Invoke<ConsultaCompleta>(new ConsultaCompletaInputData { NrConta = _state.Accounts.Last().AccountNumber }));
+            Assert.Equal("90D", detail.Prazo);
+        }
+
+        [Fact]
+        public async Task MyProject_APartialLiquidationMovesTheMoneyOnceAndWithoutAProjectTheVisionIsEmpty()
+        {
+            await Login();
+            // As a goal's partial liquidation does: the transfer out of the savings account, then the goal's share of it.
+            await Confirm<LevantamentoPP>(new LevantamentoPpInputData { NrContaPp = "40000000202", NrDoAssociada = Account, Montante = 100m });
+            await Invoke<WithdrawFromGoal>(new WithdrawFromGoalInputData { GoalId = "G1", Amount = 100m });
+            Assert.Equal((2600m, 5900m), (_state.Account(Account).Balance, _state.Account("40000000202").Balance));
+            Assert.Equal(1400m, _state.SavingsProjects[0].Goals.Single(g => g.Id == "G1").Balance);
+
+            // A customer who never joined gets an empty vision, from which the app opens the onboarding.
+            _state.SavingsProjects.Clear();
+            var vision = Assert.IsType<MelraTia.Core.Output.MyProject.GetGoalsVisionOutputData>(await Invoke<GetGoalsVision>(new GetGoalsVisionInputData()));
+            Assert.Null(vision.SavingsAccountId);
+            Assert.Empty(vision.Categories);
+        }
+
+        [Fact]
+        public async Task PreApprovedCredit_HiredFromASimulation_CreditsTheAccountLessTheOpeningFeeAndShowsInTheCreditsList()
         {
             await Login();
             await Invoke<Calculate>(new CalculateInputData { Ammount = 2000, Term = 24 });
@@ -208,7 +235,13 @@ namespace MelraTia.Tests.Bank
             await Confirm<UpdatePreAprovedLimits>(new UpdatePreAprovedLimitsInputData { ProposalId = 700001 });
 
             Assert.Equal(4450m, _state.Account(Account).Balance);
-            Assert.Equal(2000m, _state.Accounts.Single(a => a.Kind == "CCO").Balance);
+            var loan = _state.Accounts.Single(a => a.Kind == "CCO");
+            Assert.Equal(2000m, loan.Balance);
+            // The credits list keeps it as the app filters it, with its branch, debt and next instalment.
+            var credit = Assert.Single(MelraTia.App.EvreTor.Instance.IdentifyObsaBexCredits(Assert.IsType<MelraTia.Core.Output.ObsaBex.ConsultaContas_CCO_PorAdesaoParticularOutputData>(
+                await Invoke<ConsultaContas_CCO_PorAdesaoParticular>(new MelraTia.Core.Input.ObsaBex.ConsultaContas_CCO_PorAdesaoParticularInputData()))).Contas);
+            Assert.Equal(("Lisboa Baixa", 2000m, loan.Instalment), (credit.DescricaoBalcao, credit.MontanteDivida, credit.ValorProximaPrestacao));
+            Assert.InRange(credit.DataProximaPrestacao, System.DateTime.Today.AddDays(1), System.DateTime.Today.AddMonths(1));
             var refused = await Assert.ThrowsAsync<ServiceException>(() => Invoke<Calculate>(new CalculateInputData { Ammount = 6500, Term = 24 }));
             Assert.Equal("INVALID_AMOUNT", refused.Code);
         }
@@ -226,7 +259,7 @@ namespace MelraTia.Tests.Bank
         public async Task TeenSubscription_ActivatesOnlyWithItsPinAndConditions()
         {
             await Login();
-            var teen = Assert.Single(Assert.IsType<MelraTia.Core.Output.GetClientsTorvaBexOutputData>(await Invoke<GetClientsTorvaBex>()).ClientsTorvaBexData);
+            var teen = Assert.Single(Assert.IsType<MelraTia.Core.Output.GetClientsTorvaBexOutputData>(await Invoke<GetClientsTorvaBex>()).ClientsTorvaBexData, t => t.NrAdesaoTorvaBex == null);
             var subscribe = new CreateSubscriptionTorvaBexInputData { NrClienteTorvaBex = teen.NrClienteTorvaBex, NrCartao = teen.NrCartao };
             var early = await Assert.ThrowsAsync<ServiceException>(() => Invoke<CreateSubscriptionTorvaBex>(subscribe));
             Assert.Equal("SUBSCRIPTION_INCOMPLETE", early.Code);
@@ -235,7 +268,7 @@ namespace MelraTia.Tests.Bank
             var pin = MelraTia.Core.HttpRequests.API.Encoding.AES.Encode(_state.Subscription(Subscription).AesKey, "5678");
             await Invoke<SetClientPin>(new SetClientPinInputData { NrClienteTorvaBex = teen.NrClienteTorvaBex, NewMobilePin = pin, NewMobilePinConfirmation = pin });
             await Invoke<CreateSubscriptionTorvaBex>(subscribe);
-            var subscription = _state.Teens.Single().SubscriptionId;
+            var subscription = _state.Teens.Single(t => t.ClientNumber == teen.NrClienteTorvaBex).SubscriptionId;
             var activation = new SetSubscriptionStateToActivatedInputData { NrAdesaoTorvaBex = subscription };
             var unaccepted = await Assert.ThrowsAsync<ServiceException>(() => Invoke<SetSubscriptionStateToActivated>(activation));
             Assert.Equal("SUBSCRIPTION_INCOMPLETE", unaccepted.Code);
@@ -244,6 +277,30 @@ namespace MelraTia.Tests.Bank
             await Invoke<SetSubscriptionStateToActivated>(activation);
             Assert.Equal("ACTIVE", _state.Subscription(subscription).State);
             Assert.Equal("5678", _state.Subscription(subscription).Pin);
+        }
+
+        [Fact]
+        public async Task ActiveTeen_PermissionsChangeAndTheSubscriptionIsCancelled()
+        {
+            await Login();
+            var teen = Assert.Single(Assert.IsType<MelraTia.Core.Output.GetClientsTorvaBexOutputData>(await Invoke<GetClientsTorvaBex>()).ClientsTorvaBexData, t => t.EstadoAdesaoTorvaBex == DorroVan.SubscriptionState.INSIDE_GR8);
+            await Invoke<UpdateSubscriptionPermission>(new UpdateSubscriptionPermissionInputData { NrAdesaoTorvaBex = teen.NrAdesaoTorvaBex, PermissionId = 3, Activated = true });
+            var permissions = Assert.IsType<MelraTia.Core.Output.GetSubscriptionPermissionsOutputData>(await Invoke<GetSubscriptionPermissions>(new GetSubscriptionPermissionsInputData { NrAdesaoTorvaBex = teen.NrAdesaoTorvaBex })).Permissions;
+            Assert.True(permissions.Single(p => p.PermissionId == 3).Activated);
+
+            await Invoke<SetSubscriptionStateToCanceled>(new SetSubscriptionStateToCanceledInputData { NrAdesaoTorvaBex = teen.NrAdesaoTorvaBex });
+            Assert.Equal("CANCELLED", _state.Subscription(teen.NrAdesaoTorvaBex).State);
+        }
+
+        [Fact]
+        public async Task Document_WrittenByTheServer_CarriesTheEuroSign()
+        {
+            await Login();
+            var document = new PdfData { Fields = new List<MelraTia.Core.TransactionDetailFieldData> { new MelraTia.Core.TransactionDetailFieldData { Source = "Montante", Data = "1.000,00 €" } }, LogEntryId = "0",
+                PdfTemplateId = "1", WebMethodName = "Contrato", Output = new AuthorizeOutput(), IsToReturn = true };
+            var pdf = Assert.IsType<MelraTia.Core.Output.GetNewPdfV3OutputData>(await Invoke<CreatePDF>(document)).Pdf;
+
+            Assert.Contains("(Montante: 1.000,00 €)", System.Text.CodePagesEncodingProvider.Instance.GetEncoding(1252).GetString(System.Convert.FromBase64String(pdf)));
         }
 
         [Fact]
