@@ -63,7 +63,7 @@ namespace BankServer
 
         /// <summary>
         /// The matrix-card challenge: without MobileCredentials, asks for three positions (zero-based on the wire);
-        /// with them, checks the values against the positions asked last.
+        /// with them, checks the values against the positions asked last (kept until answered right, as the screen keeps them).
         /// </summary>
         public void Challenge()
         {
@@ -76,9 +76,9 @@ namespace BankServer
                 throw new ChallengeDemand(cells.Select(c => c - 1).ToArray());
             }
             var asked = Subscription.PendingChallenge;
-            Subscription.PendingChallenge = null;
             if (asked == null || Enumerable.Range(0, 3).Any(i => Subscription.MatrixCard[asked[i]] != values[i]?.Trim()))
                 throw new BankError("INVALID_CHALLENGE", "Os valores da autenticação não estão corretos.");
+            Subscription.PendingChallenge = null;
         }
     }
 

@@ -43,7 +43,7 @@ namespace BankServer
             MethodLayer.Add("ConsultaDadosClienteSaf", Access.Session, ClientData);
             MethodLayer.Add("ConsultaMorada", Access.Session, call =>
             {
-                var account = call.OwnAccount(call.Str("conta"));
+                var account = OwnAccount(call, call.Str("conta"));
                 var address = call.Customer.Address;
                 return new
                 {
@@ -129,9 +129,15 @@ namespace BankServer
             };
         }
 
+        /// <summary>An account of the customer; a prepaid card's own account holds the card's money (its negative debt) and movements.</summary>
+        static Account OwnAccount(MethodCall call, string number) =>
+            call.State.Cards.FirstOrDefault(c => c.Type == "P" && c.AccountNumber == number && c.CustomerNumber == call.Subscription.CustomerNumber) is Card card
+                ? new Account { AccountNumber = number, Product = card.Name, Balance = -card.Debt, Movements = card.Movements.Select(m => new Movement { OperationDate = m.Date, ValueDate = m.Date, Amount = m.Amount, DC = m.DC == "C" ? "1" : "0", Description = m.Description }).ToList() }
+                : call.OwnAccount(number);
+
         static object Balance(MethodCall call)
         {
-            var account = call.OwnAccount(call.Str("AccountNumber"));
+            var account = OwnAccount(call, call.Str("AccountNumber"));
             var pending = call.State.Cards.Where(c => c.AccountNumber == account.AccountNumber && c.Type == "D").Sum(c => c.Debt);
             return new
             {
@@ -146,7 +152,7 @@ namespace BankServer
         /// <summary>The movements between the dates given, oldest first (the app reverses them to show); without dates, the last twenty.</summary>
         static object Movements(MethodCall call)
         {
-            var account = call.OwnAccount(call.Str("accountNumber"));
+            var account = OwnAccount(call, call.Str("accountNumber"));
             var start = call.Date("startDate");
             var end = call.Date("endDate");
             var movements = account.Movements.Where(m => (start == null || m.OperationDate.Date >= start.Value.Date) && (end == null || m.OperationDate.Date <= end.Value.Date))

@@ -13,9 +13,9 @@ namespace BankServer
         /// <summary>The MB entity credit and prepaid cards are paid into, the reference being the card account's last nine digits.</summary>
         public const string CardEntity = "10500";
 
-        /// <summary>The app's situation codes of the cards' states (a virtual card's active state is 00).</summary>
+        /// <summary>The app's situation codes of the cards' states (an ordered card is one of those it lists to activate; a virtual card's active state is 00).</summary>
         static readonly Dictionary<string, string> Situations = new Dictionary<string, string>
-            { ["ORDERED"] = "01", ["ACTIVE"] = "02", ["SUSPENDED"] = "05", ["CANCELLED"] = "06", ["BLOCKED"] = "07", ["REPLACED"] = "09" };
+            { ["ORDERED"] = "0D", ["ACTIVE"] = "02", ["SUSPENDED"] = "05", ["CANCELLED"] = "06", ["BLOCKED"] = "07", ["REPLACED"] = "09" };
 
         static readonly Dictionary<string, string> SituationNames = new Dictionary<string, string>
             { ["ORDERED"] = "Encomendado", ["ACTIVE"] = "Activo", ["SUSPENDED"] = "Suspenso", ["CANCELLED"] = "Cancelado", ["BLOCKED"] = "Bloqueado", ["REPLACED"] = "Substituído" };
@@ -41,7 +41,7 @@ namespace BankServer
                         NrConta = c.AccountNumber, NrCartao = c.CardNumber, NrContaCartao = c.CardAccount, DesignacaoCartao = c.Name, NomeCliente = call.Customer.Name,
                         CodigoSituacaoCartao = SituationCode(c), SituacaoCartao = SituationNames.GetValueOrDefault(c.Status),
                         EntidadeMB = c.CardAccount == null ? null : CardEntity, ReferenciaMB = Reference(c), DataValidade = c.ValidUntil.ToString("MM/yy"), DataInicio = c.ValidUntil.AddYears(-4).ToString("yyyy-MM-dd"),
-                        NrCartaoVirtual = Twin(call, c)?.CardNumber, PinCartaoVirtualAtribuido = AccountMethods.Flag(Twin(call, c)?.Pin != null),
+                        NrCartaoVirtual = Twin(call, c)?.CardNumber, EstadoCartaoVirtual = Twin(call, c) is Card twin ? SituationCode(twin) : null, PinCartaoVirtualAtribuido = AccountMethods.Flag(Twin(call, c)?.Pin != null),
                         TokenizacaoCartaoVirtualConcluida = AccountMethods.Flag(Twin(call, c)?.WalletTokens.ContainsValue("ACTIVE") == true),
                         TipoCartao = c.Type, IsVirtualCard = c.Type == "V", LimiteCredito = c.Limit, Divida = c.Debt
                     }).ToArray()
@@ -301,7 +301,7 @@ namespace BankServer
         {
             var card = CreditCard(call, call.Str("ContaCartao"));
             var amount = call.Dec("Montante");
-            var fee = Ledger.Fee(call.State, "CASH_ADVANCE");
+            var fee = Ledger.Fee(call.State, "CA"); // as its price list quotes it: a transfer to an account of this bank
             if (amount <= 0 || amount + fee.Commission + fee.Tax > Available(card))
                 throw new BankError("INSUFFICIENT_CREDIT", "O crédito disponível do cartão não cobre esta transferência.");
             call.Challenge();

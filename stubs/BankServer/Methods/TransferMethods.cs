@@ -72,7 +72,8 @@ namespace BankServer
         static object PriceList(MethodCall call, string kind)
         {
             var destination = call.Str("ContaDestino");
-            var fee = Ledger.Fee(call.State, destination != null && (call.State.Account(destination) ?? call.State.AccountByNib(destination)) != null ? "CA" : kind);
+            var own = destination != null && ((call.State.Account(destination) ?? call.State.AccountByNib(destination)) != null || call.State.Cards.Any(c => c.InstalmentAccount == destination));
+            var fee = Ledger.Fee(call.State, own ? "CA" : kind);
             return new
             {
                 Comissoes = new[] { new { CodigoComissao = kind, CodigoComissaoCentral = kind, DescritivoComissao = "Comissão " + kind.ToLowerInvariant(), IVA = 0m, ValorComissao = fee.Commission, ValorImposto = fee.Tax, Verba = "4" } }

@@ -23,6 +23,8 @@ using MelraTia.Core.Services.Cartoes;
 using MelraTia.Core.Services.DPNet;
 using MelraTia.Core.Services.MyProject;
 using MelraTia.Core.Services.ValmeLix;
+using MelraTia.Core.Utils;
+using MelraTia.Core.ViewModels.Cards;
 using Xunit;
 
 namespace MelraTia.Tests.Bank
@@ -31,25 +33,30 @@ namespace MelraTia.Tests.Bank
     public partial class MethodLayerTests
     {
         [Fact]
-        public async Task VirtualCardRequest_AnsweringTheChallenge_CreatesTheCard()
+        public async Task VirtualCardRequest_AnsweringTheChallenge_CreatesTheCardWhoseBlockTheListShows()
         {
             await Login();
             var card = Assert.IsType<PedidoCartaoVirtualWithChallengeOutputData>(await Confirm<PedidoCartaoVirtualWithChallenge>(
                 new PedidoCartaoVirtualWithChallengeInputData { SubscriptionId = Subscription, AccountNumber = Account }));
 
             Assert.Contains(_state.Cards, c => c.CardNumber == card.card_number && c.Type == "V" && c.AccountNumber == Account);
-            var listed = Assert.IsType<CartaoRequestData>(await Invoke<ConsultaCartoes>(new CartaoData { Type = (int)CmdCardTypes.Virtual })).Cartoes;
-            Assert.Equal(card.card_number, Assert.Single(listed).NrCartao);
+            Assert.Equal(card.card_number, Assert.Single(await Cards(CmdCardTypes.Virtual)).NrCartao);
+            // As the virtual card's screen blocks it; reopened, it reads the state from the list.
+            await Invoke<UpdateCardStatus>(new UpdateCardStatusInputData { Card = new AlriTo.Core.Framework.Proxies.CardWallets.UpdateCardStatusCard { CardNumber = card.card_number, CardStatus = VirtualCardStates.Blocked } });
+            Assert.Equal(VirtualCardStates.Blocked, Assert.Single(await Cards(CmdCardTypes.Virtual)).EstadoCartaoVirtual);
         }
 
         [Fact]
-        public async Task PrepaidCardTopUp_PaidToTheCardsEntity_CreditsTheCard()
+        public async Task PrepaidCardTopUp_PaidToTheCardsEntity_CreditsTheCardWhoseOwnBalanceShows()
         {
             await Login();
             await Confirm<PagamentoServicosCarregamentoCartao>(new PagamentoServicosData { CID = Account, ENTIDAD = "10500", REFPAG = "000000707", TAMT = 20m });
 
             Assert.Equal(-55m, _state.Cards.Single(c => c.Type == "P").Debt);
             Assert.Equal(2480m, _state.Account(Account).Balance);
+            // The card's detail shows the balance of the account the list gives it.
+            var prepaid = (await Cards(CmdCardTypes.Physical)).Single(c => c.NrCartao == "4406440500004321");
+            Assert.Equal(55m, Assert.IsType<SaldoData>(await Invoke<ConsultaSaldo>(new AccountNumberData(prepaid.NrConta))).availableBalance);
         }
 
         [Fact]
@@ -78,16 +85,43 @@ namespace MelraTia.Tests.Bank
         }
 
         [Fact]
-        public async Task CardActivation_ActivatesTheOrderedCardTheListShows()
+        public async Task CardActivation_OfTheOrderedCardTheListOffers_TakesTheRightValuesAfterAWrongAnswer()
         {
             await Login();
             var card = _state.Cards.Single(c => c.CardNumber == "4406440000009999");
             card.Status = "ORDERED";
-            var listed = Assert.IsType<CartaoRequestData>(await Invoke<ConsultaCartoes>(new CartaoData { Type = (int)CmdCardTypes.Physical })).Cartoes.Single(c => c.NrCartao == card.CardNumber);
-            Assert.Equal("01", listed.CodigoSituacaoCartao);
+            // As the cards screen picks the cards it shows and those it offers to activate.
+            var listed = (await Cards(CmdCardTypes.Physical)).Single(c => c.NrCartao == card.CardNumber);
+            Assert.Contains(listed.CodigoSituacaoCartao, CardHelper.GetValidCardSituationCodes(true));
+            Assert.False(CardHelper.GetCardIsActiveFromValidSituationCodes(listed.CodigoSituacaoCartao));
 
-            await Confirm<InserirRetirarCartaoListaNegra>(new ActivarCartaoData { NrCartao = listed.NrCartao, AccaoPretendida = "02", NomeCartao = listed.NomeCliente });
+            // As the activation screen does: the positions asked once, a wrong answer, then the right one.
+            var activation = new ActivarCartaoData { NrCartao = listed.NrCartao, AccaoPretendida = "02", NomeCartao = listed.NomeCliente };
+            var asked = await Invoke<InserirRetirarCartaoListaNegra>(activation);
+            var refused = await Assert.ThrowsAsync<ServiceException>(async () => await Invoke<InserirRetirarCartaoListaNegra>(activation, new ChallengeData { Value1 = "x", Value2 = "x", Value3 = "x" }));
+            Assert.Equal("INVALID_CHALLENGE", refused.Code);
+            Assert.IsType<SucessData>(await Invoke<InserirRetirarCartaoListaNegra>(activation, Answer(asked)));
             Assert.Equal("ACTIVE", card.Status);
+        }
+
+        [Fact]
+        public async Task CreditCardTransfers_ChargeWhatTheirSummaryQuoted()
+        {
+            await Login();
+            var card = _state.Cards.Single(c => c.CardAccount == "91000000505");
+            MelraTia.App.CardManager.Instance.CardData = (await Cards(CmdCardTypes.Physical)).Single(c => c.NrContaCartao == card.CardAccount);
+            var owed = card.Debt + card.InstalmentDebt;
+            var toAccount = new TransferenciaDoData { NrContaCartao = card.CardAccount, Montante = 100m };
+            // As the summary keeps its quote for the receipt.
+            var quoted = Quoted(MelraTia.App.CardManager.Instance.ComissoesData = (ComissoesData)await Invoke<PrecarioDadosComissaoTransferenciaCtaCartaoCtaDO>(toAccount));
+            await Confirm<TransferenciaCartaoCreditoDO>(toAccount);
+            Assert.Equal(owed += 100m + quoted, card.Debt + card.InstalmentDebt);
+
+            var toInstalments = new TransferenciaContaPermanenteData { NrCtaCartao = card.CardAccount, Montante = 50m, ContaPermanente = card.InstalmentAccount };
+            quoted = Quoted(await Invoke<PrecarioDadosComissaoTransferenciaPermanente>(toInstalments));
+            await Confirm<TransferenciaCartaoCreditoPermanente>(toInstalments);
+            Assert.Equal(owed + quoted, card.Debt + card.InstalmentDebt);
+            Assert.Equal(2600m, _state.Account(Account).Balance);
         }
 
         [Fact]
@@ -327,5 +361,12 @@ namespace MelraTia.Tests.Bank
             MelraTia.App.EvreTor.Instance.A2APSD2RequestURL = "https://psd2-dev.example/consent?id=7";
             Assert.StartsWith("https://psd2-dev.example/consent?id=7&o=ca&j=", await MelraTia.App.EvreTor.Instance.GetA2AURL());
         }
+
+        /// <summary>The cards list of one kind, as the cards screen loads it.</summary>
+        static async Task<List<ConsultaCartoesOutputCartao>> Cards(CmdCardTypes type) =>
+            Assert.IsType<CartaoRequestData>(await Invoke<ConsultaCartoes>(new CartaoData { Type = (int)type })).Cartoes;
+
+        /// <summary>The fees and stamp duty a price quote lists.</summary>
+        static decimal Quoted(DorroVan.OutputData quote) => Assert.IsType<ComissoesData>(quote).Comissoes.Sum(c => c.ValorComissao + c.ValorImposto);
     }
 }
