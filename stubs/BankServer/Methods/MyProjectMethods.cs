@@ -17,8 +17,10 @@ namespace BankServer
             MethodLayer.Add("CreateMyProject", Access.Session, CreateProject);
             MethodLayer.Add("GetMyProjectInfo", Access.Session, call =>
             {
-                var savings = call.State.Account(Project(call).SavingsAccount);
-                return new { SavingsName = savings.Product, InterestRate = savings.Rate, DocumentDtOs = new object[0] };
+                // Before joining (onboarding, documentation) the app reads it too: the MyProject savings product's.
+                var savings = FindProject(call) is SavingsProject project ? call.State.Account(project.SavingsAccount) : null;
+                var product = call.State.DepositProducts.First(p => p.Savings);
+                return new { SavingsName = savings?.Product ?? product.Description, InterestRate = savings?.Rate ?? product.Rate, DocumentDtOs = new object[0] };
             });
             MethodLayer.Add("GetGoals", Access.Session, call =>
             {
@@ -150,8 +152,11 @@ namespace BankServer
                 {
                     Detalhe = new
                     {
-                        N_Conta = account.AccountNumber, Montante_Minimo_Abertura = product?.Minimum ?? 0, Montante_Maximo = product?.Maximum ?? 0, Retencao_De_Imposto = "28%",
-                        Taxa_Fixa = new[] { new { Taxa = account.Rate } }, Nome_Da_Caixa = "MelraTia"
+                        // The rates as the numbers the app parses for the contract (invariant, as ConsultaFIN sends them).
+                        N_Conta = account.AccountNumber, Montante_Minimo_Abertura = product?.Minimum ?? 0, Montante_Maximo = product?.Maximum ?? 0,
+                        Retencao_De_Imposto = (DepositMethods.InterestTax * 100).ToString("0.0", System.Globalization.CultureInfo.InvariantCulture), Nome_Da_Caixa = "MelraTia",
+                        Taxa_Fixa = new[] { new { Taxa_Anual_Nominal_Bruta = account.Rate.ToString("0.000", System.Globalization.CultureInfo.InvariantCulture),
+                            Taxa_Anual_Nominal_Liquida = (account.Rate * (1 - DepositMethods.InterestTax)).ToString("0.000", System.Globalization.CultureInfo.InvariantCulture) } }
                     }
                 };
             });

@@ -258,6 +258,8 @@ namespace MelraTia.Tests.Bank
             var vision = Assert.IsType<MelraTia.Core.Output.MyProject.GetGoalsVisionOutputData>(await Invoke<GetGoalsVision>(new GetGoalsVisionInputData()));
             Assert.Null(vision.SavingsAccountId);
             Assert.Empty(vision.Categories);
+            // Its onboarding and documentation read the savings product's information before joining.
+            Assert.IsType<MelraTia.Core.Output.MyProject.GetMyProjectInfoOutputData>(await Invoke<GetMyProjectInfo>(new GetMyProjectInfoInputData()));
         }
 
         [Fact]
@@ -327,14 +329,16 @@ namespace MelraTia.Tests.Bank
         }
 
         [Fact]
-        public async Task Document_WrittenByTheServer_CarriesTheEuroSign()
+        public async Task MyProjectContract_AsTheAppBuildsItOnJoining_CarriesTheEuroSign()
         {
             await Login();
-            var document = new PdfData { Fields = new List<MelraTia.Core.TransactionDetailFieldData> { new MelraTia.Core.TransactionDetailFieldData { Source = "Montante", Data = "1.000,00 €" } }, LogEntryId = "0",
-                PdfTemplateId = "1", WebMethodName = "Contrato", Output = new AuthorizeOutput(), IsToReturn = true };
-            var pdf = Assert.IsType<MelraTia.Core.Output.GetNewPdfV3OutputData>(await Invoke<CreatePDF>(document)).Pdf;
+            // As the creation's confirmation does: the savings account's FIN data, the product's, then the contract.
+            var savings = Assert.IsType<MelraTia.Core.Output.MyProject.ConsultaFinPoupancaOutputData>(await Invoke<ConsultaFinPoupanca>(new ConsultaFinPoupancaInputData { NrContaPoupanca = "40000000202" }));
+            var fin = Assert.IsType<MelraTia.Core.Output.MyProject.ConsultaFINOutputData>(await Invoke<ConsultaFIN>(
+                new ConsultaFINInputData { Produto = "2224", NrUnidades = 12, NrContaDepositoPrazo = "", NrDOAssociada = Account, TipoPrazo = "M", Renovacao = "S" }));
+            var pdf = Assert.IsType<MelraTia.Core.Output.GetNewPdfV3OutputData>(await MelraTia.Core.PDFUtils.CreateFINPDFAsync(true, true, savings, fin, false)).Pdf;
 
-            Assert.Contains("(Montante: 1.000,00 €)", System.Text.CodePagesEncodingProvider.Instance.GetEncoding(1252).GetString(System.Convert.FromBase64String(pdf)));
+            Assert.Contains("(MontanteMaximoAbertura: 250.000,00 €)", System.Text.CodePagesEncodingProvider.Instance.GetEncoding(1252).GetString(System.Convert.FromBase64String(pdf)));
         }
 
         [Fact]
