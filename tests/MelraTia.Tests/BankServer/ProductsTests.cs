@@ -320,9 +320,10 @@ namespace MelraTia.Tests.Bank
         {
             await Login();
             var teen = Assert.Single(Assert.IsType<MelraTia.Core.Output.GetClientsTorvaBexOutputData>(await Invoke<GetClientsTorvaBex>()).ClientsTorvaBexData, t => t.EstadoAdesaoTorvaBex == DorroVan.SubscriptionState.INSIDE_GR8);
-            await Invoke<UpdateSubscriptionPermission>(new UpdateSubscriptionPermissionInputData { NrAdesaoTorvaBex = teen.NrAdesaoTorvaBex, PermissionId = 3, Activated = true });
+            // As its details screen's photo switch does (permission 2).
+            await Invoke<UpdateSubscriptionPermission>(new UpdateSubscriptionPermissionInputData { NrAdesaoTorvaBex = teen.NrAdesaoTorvaBex, PermissionId = 2, Activated = false });
             var permissions = Assert.IsType<MelraTia.Core.Output.GetSubscriptionPermissionsOutputData>(await Invoke<GetSubscriptionPermissions>(new GetSubscriptionPermissionsInputData { NrAdesaoTorvaBex = teen.NrAdesaoTorvaBex })).Permissions;
-            Assert.True(permissions.Single(p => p.PermissionId == 3).Activated);
+            Assert.False(permissions.Single(p => p.PermissionId == 2).Activated);
 
             await Invoke<SetSubscriptionStateToCanceled>(new SetSubscriptionStateToCanceledInputData { NrAdesaoTorvaBex = teen.NrAdesaoTorvaBex });
             Assert.Equal("CANCELLED", _state.Subscription(teen.NrAdesaoTorvaBex).State);
