@@ -1,5 +1,5 @@
 // Stands in for the bank's servers: the bank's own records (customers, subscriptions, accounts, cards, payees),
-// kept in memory and seeded from bankdata.json beside the server.
+// kept in memory and seeded from bankdata.json beside the server (the language files from languages.json).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -53,13 +53,22 @@ namespace BankServer
         [JsonIgnore] public HashSet<string> OpeningTokens = new HashSet<string>();
         [JsonIgnore] public Dictionary<string, Citizen> AmaTokens = new Dictionary<string, Citizen>();
         [JsonIgnore] public System.Security.Cryptography.RSA WalletKey = System.Security.Cryptography.RSA.Create(2048);
+        /// <summary>The device handles registered for notifications (RegistarDispositivo), with their subscription.</summary>
         [JsonIgnore] public Dictionary<string, string> RegisteredDevices = new Dictionary<string, string>();
+        /// <summary>The push messages waiting for each device handle, answered once at GET /push/{handle}.</summary>
+        [JsonIgnore] public Dictionary<string, List<object>> PushMessages = new Dictionary<string, List<object>>();
         [JsonIgnore] public TimeSpan SessionTimeout = TimeSpan.FromMinutes(10);
 
         public static string DefaultDataFile => Path.Combine(AppContext.BaseDirectory, "bankdata.json");
 
-        public static BankState Load(string file = null) =>
-            JsonConvert.DeserializeObject<BankState>(File.ReadAllText(file ?? DefaultDataFile));
+        public static BankState Load(string file = null)
+        {
+            file ??= DefaultDataFile;
+            var state = JsonConvert.DeserializeObject<BankState>(File.ReadAllText(file));
+            // The language files (texts by section, a file a language) lie in languages.json beside the data file.
+            state.Languages = JsonConvert.DeserializeObject<Dictionary<string, LanguageFile>>(File.ReadAllText(Path.Combine(Path.GetDirectoryName(Path.GetFullPath(file)), "languages.json")));
+            return state;
+        }
 
         public Subscription Subscription(string id) => Subscriptions.FirstOrDefault(s => s.SubscriptionId == id);
         public Customer Customer(string number) => Customers.FirstOrDefault(c => c.CustomerNumber == number);
@@ -335,7 +344,7 @@ namespace BankServer
     public class OpeningProcess
     {
         public string ProcessId, DeviceId, Email, EmailCode, MobileCode, Pin, Password, SmsToken;
-        public OpeningStatus Status = OpeningStatus.Started;
+        public OpeningStatus Status = OpeningStatus.NotStarted;
         public bool EmailVerified;
         public Citizen Citizen;
         public Dictionary<string, Newtonsoft.Json.Linq.JToken> Steps = new Dictionary<string, Newtonsoft.Json.Linq.JToken>();
