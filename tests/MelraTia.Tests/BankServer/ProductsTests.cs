@@ -23,6 +23,8 @@ using MelraTia.Core.Services.Cartoes;
 using MelraTia.Core.Services.DPNet;
 using MelraTia.Core.Services.MyProject;
 using MelraTia.Core.Services.ValmeLix;
+using MelraTia.Core.Utils;
+using MelraTia.Core.ViewModels.Cards;
 using Xunit;
 
 namespace MelraTia.Tests.Bank
@@ -31,25 +33,30 @@ namespace MelraTia.Tests.Bank
     public partial class MethodLayerTests
     {
         [Fact]
-        public async Task VirtualCardRequest_AnsweringTheChallenge_CreatesTheCard()
+        public async Task VirtualCardRequest_AnsweringTheChallenge_CreatesTheCardWhoseBlockTheListShows()
         {
             await Login();
             var card = Assert.IsType<PedidoCartaoVirtualWithChallengeOutputData>(await Confirm<PedidoCartaoVirtualWithChallenge>(
                 new PedidoCartaoVirtualWithChallengeInputData { SubscriptionId = Subscription, AccountNumber = Account }));
 
             Assert.Contains(_state.Cards, c => c.CardNumber == card.card_number && c.Type == "V" && c.AccountNumber == Account);
-            var listed = Assert.IsType<CartaoRequestData>(await Invoke<ConsultaCartoes>(new CartaoData { Type = (int)CmdCardTypes.Virtual })).Cartoes;
-            Assert.Equal(card.card_number, Assert.Single(listed).NrCartao);
+            Assert.Equal(card.card_number, Assert.Single(await Cards(CmdCardTypes.Virtual)).NrCartao);
+            // As the virtual card's screen blocks it; reopened, it reads the state from the list.
+            await Invoke<UpdateCardStatus>(new UpdateCardStatusInputData { Card = new AlriTo.Core.Framework.Proxies.CardWallets.UpdateCardStatusCard { CardNumber = card.card_number, CardStatus = VirtualCardStates.Blocked } });
+            Assert.Equal(VirtualCardStates.Blocked, Assert.Single(await Cards(CmdCardTypes.Virtual)).EstadoCartaoVirtual);
         }
 
         [Fact]
-        public async Task PrepaidCardTopUp_PaidToTheCardsEntity_CreditsTheCard()
+        public async Task PrepaidCardTopUp_PaidToTheCardsEntity_CreditsTheCardWhoseOwnBalanceShows()
         {
             await Login();
             await Confirm<PagamentoServicosCarregamentoCartao>(new PagamentoServicosData { CID = Account, ENTIDAD = "10500", REFPAG = "000000707", TAMT = 20m });
 
             Assert.Equal(-55m, _state.Cards.Single(c => c.Type == "P").Debt);
             Assert.Equal(2480m, _state.Account(Account).Balance);
+            // The card's detail shows the balance of the account the list gives it.
+            var prepaid = (await Cards(CmdCardTypes.Physical)).Single(c => c.NrCartao == "4406440500004321");
+            Assert.Equal(55m, Assert.IsType<SaldoData>(await Invoke<ConsultaSaldo>(new AccountNumberData(prepaid.NrConta))).availableBalance);
         }
 
         [Fact]
@@ -78,16 +85,43 @@ namespace MelraTia.Tests.Bank
         }
 
         [Fact]
-        public async Task CardActivation_ActivatesTheOrderedCardTheListShows()
+        public async Task CardActivation_OfTheOrderedCardTheListOffers_TakesTheRightValuesAfterAWrongAnswer()
         {
             await Login();
             var card = _state.Cards.Single(c => c.CardNumber == "4406440000009999");
             card.Status = "ORDERED";
-            var listed = Assert.IsType<CartaoRequestData>(await Invoke<ConsultaCartoes>(new CartaoData { Type = (int)CmdCardTypes.Physical })).Cartoes.Single(c => c.NrCartao == card.CardNumber);
-            Assert.Equal("01", listed.CodigoSituacaoCartao);
+            // As the cards screen picks the cards it shows and those it offers to activate.
+            var listed = (await Cards(CmdCardTypes.Physical)).Single(c => c.NrCartao == card.CardNumber);
+            Assert.Contains(listed.CodigoSituacaoCartao, CardHelper.GetValidCardSituationCodes(true));
+            Assert.False(CardHelper.GetCardIsActiveFromValidSituationCodes(listed.CodigoSituacaoCartao));
 
-            await Confirm<InserirRetirarCartaoListaNegra>(new ActivarCartaoData { NrCartao = listed.NrCartao, AccaoPretendida = "02", NomeCartao = listed.NomeCliente });
+            // As the activation screen does: the positions asked once, a wrong answer, then the right one.
+            var activation = new ActivarCartaoData { NrCartao = listed.NrCartao, AccaoPretendida = "02", NomeCartao = listed.NomeCliente };
+            var asked = await Invoke<InserirRetirarCartaoListaNegra>(activation);
+            var refused = await Assert.ThrowsAsync<ServiceException>(async () => await Invoke<InserirRetirarCartaoListaNegra>(activation, new ChallengeData { Value1 = "x", Value2 = "x", Value3 = "x" }));
+            Assert.Equal("INVALID_CHALLENGE", refused.Code);
+            Assert.IsType<SucessData>(await Invoke<InserirRetirarCartaoListaNegra>(activation, Answer(asked)));
             Assert.Equal("ACTIVE", card.Status);
+        }
+
+        [Fact]
+        public async Task CreditCardTransfers_ChargeWhatTheirSummaryQuoted()
+        {
+            await Login();
+            var card = _state.Cards.Single(c => c.CardAccount == "91000000505");
+            MelraTia.App.CardManager.Instance.CardData = (await Cards(CmdCardTypes.Physical)).Single(c => c.NrContaCartao == card.CardAccount);
+            var owed = card.Debt + card.InstalmentDebt;
+            var toAccount = new TransferenciaDoData { NrContaCartao = card.CardAccount, Montante = 100m };
+            // As the summary keeps its quote for the receipt.
+            var quoted = Quoted(MelraTia.App.CardManager.Instance.ComissoesData = (ComissoesData)await Invoke<PrecarioDadosComissaoTransferenciaCtaCartaoCtaDO>(toAccount));
+            await Confirm<TransferenciaCartaoCreditoDO>(toAccount);
+            Assert.Equal(owed += 100m + quoted, card.Debt + card.InstalmentDebt);
+
+            var toInstalments = new TransferenciaContaPermanenteData { NrCtaCartao = card.CardAccount, Montante = 50m, ContaPermanente = card.InstalmentAccount };
+            quoted = Quoted(await Invoke<PrecarioDadosComissaoTransferenciaPermanente>(toInstalments));
+            await Confirm<TransferenciaCartaoCreditoPermanente>(toInstalments);
+            Assert.Equal(owed + quoted, card.Debt + card.InstalmentDebt);
+            Assert.Equal(2600m, _state.Account(Account).Balance);
         }
 
         [Fact]
@@ -200,7 +234,36 @@ namespace MelraTia.Tests.Bank
         }
 
         [Fact]
-        public async Task PreApprovedCredit_HiredFromASimulation_CreditsTheAccountLessTheOpeningFee()
+        public async Task DPNet_OfNinetyDays_GivesItsTermInDays()
+        {
+            await Login();
+            await Confirm<AberturaConta>(new AberturaContaInputData { Produto = "3353", NrDOAssociada = Account, Montante = 1000m, NrUnidades = 90, TipoPrazo = "D", Renovacao = "0", Capitalizacao = "0" });
+
+            var detail = Assert.IsType<MelraTia.Core.Output.MyProject.ConsultaCompletaOutputData>(await Invoke<ConsultaCompleta>(new ConsultaCompletaInputData { NrConta = _state.Accounts.Last().AccountNumber }));
+            Assert.Equal("90D", detail.Prazo);
+        }
+
+        [Fact]
+        public async Task MyProject_APartialLiquidationMovesTheMoneyOnceAndWithoutAProjectTheVisionIsEmpty()
+        {
+            await Login();
+            // As a goal's partial liquidation does: the transfer out of the savings account, then the goal's share of it.
+            await Confirm<LevantamentoPP>(new LevantamentoPpInputData { NrContaPp = "40000000202", NrDoAssociada = Account, Montante = 100m });
+            await Invoke<WithdrawFromGoal>(new WithdrawFromGoalInputData { GoalId = "G1", Amount = 100m });
+            Assert.Equal((2600m, 5900m), (_state.Account(Account).Balance, _state.Account("40000000202").Balance));
+            Assert.Equal(1400m, _state.SavingsProjects[0].Goals.Single(g => g.Id == "G1").Balance);
+
+            // A customer who never joined gets an empty vision, from which the app opens the onboarding.
+            _state.SavingsProjects.Clear();
+            var vision = Assert.IsType<MelraTia.Core.Output.MyProject.GetGoalsVisionOutputData>(await Invoke<GetGoalsVision>(new GetGoalsVisionInputData()));
+            Assert.Null(vision.SavingsAccountId);
+            Assert.Empty(vision.Categories);
+            // Its onboarding and documentation read the savings product's information before joining.
+            Assert.IsType<MelraTia.Core.Output.MyProject.GetMyProjectInfoOutputData>(await Invoke<GetMyProjectInfo>(new GetMyProjectInfoInputData()));
+        }
+
+        [Fact]
+        public async Task PreApprovedCredit_HiredFromASimulation_CreditsTheAccountLessTheOpeningFeeAndShowsInTheCreditsList()
         {
             await Login();
             await Invoke<Calculate>(new CalculateInputData { Ammount = 2000, Term = 24 });
@@ -208,7 +271,13 @@ namespace MelraTia.Tests.Bank
             await Confirm<UpdatePreAprovedLimits>(new UpdatePreAprovedLimitsInputData { ProposalId = 700001 });
 
             Assert.Equal(4450m, _state.Account(Account).Balance);
-            Assert.Equal(2000m, _state.Accounts.Single(a => a.Kind == "CCO").Balance);
+            var loan = _state.Accounts.Single(a => a.Kind == "CCO");
+            Assert.Equal(2000m, loan.Balance);
+            // The credits list keeps it as the app filters it, with its branch, debt and next instalment.
+            var credit = Assert.Single(MelraTia.App.EvreTor.Instance.IdentifyObsaBexCredits(Assert.IsType<MelraTia.Core.Output.ObsaBex.ConsultaContas_CCO_PorAdesaoParticularOutputData>(
+                await Invoke<ConsultaContas_CCO_PorAdesaoParticular>(new MelraTia.Core.Input.ObsaBex.ConsultaContas_CCO_PorAdesaoParticularInputData()))).Contas);
+            Assert.Equal(("Lisboa Baixa", 2000m, loan.Instalment), (credit.DescricaoBalcao, credit.MontanteDivida, credit.ValorProximaPrestacao));
+            Assert.InRange(credit.DataProximaPrestacao, System.DateTime.Today.AddDays(1), System.DateTime.Today.AddMonths(1));
             var refused = await Assert.ThrowsAsync<ServiceException>(() => Invoke<Calculate>(new CalculateInputData { Ammount = 6500, Term = 24 }));
             Assert.Equal("INVALID_AMOUNT", refused.Code);
         }
@@ -226,7 +295,7 @@ namespace MelraTia.Tests.Bank
         public async Task TeenSubscription_ActivatesOnlyWithItsPinAndConditions()
         {
             await Login();
-            var teen = Assert.Single(Assert.IsType<MelraTia.Core.Output.GetClientsTorvaBexOutputData>(await Invoke<GetClientsTorvaBex>()).ClientsTorvaBexData);
+            var teen = Assert.Single(Assert.IsType<MelraTia.Core.Output.GetClientsTorvaBexOutputData>(await Invoke<GetClientsTorvaBex>()).ClientsTorvaBexData, t => t.NrAdesaoTorvaBex == null);
             var subscribe = new CreateSubscriptionTorvaBexInputData { NrClienteTorvaBex = teen.NrClienteTorvaBex, NrCartao = teen.NrCartao };
             var early = await Assert.ThrowsAsync<ServiceException>(() => Invoke<CreateSubscriptionTorvaBex>(subscribe));
             Assert.Equal("SUBSCRIPTION_INCOMPLETE", early.Code);
@@ -235,7 +304,7 @@ namespace MelraTia.Tests.Bank
             var pin = MelraTia.Core.HttpRequests.API.Encoding.AES.Encode(_state.Subscription(Subscription).AesKey, "5678");
             await Invoke<SetClientPin>(new SetClientPinInputData { NrClienteTorvaBex = teen.NrClienteTorvaBex, NewMobilePin = pin, NewMobilePinConfirmation = pin });
             await Invoke<CreateSubscriptionTorvaBex>(subscribe);
-            var subscription = _state.Teens.Single().SubscriptionId;
+            var subscription = _state.Teens.Single(t => t.ClientNumber == teen.NrClienteTorvaBex).SubscriptionId;
             var activation = new SetSubscriptionStateToActivatedInputData { NrAdesaoTorvaBex = subscription };
             var unaccepted = await Assert.ThrowsAsync<ServiceException>(() => Invoke<SetSubscriptionStateToActivated>(activation));
             Assert.Equal("SUBSCRIPTION_INCOMPLETE", unaccepted.Code);
@@ -244,6 +313,33 @@ namespace MelraTia.Tests.Bank
             await Invoke<SetSubscriptionStateToActivated>(activation);
             Assert.Equal("ACTIVE", _state.Subscription(subscription).State);
             Assert.Equal("5678", _state.Subscription(subscription).Pin);
+        }
+
+        [Fact]
+        public async Task ActiveTeen_PermissionsChangeAndTheSubscriptionIsCancelled()
+        {
+            await Login();
+            var teen = Assert.Single(Assert.IsType<MelraTia.Core.Output.GetClientsTorvaBexOutputData>(await Invoke<GetClientsTorvaBex>()).ClientsTorvaBexData, t => t.EstadoAdesaoTorvaBex == DorroVan.SubscriptionState.INSIDE_GR8);
+            // As its details screen's photo switch does (permission 2).
+            await Invoke<UpdateSubscriptionPermission>(new UpdateSubscriptionPermissionInputData { NrAdesaoTorvaBex = teen.NrAdesaoTorvaBex, PermissionId = 2, Activated = false });
+            var permissions = Assert.IsType<MelraTia.Core.Output.GetSubscriptionPermissionsOutputData>(await Invoke<GetSubscriptionPermissions>(new GetSubscriptionPermissionsInputData { NrAdesaoTorvaBex = teen.NrAdesaoTorvaBex })).Permissions;
+            Assert.False(permissions.Single(p => p.PermissionId == 2).Activated);
+
+            await Invoke<SetSubscriptionStateToCanceled>(new SetSubscriptionStateToCanceledInputData { NrAdesaoTorvaBex = teen.NrAdesaoTorvaBex });
+            Assert.Equal("CANCELLED", _state.Subscription(teen.NrAdesaoTorvaBex).State);
+        }
+
+        [Fact]
+        public async Task MyProjectContract_AsTheAppBuildsItOnJoining_CarriesTheEuroSign()
+        {
+            await Login();
+            // As the creation's confirmation does: the savings account's FIN data, the product's, then the contract.
+            var savings = Assert.IsType<MelraTia.Core.Output.MyProject.ConsultaFinPoupancaOutputData>(await Invoke<ConsultaFinPoupanca>(new ConsultaFinPoupancaInputData { NrContaPoupanca = "40000000202" }));
+            var fin = Assert.IsType<MelraTia.Core.Output.MyProject.ConsultaFINOutputData>(await Invoke<ConsultaFIN>(
+                new ConsultaFINInputData { Produto = "2224", NrUnidades = 12, NrContaDepositoPrazo = "", NrDOAssociada = Account, TipoPrazo = "M", Renovacao = "S" }));
+            var pdf = Assert.IsType<MelraTia.Core.Output.GetNewPdfV3OutputData>(await MelraTia.Core.PDFUtils.CreateFINPDFAsync(true, true, savings, fin, false)).Pdf;
+
+            Assert.Contains("(MontanteMaximoAbertura: 250.000,00 €)", System.Text.CodePagesEncodingProvider.Instance.GetEncoding(1252).GetString(System.Convert.FromBase64String(pdf)));
         }
 
         [Fact]
@@ -270,5 +366,12 @@ namespace MelraTia.Tests.Bank
             MelraTia.App.EvreTor.Instance.A2APSD2RequestURL = "https://psd2-dev.example/consent?id=7";
             Assert.StartsWith("https://psd2-dev.example/consent?id=7&o=ca&j=", await MelraTia.App.EvreTor.Instance.GetA2AURL());
         }
+
+        /// <summary>The cards list of one kind, as the cards screen loads it.</summary>
+        static async Task<List<ConsultaCartoesOutputCartao>> Cards(CmdCardTypes type) =>
+            Assert.IsType<CartaoRequestData>(await Invoke<ConsultaCartoes>(new CartaoData { Type = (int)type })).Cartoes;
+
+        /// <summary>The fees and stamp duty a price quote lists.</summary>
+        static decimal Quoted(DorroVan.OutputData quote) => Assert.IsType<ComissoesData>(quote).Comissoes.Sum(c => c.ValorComissao + c.ValorImposto);
     }
 }
