@@ -191,22 +191,14 @@ namespace MelraTia.Tests.Host
                 AnswerCapChallenge(state.Subscription("10000001"));
                 var loan = state.Accounts.Single(a => a.Kind == "CCO" && a.OpenedInApp);
 
-                // the credits list's row opens the new credit's detail
-                EvreTor.Instance.SelectedCapCreditAccountNumber = loan.AccountNumber;
-                Navigate(n => n.GoToCapCreditDetail());
+                Tap(Find("completeButton"));
+                Tap(WithText(loan.AccountNumber));
                 Tap(Find("refundBtn"));
                 Tap(Find("capronto_total_liquidation_linearlayout"));
                 Tap(Find("capl_liquidate_partial_continue"));
                 AnswerCapChallenge(state.Subscription("10000001"));
                 Assert.Equal(0m, loan.Balance);
             });
-        }
-
-        /// <summary>Opens a screen that the steps before it would reach.</summary>
-        static void Navigate(System.Action<MelraTia.Core.Application.BaseNavigationService> go)
-        {
-            Phone.CurrentActivity.RunOnUiThread(() => go((MelraTia.Core.Application.BaseNavigationService)EvreTor.Instance.NavigationService));
-            Program.Settle();
         }
 
         static void AnswerCapChallenge(BankServer.Subscription subscription)
