@@ -87,7 +87,9 @@ namespace MelraTia.App
                     return await ServiceManager.Current.Invoke<ConsultaCartoes>(new CartaoData() { Type = (int)TypeToLoad });
                 }, false, "");
                 // The lists are built only after both calls complete, because they read the
-                // application-level card data that CallWebServiceSucceed stores.
+                // application-level card data that CallWebServiceSucceed stores, and the physical
+                // request cache (CanRequestCard) is refreshed from that data first.
+                await EvreTor.Instance.CmdPCRCache.CheckUpdatePCRValidAccounts();
                 await CreateCardsListAsync();
             }
             catch (Exception) { }
@@ -197,11 +199,7 @@ namespace MelraTia.App
         {
             base.ShowUnavailableMessage(title);
         }
-        /// <summary>
-        /// This is async void because it overrides a void callback, so the base view model cannot
-        /// await the physical cache refresh.
-        /// </summary>
-        public override async void CallWebServiceSucceed(OutputData output)
+        public override void CallWebServiceSucceed(OutputData output)
         {
             switch (output)
             {
@@ -221,9 +219,6 @@ namespace MelraTia.App
                     else
                     {
                         EvreTor.Instance.PhysicalCardsData = cartaoRequestData;
-                        // Only the physical cache refresh is awaited; the virtual one is called
-                        // synchronously.
-                        await EvreTor.Instance.CmdPCRCache.CheckUpdatePCRValidAccounts();
                     }
                     break;
                 default:

@@ -45,6 +45,7 @@ namespace MelraTia.Droid.Activities
         private EditText _editTextChallenge1;
         private EditText _editTextChallenge2;
         private EditText _editTextChallenge3;
+        private PasswordBuilderHelper _passwordBuilderHelper;
 
         public override void DefineViewComponents()
         {
@@ -142,8 +143,8 @@ namespace MelraTia.Droid.Activities
             
             HideKeyboardForEditText(this, _editTextChallenge1);
 
-            // Activation runs off the UI thread. The challenge events are then rebuilt on the UI
-            // thread so the fields can be used again after the attempt.
+            // Activation runs off the UI thread. The fields are then cleared on the UI thread so
+            // they can be used again after the attempt.
             Task.Run(async () =>
             {
                 await ViewModel.DoActivate();
@@ -154,12 +155,14 @@ namespace MelraTia.Droid.Activities
 
         /// <summary>
         /// The helper gets the three fields in order, challenge 1 to 3, and calls DoActivate when
-        /// input is complete.
+        /// input is complete. It is built once (another would add its handlers to the same fields
+        /// again, and DoActivate would run twice); later calls clear the fields.
         /// </summary>
         private void DefineChallengePositionEvents()
         {
             var clickButtonLayout = FindViewById<LinearLayout>(Resource.Id.challengePasswordField);
-            new PasswordBuilderHelper(
+            _passwordBuilderHelper?.ClearInputs();
+            _passwordBuilderHelper = _passwordBuilderHelper ?? new PasswordBuilderHelper(
                 new EditText[]{
                     _editTextChallenge1,
                     _editTextChallenge2,
