@@ -94,6 +94,32 @@ namespace MelraTia.Tests.Host
         }
 
         [Fact]
+        public void CardActivation_AfterAWrongAnswer_TheRightOneActivatesTheCard()
+        {
+            LoggedIn(state =>
+            {
+                state.Cards[1].Status = "ORDERED";
+                TapOn("Cartões");
+                PhysicalCards();
+                Tap(CardTiles().ElementAt(1));
+                Assert.True(Phone.RunUntil(() => Screen() == "CardActivateActivity"));
+                var subscription = state.Subscription(SubscriptionId);
+                var cells = subscription.PendingChallenge;
+                foreach (var wrong in new[] { 1, 0 })
+                {
+                    for (var i = 0; i < cells.Length; i++)
+                        Type(Find("et_pwd" + (i + 1)), ((int.Parse(subscription.MatrixCard[cells[i]]) + wrong) % 10).ToString());
+                    Assert.True(Phone.RunUntil(() => Phone.CurrentDialog != null));
+                    Program.Settle();
+                    Assert.Equal(wrong == 1, Phone.DescribeScreen().Contains("não estão corretos"));
+                    Phone.PressDialogButton(wrong == 1 ? DialogButtonType.Negative : DialogButtonType.Positive);
+                    Program.Settle();
+                }
+                Assert.Equal("ACTIVE", state.Cards[1].Status);
+            });
+        }
+
+        [Fact]
         public void CardCancel_WaitsForAReason_SendsTheChosenOne()
         {
             var update = MethodLayer.Handler("UpdateCardStatus");
