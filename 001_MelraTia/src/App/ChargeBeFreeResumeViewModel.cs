@@ -110,6 +110,13 @@ namespace MelraTia.App
             UpdateView();
         }
 
+        public override void TranscationCompletedSucceed(SucessData output)
+        {
+            // The card's own balance changes too, so its cached one is dropped with the account's.
+            BalanceManager.RemoveEntryForAccount(CardManager.Instance.CardData.NrConta);
+            base.TranscationCompletedSucceed(output);
+        }
+
         public override void CallWebServiceSucceed(OutputData output)
         {
             // Only output carrying an entity description updates the row; any other output goes to

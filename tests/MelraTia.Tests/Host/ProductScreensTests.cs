@@ -53,6 +53,7 @@ namespace MelraTia.Tests.Host
                 Tap(Find("btn_finishSuccess"));
                 PhysicalCards();
                 Tap(CardTiles().ElementAt(3));
+                Assert.NotNull(WithText("55,00 €")); // the card's own balance, topped up
                 Tap(Find("btn_go_to_statements"));
                 Tap(Phone.Views().Where(v => Phone.IdName(v) == "textview_label").ElementAt(1)); // the movements row, whose label has no default text
                 Assert.True(Phone.RunUntil(() => Phone.Find("amountValueLabel") != null), Phone.DescribeScreen());
