@@ -53,6 +53,7 @@ namespace MelraTia.Tests.Host
                 Tap(Find("btn_finishSuccess"));
                 PhysicalCards();
                 Tap(CardTiles().ElementAt(3));
+                Assert.NotNull(WithText("55,00 €")); // the card's own balance, topped up
                 Tap(Find("btn_go_to_statements"));
                 Tap(Phone.Views().Where(v => Phone.IdName(v) == "textview_label").ElementAt(1)); // the movements row, whose label has no default text
                 Assert.True(Phone.RunUntil(() => Phone.Find("amountValueLabel") != null), Phone.DescribeScreen());
@@ -90,6 +91,32 @@ namespace MelraTia.Tests.Host
                 Phone.Back();
                 Program.Settle();
                 Assert.Equal(state.Account("40000000202").Balance.ToAmountFormat(), ((TextView)Find("textview_authorized_balance_title_numeric")).Text);
+            });
+        }
+
+        [Fact]
+        public void CardActivation_AfterAWrongAnswer_TheRightOneActivatesTheCard()
+        {
+            LoggedIn(state =>
+            {
+                state.Cards[1].Status = "ORDERED";
+                TapOn("Cartões");
+                PhysicalCards();
+                Tap(CardTiles().ElementAt(1));
+                Assert.True(Phone.RunUntil(() => Screen() == "CardActivateActivity"));
+                var subscription = state.Subscription(SubscriptionId);
+                var cells = subscription.PendingChallenge;
+                foreach (var wrong in new[] { 1, 0 })
+                {
+                    for (var i = 0; i < cells.Length; i++)
+                        Type(Find("et_pwd" + (i + 1)), ((int.Parse(subscription.MatrixCard[cells[i]]) + wrong) % 10).ToString());
+                    Assert.True(Phone.RunUntil(() => Phone.CurrentDialog != null));
+                    Program.Settle();
+                    Assert.Equal(wrong == 1, Phone.DescribeScreen().Contains("não estão corretos"));
+                    Phone.PressDialogButton(wrong == 1 ? DialogButtonType.Negative : DialogButtonType.Positive);
+                    Program.Settle();
+                }
+                Assert.Equal("ACTIVE", state.Cards[1].Status);
             });
         }
 
