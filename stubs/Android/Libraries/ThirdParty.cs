@@ -169,9 +169,9 @@ namespace Syncfusion.SfPdfViewer.Android
             GoToPage(1);
         }
 
-        /// <summary>A PDF string's text: its escapes (\n, \(, \ddd octal, …) undone.</summary>
-        static string Unescape(string s) => Regex.Replace(s, @"\\([0-7]{1,3}|.)", e => char.IsDigit(e.Groups[1].Value[0])
-            ? ((char)Convert.ToInt32(e.Groups[1].Value, 8)).ToString() : e.Groups[1].Value switch { "n" => "\n", "r" => "\r", "t" => "\t", var c => c });
+        /// <summary>A PDF string's text: its escapes (\n, \(, \ddd octal, …) undone, its bytes read as WinAnsi, the fonts' encoding ("€" is 0x80).</summary>
+        static string Unescape(string s) => System.Text.CodePagesEncodingProvider.Instance.GetEncoding(1252).GetString(System.Text.Encoding.Latin1.GetBytes(Regex.Replace(s, @"\\([0-7]{1,3}|.)", e => char.IsDigit(e.Groups[1].Value[0])
+            ? ((char)Convert.ToInt32(e.Groups[1].Value, 8)).ToString() : e.Groups[1].Value switch { "n" => "\n", "r" => "\r", "t" => "\t", var c => c })));
 
         public void GoToPage(int pageNumber)
         {
