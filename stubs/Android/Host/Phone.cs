@@ -398,7 +398,13 @@ namespace Android.Runtime
                     return;
                 }
                 if (v.Focusable && v.FocusableInTouchMode) v.RequestFocus();
-                if (v.Clickable && v.PerformClick()) return;
+                if (v.Clickable)
+                {
+                    // As on Android, the view stays pressed while its click runs (the pressed state is unset after it).
+                    v.Pressed = true;
+                    try { if (v.PerformClick()) return; }
+                    finally { v.Pressed = false; }
+                }
                 if (v.Parent is AdapterView list && list.Rows.FirstOrDefault(r => r.view == v) is var row && row.view != null)
                 {
                     list.PerformItemClick(v, row.position, list.ItemIdAt(row.position));
