@@ -70,6 +70,8 @@ namespace MelraTia.Core.ViewModels.ForMe
 
         private void UpdateMenuOptionsAvailability()
         {
+            // Built on a copy: this runs on the thread pool while the menu's list reads the shown one on the UI thread.
+            MenuSections = MenuSections.ToList();
             UpdateMenuSection(ForMeMenuSectionId.Savings, ForMeMenuOptionId.DPNet, GetMenuOptionFrom(ForMeMenuOptionId.DPNet));
             UpdateMenuSection(ForMeMenuSectionId.Savings, ForMeMenuOptionId.MyProject, GetMenuOptionFrom(ForMeMenuOptionId.MyProject));
 
