@@ -194,12 +194,27 @@ namespace MelraTia.Tests.Host
                 foreach (var document in new[] { "fin_pre", "general_conditions", "fid" })
                 {
                     Tap(Find("fragment_dp_net_contr_conf_" + document + "_tv"));
+                    if (document == "fin_pre")
+                        Assert.NotNull(WithText("MontanteMinimoAbertura: 500,00 €"));
                     Tap(Find("data_viewer_accept_terms"));
                 }
                 Tap(Find("fragment_dp_net_contr_conf_checkbox"));
                 Tap(Find("fragment_dp_net_contr_conf_button"));
                 AnswerChallenge(state.Subscription(SubscriptionId));
                 Assert.Contains(state.Accounts, a => a.ProductCode == "3353" && a.Units == 90 && a.Balance == 1000m);
+            });
+        }
+
+        [Fact]
+        public void ActiveTeen_ItsDetailsPhotoSwitch_ChangesThePermission()
+        {
+            LoggedIn(state =>
+            {
+                TapOn("Para mim");
+                Tap(Phone.Views().Last(v => Phone.IdName(v) == "cnt_ForMe_optionContainer")); // CA Teen, the menu's last row
+                TapOn("Inês Sousa");
+                Tap(Find("cat_teen_change_permissions_photo_switch"));
+                Assert.True(Phone.RunUntil(() => !state.Teens.Single(t => t.Name == "Inês Sousa").Permissions[2]));
             });
         }
 
