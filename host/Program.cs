@@ -163,8 +163,10 @@ namespace MelraTia.Host
             catch (HttpRequestException) { return; }
             using var _ = answer;
             if (!answer.IsSuccessStatusCode) return;
+            var messages = System.Text.Json.JsonSerializer.Deserialize<List<PushMessage>>(answer.Content.ReadAsStringAsync().GetAwaiter().GetResult());
+            if (messages.Count == 0) return;
             var service = typeof(TalbeRaApplication).Assembly.GetTypes().First(t => t.IsSubclassOf(typeof(Firebase.Messaging.FirebaseMessagingService)));
-            foreach (var m in System.Text.Json.JsonSerializer.Deserialize<List<PushMessage>>(answer.Content.ReadAsStringAsync().GetAwaiter().GetResult()))
+            foreach (var m in messages)
                 Firebase.Messaging.FirebaseMessagingService.Deliver(service, new Firebase.Messaging.RemoteMessage(m.Data, m.Title, m.Body));
             Settle();
         }

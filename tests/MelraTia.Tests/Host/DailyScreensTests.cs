@@ -159,9 +159,15 @@ namespace MelraTia.Tests.Host
         internal static void AnswerChallenge(Subscription subscription)
         {
             Assert.IsType<ChallengeActivity>(Phone.CurrentActivity);
+            TypeMatrix(subscription, "editTextChallenge");
+        }
+
+        /// <summary>Types the matrix card's values of the positions asked into the fields FIELD1, FIELD2, FIELD3.</summary>
+        internal static void TypeMatrix(Subscription subscription, string field)
+        {
             var cells = subscription.PendingChallenge;
             for (var i = 0; i < cells.Length; i++)
-                Type(Find("editTextChallenge" + (i + 1)), subscription.MatrixCard[cells[i]]);
+                Type(Find(field + (i + 1)), subscription.MatrixCard[cells[i]]);
         }
 
         /// <summary>Taps the last shown text holding these words: a drawer item, a row of the menu it opens.</summary>

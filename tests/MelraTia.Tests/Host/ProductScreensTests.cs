@@ -83,10 +83,7 @@ namespace MelraTia.Tests.Host
                 Tap(Find("activity_button_confirm"));
                 Tap(Find("confirmButton"));
                 Assert.True(Phone.RunUntil(() => Screen() == "CmdPCRPinActivity"));
-                var subscription = state.Subscription(SubscriptionId);
-                var cells = subscription.PendingChallenge;
-                for (var i = 0; i < cells.Length; i++)
-                    Type(Find("password_edittext_" + (i + 1)), subscription.MatrixCard[cells[i]]);
+                TypeMatrix(state.Subscription(SubscriptionId), "password_edittext_");
                 Tap(Find("cmd_btn_goodbye"));
                 Phone.Back();
                 Program.Settle();

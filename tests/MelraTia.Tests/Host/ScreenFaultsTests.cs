@@ -204,9 +204,7 @@ namespace MelraTia.Tests.Host
         static void AnswerCapChallenge(BankServer.Subscription subscription)
         {
             Assert.True(Phone.RunUntil(() => Phone.Find("capChallengeEditText1") != null), Phone.DescribeScreen());
-            var cells = subscription.PendingChallenge;
-            for (var i = 0; i < cells.Length; i++)
-                Type(Find("capChallengeEditText" + (i + 1)), subscription.MatrixCard[cells[i]]);
+            TypeMatrix(subscription, "capChallengeEditText");
         }
     }
 }
