@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Net.Http;
 using System.Reflection;
@@ -58,9 +59,11 @@ namespace MelraTia.Host
             return 0;
         }
 
-        /// <summary>Sets the device's data folder and starts the app; the calling thread becomes its UI thread.</summary>
+        /// <summary>Sets the device's data folder and its locale (pt-PT, for the calling thread and as every thread's
+        /// default, the thread pool's too) and starts the app; the calling thread becomes its UI thread.</summary>
         public static void Start(string dataDirectory)
         {
+            CultureInfo.DefaultThreadCurrentCulture = CultureInfo.DefaultThreadCurrentUICulture = CultureInfo.CurrentCulture = CultureInfo.CurrentUICulture = new CultureInfo("pt-PT");
             Directory.CreateDirectory(dataDirectory);
             System.Environment.SetEnvironmentVariable("MELRATIA_DATA", dataDirectory);
             Phone.DataDirectory = dataDirectory;

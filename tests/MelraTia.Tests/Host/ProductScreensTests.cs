@@ -219,7 +219,10 @@ namespace MelraTia.Tests.Host
                 {
                     Tap(Find("fragment_dp_net_contr_conf_" + document + "_tv"));
                     if (document == "fin_pre")
+                    {
                         Assert.NotNull(WithText("MontanteMinimoAbertura: 500,00 €"));
+                        Assert.NotNull(WithText("DataVencimento: " + DateTime.Today.AddDays(90).ToString("dd-MM-yyyy"))); // the phone's pt-PT date, day first
+                    }
                     Tap(Find("data_viewer_accept_terms"));
                 }
                 Tap(Find("fragment_dp_net_contr_conf_checkbox"));
