@@ -23,7 +23,7 @@ namespace MelraTia.Host
     {
         const string Help = "commands: show | type VIEW TEXT | tap VIEW | enter | back | button positive|negative|neutral |\n" +
                             "  home [MINUTES] | open | link URI | notification ID | finger known|unknown | quit\n" +
-                            "VIEW is the [number] shown before a view (a list row's views too) or its id name";
+                            "VIEW is the [number] shown before a view (a list row's views too) or its id name; a date picker takes TEXT as DD-MM-YYYY";
 
         public static int Main(string[] args)
         {

@@ -3,6 +3,7 @@
 // and lets a host program or a test drive the app (list views, type, tap, back, dialog buttons).
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Reflection;
 using Android.App;
@@ -374,9 +375,17 @@ namespace Android.Runtime
 
         /// <summary>Types into a text field: focuses it and replaces its text (the text-changed events fire; text that
         /// extends what is there comes as keys typed at its end, so a field that takes one key at a time is typed
-        /// key by key: Type(field, field.Text + key)).</summary>
+        /// key by key: Type(field, field.Text + key)); into a date picker it sets the day, month and year that
+        /// <paramref name="text"/> gives as DD-MM-YYYY, as the user turns its wheels before confirming.</summary>
         public static void Type(View view, string text)
         {
+            if (view is DatePicker picker)
+            {
+                EnsureUsable(view);
+                var date = DateTime.ParseExact(text, "d-M-yyyy", CultureInfo.InvariantCulture);
+                picker.UpdateDate(date.Year, date.Month - 1, date.Day);
+                return;
+            }
             if (!(view is EditText edit)) throw new InvalidOperationException(Describe(view) + " is not a text field");
             EnsureUsable(view);
             view.RequestFocus();
@@ -501,6 +510,7 @@ namespace Android.Runtime
             if (v is CompoundButton cb) parts.Add(cb.Checked ? "checked" : "unchecked");
             if (v.Selected && v.Parent is Android.Support.Design.Widget.TabLayout) parts.Add("selected");
             if (v is ProgressBar pb) parts.Add("progress=" + pb.Progress + "/" + pb.Max);
+            if (v is DatePicker dp) parts.Add("date=" + dp.DateTime.ToString("dd-MM-yyyy", CultureInfo.InvariantCulture));
             if (v is TextView tv)
             {
                 if (tv.Text != "") parts.Add("\"" + tv.Text + "\"");

@@ -61,6 +61,29 @@ namespace MelraTia.Tests.Host
         }
 
         [Fact]
+        public void DebitCardMovements_FilteredFromTheFirstOfDecember_ListTheSeedsMovement_AStartAfterTheEndGetsTheAppsMessage()
+        {
+            LoggedIn(state =>
+            {
+                var movement = state.Cards.Single(c => c.Name == "Cartão de Débito").Movements.Single();
+                var first = new DateTime(movement.Date.Year, 12, 1);
+                TapOn("Cartões");
+                PhysicalCards();
+                Tap(CardTiles().ElementAt(1)); // the debit card
+                Tap(Find("btn_go_to_statements"));
+                TapOn("Ver movimentos");
+                Filter(first, DateTime.Today);
+                var header = ((TextView)Find("titleLabel")).Text; // the phone's pt-PT dates, day first
+                Assert.Contains(first.ToString("dd/MM/yyyy"), header);
+                Assert.Contains(DateTime.Today.ToString("dd/MM/yyyy"), header);
+                Assert.NotNull(WithText(movement.Description));
+
+                Filter(DateTime.Today, first);
+                Assert.Contains("As datas aplicadas não estão correctas", ((AlertDialog)Phone.CurrentDialog).Message);
+            });
+        }
+
+        [Fact]
         public void PhysicalCardRequest_ThroughItsScreens_TheDashboardShowsTheDebitedBalance()
         {
             LoggedIn(state =>
@@ -250,6 +273,20 @@ namespace MelraTia.Tests.Host
             Program.Settle();
             ((ViewPager)Find("viewPager")).CurrentItem = 1;
             Program.Settle();
+        }
+
+        /// <summary>Opens the card movements' filter and sets its two pickers as the user does, then consults.</summary>
+        static void Filter(DateTime start, DateTime end)
+        {
+            Tap(Find("cardMovementsTopBarDepositButton"));
+            foreach (var (picker, date) in new[] { (0, start), (1, end) })
+            {
+                Tap(Phone.Views().Where(v => Phone.IdName(v) == "listCellDatePicker").ElementAt(picker));
+                Type(Phone.Views().OfType<DatePicker>().Single(), date.ToString("dd-MM-yyyy"));
+                Phone.PressDialogButton(DialogButtonType.Positive);
+                Program.Settle();
+            }
+            Tap(Find("listCellButton"));
         }
 
         static string Screen() => Phone.CurrentActivity.GetType().Name;
