@@ -30,5 +30,21 @@ namespace MelraTia.Tests.Bank
             var alert = FrameworkTests.Recorder<IAlertsService>.Calls.Last(c => c.Name == nameof(IAlertsService.ShowAlert));
             Assert.Equal(new object[] { "Attention", "Enter the DUC reference.\n", "OK" }, alert.Args.Take(3));
         }
+
+        [Fact]
+        public async Task TextKeys_TheDpNetScreensAndTheBeFreeTopUpRead_HaveTheirTextInBothLanguages()
+        {
+            await LanguageManager.Current.UpdateLanguages();
+            var keys = new[] { typeof(MessageKeys), typeof(ControlsKeys) }.SelectMany(t => t.GetProperties(BindingFlags.Public | BindingFlags.Static))
+                .Select(p => (TextKey)p.GetValue(null)).ToList();
+            // Read by name: the total liquidation's first words and the BeFree top-up's minimum.
+            var named = new[] { "Message_dp_net_total_liquidation_complete_topinfo1", "Message_dp_net_super_total_liquidation_complete_topinfo1", "Ecra_Message_CarregamentoBefreeMinAmount" };
+            foreach (var id in new[] { LanguageManager.ptPTID, LanguageManager.enGBID })
+            {
+                var texts = await LanguageService.GetLanguage(id);
+                Assert.Empty(keys.Where(k => texts[k] == k.DefaultValue).Select(k => id + " " + k.Key));
+                Assert.Empty(named.Where(k => texts[k, null] == null).Select(k => id + " " + k));
+            }
+        }
     }
 }
