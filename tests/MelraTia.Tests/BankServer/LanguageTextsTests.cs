@@ -1,9 +1,11 @@
 using System.Linq;
 using System.Reflection;
 using System.Threading.Tasks;
+using AlriTo.Core.Data;
 using DorroVan;
 using MelraTia.App;
 using MelraTia.Core.Language;
+using MelraTia.Core.Services;
 using MelraTia.Tests.Framework;
 using Xunit;
 
@@ -45,6 +47,18 @@ namespace MelraTia.Tests.Bank
                 Assert.Empty(keys.Where(k => texts[k] == k.DefaultValue).Select(k => id + " " + k.Key));
                 Assert.Empty(named.Where(k => texts[k, null] == null).Select(k => id + " " + k));
             }
+        }
+
+        [Fact]
+        public async Task IntegratedPosition_NamesEachGroupFromTheLanguageFilesTables()
+        {
+            await Login();
+            await LanguageManager.Current.UpdateLanguages();
+            EvreTor.Instance.LanguageService = await LanguageService.SetLanguage(LanguageManager.ptPTID);
+
+            var position = Assert.IsType<PosicaoIntegradaData>(await Invoke<ConsultaPosicaoIntegrada>());
+            Assert.Equal(new[] { "FUNDOS E SEGUROS DE CAPITALIZAÇÃO", "DEPÓSITOS À ORDEM", "POUPANÇA", "DEPÓSITOS A PRAZO", "CARTÕES DE CRÉDITO" },
+                position.Contas.Select(c => c.DescricaoGrupo));
         }
     }
 }
