@@ -120,22 +120,7 @@ namespace MelraTia.Tests.Host
                     return;
                 }
                 Tap(Find("myMobileButton"));
-                Type(Find("subscriptionid_editText_subscriptionid"), SubscriptionId);
-                Tap(Find("subscriptionid_button_continue"));
-                AnswerChallenge(subscription);
-                Type(Find("smsconfirmation_editText_smscode"), subscription.SmsCode);
-                for (var i = 0; i < Pin.Length; i++)
-                    Type(Find("smsconfirmation_editText_pin" + (i + 1)), Pin[i].ToString());
-                Tap(Find("subscriptionid_button_continue"));
-                AnswerChallenge(subscription);
-                Phone.PressDialogButton(DialogButtonType.Positive);
-                Program.Settle();
-                for (var i = 0; i < Pin.Length; i++)
-                    Type(Find("editTextPin" + (i + 1)), Pin[i].ToString());
-                Tap(Find("buttonReject"));
-                if (Phone.Find("warning_dismiss_button") != null)
-                    Tap(Find("warning_dismiss_button"));
-                Assert.IsType<NavigationDrawerActivity>(Phone.CurrentActivity);
+                RegisterAndLogIn(subscription);
                 walk(state);
             }
             finally
@@ -145,6 +130,27 @@ namespace MelraTia.Tests.Host
                 Phone.Reset();
                 BankServerHost.StopAsync(url).Wait();
             }
+        }
+
+        /// <summary>From the registration screen: registers the app with the subscription and logs in with its new PIN, past the contract and the document alert.</summary>
+        internal static void RegisterAndLogIn(Subscription subscription)
+        {
+            Type(Find("subscriptionid_editText_subscriptionid"), subscription.SubscriptionId);
+            Tap(Find("subscriptionid_button_continue"));
+            AnswerChallenge(subscription);
+            Type(Find("smsconfirmation_editText_smscode"), subscription.SmsCode);
+            for (var i = 0; i < Pin.Length; i++)
+                Type(Find("smsconfirmation_editText_pin" + (i + 1)), Pin[i].ToString());
+            Tap(Find("subscriptionid_button_continue"));
+            AnswerChallenge(subscription);
+            Phone.PressDialogButton(DialogButtonType.Positive);
+            Program.Settle();
+            for (var i = 0; i < Pin.Length; i++)
+                Type(Find("editTextPin" + (i + 1)), Pin[i].ToString());
+            Tap(Find("buttonReject"));
+            if (Phone.Find("warning_dismiss_button") != null)
+                Tap(Find("warning_dismiss_button"));
+            Assert.IsType<NavigationDrawerActivity>(Phone.CurrentActivity);
         }
 
         /// <summary>On a resume screen: the pay button, the matrix-card challenge, then the success button shows.</summary>

@@ -77,7 +77,7 @@ namespace MelraTia.Tests.Host
         }
 
         [Fact]
-        public void AccountOpening_FromTheStartScreen_TheConsentHoldsStartBack_AWrongDigitalIdPinIsRefused_EveryStepOpensTheAccount()
+        public void AccountOpening_FromTheStartScreen_TheConsentHoldsStartBack_AWrongDigitalIdPinIsRefused_EveryStepOpensTheAccount_ItsCustomerLogsIn()
         {
             try
             {
@@ -139,6 +139,11 @@ namespace MelraTia.Tests.Host
                     Assert.Equal(process.SubscriptionId, ((TextView)Find("acession_number")).Text);
                     Assert.Equal(state.Account(process.AccountNumber).Iban, ((TextView)Find("iban_number")).Text.Replace(" ", ""));
                     Assert.Equal("0202", state.Account(process.AccountNumber).BranchCode);
+
+                    Tap(Find("ca_button"));
+                    RegisterAndLogIn(state.Subscription(process.SubscriptionId));
+                    Tap(Find("btnAccept")); // the new customer's deposit invitation, over the dashboard
+                    Assert.Equal(process.AccountNumber, ((TextView)Find("account_number")).Text);
                 }, logIn: false);
             }
             finally

@@ -41,12 +41,7 @@ namespace MelraTia.Droid.Fragments.Cmd.Base
 
             HasOptionsMenu = true;
 
-            // _didLoadTask is assigned on a pool thread, so it may still be null when OnResume
-            // queues its wait. Awaiting a null task throws.
-            ThreadPool.QueueUserWorkItem(obj =>
-            {
-                _didLoadTask = DidLoadLocal();
-            });
+            _didLoadTask = Task.Run(DidLoadLocal);
 
             ViewModel.PropertyChanged += ViewModelPropertyChanged;
         }
