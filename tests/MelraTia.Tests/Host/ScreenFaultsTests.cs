@@ -155,7 +155,7 @@ namespace MelraTia.Tests.Host
         }
 
         [Fact]
-        public void MyProject_ANewGoalIsCreated()
+        public void MyProject_ANewGoalIsCreatedWithAMonthlyDeliveryDay()
         {
             LoggedIn(state =>
             {
@@ -168,9 +168,12 @@ namespace MelraTia.Tests.Host
                 Tap(Find("Outstanding_contacts_Confirm_button"));
                 Type(Find("my_project_set_params_amount"), "1000");
                 Type(Find("my_project_set_params_goal"), "12");
-                Tap(Find("my_project_monthly_switch"));
+                Type(Find("my_project_set_params_monthly"), "50");
+                Tap(Find("ic_my_project_calendar"));
+                Tap(WithText("15"));
+                Assert.True(Phone.RunUntil(() => Phone.CurrentDialog == null));
                 Tap(Find("confirm_button"));
-                Assert.Contains(state.SavingsProjects[0].Goals, g => g.Name == "Bicicleta");
+                Assert.Equal(15, (int)state.SavingsProjects[0].Goals.Single(g => g.Name == "Bicicleta").Settings["IncrementDay"]);
             });
         }
 
