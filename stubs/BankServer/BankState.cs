@@ -297,6 +297,7 @@ namespace BankServer
         public string Key, AditionalName, Description;
         public decimal CommissionValue;
         public bool IsEligible;
+        public Newtonsoft.Json.Linq.JArray Sections;
     }
 
     /// <summary>A language file: its Windows language code (2070 Portuguese, 2057 English), version and text resources.</summary>
