@@ -65,9 +65,10 @@ namespace Android.Support.V4.View
             if (_adapter == null || _adapter.Count == 0) return;
             item = Math.Max(0, Math.Min(item, _adapter.Count - 1));
             if (item == _current && _page != null) return;
+            var selected = item != _current;
             _current = item;
             RequestPopulate();
-            PageSelected?.Invoke(this, new PageSelectedEventArgs(item));
+            if (selected) PageSelected?.Invoke(this, new PageSelectedEventArgs(item));
         }
 
         void ClearPage()

@@ -61,7 +61,7 @@ namespace MelraTia.Tests.Host
         }
 
         [Fact]
-        public void PhysicalCardRequest_ThroughItsScreens_TheDashboardShowsTheDebitedBalance()
+        public void PhysicalCardRequest_FromTheCardsKnowMore_ThroughItsScreens_TheDashboardShowsTheDebitedBalance()
         {
             LoggedIn(state =>
             {
@@ -70,7 +70,11 @@ namespace MelraTia.Tests.Host
                 TapOn("Cartões");
                 PhysicalCards();
                 Tap(CardTiles().Last());
-                Tap(Find("btn_select_card"));
+                Tap(Find("knowMoreTv"));
+                Assert.Equal("Cartão de débito", ((TextView)Find("FIPCKMCR_CardDescription")).Text);
+                Assert.Equal("Segurança", ((TextView)Find("KMCRActivationOptionsSecurity")).Text);
+                Assert.NotNull(WithText("Pagamentos e levantamentos")); // the first section's content
+                Tap(Find("cmd_advantage_select_btn"));
                 Tap(Find("containerLayout"));
                 Tap(Find("cmd_CR_textButton"));
                 Type(Find("nameEditText"), "ANA SOUSA");

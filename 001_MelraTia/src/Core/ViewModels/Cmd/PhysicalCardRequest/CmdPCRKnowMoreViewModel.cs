@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Threading.Tasks;
 using AlriTo.Core.Data;
 using MelraTia.App;
 using MelraTia.Core.Language;
@@ -25,6 +26,15 @@ namespace MelraTia.Core.ViewModels.Cmd.PhysicalCardRequest
         {
             Title = LanguageService["Message_cmd_pcr_cardlist_title", "!Pedido de Cartão!", TextResource.MESSAGE];
             BackNavigationEnable = true;
+        }
+
+        /// <summary>
+        /// The chosen card is already in the cache, so the screen shows it as it loads.
+        /// </summary>
+        public override Task ViewDidLoad()
+        {
+            RaiseAllPropertiesChanged();
+            return base.ViewDidLoad();
         }
 
         public override void ViewWillAppear()
