@@ -77,7 +77,7 @@ namespace MelraTia.Tests.Host
         }
 
         [Fact]
-        public void AccountOpening_FromTheStartScreen_TheConsentHoldsStartBack_AWrongDigitalIdPinIsRefused_EveryStepOpensTheAccount()
+        public void AccountOpening_FromTheStartScreen_TheConsentHoldsStartBack_AWrongDigitalIdPinIsRefused_EveryStepOpensTheAccount_ItsCustomerLogsIn()
         {
             try
             {
@@ -139,6 +139,11 @@ namespace MelraTia.Tests.Host
                     Assert.Equal(process.SubscriptionId, ((TextView)Find("acession_number")).Text);
                     Assert.Equal(state.Account(process.AccountNumber).Iban, ((TextView)Find("iban_number")).Text.Replace(" ", ""));
                     Assert.Equal("0202", state.Account(process.AccountNumber).BranchCode);
+
+                    Tap(Find("ca_button"));
+                    RegisterAndLogIn(state.Subscription(process.SubscriptionId));
+                    Tap(Find("btnAccept")); // the new customer's deposit invitation, over the dashboard
+                    Assert.Equal(process.AccountNumber, ((TextView)Find("account_number")).Text);
                 }, logIn: false);
             }
             finally
@@ -150,7 +155,7 @@ namespace MelraTia.Tests.Host
         }
 
         [Fact]
-        public void MyProject_ANewGoalIsCreated()
+        public void MyProject_ANewGoalIsCreatedWithAMonthlyDeliveryDay()
         {
             LoggedIn(state =>
             {
@@ -163,9 +168,12 @@ namespace MelraTia.Tests.Host
                 Tap(Find("Outstanding_contacts_Confirm_button"));
                 Type(Find("my_project_set_params_amount"), "1000");
                 Type(Find("my_project_set_params_goal"), "12");
-                Tap(Find("my_project_monthly_switch"));
+                Type(Find("my_project_set_params_monthly"), "50");
+                Tap(Find("ic_my_project_calendar"));
+                Tap(WithText("15"));
+                Assert.True(Phone.RunUntil(() => Phone.CurrentDialog == null));
                 Tap(Find("confirm_button"));
-                Assert.Contains(state.SavingsProjects[0].Goals, g => g.Name == "Bicicleta");
+                Assert.Equal(15, (int)state.SavingsProjects[0].Goals.Single(g => g.Name == "Bicicleta").Settings["IncrementDay"]);
             });
         }
 
