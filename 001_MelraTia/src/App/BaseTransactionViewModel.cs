@@ -169,7 +169,7 @@ namespace MelraTia.App
 
         public virtual void BuildConfirmButton(TransactionType transactionType)
         {
-            // Returning null from this Func means nothing further runs when validation fails.
+            // Returning a completed task from this Func means nothing further runs when validation fails.
             Func<Task> confirmButtonAction = () =>
             {
                 EvreTor.Instance.AnalyticsService.AddEvent(AnalyticsEventType.Business, AnalyticsEvents.TransactionConfirmButtonOnclick);
@@ -189,7 +189,7 @@ namespace MelraTia.App
                         AlertsService.ShowAlert(LanguageService["dialog_title_atencao", string.Empty, TextResource.ECRAS], errorMessage, buttonLabel, () => _isShowingInvalidInput = false);
                         _isShowingInvalidInput = true;
                     }
-                    return null;
+                    return Task.CompletedTask;
                 }
 
                 return Task.Run(() =>

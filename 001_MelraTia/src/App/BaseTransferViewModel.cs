@@ -443,11 +443,9 @@ namespace MelraTia.App
         {
             if (VMValidations.IsNullOrEmpty(amount) == true)
             {
-                // This reads ListEntryImmediateTransferSwitch without a null check. The switch
-                // only exists when AddImmediateTransferSwitch has run, and in this file that
-                // happens only for InterbankTransferViewModel with the immediate operation
-                // available. The left operand short-circuits for ImmediateTransferViewModel.
-                return this is ImmediateTransferViewModel || ListEntryImmediateTransferSwitch.OnOffSwitch.IsOn 
+                // The switch only exists when AddImmediateTransferSwitch has run (the national
+                // transfer with the immediate operation available); without it the plain message is shown.
+                return this is ImmediateTransferViewModel || ListEntryImmediateTransferSwitch?.OnOffSwitch.IsOn == true 
                     ? LanguageService["Ecra_Message_MontanteInvalidoTransferenciaImediata", "!O campo 'Montante' tem de conter um valor entre 0,01 € e 15.000,00 €!", TextResource.MESSAGE] + "\n" 
                     : LanguageService["Ecra_Message_MontanteInvalido", string.Empty, TextResource.MESSAGE] + "\n";
             }
@@ -482,7 +480,7 @@ namespace MelraTia.App
             // range checks above and reaches this line.
             if (Double.IsNaN((double)amount))
             {
-                return this is ImmediateTransferViewModel || ListEntryImmediateTransferSwitch.OnOffSwitch.IsOn
+                return this is ImmediateTransferViewModel || ListEntryImmediateTransferSwitch?.OnOffSwitch.IsOn == true
                     ? LanguageService["Ecra_Message_MontanteInvalidoTransferenciaImediata", string.Empty, TextResource.MESSAGE] + "\n"
                     : LanguageService["Ecra_Message_MontanteInvalido", string.Empty, TextResource.MESSAGE] + "\n";
             }
