@@ -1551,7 +1551,7 @@ namespace MelraTia.App
             var data = inputData as CarregamentoTelemovelData;
 
             // Check Operator
-            if (ListEntryOperatorSelector.SelectedItem != null)
+            if (ListEntryOperatorSelector.SelectedItem is CellphoneOperatorOption chosen && !chosen.CellphoneOperator.Equals(CellphoneOperators.NotChosen))
             {
                 var operatorCode = (ListEntryOperatorSelector.SelectedItem as CellphoneOperatorOption).CellphoneOperator;
                 if ((operatorCode.Equals(CellphoneOperators.PT) && (ListEntryPTProductSelector.SelectedItem == null || String.IsNullOrWhiteSpace((ListEntryPTProductSelector.SelectedItem as ProductOption).EntityId))) ||
