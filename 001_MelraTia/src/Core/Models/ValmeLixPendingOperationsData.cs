@@ -95,7 +95,7 @@ namespace MelraTia.Core.Models
 				// empty.
 				RegionInfo region = CultureInfo.GetCultures(CultureTypes.AllCultures)
 				.Where((culture) => culture.Name.Length > 0 && !culture.IsNeutralCulture)
-				.Select(culture => new { culture, region = new RegionInfo(culture.LCID) })
+				.Select(culture => new { culture, region = new RegionInfo(culture.Name) })
 				.Where(a => string.Equals(a.region.ISOCurrencySymbol, code, StringComparison.InvariantCulture))
 				.Select(a => a.region)
 				.First();
