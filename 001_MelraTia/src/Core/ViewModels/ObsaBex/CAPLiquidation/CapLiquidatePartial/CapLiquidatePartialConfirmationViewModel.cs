@@ -103,6 +103,8 @@ namespace MelraTia.Core.ViewModels.ObsaBex.CAPLiquidation.CapLiquidatePartial
                     CallWebServiceSucceedWithChallenge(output);
                     break;
                 case SucessData sucessData:
+                    // The associated account's cached balance is dropped so it reloads with the repayment.
+                    BalanceManager.RemoveEntryForAccount(EvreTor.Instance.SelectedCapCredit.NrContaAssociada);
                     EvreTor.Instance.AnalyticsService.NavigateToScreen(AnalyticsEvents.CapLiquidationPartialConfirmationNav, AnalyticsEvents.CapLiquidationPartialCompleteNav);
                     EvreTor.Instance.AnalyticsService.OperationExecuted(AnalyticsEvents.CapLiquidationPartialCompleted);
                     NavigationService.GoToCapLiquidatePartialComplete();

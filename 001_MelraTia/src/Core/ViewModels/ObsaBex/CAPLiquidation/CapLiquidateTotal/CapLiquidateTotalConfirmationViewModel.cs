@@ -97,6 +97,8 @@ namespace MelraTia.Core.ViewModels.ObsaBex.CAPLiquidation.CapLiquidateTotal
             switch (output)
             {
                 case SucessData _: // Liquidation succeed
+                    // The associated account's cached balance is dropped so it reloads with the repayment.
+                    BalanceManager.RemoveEntryForAccount(EvreTor.Instance.SelectedCapCredit.NrContaAssociada);
                     EvreTor.Instance.AnalyticsService.NavigateToScreen(AnalyticsEvents.CapLiquidationTotalNav, AnalyticsEvents.CapLiquidationTotalCompleteNav);
                     // On success the analytics event logged is the partial-completed one, even on
                     // this total flow.
