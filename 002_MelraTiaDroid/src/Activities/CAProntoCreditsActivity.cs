@@ -79,8 +79,7 @@ namespace MelraTia.Droid.Activities
 
         public void GoBackPressed()
         {
-            EvreTor.Instance.AnalyticsService.BackPressed(ViewModel.AnalyticsScreenName);
-            EvreTor.Instance.NavigationService.GoBack();
+            ViewModel.NavigateBack();
         }
 
 

@@ -183,6 +183,13 @@ namespace MelraTia.Core.ViewModels.ObsaBex
             }
         }
 
+        public override bool CanNavigateBack(out bool popOne)
+        {
+            // Back is handled by NavigateBack, not by finishing the screen.
+            popOne = false;
+            return BackNavigationEnable;
+        }
+
         public override void NavigateBack()
         {
             EvreTor.Instance.AnalyticsService.BackPressed(AnalyticsEvents.CapCreditsNav);
