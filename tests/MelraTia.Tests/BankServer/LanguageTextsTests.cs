@@ -26,7 +26,7 @@ namespace MelraTia.Tests.Bank
             EvreTor.Instance.AlertsService = DispatchProxy.Create<IAlertsService, FrameworkTests.Recorder<IAlertsService>>();
             var form = new StatePaymentViewModel();
             form.ViewDidLoad();
-            Assert.Null(form.ConfirmButton.OnClick());
+            await form.ConfirmButton.OnClick(); // as the button binder does: a mistake ends the action, with nothing further to run
             var alert = FrameworkTests.Recorder<IAlertsService>.Calls.Last(c => c.Name == nameof(IAlertsService.ShowAlert));
             Assert.Equal(new object[] { "Attention", "Enter the DUC reference.\n", "OK" }, alert.Args.Take(3));
         }
