@@ -106,7 +106,9 @@ namespace MelraTia.Tests.Host
             var url = BankServerHost.StartAsync(0, state).GetAwaiter().GetResult();
             var server = AlriTo.Core.Utils.Environment.ServerUrl;
             var data = System.Environment.GetEnvironmentVariable("MELRATIA_DATA");
+            var sdkServer = System.Environment.GetEnvironmentVariable("MELRATIA_SERVER");
             AlriTo.Core.Utils.Environment.ServerUrl = url;
+            System.Environment.SetEnvironmentVariable("MELRATIA_SERVER", url); // the MB WAY SDK's bank, as the host's --server sets it
             MelraTia.App.EvreTor.Instance.A2APSD2RequestURL = MelraTia.App.EvreTor.Instance.DeepLinkUrl = null;
             state.Accounts.ForEach(a => MelraTia.App.AccountsManager.SetIBAN(a.AccountNumber, null)); // a fresh install has cached no IBAN
             System.Net.WebRequest.DefaultWebProxy = new System.Net.WebProxy("http://127.0.0.1:9", true);
@@ -142,6 +144,7 @@ namespace MelraTia.Tests.Host
             {
                 AlriTo.Core.Utils.Environment.ServerUrl = server;
                 System.Environment.SetEnvironmentVariable("MELRATIA_DATA", data);
+                System.Environment.SetEnvironmentVariable("MELRATIA_SERVER", sdkServer);
                 Phone.Reset();
                 BankServerHost.StopAsync(url).Wait();
             }

@@ -1,8 +1,11 @@
+using System;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using Android.App;
 using Android.Runtime;
 using Android.Widget;
+using DorroVan;
 using MelraTia.App;
 using MelraTia.Core.HttpRequests.Services.CMD;
 using MelraTia.Droid.Activities;
@@ -13,7 +16,7 @@ using static MelraTia.Tests.Host.ProductScreensTests;
 
 namespace MelraTia.Tests.Host
 {
-    // Jobs that a fault on their screens stopped (issue 16), walked after logging in, server in-process.
+    // Jobs that a fault on their screens stopped (issues 16, 22), walked after logging in, server in-process.
     [Collection("Phone")]
     public class ScreenFaultsTests
     {
@@ -170,35 +173,102 @@ namespace MelraTia.Tests.Host
         }
 
         [Fact]
-        public void CapCredit_ATypedAmountIsSimulatedAndHired_TheNewCreditIsLiquidatedInTotal()
+        public void CapCredit_ATypedAmountIsSimulatedAndHired_RepaidInPartThenInTotal_TheDashboardShowsEachBalance_BackFromTheListReachesIt()
         {
             LoggedIn(state =>
             {
-                Tap(Find("bannerButton"));
-                Type(Find("totalAmount"), "3000");
-                Tap(Find("parentLayout"));
-                Tap(Find("nextBtn"));
-                Assert.Equal("3.000,00€", ((TextView)Find("textview_capronto_amount")).Text);
-                Tap(Find("button_account_and_continue"));
-                Tap(Find("AA_AccountButton"));
-                foreach (var (document, check, next) in new[] { ("goToDocumentFIN", "CheckBox", "PreHire_HireButton"), ("goToDocLoanContract", "checkBox", "btnRequestConfirmation") })
+                void HireAndListTheCredits()
                 {
-                    Tap(Find(document));
-                    Tap(Find("data_viewer_accept_terms"));
-                    Tap(Find(check));
-                    Tap(Find(next));
+                    Tap(Find("bannerButton"));
+                    Type(Find("totalAmount"), "3000");
+                    Tap(Find("parentLayout"));
+                    Tap(Find("nextBtn"));
+                    Assert.Equal("3.000,00€", ((TextView)Find("textview_capronto_amount")).Text);
+                    Tap(Find("button_account_and_continue"));
+                    Tap(Find("AA_AccountButton"));
+                    foreach (var (document, check, next) in new[] { ("goToDocumentFIN", "CheckBox", "PreHire_HireButton"), ("goToDocLoanContract", "checkBox", "btnRequestConfirmation") })
+                    {
+                        Tap(Find(document));
+                        Tap(Find("data_viewer_accept_terms"));
+                        Tap(Find(check));
+                        Tap(Find(next));
+                    }
+                    AnswerCapChallenge(state.Subscription("10000001"));
+                    Tap(Find("completeButton"));
                 }
-                AnswerCapChallenge(state.Subscription("10000001"));
+                HireAndListTheCredits();
                 var loan = state.Accounts.Single(a => a.Kind == "CCO" && a.OpenedInApp);
+                Tap(Find("generic_back_iv")); // the toolbar's back from the list over the hire's completion
+                DashboardShowsTheBalance(state);
 
-                Tap(Find("completeButton"));
+                Tap(Find("bannerButton"));
                 Tap(WithText(loan.AccountNumber));
                 Tap(Find("refundBtn"));
+                Tap(Find("capronto_partial_liquidation_linearlayout"));
+                Type(Find("capl_liquidate_partial_amount"), "500");
+                Tap(Find("capl_liquidate_partial_continue"));
+                Tap(Find("capl_liquidate_partial_continue"));
+                AnswerCapChallenge(state.Subscription("10000001"));
+                Tap(Find("button_account_and_continue"));
+                for (var i = 0; i < 2; i++) { Phone.Back(); Program.Settle(); } // the contract, then the credits list
+                DashboardShowsTheBalance(state);
+
+                Tap(Find("bannerButton"));
+                Tap(WithText(loan.AccountNumber));
+                Tap(Find("refundBtnSingle"));
                 Tap(Find("capronto_total_liquidation_linearlayout"));
                 Tap(Find("capl_liquidate_partial_continue"));
                 AnswerCapChallenge(state.Subscription("10000001"));
                 Assert.Equal(0m, loan.Balance);
+                Tap(Find("button_account_and_continue"));
+                DashboardShowsTheBalance(state);
+
+                HireAndListTheCredits();
+                Phone.Back(); // the back key from the list over the second hire's completion
+                Program.Settle();
+                DashboardShowsTheBalance(state);
             });
+        }
+
+        [Fact]
+        public void EmptyForms_TheCaAccountsTransferAndThePhoneTopUp_ShowTheAppsMessage_ReportNoError()
+        {
+            LoggedIn(state =>
+            {
+                foreach (var (form, message) in new[] { ("Entre contas CA", "Indique um montante válido."), ("Pagamento de comunicações", "Selecção de Serviço obrigatória") })
+                {
+                    TapOn("Movimentar");
+                    TapOn(form);
+                    var errors = new StringWriter();
+                    var log = Console.Error;
+                    Console.SetError(errors);
+                    try { Tap(Find("fragment_form_button_confirm")); }
+                    finally { Console.SetError(log); }
+                    Assert.Contains(message, Assert.IsType<AlertDialog>(Phone.CurrentDialog).Message);
+                    Assert.DoesNotContain("[error]", errors.ToString());
+                    Phone.PressDialogButton(DialogButtonType.Negative);
+                    Phone.Back();
+                    Program.Settle();
+                }
+            });
+        }
+
+        [Fact]
+        public void OnlinePurchases_TheAmountsCarryTheEuroSign()
+        {
+            LoggedIn(state =>
+            {
+                TapOn("Compra Online");
+                Assert.True(Phone.RunUntil(() => Phone.Find("rowValmelixOperAmountTV") != null), Phone.DescribeScreen());
+                var amounts = Phone.Views().OfType<TextView>().Where(v => Phone.IdName(v) == "rowValmelixOperAmountTV").Select(v => v.Text.Replace(',', '.'));
+                Assert.Equal(new[] { "24.90 €", "9.99 €" }, amounts);
+            });
+        }
+
+        static void DashboardShowsTheBalance(BankServer.BankState state)
+        {
+            Assert.IsType<NavigationDrawerActivity>(Phone.CurrentActivity);
+            Assert.Equal(state.Account(Account).Balance.ToAmountFormat(), ((TextView)Find("textview_authorized_balance_title_numeric")).Text);
         }
 
         static void AnswerCapChallenge(BankServer.Subscription subscription)
