@@ -3,7 +3,6 @@ using Android.Runtime;
 using Android.Support.V7.Widget;
 using Android.Views;
 using Android.Widget;
-using MelraTia.App;
 using MelraTia.Core.ViewModels.ObsaBex;
 using MelraTia.Droid.Activities.Base;
 using MelraTia.Droid.OtherComponents.ObsaBex;
