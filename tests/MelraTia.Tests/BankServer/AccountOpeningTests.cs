@@ -30,7 +30,7 @@ namespace MelraTia.Tests.Bank
             var link = await AmaAuthenticationLinkService.Invoke();
             using var browser = new HttpClient(new HttpClientHandler { AllowAutoRedirect = false });
             Task<HttpResponseMessage> SignIn(string pin) =>
-                browser.PostAsync(link.AuthUrl, new FormUrlEncodedContent(new Dictionary<string, string> { ["process_id"] = processId, ["nif"] = "245678903", ["pin"] = pin }));
+                browser.PostAsync(link.AuthUrl, new FormUrlEncodedContent(new Dictionary<string, string> { ["process_id"] = processId, ["nif"] = "245678905", ["pin"] = pin }));
 
             var refused = await SignIn("9999");
             Assert.Contains("O NIF ou o PIN não estão corretos.", await refused.Content.ReadAsStringAsync());
@@ -52,7 +52,7 @@ namespace MelraTia.Tests.Bank
             Assert.Equal("OK", (await OpenClientAccountMobileService.Invoke(_state.OpeningProcesses[processId].MobileCode)).ErrorCode);
             var opened = await OpeningAccountService.Invoke();
 
-            var customer = _state.Customers.Single(c => c.Nif == "245678903");
+            var customer = _state.Customers.Single(c => c.Nif == "245678905");
             Assert.Equal(customer.CustomerNumber, opened.Number);
             Assert.Equal("0202", _state.Accounts.Single(a => a.CustomerNumber == customer.CustomerNumber).BranchCode);
             Assert.Equal(customer.CustomerNumber, _state.Subscription(opened.SubscriptionId).CustomerNumber);

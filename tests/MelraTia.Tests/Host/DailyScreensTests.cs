@@ -84,7 +84,7 @@ namespace MelraTia.Tests.Host
                 TapOn("Estado");
                 Type(Field(0), duc.Reference);
                 Phone.RunUntil(() => Fields().Count() == 3);
-                Type(Field(2), "212345672");
+                Type(Field(2), duc.TaxpayerNif);
                 Tap(Find("fragment_form_button_confirm"));
                 Pay(state, "call_button", "go_to_dashboard_transaction_success_button");
                 Assert.True(duc.Paid);

@@ -91,7 +91,7 @@ namespace MelraTia.Tests.Host
                     foreach (var pin in new[] { "9999", "1234" })
                     {
                         Assert.NotNull(WithText("Autorizar"));
-                        Type(Phone.Views().OfType<EditText>().Single(v => v.Hint == "nif"), "245678903");
+                        Type(Phone.Views().OfType<EditText>().Single(v => v.Hint == "nif"), "245678905");
                         Type(Phone.Views().OfType<EditText>().Single(v => v.Hint == "pin"), pin);
                         Tap(WithText("Autorizar"));
                         if (pin == "9999")
