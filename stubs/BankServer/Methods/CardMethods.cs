@@ -276,7 +276,8 @@ namespace BankServer
         /// <summary>The MB reference a card account is paid into (its last nine digits).</summary>
         static string Reference(Card card) => card.CardAccount?.Substring(card.CardAccount.Length - 9);
 
-        static string NewCardNumber(BankState state, string prefix) => prefix + (state.Cards.Count + 1).ToString("0000000000");
+        /// <summary>The running number in digits 7 to 15, so each new card has its own short number (digits 9 to 15, which the app sends).</summary>
+        static string NewCardNumber(BankState state, string prefix) => prefix + (state.Cards.Count + 1).ToString("000000000") + "0";
 
         /// <summary>Pays (part of) the card's debt from a current account of the holder.</summary>
         static object PayCreditCard(MethodCall call)

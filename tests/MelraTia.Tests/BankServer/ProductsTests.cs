@@ -137,16 +137,21 @@ namespace MelraTia.Tests.Bank
         }
 
         [Fact]
-        public async Task CardCancellation_WithReplacement_OrdersANewCardAndTheCancelledOneStaysCancelled()
+        public async Task CardCancellation_WithReplacement_OrdersANewCardAndTheCancelledOneStaysCancelled_TheLatestNewCardIsActivated()
         {
             await Login();
             var cancel = new UpdateCardStatusInputData { Card = new AlriTo.Core.Framework.Proxies.CardWallets.UpdateCardStatusCard { CardNumber = "4406440100001234", CardStatus = "06" } };
             await Invoke<UpdateCardStatus>(cancel);
-            await Confirm<ReplaceCard>(new ReplaceCardInputData { card = new meltania.Proxies.Cartoes.ReplaceCardInputCard { SubscriptionId = Subscription, old_card_number = "4406440100001234", mailing_address_line_1 = "Rua A" } });
+            foreach (var old in new[] { "4406440000009999", "4406440100001234" })
+                await Confirm<ReplaceCard>(new ReplaceCardInputData { card = new meltania.Proxies.Cartoes.ReplaceCardInputCard { SubscriptionId = Subscription, old_card_number = old, mailing_address_line_1 = "Rua A" } });
 
-            Assert.Contains(_state.Cards, c => c.Status == "ORDERED" && c.AccountNumber == Account && c.CardNumber != "4406440100001234");
+            var replacement = _state.Cards.Last();
+            Assert.True(replacement.Status == "ORDERED" && replacement.AccountNumber == Account && replacement.CardNumber != "4406440100001234");
             cancel.Card.CardStatus = "02";
             Assert.Equal("INVALID_STATUS", (await Assert.ThrowsAsync<ServiceException>(() => Invoke<UpdateCardStatus>(cancel))).Code);
+            // The activation sends the card's short number (digits 9 to 15): each new card has its own.
+            await Confirm<InserirRetirarCartaoListaNegra>(new ActivarCartaoData { NrCartao = replacement.CardNumber, AccaoPretendida = "02", NomeCartao = replacement.Name });
+            Assert.Equal("ACTIVE", replacement.Status);
         }
 
         [Fact]
