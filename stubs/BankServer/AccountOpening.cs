@@ -349,7 +349,8 @@ namespace BankServer
             state.Accounts.Add(account);
             state.Subscriptions.Add(subscription);
             (process.CustomerNumber, process.AccountNumber, process.SubscriptionId, process.Status) = (customer.CustomerNumber, account.AccountNumber, subscription.SubscriptionId, OpeningStatus.Finished);
-            Console.WriteLine($"Account {account.AccountNumber} opened for {customer.Name}: subscription {subscription.SubscriptionId}, activation code {subscription.SmsCode}");
+            Console.WriteLine($"Account {account.AccountNumber} opened for {customer.Name}: subscription {subscription.SubscriptionId}, activation code {subscription.SmsCode}, "
+                + "matrix card " + string.Join(" ", subscription.MatrixCard.Select(c => $"{c.Key}:{c.Value}")));
         }
 
         /// <summary>The pre-contract documents the app shows before the opening, numbered as it asks them (FIN, FID, DIC, CG, GDPR, RS).</summary>

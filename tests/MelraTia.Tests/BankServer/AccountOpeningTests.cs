@@ -49,13 +49,26 @@ namespace MelraTia.Tests.Bank
             Assert.True(await SaveOpeningPinService.Invoke(new SaveOpeningPinRequest { MobilePin = "2468", ProcessId = processId }));
 
             Assert.NotNull(await OpenClientAccountMobileService.Invoke(new OpenClientAccountMobileRequest { ProcessId = processId }));
-            Assert.Equal("OK", (await OpenClientAccountMobileService.Invoke(_state.OpeningProcesses[processId].MobileCode)).ErrorCode);
+            var console = System.Console.Out;
+            var printed = new System.IO.StringWriter();
+            System.Console.SetOut(printed);
+            try
+            {
+                Assert.Equal("OK", (await OpenClientAccountMobileService.Invoke(_state.OpeningProcesses[processId].MobileCode)).ErrorCode);
+            }
+            finally
+            {
+                System.Console.SetOut(console);
+            }
             var opened = await OpeningAccountService.Invoke();
 
             var customer = _state.Customers.Single(c => c.Nif == "245678905");
             Assert.Equal(customer.CustomerNumber, opened.Number);
             Assert.Equal("0202", _state.Accounts.Single(a => a.CustomerNumber == customer.CustomerNumber).BranchCode);
             Assert.Equal(customer.CustomerNumber, _state.Subscription(opened.SubscriptionId).CustomerNumber);
+            // The console prints the new subscription's activation code and its matrix card, which the registration's challenge asks.
+            var subscription = _state.Subscription(opened.SubscriptionId);
+            Assert.Contains($"activation code {subscription.SmsCode}, matrix card {string.Join(" ", subscription.MatrixCard.Select(c => $"{c.Key}:{c.Value}"))}", printed.ToString());
             Assert.IsType<AlriTo.Core.Data.ChallengePositionsData>(await Invoke<MelraTia.Core.Services.GetMobileDeviceId>(new AlriTo.Core.Data.GetMobileDeviceIdMobileData { SubscriptionId = opened.SubscriptionId }));
         }
     }
