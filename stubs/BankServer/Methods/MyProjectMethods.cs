@@ -277,7 +277,8 @@ namespace BankServer
             var account = new Account
             {
                 AccountNumber = (40000000000L + (call.State.Accounts.Count + 1) * 101).ToString(), CustomerNumber = current.CustomerNumber, Product = product.Description, Kind = "SAV",
-                ProductCode = product.Code, BranchCode = current.BranchCode, Rate = product.Rate, LinkedAccount = current.AccountNumber, OpenedOn = DateTime.Today, OpenedInApp = true
+                ProductCode = product.Code, BranchCode = current.BranchCode, Rate = product.Rate, LinkedAccount = current.AccountNumber, OpenedOn = DateTime.Today, OpenedInApp = true,
+                Units = product.Units, Maturity = product.Maturity(DateTime.Today)
             };
             call.State.Accounts.Add(account);
             return account;

@@ -208,6 +208,9 @@ namespace MelraTia.Tests.Bank
 
             Assert.Equal(300m, Assert.Single(_state.SavingsProjects.Single().Goals).Balance);
             Assert.Equal(2200m, _state.Account(Account).Balance);
+            // The confirmations' maturity and term: the savings product's.
+            var contract = Assert.IsType<MelraTia.Core.Output.MyProject.ConsultaCompletaOutputData>(await Invoke<ConsultaCompleta>(new ConsultaCompletaInputData { NrConta = savings }));
+            Assert.Equal((System.DateTime.Today.AddMonths(12), "12M"), (contract.DataVencimento, contract.Prazo));
         }
 
         [Fact]
