@@ -39,6 +39,8 @@ namespace BankServer
         public List<string> UnavailableOperations = new List<string>();
         public string MinimumAppVersion = "1.0.0", Disclaimer = "";
         public List<string> GeneralConditions = new List<string>();
+        /// <summary>The documents served at /content/documents/{name}.pdf: the title, then the lines.</summary>
+        public Dictionary<string, List<string>> Documents = new Dictionary<string, List<string>>();
         public List<Campaign> Campaigns = new List<Campaign>();
         public List<CardResource> CardResources = new List<CardResource>();
         public Dictionary<string, LanguageFile> Languages = new Dictionary<string, LanguageFile>();

@@ -40,6 +40,8 @@ namespace BankServer
         public Subscription Subscription;
         public Session Session;
         public string Operation, DeviceId, SignatureHeader;
+        /// <summary>This server's own address, for the documents an answer points at.</summary>
+        public string ServerUrl;
         public byte[] Raw;
 
         public Customer Customer => State.Customer(Subscription.CustomerNumber);
@@ -121,13 +123,13 @@ namespace BankServer
             object answer;
             lock (state)
             {
-                answer = Answer(state, operation, body, name => (string)context.Request.Headers[name]);
+                answer = Answer(state, operation, body, name => (string)context.Request.Headers[name], SiteRoutes.Base(context));
             }
             context.Response.ContentType = "application/json";
             await context.Response.WriteAsync(JsonConvert.SerializeObject(answer));
         }
 
-        static object Answer(BankState state, string operation, byte[] body, Func<string, string> header)
+        static object Answer(BankState state, string operation, byte[] body, Func<string, string> header, string serverUrl)
         {
             try
             {
@@ -135,7 +137,7 @@ namespace BankServer
                     throw new BankError("UNKNOWN_OPERATION", "Operação desconhecida: " + operation);
                 var wrapper = body.Length == 0 ? new JObject() : JObject.Parse(Encoding.UTF8.GetString(body));
                 var call = new MethodCall { State = state, Body = wrapper, Input = wrapper.GetValue("Input", StringComparison.OrdinalIgnoreCase) as JObject,
-                    Operation = operation, DeviceId = header("X-Device-Id"), SignatureHeader = header("X-Signature"), Raw = body };
+                    Operation = operation, DeviceId = header("X-Device-Id"), SignatureHeader = header("X-Signature"), Raw = body, ServerUrl = serverUrl };
                 if (entry.Access != Access.Open)
                     Authorise(call, entry.Access, body, header);
                 else

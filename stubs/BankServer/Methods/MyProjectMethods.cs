@@ -17,10 +17,12 @@ namespace BankServer
             MethodLayer.Add("CreateMyProject", Access.Session, CreateProject);
             MethodLayer.Add("GetMyProjectInfo", Access.Session, call =>
             {
-                // Before joining (onboarding, documentation) the app reads it too: the MyProject savings product's.
+                // Before joining (onboarding, documentation) the app reads it too: the MyProject savings product's, with its documents under the ids the onboarding asks.
                 var savings = FindProject(call) is SavingsProject project ? call.State.Account(project.SavingsAccount) : null;
                 var product = call.State.DepositProducts.First(p => p.Savings);
-                return new { SavingsName = savings?.Product ?? product.Description, InterestRate = savings?.Rate ?? product.Rate, DocumentDtOs = new object[0] };
+                var documents = new[] { ("1e9559a2-49dd-49c7-8f1e-268ebdca0c9a", "fin-" + product.Code), ("414634fb-625d-4dc0-a255-65f73297f07d", "myproject-cg"), ("b55149bf-79c6-4104-b053-b145d76e950f", "myproject-fid") };
+                return new { SavingsName = savings?.Product ?? product.Description, InterestRate = savings?.Rate ?? product.Rate,
+                    DocumentDtOs = documents.Select(d => new { Id = d.Item1, Uri = $"{call.ServerUrl}/content/documents/{d.Item2}.pdf" }).ToList() };
             });
             MethodLayer.Add("GetGoals", Access.Session, call =>
             {

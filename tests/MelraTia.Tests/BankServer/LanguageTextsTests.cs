@@ -14,10 +14,7 @@ namespace MelraTia.Tests.Bank
         [Fact]
         public async Task English_FromTheServersFiles_TurnsTheDrawerEnglishAndAFormsMistakeShowsItsMessage()
         {
-            await Login();
-            // As ChooseLanguageViewModel does: the server's list and files, then the row's language.
-            await LanguageManager.Current.UpdateLanguages();
-            EvreTor.Instance.LanguageService = await LanguageService.SetLanguage(LanguageManager.enGBID);
+            await Login(LanguageManager.enGBID);
 
             var menu = new MenuViewModel();
             menu.GenerateMenuEntries(false);

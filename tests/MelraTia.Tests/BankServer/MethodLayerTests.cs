@@ -304,6 +304,14 @@ namespace MelraTia.Tests.Bank
             EvreTor.Instance.DocumentValidationAlertList = ((AlertasValidacaoDocumentosOutputData)await Invoke<AlertasValidacaoDocumentos>()).ListaAlertas;
         }
 
+        /// <summary>Logged in, with the language chosen as ChooseLanguageViewModel does: the server's list and files, then the row's language.</summary>
+        async Task Login(string language)
+        {
+            await Login();
+            await LanguageManager.Current.UpdateLanguages();
+            EvreTor.Instance.LanguageService = await LanguageService.SetLanguage(language);
+        }
+
         /// <summary>The matrix-card values at the positions the service asks.</summary>
         ChallengeData Answer(OutputData asked)
         {
