@@ -347,7 +347,7 @@ namespace MelraTia.Tests.Bank
                 new ConsultaFINInputData { Produto = "2224", NrUnidades = 12, NrContaDepositoPrazo = "", NrDOAssociada = Account, TipoPrazo = "M", Renovacao = "S" }));
             var pdf = Assert.IsType<MelraTia.Core.Output.GetNewPdfV3OutputData>(await MelraTia.Core.PDFUtils.CreateFINPDFAsync(true, true, savings, fin, false)).Pdf;
 
-            Assert.Contains("(MontanteMaximoAbertura: 250.000,00 €)", System.Text.CodePagesEncodingProvider.Instance.GetEncoding(1252).GetString(System.Convert.FromBase64String(pdf)));
+            Assert.Contains("(MontanteMaximoAbertura: 250.000,00 €)", Text(System.Convert.FromBase64String(pdf)));
         }
 
         [Fact]

@@ -190,12 +190,8 @@ namespace MelraTia.Tests.Host
                 EnterPin("2468", "CmdVCRConfirmPinActivity");
                 Phone.PressDialogButton(DialogButtonType.Negative);
                 Program.Settle();
-                var events = new StringWriter();
-                var log = Console.Error;
-                Console.SetError(events);
-                try { EnterPin("1357", "CmdVCRConfirmPinActivity"); }
-                finally { Console.SetError(log); }
-                Assert.Single(Regex.Matches(events.ToString(), "Destino=Pedido de Cartao Virtual - Confirmar PIN"));
+                var events = ErrorsDuring(() => EnterPin("1357", "CmdVCRConfirmPinActivity"));
+                Assert.Single(Regex.Matches(events, "Destino=Pedido de Cartao Virtual - Confirmar PIN"));
                 EnterPin("1357", "CmdVCRCompleteActivity");
             });
         }
@@ -291,6 +287,17 @@ namespace MelraTia.Tests.Host
                 Program.Settle();
             }
             Tap(Find("listCellButton"));
+        }
+
+        /// <summary>What the app writes to the error stream (its log, analytics events and errors) while the step runs.</summary>
+        internal static string ErrorsDuring(Action step)
+        {
+            var written = new StringWriter();
+            var log = Console.Error;
+            Console.SetError(written);
+            try { step(); }
+            finally { Console.SetError(log); }
+            return written.ToString();
         }
 
         static string Screen() => Phone.CurrentActivity.GetType().Name;

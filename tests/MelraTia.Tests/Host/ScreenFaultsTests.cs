@@ -1,5 +1,3 @@
-using System;
-using System.IO;
 using System.Linq;
 using System.Reflection;
 using Android.App;
@@ -247,13 +245,9 @@ namespace MelraTia.Tests.Host
                 {
                     TapOn("Movimentar");
                     TapOn(form);
-                    var errors = new StringWriter();
-                    var log = Console.Error;
-                    Console.SetError(errors);
-                    try { Tap(Find("fragment_form_button_confirm")); }
-                    finally { Console.SetError(log); }
+                    var errors = ErrorsDuring(() => Tap(Find("fragment_form_button_confirm")));
                     Assert.Contains(message, Assert.IsType<AlertDialog>(Phone.CurrentDialog).Message);
-                    Assert.DoesNotContain("[error]", errors.ToString());
+                    Assert.DoesNotContain("[error]", errors);
                     Phone.PressDialogButton(DialogButtonType.Negative);
                     Phone.Back();
                     Program.Settle();
@@ -268,8 +262,8 @@ namespace MelraTia.Tests.Host
             {
                 TapOn("Compra Online");
                 Assert.True(Phone.RunUntil(() => Phone.Find("rowValmelixOperAmountTV") != null), Phone.DescribeScreen());
-                var amounts = Phone.Views().OfType<TextView>().Where(v => Phone.IdName(v) == "rowValmelixOperAmountTV").Select(v => v.Text.Replace(',', '.'));
-                Assert.Equal(new[] { "24.90 €", "9.99 €" }, amounts);
+                var amounts = Phone.Views().OfType<TextView>().Where(v => Phone.IdName(v) == "rowValmelixOperAmountTV").Select(v => v.Text);
+                Assert.Equal(new[] { "24,90 €", "9,99 €" }, amounts); // the phone's pt-PT
             });
         }
 
