@@ -159,7 +159,7 @@ namespace MelraTia.App
                         // invalid input.
                         if (_isShowingInvalidInput)
                         {
-                            return null;
+                            return Task.CompletedTask;
                         }
 
                         string neutralButtonText = LanguageService["Controls_Label_btnNeutral", string.Empty, TextResource.CONTROLS];
@@ -167,7 +167,7 @@ namespace MelraTia.App
 
                         _isShowingInvalidInput = true;
 
-                        return null;
+                        return Task.CompletedTask;
                     }
                     else
                     {

@@ -14,7 +14,7 @@ using static MelraTia.Tests.Host.ProductScreensTests;
 
 namespace MelraTia.Tests.Host
 {
-    // Jobs that a fault on their screens stopped (issues 16, 22), walked after logging in, server in-process.
+    // Jobs that a fault on their screens stopped (issues 16, 22, 26), walked after logging in, server in-process.
     [Collection("Phone")]
     public class ScreenFaultsTests
     {
@@ -237,11 +237,11 @@ namespace MelraTia.Tests.Host
         }
 
         [Fact]
-        public void EmptyForms_TheCaAccountsTransferAndThePhoneTopUp_ShowTheAppsMessage_ReportNoError()
+        public void EmptyForms_TheCaAccountsTransferThePhoneTopUpAndSocialSecurity_ShowTheAppsMessage_ReportNoError()
         {
             LoggedIn(state =>
             {
-                foreach (var (form, message) in new[] { ("Entre contas CA", "Indique um montante válido."), ("Pagamento de comunicações", "Selecção de Serviço obrigatória") })
+                foreach (var (form, message) in new[] { ("Entre contas CA", "Indique um montante válido."), ("Pagamento de comunicações", "Selecção de Serviço obrigatória"), ("Segurança Social", "Indique o número de Segurança Social.") })
                 {
                     TapOn("Movimentar");
                     TapOn(form);
