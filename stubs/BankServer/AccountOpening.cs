@@ -317,7 +317,7 @@ namespace BankServer
             var challenge = JObject.Parse(Encoding.UTF8.GetString(Convert.FromBase64String(challengeHeader)));
             var code = challenge["ChallengeList"]?.FirstOrDefault(c => (int)c["Type"] == 3)?["Value"];
             if ((string)challenge["TokenId"] != process.SmsToken || process.MobileCode == null || (string)code != process.MobileCode)
-                return (200, new { ErrorCode = "INVALID_CHALLENGE" });
+                return (200, new { ErrorCode = "Error_Chl_InvalidSMS" });
             Create(state, process, citizen);
             return (200, new { ErrorCode = "OK" });
         }

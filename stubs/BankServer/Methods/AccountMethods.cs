@@ -37,7 +37,8 @@ namespace BankServer
             MethodLayer.Add("AlertasValidacaoDocumentos", Access.Session, call => new
             {
                 ListaAlertas = call.Customer.DocumentValidUntil < DateTime.Today.AddDays(60)
-                    ? new[] { new { ListaMensagens = new[] { new { CodigoMensagem = call.Customer.DocumentValidUntil < DateTime.Today ? "DOC_EXPIRADO" : "DOC_A_EXPIRAR" } } } }
+                    ? new[] { new { ListaMensagens = new[] { new { CodigoMensagem = call.Customer.DocumentValidUntil < DateTime.Today
+                        ? "O seu documento de identificação expirou." : "O seu documento de identificação expira em breve." } } } }
                     : new object[0]
             });
             MethodLayer.Add("ConsultaDadosClienteSaf", Access.Session, ClientData);

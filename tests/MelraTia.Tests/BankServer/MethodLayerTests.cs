@@ -147,7 +147,7 @@ namespace MelraTia.Tests.Bank
             Assert.True(dashboard.HasCAProntoValidLimits);
             Assert.True(EvreTor.Instance.IsObsaBexAvailable);
             var popup = FrameworkTests.Recorder<MelraTia.Core.INavigationService>.Calls.Last(c => c.Name == nameof(MelraTia.Core.INavigationService.GoToDocumentValidation));
-            Assert.Equal("DOC_A_EXPIRAR", popup.Args[0]);
+            Assert.Equal("O seu documento de identificação expira em breve.", popup.Args[0]);
         }
 
         [Fact]

@@ -78,7 +78,7 @@ namespace MelraTia.Tests.Host
         }
 
         [Fact]
-        public void AccountOpening_FromTheStartScreen_TheConsentHoldsStartBack_AWrongDigitalIdPinIsRefused_EveryStepOpensTheAccount_ItsCustomerLogsIn()
+        public void AccountOpening_FromTheStartScreen_TheConsentHoldsStartBack_AWrongDigitalIdPinIsRefused_AWrongSmsCodeIsAlertedOnItsScreen_EveryStepOpensTheAccount_ItsCustomerLogsIn()
         {
             try
             {
@@ -134,6 +134,11 @@ namespace MelraTia.Tests.Host
                     Tap(Find("imvCheckBoxAgreement"));
                     Tap(Find("btContinue"));
                     Tap(Find("cmdAcLoginInput_button_continue"));
+                    Type(Find("cmd_ac_sms_main_password"), process.MobileCode == "100000" ? "100001" : "100000");
+                    Tap(Find("CmdacsmsButtonNext"));
+                    Assert.Contains("Código Inválido", Assert.IsType<AlertDialog>(Phone.CurrentDialog).Message);
+                    Phone.PressDialogButton(DialogButtonType.Negative);
+                    Assert.IsType<MelraTia.Droid.Activities.Cmd.CmdACSMSActivity>(Phone.CurrentActivity);
                     Type(Find("cmd_ac_sms_main_password"), process.MobileCode);
                     Tap(Find("CmdacsmsButtonNext"));
 
