@@ -120,6 +120,10 @@ namespace MelraTia.App
             BankBranchsMapButton.Text = LanguageService["Controls_Label_lblAgencias", "Agências", TextResource.CONTROLS];
             ContactsButton.Text = LanguageService["Controls_Label_btnContactos", string.Empty, TextResource.CONTROLS];
             AccountOpeningButton.Text = LanguageService["Controls_Button_cmd_OpenAccountButton", "!Abertura de conta!", TextResource.CONTROLS].ToUpper();
+            LoginButton.UpdateComponent();
+            BankBranchsMapButton.UpdateComponent();
+            ContactsButton.UpdateComponent();
+            AccountOpeningButton.UpdateComponent();
 
             // Not awaited: the PID entry is set later and only shows after a later UpdateView.
             GetProcessIDAsync();

@@ -55,6 +55,10 @@ namespace MelraTia.Droid.Activities
             // already be set here.
             base.OnCreate(savedInstanceState);
 
+            // The labels under the buttons follow the texts the view model reads again on each
+            // appearance.
+            ViewModel.UpdateViewEvent += () => RunOnUiThread(UpdateTexts);
+
             ViewModel.CheckForPendingDeeplink();
         }
 

@@ -71,6 +71,24 @@ namespace MelraTia.Tests.Host
             }
         }
 
+        [Fact]
+        public void LanguageChosenOnTheRegistrationScreen_ShowsOnTheStartScreenOnReturn()
+        {
+            DailyScreensTests.LoggedIn(state =>
+            {
+                foreach (var (language, branches, opening) in new[] { ("English", "Branches", "OPEN AN ACCOUNT"), ("Português", "Agências", "ABERTURA DE CONTA") })
+                {
+                    Tap("myMobileButton");
+                    Tap("Subscriptionid_button_language");
+                    DailyScreensTests.TapOn(language);
+                    Phone.Back();
+                    Program.Settle();
+                    Assert.Equal(branches, ((TextView)Phone.Find("bankBMapText")).Text);
+                    Assert.Equal(opening, ((Button)Phone.Find("cmdaberconta")).Text);
+                }
+            }, logIn: false);
+        }
+
         static void AnswerChallenge(Subscription subscription)
         {
             Assert.IsType<ChallengeActivity>(Phone.CurrentActivity);
