@@ -284,6 +284,7 @@ namespace BankServer
         public string Id, Name, CategoryId, Photo;
         public decimal Balance;
         public bool Closed;
+        public DateTime CreatedOn;
         public Newtonsoft.Json.Linq.JObject Settings;
         public List<Movement> History = new List<Movement>();
     }

@@ -156,7 +156,7 @@ namespace BankServer
             var start = call.Date("startDate");
             var end = call.Date("endDate");
             var movements = account.Movements.Where(m => (start == null || m.OperationDate.Date >= start.Value.Date) && (end == null || m.OperationDate.Date <= end.Value.Date))
-                .OrderByDescending(m => m.OperationDate).Take(start == null && end == null ? 20 : int.MaxValue).OrderBy(m => m.OperationDate);
+                .OrderBy(m => m.OperationDate).TakeLast(start == null && end == null ? 20 : int.MaxValue);
             return new
             {
                 Header = new { accountNumber = account.AccountNumber, firstAccountOwnerName = call.Customer.Name },

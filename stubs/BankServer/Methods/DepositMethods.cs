@@ -39,7 +39,7 @@ namespace BankServer
                 var (from, to) = (call.Date("DataInicio"), call.Date("DataFim"));
                 var max = call.Find("NrMaximoRegistos") is Newtonsoft.Json.Linq.JToken t && (int)t > 0 ? (int)t : int.MaxValue;
                 var movements = account.Movements.Where(m => (from == null || m.OperationDate.Date >= from.Value.Date) && (to == null || m.OperationDate.Date <= to.Value.Date))
-                    .OrderByDescending(m => m.OperationDate).ToList();
+                    .OrderBy(m => m.OperationDate).Reverse().ToList();
                 return new
                 {
                     Cliente = new { NrCliente = call.Customer.CustomerNumber, Nome = call.Customer.Name },

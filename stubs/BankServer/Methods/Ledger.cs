@@ -52,7 +52,7 @@ namespace BankServer
             account.Balance += signed;
             var movement = new Movement
             {
-                OperationDate = transaction.Date, ValueDate = transaction.Date.Date, Amount = Math.Abs(signed), BalanceAfterOperation = account.Balance,
+                OperationDate = transaction.Date.Date, ValueDate = transaction.Date.Date, Amount = Math.Abs(signed), BalanceAfterOperation = account.Balance,
                 DC = signed < 0 ? "0" : "1", Description = description, Type = type, Reference = transaction.Reference, TransactionId = transaction.TransactionId
             };
             fill?.Invoke(movement);

@@ -42,7 +42,7 @@ namespace BankServer
             MethodLayer.Add("GetGoalDetail", Access.Session, call =>
             {
                 var goal = GoalOf(call, call.Str("GoalId"));
-                return new { Goal = Dto(goal), History = goal.History.OrderByDescending(m => m.OperationDate).Select(m => new { Date = m.OperationDate, m.Amount, m.DC, m.Description }).ToList() };
+                return new { Goal = Dto(goal), History = goal.History.OrderBy(m => m.OperationDate).Reverse().Select(m => new { Date = m.OperationDate, m.Amount, m.DC, m.Description }).ToList() };
             });
             MethodLayer.Add("GetGoalPhoto", Access.Session, call => new { GoalPhoto = GoalOf(call, call.Str("GoalId")).Photo });
             MethodLayer.Add("GetGoalPhotoThumbnail", Access.Session, call => new { GoalPhoto = GoalOf(call, call.Str("GoalId")).Photo });
@@ -121,7 +121,7 @@ namespace BankServer
             MethodLayer.Add("ConsultaCompleta", Access.Session, call =>
             {
                 var a = call.OwnAccount(call.Str("NrConta"));
-                var last = a.Movements.OrderByDescending(m => m.OperationDate);
+                var last = a.Movements.OrderBy(m => m.OperationDate).Reverse();
                 return new
                 {
                     Produto = a.ProductCode, DescricaoProduto = a.Product, NrConta = a.AccountNumber, NrCliente = a.CustomerNumber, Nome = call.Customer.Name, Titulo = call.Customer.Title,
@@ -207,16 +207,16 @@ namespace BankServer
         static Account SavingsAccount(MethodCall call, string number) =>
             Savings(call).FirstOrDefault(a => a.AccountNumber == number) ?? throw new BankError("INVALID_ACCOUNT", "Conta poupança inexistente.");
 
-        /// <summary>What the app shows of a goal: how much of the target it holds and how long it still needs at its reinforcement pace.</summary>
+        /// <summary>What the app shows of a goal: how much of the target it holds and how many months of its span are left since it was created.</summary>
         static object Dto(Goal g)
         {
             var target = (decimal?)g.Settings?["TargetAmount"];
-            var increment = (decimal?)g.Settings?["IncrementAmount"];
+            var elapsed = (DateTime.Today.Year - g.CreatedOn.Year) * 12 + DateTime.Today.Month - g.CreatedOn.Month - (DateTime.Today.Day < g.CreatedOn.Day ? 1 : 0);
             var missing = target == null ? (decimal?)null : Math.Max(0, target.Value - g.Balance);
             return new
             {
                 g.Id, g.Name, g.CategoryId, Balance = (decimal?)g.Balance, CompletionRatio = target > 0 ? Math.Min(1, g.Balance / target.Value) : (decimal?)null, MissingAmount = missing,
-                RemainingMonths = missing > 0 && increment > 0 ? (int?)Math.Ceiling(missing.Value / increment.Value) : null,
+                RemainingMonths = Math.Max(0, ((int?)g.Settings?["TargetMonthSpan"] ?? 0) - elapsed),
                 ScheduledReinforcementDate = g.Settings?["IncrementDay"] is JToken day && day.Type == JTokenType.Integer ? (DateTime?)NextDay((int)day) : null, GoalSettings = g.Settings
             };
         }
@@ -228,7 +228,7 @@ namespace BankServer
         }
 
         static void Note(Goal goal, decimal signed, string description) =>
-            goal.History.Add(new Movement { OperationDate = DateTime.Now, ValueDate = DateTime.Today, Amount = Math.Abs(signed), DC = signed < 0 ? "0" : "1", Description = description, BalanceAfterOperation = goal.Balance });
+            goal.History.Add(new Movement { OperationDate = DateTime.Today, ValueDate = DateTime.Today, Amount = Math.Abs(signed), DC = signed < 0 ? "0" : "1", Description = description, BalanceAfterOperation = goal.Balance });
 
         /// <summary>What the savings account holds beyond its goals: what the app moved in beforehand (TransferenciaPP) for a goal.</summary>
         static decimal Unallocated(MethodCall call, SavingsProject project) => Math.Max(0, call.State.Account(project.SavingsAccount).Balance - Open(project).Sum(g => g.Balance));
@@ -266,7 +266,7 @@ namespace BankServer
                 throw new BankError("GOALS_LIMIT", $"O MyProject admite até {GoalsLimit} objetivos.");
             var goal = new Goal
             {
-                Id = Guid.NewGuid().ToString("N"), Name = (string)request["Name"] ?? throw new BankError("INVALID_GOAL", "Indique o nome do objetivo."),
+                Id = Guid.NewGuid().ToString("N"), CreatedOn = DateTime.Today, Name = (string)request["Name"] ?? throw new BankError("INVALID_GOAL", "Indique o nome do objetivo."),
                 CategoryId = Category(call, (string)request["CategoryId"]), Photo = (string)request["Base64Photo"], Settings = request["GoalSettings"] as JObject
             };
             project.Goals.Add(goal);

@@ -229,6 +229,15 @@ namespace MelraTia.Tests.Bank
         }
 
         [Fact]
+        public async Task MyProject_ANewGoalWithoutMonthlyDeliveries_IsListedWithTheMonthsOfItsSpan()
+        {
+            await Login();
+            await Invoke<CreateGoal>(new CreateGoalInputData { Name = "Bicicleta", CategoryId = "6b1f0a52-3c1e-4d7a-9a51-0c2f5e7d1a05", GoalSettings = new GoalSettingsDto { TargetAmount = 1000m, TargetMonthSpan = 12 } });
+            var goals = Assert.IsType<MelraTia.Core.Output.MyProject.GetGoalsOutputData>(await Invoke<GetGoals>(new GetGoalsInputData())).Goals;
+            Assert.Equal(12, goals.Single(g => g.Name == "Bicicleta").RemainingMonths);
+        }
+
+        [Fact]
         public async Task TermDeposit_OpeningDebitsTheAccountAndLiquidationBeforeMaturityReturnsTheCapitalWithoutInterest()
         {
             await Login();

@@ -75,6 +75,24 @@ namespace MelraTia.Tests.Host
         }
 
         [Fact]
+        public void BalanceAndMovements_AfterAnImmediateTransfer_TodaysMovementsShowUnderOneHojeHeader()
+        {
+            LoggedIn(state =>
+            {
+                Tap(Find("dashboard_national_transfers"));
+                Tap(Find("listCellButtonLeft"));
+                Tap(WithText("Joana Lima"));
+                Type(Field(2), "2");
+                Tap(Find("listCellSwitch")); // Transferência imediata?
+                Tap(Find("fragment_form_button_confirm"));
+                Pay(state, "call_button", "go_to_dashboard_transaction_success_button");
+                Tap(Find("go_to_dashboard_transaction_success_button"));
+                Tap(Find("dashboard_balance_and_movements"));
+                Assert.Single(Phone.Views().OfType<TextView>(), v => v.Text == "!Hoje!"); // the transfer and its fee
+            });
+        }
+
+        [Fact]
         public void Payments_StateDuc_SocialSecuritySelector()
         {
             LoggedIn(state =>
