@@ -70,8 +70,6 @@ namespace MelraTia.Core.ViewModels.ForMe
 
         private void UpdateMenuOptionsAvailability()
         {
-            // Built on a copy: this runs on the thread pool while the menu's list reads the shown one on the UI thread.
-            MenuSections = MenuSections.ToList();
             UpdateMenuSection(ForMeMenuSectionId.Savings, ForMeMenuOptionId.DPNet, GetMenuOptionFrom(ForMeMenuOptionId.DPNet));
             UpdateMenuSection(ForMeMenuSectionId.Savings, ForMeMenuOptionId.MyProject, GetMenuOptionFrom(ForMeMenuOptionId.MyProject));
 
@@ -104,7 +102,8 @@ namespace MelraTia.Core.ViewModels.ForMe
             if (selectedSection == null)
             {
                 selectedSection = GetSectionFrom(sectionId);
-                MenuSections.Add(selectedSection);
+                // A new list, not Add: this runs on the thread pool while the menu's list reads the shown one on the UI thread.
+                MenuSections = MenuSections.Append(selectedSection).ToList();
             }
 
             ForMeMenuOption selectedOption = selectedSection.MenuOptions?.Find(opt => opt.OptionId == optionId);
@@ -118,7 +117,7 @@ namespace MelraTia.Core.ViewModels.ForMe
             }
             
             // GetMenuOptionFrom returns null for an unknown id, and that null would be added here.
-            selectedSection.MenuOptions.Add(option);
+            selectedSection.MenuOptions = selectedSection.MenuOptions.Append(option).ToList();
         }
 
         private void RemoveEmptySections()
