@@ -374,15 +374,25 @@ namespace MelraTia.App
 
             // pergunta o Id do processo de abertura atual até ocorrer erro ou o status ser EmailReturned
             int statusId = -1;
-            // Starts at -1 so the loop runs at least once; it stops only on CMDError or
-            // EmailReturned, and either one leads to the email screen.
+            // Starts at -1 so the loop runs at least once; it stops on CMDError or EmailReturned,
+            // either of which leads to the email screen, or on a timeout or any other final state.
             while (statusId != (int)CmdAccountCreationStep.CMDError
-                && statusId != (int)CmdAccountCreationStep.EmailReturned)// stop Polling conditions
+                && statusId != (int)CmdAccountCreationStep.EmailReturned
+                && statusId != (int)CmdAccountCreationStep.ProcessTimeout
+                && (statusId == -1 || !CmdProcessInfoHelper.CheckForIsFinalState(statusId)))// stop Polling conditions
             {
                 statusId = await CmdProcessInfoHelper.TryGetStatusIterative(10);
             }
 
             EvreTor.Instance.AlertsService.HideServiceProcessing();
+
+            if (statusId != (int)CmdAccountCreationStep.CMDError
+                && statusId != (int)CmdAccountCreationStep.EmailReturned)
+            {
+                EvreTor.Instance.AnalyticsService.ReportHandledError(AnalyticsEventType.Technical, AnalyticsEvents.GetErrorInfo(AnalyticsEvents.AdsNav, $"{AnalyticsEvents.CmdAccountCreationStep} {statusId}"));
+                NavigationService.GoToCmdUnspecifiedError();
+                return;
+            }
 
             NavigationService.GoToCmdSetEmail();
             EvreTor.Instance.AnalyticsService.NavigateToScreen(AnalyticsEvents.AdsNav, AnalyticsEvents.CmdSetEmailNav);
