@@ -35,10 +35,10 @@ namespace MelraTia.App
 
         public static bool ContainsBalanceForAccount(string accountNumberData)
         {
-            // Throws if no balance was ever set or fetched, because the dictionary is still null.
+            // Returns false if no balance was ever set or fetched, because the dictionary is still null.
             try
             {
-                return BalanceForAccountDictionary.ContainsKey(accountNumberData);
+                return BalanceForAccountDictionary != null && BalanceForAccountDictionary.ContainsKey(accountNumberData);
             }
             catch (Exception)
             {
