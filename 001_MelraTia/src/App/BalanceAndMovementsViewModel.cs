@@ -99,32 +99,36 @@ namespace MelraTia.App
             // Balance rows are added after this await, so the list is being filled across it.
             SaldoData saldoData = await BalanceManager.GetBalanceForAccount(AccountsManager.SelectedAccount.AccountNumber);
 
-            // Only the authorised balance is upper-cased and coloured, which sets it apart from
-            // the other two rows.
-            string authorizedBalanceTitle = LanguageService ["Controls_Label_lblSaldoAutorizado", string.Empty, TextResource.CONTROLS];
-            VMListEntrySubtitleInline authorizedBalanceListEntry = new VMListEntrySubtitleInline(
-                authorizedBalanceTitle.ToUpper(),
-                VMFormatter.ToAmountFormat(saldoData.authorizedBalance),
-                SubtitleInlineType.ExternalAmount
-            );
-            authorizedBalanceListEntry.SubtitleLabel.TextColor = VMColor.CAMainDarkGreen;
-            DataList.List.Add(authorizedBalanceListEntry);
+            // A failed balance request gives null, and the balance rows are then left out.
+            if (saldoData != null)
+            {
+                // Only the authorised balance is upper-cased and coloured, which sets it apart from
+                // the other two rows.
+                string authorizedBalanceTitle = LanguageService ["Controls_Label_lblSaldoAutorizado", string.Empty, TextResource.CONTROLS];
+                VMListEntrySubtitleInline authorizedBalanceListEntry = new VMListEntrySubtitleInline(
+                    authorizedBalanceTitle.ToUpper(),
+                    VMFormatter.ToAmountFormat(saldoData.authorizedBalance),
+                    SubtitleInlineType.ExternalAmount
+                );
+                authorizedBalanceListEntry.SubtitleLabel.TextColor = VMColor.CAMainDarkGreen;
+                DataList.List.Add(authorizedBalanceListEntry);
 
-            string availableBalanceTitle = LanguageService["Controls_Label_lblSaldoDisponivel", string.Empty, TextResource.CONTROLS];
-            VMListEntrySubtitleInline availableBalanceListEntry = new VMListEntrySubtitleInline(
-                availableBalanceTitle,
-                VMFormatter.ToAmountFormat(saldoData.availableBalance),
-                SubtitleInlineType.Amount
-            );
-            DataList.List.Add(availableBalanceListEntry);
+                string availableBalanceTitle = LanguageService["Controls_Label_lblSaldoDisponivel", string.Empty, TextResource.CONTROLS];
+                VMListEntrySubtitleInline availableBalanceListEntry = new VMListEntrySubtitleInline(
+                    availableBalanceTitle,
+                    VMFormatter.ToAmountFormat(saldoData.availableBalance),
+                    SubtitleInlineType.Amount
+                );
+                DataList.List.Add(availableBalanceListEntry);
 
-            string accountingBalanceTitle = LanguageService["Controls_Label_lblSaldoContabilistico", string.Empty, TextResource.CONTROLS];
-            VMListEntrySubtitleInline accountingBalanceListEntry = new VMListEntrySubtitleInline(
-                accountingBalanceTitle,
-                VMFormatter.ToAmountFormat(saldoData.accountingBalance),
-                SubtitleInlineType.Amount
-            );
-            DataList.List.Add(accountingBalanceListEntry);
+                string accountingBalanceTitle = LanguageService["Controls_Label_lblSaldoContabilistico", string.Empty, TextResource.CONTROLS];
+                VMListEntrySubtitleInline accountingBalanceListEntry = new VMListEntrySubtitleInline(
+                    accountingBalanceTitle,
+                    VMFormatter.ToAmountFormat(saldoData.accountingBalance),
+                    SubtitleInlineType.Amount
+                );
+                DataList.List.Add(accountingBalanceListEntry);
+            }
 
             DataList.List.Add(new VMListEntryEmpty(1));
 

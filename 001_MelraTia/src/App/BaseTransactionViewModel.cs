@@ -65,9 +65,17 @@ namespace MelraTia.App
                 ListEntryAccountSelector.UpdateComponent();
             }
             
-            // Throws if no account is selected, because SelectedAccount is dereferenced without a
-            // check.
-            SaldoData saldoData = await BalanceManager.GetBalanceForAccount(AccountsManager.SelectedAccount.AccountNumber);
+            // Fails if no account is selected or the balance request fails; the failure is caught
+            // and the balance row is then left out.
+            SaldoData saldoData = null;
+            try
+            {
+                saldoData = await BalanceManager.GetBalanceForAccount(AccountsManager.SelectedAccount.AccountNumber);
+            }
+            catch (Exception)
+            {
+
+            }
 
             // The balance row is rebuilt on every appearance; the old instance is removed first so
             // the list never holds two balance rows.
@@ -76,15 +84,18 @@ namespace MelraTia.App
                 AvailableBalanceListEntry.SubtitleLabel.TextColor = VMColor.CAMainDarkGreen;
                 DataList.List.Remove(AvailableBalanceListEntry);
             }
-            //Assign variable values
-            string availableBalance = LanguageService["Controls_Label_lblSaldoAutorizado", string.Empty, TextResource.CONTROLS];
+            if (saldoData != null)
+            {
+                //Assign variable values
+                string availableBalance = LanguageService["Controls_Label_lblSaldoAutorizado", string.Empty, TextResource.CONTROLS];
 
-            AvailableBalanceListEntry = new VMListEntrySubtitleInline(availableBalance, VMFormatter.ToAmountFormat(saldoData.authorizedBalance), SubtitleInlineType.Value, null);
-            AvailableBalanceListEntry.SubtitleLabel.TextColor = VMColor.CAMainDarkGreen;
+                AvailableBalanceListEntry = new VMListEntrySubtitleInline(availableBalance, VMFormatter.ToAmountFormat(saldoData.authorizedBalance), SubtitleInlineType.Value, null);
+                AvailableBalanceListEntry.SubtitleLabel.TextColor = VMColor.CAMainDarkGreen;
 
-            // The balance row is placed directly below the account selector, which must already be
-            // in the list.
-            VMDataListUtils.InsertBelow(DataList.List, AvailableBalanceListEntry, ListEntryAccountSelector);
+                // The balance row is placed directly below the account selector, which must already be
+                // in the list.
+                VMDataListUtils.InsertBelow(DataList.List, AvailableBalanceListEntry, ListEntryAccountSelector);
+            }
 
             // Saved operation data is applied before the beneficiary, so when both are set the
             // beneficiary values are written last.

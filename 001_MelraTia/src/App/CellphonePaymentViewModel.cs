@@ -248,11 +248,15 @@ namespace MelraTia.App
                 DataList.List.Remove(AvailableBalanceListEntry);
             }
 
-            var availableBalance = LanguageService["Controls_Label_lblSaldoAutorizado", string.Empty, TextResource.CONTROLS];
-            AvailableBalanceListEntry = new VMListEntrySubtitleInline(availableBalance, VMFormatter.ToAmountFormat(CurrentSelectedAccountBalanceData.authorizedBalance));
-            AvailableBalanceListEntry.SubtitleLabel.TextColor = VMColor.CAMainDarkGreen;
+            // A failed balance request gives null, and the balance row is then left out.
+            if (CurrentSelectedAccountBalanceData != null)
+            {
+                var availableBalance = LanguageService["Controls_Label_lblSaldoAutorizado", string.Empty, TextResource.CONTROLS];
+                AvailableBalanceListEntry = new VMListEntrySubtitleInline(availableBalance, VMFormatter.ToAmountFormat(CurrentSelectedAccountBalanceData.authorizedBalance));
+                AvailableBalanceListEntry.SubtitleLabel.TextColor = VMColor.CAMainDarkGreen;
 
-            VMDataListUtils.InsertBelow(DataList.List, AvailableBalanceListEntry, ListEntryAccountSelector);
+                VMDataListUtils.InsertBelow(DataList.List, AvailableBalanceListEntry, ListEntryAccountSelector);
+            }
 
             // Prefilled data is applied after the list has been rebuilt, so that FillWithData
             // finds the entries it writes into.

@@ -72,7 +72,8 @@ namespace MelraTia.Core.Application.CMD
 
                 // Check if user has balance
                 SaldoData balanceData = await BalanceManager.GetBalanceForAccount(account.AccountNumber);
-                bool hasBalance = balanceData.availableBalance >= RequiredBalanceForCardRequest;
+                // A failed balance request gives null, which counts as no balance.
+                bool hasBalance = balanceData?.availableBalance >= RequiredBalanceForCardRequest;
 
                 if (hasBalance && !hasCard)
                 {

@@ -69,7 +69,9 @@ namespace MelraTia.Core.ViewModels.DPNet
             // The balance is fetched on load, so until it arrives _authorizedBalance is zero and
             // any positive amount reports the balance error.
             SaldoData saldoData = await BalanceManager.GetBalanceForAccount(AccountsManager.SelectedAccount.AccountNumber);
-            _authorizedBalance = saldoData.authorizedBalance;
+            // A failed balance request gives null; _authorizedBalance then stays zero.
+            if (saldoData != null)
+                _authorizedBalance = saldoData.authorizedBalance;
 
             var isDpNet = SelectedDP.Type == DPNetEnum.DPNet;
 
