@@ -119,8 +119,7 @@ namespace MelraTia.App
             // cards in that set still appear and can be activated on tap.
             var validSituationCodes = CardHelper.GetValidCardSituationCodes(true);
             // The null-conditional chain leaves cardsInShowSituation null when there is no
-            // physical data, so the loop below then throws. That exception is absorbed by the
-            // catch in ViewWillAppear.
+            // physical data, so the loop below then lists no cards.
             var cardsInShowSituation =
                 EvreTor.Instance.PhysicalCardsData?.Cartoes?
                     .Where(card => validSituationCodes.Contains(card.CodigoSituacaoCartao))
@@ -135,7 +134,7 @@ namespace MelraTia.App
                 1, 
                 EntryDetailType.DARK_BACKGROUND));
 
-            foreach (var consultaCartoesOutputCartao in cardsInShowSituation)
+            foreach (var consultaCartoesOutputCartao in cardsInShowSituation ?? Enumerable.Empty<ConsultaCartoesOutputCartao>())
             {
                 var card = await GetCardFrom(
                     consultaCartoesOutputCartao,
