@@ -178,7 +178,7 @@ namespace MelraTia.App
                     }
                     HideProgress();
                     HandleServiceException(ex);
-                    break;
+                    return;
 
                 // A timeout returns early, so neither the password error screen nor the closing
                 // HandleServiceException runs.

@@ -366,11 +366,9 @@ namespace MelraTia.App
                     {
                         // Recursion unwraps one level and keeps the invalidateApplication choice.
                         // The lines below still run afterwards, so the user can see the inner
-                        // error alert and then the generic alert twice.
+                        // error alert and then the generic alert once.
                         CallWebServiceFailed(iEx, invalidateApplication);
                     }
-                    HideProgress();
-                    HandleServiceException(ex);
                     HideProgress();
                     HandleServiceException(ex);
                     break;
