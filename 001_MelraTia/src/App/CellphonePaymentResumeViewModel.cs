@@ -150,10 +150,10 @@ namespace MelraTia.App
             if (output is EntityDescriptionData)
             {
                 // A null description leaves the subtitle unchanged instead of blanking it.
-                if (((EntityDescriptionData)output).EntityDescription != null)
+                if (EntityEntry != null && ((EntityDescriptionData)output).EntityDescription != null)
                 {
-                    // EntityEntry is never assigned in this class, so this path depends on it
-                    // being set elsewhere before a description arrives.
+                    // EntityEntry is never assigned in this class, so the update is skipped
+                    // while it is unset.
                     EntityEntry.SubtitleLabel.Text = ((EntityDescriptionData)output).EntityDescription;
                     EntityEntry.SubtitleLabel.NumberOfLines = 1;
                     EntityEntry.SubtitleLabel.UpdateComponent();
