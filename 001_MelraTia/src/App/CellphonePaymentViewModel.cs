@@ -376,6 +376,7 @@ namespace MelraTia.App
             {
                 ListEntryReference.InputTextField.InputValue = string.Empty;
             }
+            ListEntryReference = null;
             if (ListEntryPhoneNumber != null)
             {
                 ListEntryPhoneNumber.InputTextField.InputValue = string.Empty;
@@ -996,11 +997,11 @@ namespace MelraTia.App
             ListEntryReference.InputTextField.MaxCharactersReached -= FocusAmount;
             ListEntryReference.InputTextField.MaxCharactersReached += () =>
                                                                       {
-                                                                          // Each call to AddNetpac adds one more anonymous
+                                                                          // Each call to AddNetpac adds one anonymous
                                                                           // handler here, and the "-= FocusAmount" above does
-                                                                          // not remove an earlier lambda. Selecting NetPac
-                                                                          // again therefore runs addListItems once for every
-                                                                          // handler that is subscribed.
+                                                                          // not remove it. The reference entry is recreated
+                                                                          // whenever an operator is chosen, so only one such
+                                                                          // handler is subscribed.
                                                                           addListItems();
                                                                           UpdateConfirmButtonStyle();
                                                                       };
@@ -1688,14 +1689,14 @@ namespace MelraTia.App
             }
             else if (SelectedOperatorUsesReference())
             {
-                if (ListEntryReference.InputTextField.Text.Length != ListEntryReference.InputTextField.MaxCharacters)
+                if (ListEntryReference == null || ListEntryReference.InputTextField.Text.Length != ListEntryReference.InputTextField.MaxCharacters)
                 {
                     return false;
                 }
             }
             else
             {
-                if (ListEntryPhoneNumber.InputTextField.Text.Length != ListEntryPhoneNumber.InputTextField.MaxCharacters)
+                if (ListEntryPhoneNumber == null || ListEntryPhoneNumber.InputTextField.Text.Length != ListEntryPhoneNumber.InputTextField.MaxCharacters)
                 {
                     return false;
                 }
@@ -1939,7 +1940,26 @@ namespace MelraTia.App
             else
             {
                 amountString = VMFormatter.ToAmountFormat(carregamentoTelemovel.amount);
-                AmountListEntry.InputTextField.SetInputValueAmount(VMFormatter.ToAmountFormat(carregamentoTelemovel.amount));
+                if (SelectedOperator.Equals(CellphoneOperators.SapoADSL) || SelectedOperator.Equals(CellphoneOperators.NetPac))
+                {
+                    bool MatchAmount(IVMSelectableItem item) => (item as PaymentOption).Amount.Equals(Convert.ToDouble(carregamentoTelemovel.amount));
+                    if (SelectedOperator.Equals(CellphoneOperators.SapoADSL))
+                    {
+                        ListEntrySapoPaymentSelector.SetSelectItem(MatchAmount);
+                        ListEntrySapoPaymentSelector.UpdateComponent();
+                    }
+                    else
+                    {
+                        ResetMinMaxAmountEntry();
+                        BuildNetpacAmountList();
+                        ListEntryNetpacPaymentSelector.SetSelectItem(MatchAmount);
+                        ListEntryNetpacPaymentSelector.UpdateComponent();
+                    }
+                }
+                else
+                {
+                    AmountListEntry.InputTextField.SetInputValueAmount(VMFormatter.ToAmountFormat(carregamentoTelemovel.amount));
+                }
             }
 
             // Email Fields
@@ -2053,7 +2073,7 @@ namespace MelraTia.App
                     AddUpdateMinMaxAmountDetailListEntry("Ecra_Message_MinAmountUZO", "Ecra_Message_MaxAmountUZO", "Controls_Label_lblDisclaimerAmountRangeUZO", string.Empty, TextResource.MESSAGE);
                     break;
                 case CellphoneOperators.NOS:
-                    AddUpdateMinMaxAmountDetailListEntry("Ecra_Message_MinAmountOptimusProd", "Ecra_Message_MaxAmountOptimusProd", "Controls_Label_lblDisclaimerAmountRangeOptimus", string.Empty, TextResource.MESSAGE);
+                    AddUpdateMinMaxAmountDetailListEntry("Ecra_Message_MinAmountOptimusProd", "Ecra_Message_MaxAmountOptimusProd", "Controls_Label_lblDisclaimerAmountRangeOptimus", CurrProductName, TextResource.MESSAGE);
                     break;
                 case CellphoneOperators.Lyca:
                     AddUpdateMinMaxAmountDetailListEntry("Ecra_Message_MinAmountLycaProd", "Ecra_Message_MaxAmountLycaProd", "Controls_Label_lblDisclaimerAmountRangeLyca", CurrProductName);
