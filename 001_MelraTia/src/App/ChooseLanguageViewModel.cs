@@ -73,9 +73,9 @@ namespace MelraTia.App
             DataList = new VMUIComponentList<VMListEntry>();
             DataList.List.Add(new VMListEntryEmpty(2));
 
-            // A null list makes this comparison false, so the fallback only replaces a non-null
-            // list that has fewer entries.
-            if (LanguageManager.Current.AvailableLanguages?.Count < _bundledLanguages.Count)
+            // A null list counts as empty, so the fallback replaces a missing list or one that
+            // has fewer entries.
+            if ((LanguageManager.Current.AvailableLanguages?.Count ?? 0) < _bundledLanguages.Count)
             {
                 // Use bundled languages instead
                 LanguageManager.Current.AvailableLanguages = _bundledLanguages;
