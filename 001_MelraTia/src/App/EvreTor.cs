@@ -1015,6 +1015,7 @@ namespace MelraTia.App
 
             IsLoggedIn = false;
             InvalidateMyProject();
+            InvalidateCardsCacheData();
             ClearFraulineData();
             HasDashboardVM = false;
             ClearValmeLixData();
