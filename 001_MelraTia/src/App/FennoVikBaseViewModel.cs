@@ -90,11 +90,17 @@ namespace MelraTia.App
                 {
                     // Must be set before the call, since the success handler keys the stored IBAN
                     // by this field.
-                    _currentAccountNumber = AccountsManager.SelectedAccount.AccountNumber;
-                    await CallWebService(async () => await ServiceManager.Current.Invoke<ConsultaNib>(new AccountNumberData
+                    var selectedAccountNumber = AccountsManager.SelectedAccount.AccountNumber;
+                    _currentAccountNumber = selectedAccountNumber;
+                    await CallWebService(async () =>
                     {
-                        AccountNumber = _currentAccountNumber
-                    }), true);
+                        var result = await ServiceManager.Current.Invoke<ConsultaNib>(new AccountNumberData
+                        {
+                            AccountNumber = selectedAccountNumber
+                        });
+                        _currentAccountNumber = selectedAccountNumber;
+                        return result;
+                    }, true);
                 }
 
                 return AccountsManager.GetSelectedAccountIBAN();
@@ -102,13 +108,18 @@ namespace MelraTia.App
 
             if (String.IsNullOrEmpty(AccountsManager.GetIBAN(accountNumber)))
             {
-                // Overwrites the field shared with the selected-account path; two lookups running
-                // at the same time could store an IBAN under the wrong account.
+                // Overwrites the field shared with the selected-account path; it is set again when
+                // the response arrives, so the IBAN is stored under this account.
                 _currentAccountNumber = accountNumber;
-                await CallWebService(async () => await ServiceManager.Current.Invoke<ConsultaNib>(new AccountNumberData
+                await CallWebService(async () =>
                 {
-                    AccountNumber = _currentAccountNumber
-                }), true);
+                    var result = await ServiceManager.Current.Invoke<ConsultaNib>(new AccountNumberData
+                    {
+                        AccountNumber = accountNumber
+                    });
+                    _currentAccountNumber = accountNumber;
+                    return result;
+                }, true);
             }
 
             return AccountsManager.GetIBAN(accountNumber);
