@@ -57,6 +57,11 @@ namespace MelraTia.App
             this.CreateDataList();
 
             this.IntegratedPosition = output as PosicaoIntegradaData;
+            if (this.IntegratedPosition == null)
+            {
+                UpdateView();
+                return;
+            }
 
             CAListEntryIntegratedPositionChart ch = new CAListEntryIntegratedPositionChart(IntegratedPosition.Depositos, IntegratedPosition.Responsabilidades, IntegratedPosition.TotalDepositos, IntegratedPosition.TotalResponsabilidades, DorroVan.VMColor.CAChartGreen, DorroVan.VMColor.CAChartOrange);
             DataList.List.Add(ch);
