@@ -334,10 +334,9 @@ namespace MelraTia.App
             if (isImmediate)
             {
                 double minAmount;
-                // Unlike SetDefaultMinMaxAmountValues, this parse uses the current culture, so the
-                // same text can give a different value or fall back to the default on devices with
-                // a comma decimal separator.
-                if (!double.TryParse(LanguageService["Ecra_Message_MinAmountTransferenciaImediata", string.Empty, TextResource.MESSAGE], out minAmount))
+                // Like SetDefaultMinMaxAmountValues, this parse uses the invariant culture, so the
+                // limit text uses a dot as the decimal separator on every device.
+                if (!double.TryParse(LanguageService["Ecra_Message_MinAmountTransferenciaImediata", string.Empty, TextResource.MESSAGE], NumberStyles.Any, CultureInfo.InvariantCulture, out minAmount))
                 {
                     minAmount = 0.01;
                 }
@@ -345,7 +344,7 @@ namespace MelraTia.App
                 MinAmountValue = minAmount;
 
                 double maxAmount;
-                if (!double.TryParse(LanguageService["Ecra_Message_MaxAmountTransferenciaImediata", string.Empty, TextResource.MESSAGE], out maxAmount))
+                if (!double.TryParse(LanguageService["Ecra_Message_MaxAmountTransferenciaImediata", string.Empty, TextResource.MESSAGE], NumberStyles.Any, CultureInfo.InvariantCulture, out maxAmount))
                 {
                     maxAmount = 15000.00;
                 }
