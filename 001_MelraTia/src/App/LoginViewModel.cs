@@ -67,7 +67,6 @@ namespace MelraTia.App
             // arrive after the screen is built.
             if (string.IsNullOrWhiteSpace(EvreTor.Instance.CurrentSubscription))
             {
-                System.Diagnostics.Debugger.Break();
                 Task.Run(UpdateCurrentSubscriptionAsync);
             }
 
