@@ -26,6 +26,8 @@ namespace MelraTia.App
 
         private bool _isNavigatingBack;
 
+        private readonly List<IVMSelectableItem> _listedOptions = new List<IVMSelectableItem>();
+
         public static bool IsFrequentsAndIsNotPreAuthenticated { get; set; }
 
         public MultiSelectionViewModel()
@@ -60,6 +62,7 @@ namespace MelraTia.App
         public override void CreateDataList()
         {
             base.CreateDataList();
+            _listedOptions.Clear();
 
             foreach (var option in Options)
             {
@@ -81,12 +84,13 @@ namespace MelraTia.App
                     var input = data.Data as TransferenciaNacionalInput;
 
                     // Se for 'teor' imediato, apenas listar frequentes com esse tipo de teor
-                    if (Immediate)
+                    if (Immediate && input != null)
                     {
                         if (input?.dadosOperacao.Urgente == "3" //SEPA: Teor imediato
                             || input?.dadosOrdenante.CodigoTransaccao == "10") //SWIFT: Teor imediato
                         {
                             DataList.List.Add(dataItem);
+                            _listedOptions.Add(option);
                         }
                     }
                     else if (input != null)
@@ -96,16 +100,19 @@ namespace MelraTia.App
                             && (input.dadosOrdenante.CodigoTransaccao == "1")) //SWIFT: Teor 'normal'
                         {
                             DataList.List.Add(dataItem);
+                            _listedOptions.Add(option);
                         }
                     }
                     else
                     {
                         DataList.List.Add(dataItem); // Este caso é de um pagamento que é possivel ser feito em todos os tipos de transferencia
+                        _listedOptions.Add(option);
                     }
 
                     continue;
                 }
                 DataList.List.Add(dataItem);
+                _listedOptions.Add(option);
             }
 
             // Reset after filtering, so the immediate filter applies only to the list the
@@ -126,9 +133,8 @@ namespace MelraTia.App
 
         protected virtual void OnCellSelectedAction(int index)
         {
-            // The index is used against Options, not against the filtered list, so it is correct
-            // only when no option was filtered out.
-            var selectedItem = Options[index];
+            // The index is used against the options actually listed, in the order they were shown.
+            var selectedItem = _listedOptions[index];
             VMMultipleSelectionManager.SelectedItem = selectedItem;
             SelectedItem = selectedItem;
 
