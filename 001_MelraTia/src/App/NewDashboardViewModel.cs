@@ -217,8 +217,9 @@ namespace MelraTia.App
             }
                
             // Waits for the wallet status load started in ViewWillAppear. On Android this task is
-            // never assigned, and awaiting a null Task throws a NullReferenceException.
-            await LoadCardWalletTask;
+            // never assigned, so there is nothing to wait for.
+            if (LoadCardWalletTask != null)
+                await LoadCardWalletTask;
             EvreTor.Instance.AnalyticsService.NavigateToScreen(AnalyticsEvents.DashboardNav, AnalyticsEvents.CWCardsListNav);
             MovementsManager.NavigatedFromDashboard = true;
             await Task.Run(() => NavigationService.GoToCwCardsList()); 
@@ -431,7 +432,7 @@ namespace MelraTia.App
             // The available balance must reach the cached minimum needed to request a card. If
             // either the deposit or this balance is missing, the deposit popup is shown instead of
             // the card request.
-            bool hasBalance = saldoData.availableBalance >=
+            bool hasBalance = saldoData?.availableBalance >=
                               (decimal)EvreTor.Instance.CmdPCRCache.RequiredBalanceForCardRequest;
 
             // The session flag is set only when a popup is actually opened, so later visits check
