@@ -52,6 +52,7 @@ namespace MelraTia.App
             if (TransactionManager.Current == null)
             {
                 EvreTor.Instance.AnalyticsService.ReportHandledError(AnalyticsEventType.Technical, AnalyticsEvents.NullTransaction);
+                return;
             }
 
             // A small spacer always comes first, before any data row.
