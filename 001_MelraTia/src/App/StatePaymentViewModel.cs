@@ -357,9 +357,13 @@ namespace MelraTia.App
             {
                 return ValidateRVN();
             }
-            else
+            else if (IsRVNT)
             {
                 return ValidateRVNT();
+            }
+            else
+            {
+                return ValidateRV();
             }
         }
 
@@ -474,6 +478,11 @@ namespace MelraTia.App
             // year; otherwise it goes to the amount.
             UpdateViewEvent += async () => {
                 await Task.Delay(500);
+
+                if (IsInConsultingMode)
+                {
+                    return;
+                }
 
                 if (IsRVNT && !string.IsNullOrWhiteSpace(AmountListEntry.InputTextField.InputValue) && YearListEntry != null)
                 {
