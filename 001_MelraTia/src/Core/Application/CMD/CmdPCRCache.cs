@@ -65,7 +65,7 @@ namespace MelraTia.Core.Application.CMD
             foreach (ConsultaContasAssociadasV2ContaData account in accounts)
             {
                 // Check if user already has PCR
-                ConsultaCartoesOutputCartao card = cardsInShowSituation?.FirstOrDefault(c => c.NrConta == account.AccountNumber);
+                ConsultaCartoesOutputCartao card = cardsInShowSituation?.FirstOrDefault(c => c.NrConta == account.AccountNumber && CardHelper.IsDebit(c.NrCartao));
                 // A card in a valid situation that is not a debit card does not block a new
                 // request.
                 bool hasCard = card != null && CardHelper.IsDebit(card.NrCartao);
