@@ -82,7 +82,9 @@ namespace MelraTia.Core.ContentLoader
             var campanhas = await GetBannerImageList();
             var smallCampaigns = campanhas.Where(banner => banner.ImgType == ImgType.SMALL).ToList();
             var noSmallCampaigns = smallCampaigns == null || smallCampaigns.Count == 0 || smallCampaigns.All(banner => string.IsNullOrEmpty(banner.ImageSource));
-            // This fallback may therefore hold a single null element.
+            // This fallback is empty while no dashboard banner has been loaded.
+            if (noSmallCampaigns && _dashboardBannerImage == null)
+                return new List<Content>();
             return noSmallCampaigns ? new List<Content> { _dashboardBannerImage} : smallCampaigns;
         }
 
