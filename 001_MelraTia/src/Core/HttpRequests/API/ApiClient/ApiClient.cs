@@ -210,7 +210,7 @@ namespace MelraTia.Core.HttpRequests.API.ApiClient
                     var apiError = TryDeserializeObject<ApiError>(response.Content);
                     // If the body is not JSON error data, the exception carries a null Error and
                     // an empty message.
-                    tcs.TrySetException(new ApiClientException(apiError, apiError != null ? apiError.FriendlyErrorMessage : string.Empty));
+                    tcs.TrySetException(new ApiClientException(apiError, apiError?.FriendlyErrorMessage ?? string.Empty));
                 }
 
             });
@@ -238,7 +238,7 @@ namespace MelraTia.Core.HttpRequests.API.ApiClient
                     {
                         apiError.FriendlyErrorMessage = response.Content;
                     }
-                    tcs.TrySetException(new ApiClientException(apiError, apiError != null ? apiError.FriendlyErrorMessage : string.Empty));
+                    tcs.TrySetException(new ApiClientException(apiError, apiError?.FriendlyErrorMessage ?? string.Empty));
                 }
             });
 
@@ -261,7 +261,7 @@ namespace MelraTia.Core.HttpRequests.API.ApiClient
             else
             {
                 var error = TryDeserializeObject<ApiError>(await request.Content.ReadAsStringAsync());
-                tcs.TrySetException(new ApiClientException(error, error != null ? error.FriendlyErrorMessage:string.Empty));
+                tcs.TrySetException(new ApiClientException(error, error?.FriendlyErrorMessage ?? string.Empty));
             }
 
             return await tcs.Task;
@@ -286,7 +286,7 @@ namespace MelraTia.Core.HttpRequests.API.ApiClient
                     {
                         apiError.FriendlyErrorMessage = response.Content;
                     }
-                    tcs.TrySetException(new ApiClientException(apiError, apiError != null ? apiError.FriendlyErrorMessage : string.Empty));
+                    tcs.TrySetException(new ApiClientException(apiError, apiError?.FriendlyErrorMessage ?? string.Empty));
                 }
             });
 
