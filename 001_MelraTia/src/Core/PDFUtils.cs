@@ -744,9 +744,8 @@ namespace MelraTia.Core
 					transactionData.InicialDetailFields.Add(new TransactionDetailFieldData { Data = 0.00M.ToAmountFormat("€"), Source = "SaldoMinimoManutencao", Type = FieldPresentationType.Detail });
 					transactionData.InicialDetailFields.Add(new TransactionDetailFieldData { Data = decimal.Parse(finPoupancaOutput.Detalhe.Retencao_De_Imposto, CultureInfo.InvariantCulture).ToAmountWithoutCurrencyChar(), Source = "RetencaoImposto", Type = FieldPresentationType.Detail });
 					// This branch still takes RetencaoImpostoAcores from consultaFinOutput. When
-					// consultaFinOutput is null, the ?. passes null to decimal.Parse, which throws
-					// ArgumentNullException and faults the returned task.
-					transactionData.InicialDetailFields.Add(new TransactionDetailFieldData { Data = decimal.Parse(consultaFinOutput?.RetencaoImpostoAcores, CultureInfo.InvariantCulture).ToAmountWithoutCurrencyChar(), Source = "RetencaoAcores", Type = FieldPresentationType.Detail });
+					// consultaFinOutput is null, the field is sent as null.
+					transactionData.InicialDetailFields.Add(new TransactionDetailFieldData { Data = consultaFinOutput == null ? null : decimal.Parse(consultaFinOutput.RetencaoImpostoAcores, CultureInfo.InvariantCulture).ToAmountWithoutCurrencyChar(), Source = "RetencaoAcores", Type = FieldPresentationType.Detail });
 					// Only the first fixed-rate row is used; with none, the gross and net rate
 					// fields are omitted. FirstOrDefault throws ArgumentNullException if Taxa_Fixa
 					// itself is null.
@@ -1490,8 +1489,8 @@ namespace MelraTia.Core
 
 		/// <summary>
 		/// FIN sheet for term deposits. Product 3353 uses template 327; every other product, and a
-		/// null consultaFinOutput, uses 329. consultaFinOutput is still needed: the base list reads
-		/// RetencaoImposto from it directly, so null throws inside the lambda and faults the task.
+		/// null consultaFinOutput, uses 329. Without consultaFinOutput, the base list sends a null
+		/// RetencaoImposto.
 		/// Prazo, DataVencimento and RetencaoImposto are added here and again in the block below,
 		/// raw the first time and reformatted the second. Each of those Sources therefore appears
 		/// twice in the list.
@@ -1511,7 +1510,7 @@ namespace MelraTia.Core
 						new TransactionDetailFieldData { Data = EvreTor.Instance.DpNetCache.SelectedDP?.SelectedDeadLine, Source = "Prazo", Type = FieldPresentationType.Detail },
 						new TransactionDetailFieldData { Data = DateTime.Today.ToString("dd-MM-yyyy"), Source = "DataInicio", Type = FieldPresentationType.Detail },
 						new TransactionDetailFieldData { Data = EvreTor.Instance.DpNetCache.SelectedDP?.SelectedDeadLineDate.Replace("/", "-"), Source = "DataVencimento", Type = FieldPresentationType.Detail },
-						new TransactionDetailFieldData { Data = consultaFinOutput.RetencaoImposto, Source = "RetencaoImposto", Type = FieldPresentationType.Detail },
+						new TransactionDetailFieldData { Data = consultaFinOutput?.RetencaoImposto, Source = "RetencaoImposto", Type = FieldPresentationType.Detail },
 						new TransactionDetailFieldData { Data = AccountsManager.AccountAssociatedData.CustomerName, Source = "customerName", Type = FieldPresentationType.Detail },
 						new TransactionDetailFieldData { Data = CanalAlriTo, Source = "Canal", Type = FieldPresentationType.Detail }
 					}
