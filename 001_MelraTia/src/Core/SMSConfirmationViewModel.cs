@@ -253,11 +253,11 @@ namespace MelraTia.Core
             NavigationService.GoToChallenge(challengeData, challengeFinish, abortAction, CallWebServiceSucceed, true);
         }
 
-        private async Task<ChallengePositionsData> CallActivateMobileChallenge(ActivateMobileData data)
+        private async Task<OutputData> CallActivateMobileChallenge(ActivateMobileData data)
         {
             EvreTor.Instance.AnalyticsService.ServiceCalled(AnalyticsEvents.AnalyticsEventScreenName(AnalyticsEvents.ActivateMobileChallenge, AnalyticsScreenName), AnalyticsScreenName);
 
-            return await ServiceManager.Current.Invoke<ActivateMobileChallenge>(_data) as ChallengePositionsData;
+            return await ServiceManager.Current.Invoke<ActivateMobileChallenge>(_data);
         }
     }
 }
