@@ -331,8 +331,8 @@ namespace MelraTia.Core.Services
             // Stored before the null check, so the PDF data can hold null when the output is not
             // the expected type.
             TransferenciaNacionalPdfData.Current.ConsultaTransferenciaNacionalOutput = Data;
-            // Data is dereferenced here before its null check below.
-            if(method.MethodID==128 && Data.BackEnd != null)
+            // The flag is cleared only when the output is present and carries BackEnd data.
+            if(method.MethodID==128 && Data != null && Data.BackEnd != null)
             {
                 EvreTor.Instance.IsLimitTransferDay = false;
             }
