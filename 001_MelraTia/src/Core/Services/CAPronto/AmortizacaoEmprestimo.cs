@@ -37,6 +37,10 @@ namespace MelraTia.Core.Services.CAPronto
 
                 await CallMethodWithChallenge(method);
                 var transactionOutput = method.Output as TransactionOutput;
+                if (transactionOutput == null)
+                {
+                    return new ErrorData { HasError = true, ErrorMessage = "Error no AmortizacaoEmprestimo Method" };
+                }
                 // The receipt PDF is built from the transaction output together with the input
                 // that was sent.
                 PDFUtils.CreatePDFFromTransaction(transactionOutput, input);
