@@ -5,6 +5,7 @@ using AlriTo.Core.Services;
 using meltania.Proxies;
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Threading.Tasks;
 using DorroVan;
@@ -26,8 +27,8 @@ namespace MelraTia.Core.Services
 
             ConsultaContasAssociadasV2Output output = _method.Output as ConsultaContasAssociadasV2Output;
 
-            // DateTime.Parse throws on a null or unparseable value and uses the current culture,
-            // so both dates must come back in a format the device culture accepts.
+            // DateTime.Parse throws on a null or unparseable value and uses the invariant culture,
+            // so both dates must come back in a format the invariant culture accepts.
             ConsultaContasAssociadasV2Data contasAssociadas = new ConsultaContasAssociadasV2Data()
             {
                 CustomerBranchOffice = output.CustomerBranchOffice,
@@ -38,9 +39,9 @@ namespace MelraTia.Core.Services
                 Alerts = new List<ConsultaContasAssociadasV2AlertaData>(),
                 AccountNumbers = new List<ConsultaContasAssociadasV2ContaData>(),
                 ClienteAbertoAlriTo = output.ClienteAbertoAlriTo,
-                DataAberturaCliente = DateTime.Parse(output.DataAberturaCliente),
+                DataAberturaCliente = DateTime.Parse(output.DataAberturaCliente, CultureInfo.InvariantCulture),
                 ClienteComCartoes = output.ClienteComCartoes,
-                DataNascimento = DateTime.Parse(output.dataNascimento)
+                DataNascimento = DateTime.Parse(output.dataNascimento, CultureInfo.InvariantCulture)
             };
 
             // Alerts may be absent; the result then keeps an empty alert list rather than null.
@@ -73,7 +74,7 @@ namespace MelraTia.Core.Services
                     ContaProdutoSMB = conta.ContaProdutoSMB,
                     ContaPreferencial = conta.ContaPreferencial,
                     ContaAbertaAlriTo = conta.ContaAbertaAlriTo,
-                    DataAberturaConta = DateTime.Parse(conta.DataAberturaConta),
+                    DataAberturaConta = DateTime.Parse(conta.DataAberturaConta, CultureInfo.InvariantCulture),
                     DepositoEfectuado = conta.DepositoEfectuado,
                     ContaBloqueada = conta.ContaBloqueada,
                     CodigoCaixa = conta.CodigoCaixa,
