@@ -167,9 +167,9 @@ namespace MelraTia.Core.Services
                         // Rows with group "GAR" are never shown, whatever their case.
                         if (posicao.CodigoGrupo.ToUpper().Equals("GAR")) { continue; }
                         
-                        // Class "L" reads from the patrimony resource tables; every other class
+                        // Class "D" reads from the patrimony resource tables; every other class
                         // reads from the liabilities table.
-                        TextResource resource = posicao.CodigoClasse == "L" ? TextResource.VALORES_GRUPOS_POSICAO_INTEGRADA_PATRIMONIO : TextResource.VALORES_GRUPOS_POSICAO_INTEGRADA_RESPONSABILIDADES;
+                        TextResource resource = posicao.CodigoClasse == "D" ? TextResource.VALORES_GRUPOS_POSICAO_INTEGRADA_PATRIMONIO : TextResource.VALORES_GRUPOS_POSICAO_INTEGRADA_RESPONSABILIDADES;
                         var description = string.Empty;
                         if (resource.Equals(TextResource.VALORES_GRUPOS_POSICAO_INTEGRADA_PATRIMONIO))
                         {
