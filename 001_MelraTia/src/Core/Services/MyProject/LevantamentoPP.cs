@@ -41,6 +41,7 @@ namespace MelraTia.Core.Services.MyProject
                 // The receipt is built from the transaction output together with the request
                 // input.
                 if (transactionOutput != null) PDFUtils.CreatePDFFromTransaction(transactionOutput as Proxies.MyProject.LevantamentoPpOutput, input);
+                if (transactionOutput == null) return new ErrorData() { HasError = true, ErrorMessage = "Error no LevantamentoPP Method" };
                 // A Warning message type is reported as pending rather than as a completed
                 // withdrawal.
                 return new SucessData() { IsPending = (transactionOutput.MessageType == Proxies.MessageType.Warning) };
