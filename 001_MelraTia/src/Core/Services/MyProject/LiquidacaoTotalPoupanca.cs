@@ -48,7 +48,7 @@ namespace MelraTia.Core.Services.MyProject
                 // rather than completed.
                 return new SucessData
                 {
-                    IsPending = transactionOutput.MessageType == MessageType.APPROVE_REQUEST_OPERATION,
+                    IsPending = transactionOutput?.MessageType == MessageType.APPROVE_REQUEST_OPERATION,
                     Message = "1"
                 };
             }
