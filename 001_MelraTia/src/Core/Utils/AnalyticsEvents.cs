@@ -502,10 +502,10 @@ namespace MelraTia.Core.Utils
         public static string SocialSecurityPaymentsResumeNav = GetOperationString(SocialSecurityPaymentsNav, OperationStep.Summary);
         public static string CellphonePaymentResumeNav = GetOperationString(CellphonePaymentNav, OperationStep.Summary);
         /// <summary>
-        /// This is computed from SocialSecurityPaymentsNav, so its value equals
-        /// SocialSecurityPaymentsResumeNav.
+        /// This is computed from ServicesPaymentNav, so its value is
+        /// "Pagamentos - Servicos - sumario".
         /// </summary>
-        public static string ServicesPaymentResumeNav = GetOperationString(SocialSecurityPaymentsNav, OperationStep.Summary);
+        public static string ServicesPaymentResumeNav = GetOperationString(ServicesPaymentNav, OperationStep.Summary);
         public static string StatePaymentsResumeNav = GetOperationString(StatePaymentsNav, OperationStep.Summary);
         /// <summary>
         /// These three depend on the transfer screen labels declared above, which must be
