@@ -102,7 +102,7 @@ namespace MelraTia.Core.Utils
             var minDuration = GetMinValue(SliderType.Duration);
 
             // Clamped cases call CalculateMonthlyValue, which can call back into this method;
-            // recursion stops because the term is then within bounds.
+            // recursion stops because no hand-back happens once the term is at the maximum.
             if(denominatorIsNegative || parameters.Duration > maxDuration){
                 parameters.Duration = maxDuration;
                 parameters = CalculateMonthlyValue(parameters);
@@ -166,7 +166,8 @@ namespace MelraTia.Core.Utils
             // A MaxMonthly of 0 or below means no cap.
             if(maxMonthlyAmount > 0 && parameters.Monthly > maxMonthlyAmount){
                 parameters.Monthly = maxMonthlyAmount;
-                parameters = OnMonthlyChanged(parameters);
+                if(parameters.Duration < GetMaxValue(SliderType.Duration))
+                    parameters = OnMonthlyChanged(parameters);
             }
 
             return parameters;
