@@ -61,7 +61,7 @@ namespace MelraTia.Core.Utils
 
             // The loop ends only when all three results are non-null; a partial result is retried,
             // so all three are fetched again.
-            for (iterations = 0; iterations <= iterationLimit && cResult == null && fResult == null && pResult == null; iterations++)
+            for (iterations = 0; iterations <= iterationLimit && (cResult == null || fResult == null || pResult == null); iterations++)
             {
                 cResult = await CustomerDataAmaService.Invoke();
                 fResult = await CustomerForeignAdressesService.Invoke();
