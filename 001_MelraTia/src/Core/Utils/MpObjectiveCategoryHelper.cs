@@ -206,9 +206,9 @@ namespace MelraTia.Core.Utils
         /// </summary>
         public static CategoryType GetCategoryType(GoalDto goalDto)
         {
-            // The Guid constructor throws if CategoryId is null or not a valid Guid; an unmatched
-            // id falls back to Outros.
-            return goalDto != null && EvreTor.Instance.MyProjectCategories != null
+            // A null CategoryId falls back to Outros; the Guid constructor throws if CategoryId is
+            // not a valid Guid; an unmatched id falls back to Outros.
+            return goalDto != null && goalDto.CategoryId != null && EvreTor.Instance.MyProjectCategories != null
                 ? (EvreTor.Instance.MyProjectCategories.Find(c => c.Id == new Guid(goalDto.CategoryId))?.Type ??
                    CategoryType.Outros)
                 : CategoryType.Outros;
