@@ -398,7 +398,7 @@ namespace MelraTia.Core.Utils
                     if (parameters.Monthly == MinimumMonthlyAmountIfNotZero)
                     {
                         // The duration is rebuilt from the amount at 10 per month.
-                        parameters.Duration = (int)Math.Floor(amountIncrease / 10f) - parameters.InitialDuration;
+                        parameters.Duration = (int)Math.Floor(amountIncrease / 10f);
                         parameters.TotalAmount = parameters.Monthly * parameters.Duration;
                         parameters.TotalAmount += parameters.InitialAmount;
                         parameters.Duration += parameters.InitialDuration;
@@ -491,7 +491,7 @@ namespace MelraTia.Core.Utils
                     if (value > maxDays)
                     {
                         value = maxDays;
-                        parameters.Monthly = (int)Math.Floor((float)amountIncrease / (float)value);
+                        parameters.Monthly = (int)Math.Floor((float)amountIncrease / (float)(value - parameters.InitialDuration));
                     }
 
                     if (parameters.Monthly > amountIncrease)
