@@ -53,6 +53,16 @@ namespace MelraTia.Core.Utils
             }
         }
 
+        protected override void ClearItems()
+        {
+            // A reset carries no old items, so unsubscribe here while the items are still held.
+            foreach (T item in this)
+            {
+                item.PropertyChanged -= ItemPropertyChanged;
+            }
+            base.ClearItems();
+        }
+
         private void ItemPropertyChanged(object sender, PropertyChangedEventArgs e)
         {
             // Old and new item are the same object, since only a property changed. If the same
