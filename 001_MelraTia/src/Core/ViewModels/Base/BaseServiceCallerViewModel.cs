@@ -33,6 +33,7 @@ namespace MelraTia.Core.ViewModels.Base
         private bool _mpAccountCreated = true;
         private bool _isMyProjectClicked { get; set; }
         private decimal? _mpBalanceInProfile;
+        private bool _isRefreshingGoalsVision;
 
         public bool IsCAProntoUnavailable
         {
@@ -43,11 +44,11 @@ namespace MelraTia.Core.ViewModels.Base
 
         public async Task StartMyProjectButtonOnClick()
         {
-            // The unavailable message is shown, but the method does not return, so the flow still
-            // continues below.
+            // The unavailable message is shown and the method returns without starting the flow.
             if (EvreTor.Instance.UnavailableOperations.ContainsKey(AppOperationId.MyProject))
             {
                 ShowUnavailableMessage(LanguageService["Message_Label_mp_general_maintitle", "!CA Poupança My Project!", TextResource.MESSAGE]);
+                return;
             }
 
             // Guards against repeated taps while the async chain is running. The flag is cleared
@@ -283,10 +284,18 @@ namespace MelraTia.Core.ViewModels.Base
                     });
 
                     // The goals vision is refreshed after creation. The reply handler also stores
-                    // it in _goalsVisionOutput and starts LoadMyProjectAsyncValidation again.
-                    await CallWebServiceWithoutUi(() =>
-                        App.ServiceManager.Current.Invoke<Services.MyProject.GetGoalsVision>(
-                            new Core.Input.MyProject.GetGoalsVisionInputData()));
+                    // it in _goalsVisionOutput.
+                    _isRefreshingGoalsVision = true;
+                    try
+                    {
+                        await CallWebServiceWithoutUi(() =>
+                            App.ServiceManager.Current.Invoke<Services.MyProject.GetGoalsVision>(
+                                new Core.Input.MyProject.GetGoalsVisionInputData()));
+                    }
+                    finally
+                    {
+                        _isRefreshingGoalsVision = false;
+                    }
 
                     if (_goalsVisionOutput != null)
                     {
@@ -564,7 +573,8 @@ namespace MelraTia.Core.ViewModels.Base
                         EvreTor.Instance.MaxGoals = goalsVisionData.GoalsCountLimit;
                    }
 
-                    Task.Run(LoadMyProjectAsyncValidation);
+                    if (!_isRefreshingGoalsVision)
+                        Task.Run(LoadMyProjectAsyncValidation);
                     return;
 
                 case SyncAccountOutputData syncAccountData:
