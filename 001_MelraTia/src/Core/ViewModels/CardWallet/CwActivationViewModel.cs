@@ -124,7 +124,8 @@ namespace MelraTia.Core.ViewModels.CardWallet
 			{
 				// Looked up before the early return so that a later error or status change can
 				// still update the cached entry.
-				_currentCardCache = App.EvreTor.Instance.CwCardStatusCacheList?.FirstOrDefault(c => c.CardId == CurrentCard.NrCartaoVirtual);
+				var cacheKey = string.IsNullOrEmpty(CurrentCard.NrCartaoVirtual) ? CurrentCard.NrCartao : CurrentCard.NrCartaoVirtual;
+				_currentCardCache = App.EvreTor.Instance.CwCardStatusCacheList?.FirstOrDefault(c => c.CardId == cacheKey);
 
 				// From card management, or when a virtual card already exists, phase 1 is skipped
 				// and the encrypted details are requested directly.
@@ -137,11 +138,11 @@ namespace MelraTia.Core.ViewModels.CardWallet
 				App.EvreTor.Instance.AlertsService.ShowServiceProcessing("");
 				if (_currentCardCache == null)
 				{
-					// A new entry is keyed by the virtual card number, which is empty at this
-					// point because of the check above, and starts at Step1.
+					// A new entry is keyed by the physical card number, since the virtual card
+					// number is empty at this point because of the check above, and starts at Step1.
 					_currentCardCache = new CwCardStatusCache
 					{
-						CardId = CurrentCard.NrCartaoVirtual,
+						CardId = cacheKey,
 						Status = CwActivationStatus.Step1
 					};
 					if (App.EvreTor.Instance.CwCardStatusCacheList == null)
