@@ -177,7 +177,7 @@ namespace MelraTia.Core.ViewModels.CardWallet
             {
                 foreach (ConsultaCartoesWalletOutputCartao card in EvreTor.Instance.CardsWalletData.Cartoes)
                 {
-                    ConsultaCartoesOutputCartao walletCardMatch = EvreTor.Instance.PhysicalCardsData?.Cartoes.FirstOrDefault(c => c.NrCartao == card.NrCartao);
+                    ConsultaCartoesOutputCartao walletCardMatch = EvreTor.Instance.PhysicalCardsData?.Cartoes?.FirstOrDefault(c => c.NrCartao == card.NrCartao);
                     if (walletCardMatch != null)
                     {
                         validCards.Add(walletCardMatch);
@@ -195,7 +195,7 @@ namespace MelraTia.Core.ViewModels.CardWallet
                 {
                     // Removal uses the object FirstOrDefault returns from PhysicalCardsData. It
                     // only takes effect if that same object was added from the wallet match above.
-                    ConsultaCartoesOutputCartao cardMatch = EvreTor.Instance.PhysicalCardsData?.Cartoes.FirstOrDefault(c => c.NrCartaoVirtual == virtualCard.NrCartao);
+                    ConsultaCartoesOutputCartao cardMatch = EvreTor.Instance.PhysicalCardsData?.Cartoes?.FirstOrDefault(c => c.NrCartaoVirtual == virtualCard.NrCartao);
                     if (cardMatch != null)
                     {
                         validCards.Remove(cardMatch);
