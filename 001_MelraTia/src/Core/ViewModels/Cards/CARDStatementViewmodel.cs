@@ -151,7 +151,7 @@ namespace MelraTia.Core.ViewModels.Cards
             AddInformationListEntries();
 
             // define filter/dateselector value
-            CardManager.Instance.CardStatementFilter = DateTime.Now.ToString("MM/yyyy");
+            CardManager.Instance.CardStatementFilter = CardManager.Instance.CardStatementFilter ?? DateTime.Now.ToString("MM/yyyy");
 
             // add extract mesage header
             AddStatementsHeaderEntry();
