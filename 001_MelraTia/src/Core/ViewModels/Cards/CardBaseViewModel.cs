@@ -402,7 +402,7 @@ namespace MelraTia.Core.ViewModels.Cards
                 {
                     Title = LanguageService["Controls_Label_lblGlobal", "!Global!", TextResource.CONTROLS],
                     SubItem1Description = LanguageService["Controls_Label_lblLimiteCredito", "!Limite de Crédito!", TextResource.CONTROLS],
-                    SubItem1Value = VMFormatter.ToAmountFormat(cartaoCreditoRequestData.LimiteCreditoContaCartao),
+                    SubItem1Value = VMFormatter.ToAmountFormat(cartaoCreditoRequestData.LimiteCreditoContaGlobal),
                     SubItem2Description = LanguageService["Controls_Label_lblLimiteCreditoUtilizadoContaCartao", "!Limite de Crédito Utilizado Conta Cartão!", TextResource.CONTROLS],
                     SubItem2Value = VMFormatter.ToAmountFormat(cartaoCreditoRequestData.SaldoDividaContaCartao),
                     SubItem3Description = LanguageService["Controls_Label_lblLimiteCreditoUtilizadoContaPrestacao", "!Limite de Crédito Utilizado Conta Prestações!", TextResource.CONTROLS],
