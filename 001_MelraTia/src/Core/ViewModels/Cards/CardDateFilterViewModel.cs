@@ -129,6 +129,8 @@ namespace MelraTia.Core.ViewModels.Cards
             {
                 EvreTor.Instance.AnalyticsService.AddEvent(AnalyticsEventType.Business, AnalyticsEvents.ConsultCardDateFilter);
                 
+                var previousStartDate = Filter.StartDate;
+                var previousEndDate = Filter.EndDate;
                 Filter.StartDate = StartDatePickerListEntry.SelectedDate.Date;
                 Filter.EndDate = EndDatePickerListEntry.SelectedDate.Date;
                 
@@ -147,6 +149,8 @@ namespace MelraTia.Core.ViewModels.Cards
 
                     // A bad range is shown as an alert and the filter is reset, but CardManager
                     // keeps its previous filter because the screen does not close.
+                    Filter.StartDate = previousStartDate;
+                    Filter.EndDate = previousEndDate;
                     Filter = new MovementsFilterData {StartDate = null, EndDate = null};
                     return;
                 }
