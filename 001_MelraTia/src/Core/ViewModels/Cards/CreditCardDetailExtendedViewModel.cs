@@ -75,12 +75,11 @@ namespace MelraTia.Core.ViewModels.Cards
                                                                              cartaoCreditoRequestData.ModalidadeActualPagamento,
                                                                              SubtitleInlineType.Standard));
 
-            // The overdue amount is cast to int, so the fractional part is dropped, e.g. 12.75
-            // shows as "12".
+            // The overdue amount is shown in the same amount format as the other monetary fields.
             ListFirstInformationBlock.Add(new VMListEntrySubtitleInline(LanguageService["Controls_Label_lblPagamentoAtraso",
                                                                             "!Pagamento em atraso!",
                                                                             TextResource.CONTROLS],
-                                                                             ((int)cartaoCreditoRequestData.PagamentoAtraso).ToString(),
+                                                                             VMFormatter.ToAmountFormat(cartaoCreditoRequestData.PagamentoAtraso),
                                                                              SubtitleInlineType.Standard));
 
             ListFirstInformationBlock.Add(new VMListEntrySubtitleInline(LanguageService["Controls_Label_lblPagamentoMinimoObrigatorio",
