@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Threading.Tasks;
 using MelraTia.App;
 using MelraTia.Core.Input.Cartoes;
@@ -118,8 +119,8 @@ namespace MelraTia.Core.ViewModels.Cards.VirtualCards.VCOperations
             switch (output)
             {
                 case GetCardInfoOutputData _result:
-                    // Only the first ecommerce limit is used; an empty collection throws here.
-                    EcommerceLimitInfo = _result.card_limit_ecommerce_control_collection[0];
+                    // Only the first ecommerce limit is used; an empty collection leaves it null.
+                    EcommerceLimitInfo = _result.card_limit_ecommerce_control_collection.FirstOrDefault();
                     // An enable_indicator of "0" is treated here as online payments being on.
                     IsEcommerceEnabled = EcommerceLimitInfo?.enable_indicator == "0";                    
                     break;
