@@ -101,11 +101,18 @@ namespace MelraTia.Core.ViewModels.Cmd.AccountCreation.ACUserInfoPicker
                 }
                 catch (Core.HttpRequests.API.ApiClient.ApiClientException asyncException)
                 {
+                    EvreTor.Instance.AlertsService.HideServiceProcessing();
+
+                    EvreTor.Instance.AnalyticsService.ReportHandledCMDError(AnalyticsEventType.Technical, 
+                        AnalyticsEvents.GetErrorInfo(AnalyticsEvents.CmdProfessionPickerNav, AnalyticsEvents.CmdUnspecifiedError));
+
+                    NavigationService.GoToCmdUnspecifiedError();
+                    return;
                 }
             }
 
-            // If the service threw an ApiClientException, the catch above falls through,
-            // Occupations stays null, and this Select throws.
+            // If the service threw an ApiClientException, the catch above navigates to the
+            // error screen and returns before this point.
             CompleteDataSource = EvreTor.Instance.CmdCache.Occupations.Select(o => o.Description).ToList();
             DataSource = CompleteDataSource;
 
