@@ -102,7 +102,7 @@ namespace MelraTia.Core.ViewModels.Cmd.AccountCreation
             };
 
             GetBranchesResult closerBranchData = await BranchByPostalCodeService.Invoke(postalCodeRequestBody);
-            if (closerBranchData == null)
+            if (closerBranchData == null || closerBranchData.Branches == null || !closerBranchData.Branches.Any())
             {
                 EvreTor.Instance.AnalyticsService.ReportHandledCMDError(Core.Application.AnalyticsEventType.Technical,
                     AnalyticsEvents.GetErrorInfo(AnalyticsEvents.CmdBranchNav, AnalyticsEvents.CmdBranchGetClosestError));
