@@ -62,11 +62,13 @@ namespace MelraTia.Core.ViewModels.Cmd.AccountCreation
 
             var result = await OpeningDocumentsService.Invoke((int)docType, processId);
 
-            // An empty or missing document leaves the earlier PDF fields untouched.
-            // GoToDocumentAsync only checks PDFContent for null, so a PDF from an earlier document
-            // can still be shown.
+            // An empty or missing document clears PDFContent, which GoToDocumentAsync checks for null,
+            // so a PDF from an earlier document is not shown.
             if (result == null || String.IsNullOrEmpty(result.Document))
+            {
+                EvreTor.Instance.PDFContent = null;
                 return;
+            }
 
             EvreTor.Instance.PDFContent = result.Document;
             // Throws FormatException if the service returns text that is not valid Base64.
