@@ -192,18 +192,25 @@ namespace MelraTia.Core.ViewModels.Cmd.PhysicalCardRequest
         /// <summary>
         /// Steps must stay in this order. ConsultaMorada fills _addressData through
         /// CallWebServiceSucceed before the replacement request reads it. If that lookup fails and
-        /// _addressData stays null, building the request throws.
+        /// _addressData stays null, the flow stops before the request is built.
         /// </summary>
         private async Task ReplaceCardAsync(string cardNumber, string clientName)
         {
             EvreTor.Instance.AlertsService.ShowServiceProcessing(string.Empty);
             
             // Queremos apresentar a mensagem de sucesso, pedindo a data e a morada do utilizador.
+            _addressData = null;
             ServiceCalled = "ConsultaMorada";
             await CallWebService(async () => await ServiceManager.Current.Invoke<Core.Services.ConsultaMorada>(new Core.Input.ConsultaMoradaInputData
             {
                 conta = EvreTor.Instance.CmdPCRCache.SelectedAccount.AccountNumber,
             }), false, string.Empty);
+
+            if (_addressData == null)
+            {
+                EvreTor.Instance.AlertsService.HideServiceProcessing();
+                return;
+            }
 
             _replaceCardInputData = new ReplaceCardInputData
             {
