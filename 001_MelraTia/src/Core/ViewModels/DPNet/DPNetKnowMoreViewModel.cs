@@ -70,11 +70,13 @@ namespace MelraTia.Core.ViewModels.DPNet
 
         /// <summary>
         /// Shows progress, loads one document into EvreTor.PDFByteData/PDFTitle, then
-        /// navigates. Progress is hidden after the switch, but an exception skips that step.
+        /// navigates. Progress is hidden after the switch, even when an exception is thrown.
         /// </summary>
         public async Task GoToDocument(DpNetObDocType type)
         {
             EvreTor.Instance.AlertsService.ShowServiceProcessing(string.Empty);
+            try
+            {
             switch (type)
             {
                 case DpNetObDocType.FIN:
@@ -121,7 +123,11 @@ namespace MelraTia.Core.ViewModels.DPNet
                     }
                     break;
             }
-            EvreTor.Instance.AlertsService.HideServiceProcessing();
+            }
+            finally
+            {
+                EvreTor.Instance.AlertsService.HideServiceProcessing();
+            }
             // The documentation navigation is logged even when an error alert was shown.
             EvreTor.Instance.AnalyticsService.NavigateToScreen(AnalyticsEvents.MpDocumentationNav, AnalyticsEvents.MpDocumentNav);
         }

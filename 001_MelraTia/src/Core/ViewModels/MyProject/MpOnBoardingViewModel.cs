@@ -84,7 +84,7 @@ namespace MelraTia.Core.ViewModels.MyProject
 
         /// <summary>
         /// The processing indicator stays up during the info fetch and the PDF download, and is
-        /// hidden only after navigation.
+        /// hidden only after navigation, or when the download throws.
         /// </summary>
         public async Task GoToDocument(MpObDocType type)
         {
@@ -109,6 +109,8 @@ namespace MelraTia.Core.ViewModels.MyProject
 
             EvreTor.Instance.AnalyticsService.NavigateToScreen(AnalyticsEvents.MpOnBoardingNav, AnalyticsEvents.MpDocumentationNav);
 
+            try
+            {
             switch (type)
             {
                 case MpObDocType.FIN:
@@ -145,8 +147,11 @@ namespace MelraTia.Core.ViewModels.MyProject
 
                     break;
             }
-
-            EvreTor.Instance.AlertsService.HideServiceProcessing();
+            }
+            finally
+            {
+                EvreTor.Instance.AlertsService.HideServiceProcessing();
+            }
         }
 
         public void GoToCreateObjective()
