@@ -207,11 +207,11 @@ namespace MelraTia.Core.ViewModels.DPNet
 
             int tanbCount = card.DeadLinesNumber.Count;
             // Rate range runs from the shortest to the longest term, e.g. "1.5% - 2%"; it is not a
-            // min/max and throws when the list is empty.
-            var tanbString = $"{card.TANBs[0]}% - {card.TANBs[tanbCount - 1]}%";
+            // min/max and is left empty when the list is empty.
+            var tanbString = tanbCount > 0 ? $"{card.TANBs[0]}% - {card.TANBs[tanbCount - 1]}%" : string.Empty;
 
             var info = new List<(string, string)>() {
-                ((VMFormatter.ToAmountFormat(card.MinimumAmounts[0]), LanguageService["Message_dp_net_onboard_dp_net_minimum_amount_info", "!Mínimo para abertura!", TextResource.MESSAGE])),
+                ((tanbCount > 0 ? VMFormatter.ToAmountFormat(card.MinimumAmounts[0]) : string.Empty, LanguageService["Message_dp_net_onboard_dp_net_minimum_amount_info", "!Mínimo para abertura!", TextResource.MESSAGE])),
                 ((deadLinesString, LanguageService["Message_dp_net_onboard_dp_net_deadline_info", "!Prazo!", TextResource.MESSAGE])),
                 ((tanbString, LanguageService["Message_dp_net_onboard_dp_net_tanb", "!tanb!", TextResource.MESSAGE].ToUpper()))
             };
