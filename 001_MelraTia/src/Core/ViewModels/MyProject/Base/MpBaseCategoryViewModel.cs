@@ -30,12 +30,12 @@ namespace MelraTia.Core.ViewModels.MyProject.Base
         public override void ViewDidLoad()
         {
             base.ViewDidLoad();
-            Categories = EvreTor.Instance.MyProjectCategories;
+            Categories = EvreTor.Instance.MyProjectCategories?.ToList();
 
             if (Categories != null)
             {
-                // Sorts in place the same list held by the application, so the shared list is
-                // reordered and loses its free category too.
+                // Sorts this screen's own copy of the list held by the application, so the shared
+                // list keeps its order and its free category.
                 Categories.Sort();
 
                 // SingleOrDefault throws if more than one free category exists.
