@@ -36,7 +36,7 @@ namespace MelraTia.Core.ViewModels.MyProject.MpCategory
 
         /// <summary>
         /// The cache is edited before the call, so if the update fails the cached settings already
-        /// hold the unsaved values; the failure path goes back without restoring them.
+        /// hold the unsaved values; the failure path drops the goal cache before going back.
         /// </summary>
         public async override void NavigateNext()
         {
@@ -107,6 +107,7 @@ namespace MelraTia.Core.ViewModels.MyProject.MpCategory
                     base.CallWebServiceFailed(ex, false);
                     break;
             }
+            InvalidateGoal();
             NavigationService.GoBack();
 
         }
@@ -136,9 +137,8 @@ namespace MelraTia.Core.ViewModels.MyProject.MpCategory
             {
                 if (goalSettings.IncrementAmount.GetValueOrDefault() != IncrementAmount)
                 {
-                    // Value is read here after GetValueOrDefault above, so a null old increment
-                    // amount with a different new amount throws.
-                    if (goalSettings.IncrementAmount.Value < IncrementAmount)
+                    // A null old increment amount is compared as its default value.
+                    if (goalSettings.IncrementAmount.GetValueOrDefault() < IncrementAmount)
                         _analyticsInfo += AnalyticsEvents.MpIncreaseIncrement;
                     else _analyticsInfo += AnalyticsEvents.MpDecreaseIncrement;
                 }

@@ -79,7 +79,8 @@ namespace MelraTia.Core.ViewModels.MyProject.MpName
 
         /// <summary>
         /// Timeouts get their own handling; other errors go to the base without invalidating the
-        /// application. Either way the screen goes back.
+        /// application. Either way the goal cache, which already holds the unsaved name, is dropped
+        /// and the screen goes back.
         /// </summary>
         public override void CallWebServiceFailed(Exception ex, bool invalidateApplication = true)
         {
@@ -92,6 +93,7 @@ namespace MelraTia.Core.ViewModels.MyProject.MpName
                     base.CallWebServiceFailed(ex, false);
                     break;
             }
+            InvalidateGoal();
             NavigationService.GoBack();
         }
     }
