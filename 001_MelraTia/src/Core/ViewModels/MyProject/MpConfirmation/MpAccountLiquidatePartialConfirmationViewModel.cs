@@ -97,6 +97,7 @@ namespace MelraTia.Core.ViewModels.MyProject.MpConfirmation
             }
             else
             {
+                AlertsService.HideServiceProcessing();
                 NavigationService.GoToMpObjectiveLiquidatePartialComplete();
                 EvreTor.Instance.AnalyticsService.NavigateToScreen(AnalyticsEvents.MpAccountLiquidatePartialConfirmationNav,AnalyticsEvents.MpObjectiveLiquidatePartialCompleteNav);
             }
@@ -131,6 +132,9 @@ namespace MelraTia.Core.ViewModels.MyProject.MpConfirmation
                     BalanceManager.RemoveEntryForAccount(EvreTor.Instance.SavingsDOAccount);
                     await WithdrawFromGoalsAsync();
                     break;
+                case GetGoalsOutputData goalsOutput:
+                    EvreTor.Instance.MyProjectGoals = goalsOutput;
+                    break;
                 case WithdrawFromGoalsOutputData _:
                     EvreTor.Instance.AnalyticsService.OperationExecuted(AnalyticsEvents.MpAccountLiquidationPartial);
                     EvreTor.Instance.AnalyticsService.NavigateToScreen(AnalyticsEvents.MpAccountLiquidatePartialConfirmationNav, AnalyticsEvents.MpAccountLiquidatePartialCompleteNav);
@@ -148,6 +152,18 @@ namespace MelraTia.Core.ViewModels.MyProject.MpConfirmation
         private async Task WithdrawFromGoalsAsync()
         {
             var goalsInput = new WithdrawFromGoalsInputData {GoalWithdrawDto = new List<GoalWithdrawDto>()};
+
+            if (Goals == null)
+            {
+                ServiceCalled = "GetGoals";
+                await CallWebService(async () => await ServiceManager.Current.Invoke<GetGoals>(new GetGoalsInputData()), false);
+                Goals = EvreTor.Instance.MyProjectGoals?.Goals;
+                if (Goals == null)
+                {
+                    AlertsService.HideServiceProcessing();
+                    return;
+                }
+            }
 
             // IndexOf looks up each goal's position in Goals, so Balances must have at least as
             // many entries as Goals. Goals stay open after the withdrawal.

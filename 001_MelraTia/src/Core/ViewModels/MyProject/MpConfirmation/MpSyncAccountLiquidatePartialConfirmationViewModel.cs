@@ -83,6 +83,7 @@ namespace MelraTia.Core.ViewModels.MyProject.MpConfirmation
             }
             else
             {
+                AlertsService.HideServiceProcessing();
                 NavigationService.GoToMpObjectiveLiquidatePartialComplete();
                 EvreTor.Instance.AnalyticsService.NavigateToScreen(AnalyticsEvents.MpAccountLiquidatePartialConfirmationNav, AnalyticsEvents.MpObjectiveLiquidatePartialCompleteNav);
             }
