@@ -57,8 +57,13 @@ namespace MelraTia.Core.ViewModels.MyProject.MpConfirmation
                 ServiceCalled = "GetGoals";
                 await CallWebService(async () => await ServiceManager.Current.Invoke<GetGoals>(new GetGoalsInputData()));
             }
-            // Dereferences MyProjectGoals without a null check, so GetGoals must have filled it in
-            // by this point.
+            // GetGoals may have failed, in which case there are no goals to read, nor a balance to
+            // confirm, so the screen goes back.
+            if (EvreTor.Instance.MyProjectGoals == null)
+            {
+                NavigationService.GoBack();
+                return;
+            }
             Balance = EvreTor.Instance.MyProjectGoals.TotalBalance ?? 0;
             ConstitutionAmount = VMFormatter.ToAmountFormat(Balance);
             Goals = EvreTor.Instance.MyProjectGoals.Goals;
