@@ -125,14 +125,15 @@ namespace MelraTia.Core.ViewModels.MyProject.MpConfirmation
                 var myProjectVision = EvreTor.Instance.MyProjectGoalsVision;
 
                 // Category ids are compared as strings because the goal holds CategoryId as a
-                // string; if no category matches, Find returns null and the next line throws.
+                // string; if no category matches, Find returns null and no category balance is bumped.
                 var goalCategory = myProjectVision.Categories.Find(x => x.Id.ToString() == EvreTor.Instance.GoalCache.Goal.CategoryId);
 
                 var goalCache = EvreTor.Instance.GoalCache;
                 // Cached category and total balances are bumped locally by the reinforcement
                 // amount instead of being refetched, and ShouldRefreshChart makes the chart redraw
                 // from them.
-                goalCategory.Balance = goalCategory.Balance + goalCache.ReinforcementAmount;
+                if (goalCategory != null)
+                    goalCategory.Balance = goalCategory.Balance + goalCache.ReinforcementAmount;
                 myProjectVision.TotalBalance = myProjectVision.TotalBalance + goalCache.ReinforcementAmount;
 
                 myProjectVision.ShouldRefreshChart = true;
