@@ -124,6 +124,10 @@ namespace MelraTia.Core.ViewModels.MyProject.MpConfirmation
                     EvreTor.Instance.MyProjectGoalsVision = goalsVisionOutput;
                     break;
 
+                case GetGoalsOutputData goalsOutput:
+                    EvreTor.Instance.MyProjectGoals = goalsOutput;
+                    break;
+
                 // Any output this screen does not expect is handled like a timeout.
                 default:
                     TransactionCompletedError(output);
