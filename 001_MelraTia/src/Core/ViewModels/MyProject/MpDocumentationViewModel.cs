@@ -94,9 +94,13 @@ namespace MelraTia.Core.ViewModels.MyProject
                                 new ConsultaProdutosConstituirInputData()), true);
                 }
 
-                // Stops here without hiding the processing indicator shown above; the FIN consult
+                // Stops here after hiding the processing indicator shown above; the FIN consult
                 // needs the chosen product first.
-                if (EvreTor.Instance.ProdutoConstituir == null) return;
+                if (EvreTor.Instance.ProdutoConstituir == null)
+                {
+                    EvreTor.Instance.AlertsService.HideServiceProcessing();
+                    return;
+                }
             }
 
             // FIN input for product "2224", 12 units of term type "M" with renewal "S", debited
@@ -117,8 +121,8 @@ namespace MelraTia.Core.ViewModels.MyProject
             await CallWebService(
                 () =>
                     ServiceManager.Current.Invoke<ConsultaFIN>(input), true);
-            // Only reached when the FIN consult completes; the early return above leaves the
-            // indicator showing.
+            // Only reached when the FIN consult completes; the early return above hides the
+            // indicator itself.
             EvreTor.Instance.AlertsService.HideServiceProcessing();
 
         }
