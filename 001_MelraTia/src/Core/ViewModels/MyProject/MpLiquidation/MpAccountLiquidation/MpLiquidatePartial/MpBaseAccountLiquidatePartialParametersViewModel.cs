@@ -150,9 +150,9 @@ namespace MelraTia.Core.ViewModels.MyProject.MpLiquidation.MpAccountLiquidation.
                     if (i != goalIndex)
                         checkTotal += Balances[i];
                 }
-                // The target is truncated to a whole number here, e.g. a target of 100.50 with 30
-                // on other goals caps this goal at 70, not 70.50.
-                Balances[goalIndex] = (int)TargetLiquidationValue - checkTotal;
+                // The target keeps its cents here, e.g. a target of 100.50 with 30
+                // on other goals caps this goal at 70.50.
+                Balances[goalIndex] = TargetLiquidationValue - checkTotal;
             }
 
             // The chart uses the uncapped total computed above, so it can show more than the
