@@ -86,9 +86,8 @@ namespace MelraTia.Core.ViewModels.MyProject.MpLiquidation.MpAccountLiquidation.
             // long pause before confirming keeps the earlier time.
             RefundDate = DateTime.Now;
             EvreTor.Instance.CurrentOperationDate = RefundDate;
-            // RefundValue.Value throws when no goals vision was available, because RefundValue is
-            // then still null.
-            EvreTor.Instance.CurrentLiquidationValue = RefundValue.Value;
+            // When no goals vision was available RefundValue is still null, so zero is published.
+            EvreTor.Instance.CurrentLiquidationValue = RefundValue ?? 0;
             // Reset on every load so a choice made on an earlier visit does not carry into this
             // one.
             EvreTor.Instance.DeleteMyProject = false;
