@@ -293,7 +293,7 @@ namespace MelraTia.Core.ViewModels.MyProject
 
             // Transfer needs another goal to receive the money and a balance of at least one cent;
             // a null Balance makes the comparison false.
-            ShowTransferButton = EvreTor.Instance.MyProjectGoals.Goals.Count > 1 && GoalDto.Balance >= MINIMUM_TRANSFER_BALANCE;
+            ShowTransferButton = EvreTor.Instance.MyProjectGoals?.Goals?.Count > 1 && GoalDto.Balance >= MINIMUM_TRANSFER_BALANCE;
             // Liquidation reads the cached goal rather than GoalDto, so it stays hidden whenever
             // the cache is empty, even after the empty fallback goal was used above.
             ShowLiquidationButton = (EvreTor.Instance.GoalCache?.Goal?.Balance ?? 0M) > 0M;
