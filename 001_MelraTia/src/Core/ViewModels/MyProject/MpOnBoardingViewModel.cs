@@ -103,8 +103,13 @@ namespace MelraTia.Core.ViewModels.MyProject
                 }, false);
             }
 
-            // The code reads MyProjectInfo straight after the call, with no null check, so it
-            // expects the fetch to have filled it.
+            // If the fetch did not fill MyProjectInfo, the indicator is hidden and no document opens.
+            if (EvreTor.Instance.MyProjectInfo == null)
+            {
+                EvreTor.Instance.AlertsService.HideServiceProcessing();
+                return;
+            }
+
             var documents = EvreTor.Instance.MyProjectInfo.DocumentDtOs;
 
             EvreTor.Instance.AnalyticsService.NavigateToScreen(AnalyticsEvents.MpOnBoardingNav, AnalyticsEvents.MpDocumentationNav);
