@@ -186,6 +186,7 @@ namespace MelraTia.Core.ViewModels.ObsaBex.CAPRevoke
             switch (output)
             {
                 case SucessData _: // Liquidation succeed
+                    if (ServiceCalled == nameof(PedidoRevogacaoEmprestimo)) break;
                     GoCapRevokeCreditComplete();
                     EvreTor.Instance.AnalyticsService.NavigateToScreen(AnalyticsEvents.CapRevokeNav, AnalyticsEvents.CapRevokeCompleteNav);
                     break;
@@ -213,7 +214,7 @@ namespace MelraTia.Core.ViewModels.ObsaBex.CAPRevoke
                         ServiceCalled = nameof(PedidoRevogacaoEmprestimo);
                         // Not awaited, so navigation below happens at once; its result still comes
                         // back through this same method.
-                        CallWebService(async () => await ServiceManager.Current.Invoke<PedidoRevogacaoEmprestimo>(inputData)).ConfigureAwait(true);
+                        CallWebService(async () => await ServiceManager.Current.Invoke<PedidoRevogacaoEmprestimo>(inputData)).ContinueWith(t => t.Exception, TaskContinuationOptions.OnlyOnFaulted);
 
                         GoCapRevokeCreditComplete();
                         EvreTor.Instance.AnalyticsService.NavigateToScreen(AnalyticsEvents.CapRevokeWithoutBalanceNav, AnalyticsEvents.CapRevokeWithoutBalanceCompleteNav);
