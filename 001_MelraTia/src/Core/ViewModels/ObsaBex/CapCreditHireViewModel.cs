@@ -152,7 +152,8 @@ namespace MelraTia.Core.ViewModels.ObsaBex
         {
             EvreTor.Instance.AnalyticsService.NavigateToScreen(AnalyticsEvents.CapCreditHireNav, AnalyticsEvents.CapDocumentsNav);
             // LoadDocument may create the proposal and fetch the contract; it sets PDFByteData
-            // only when a contract arrives, so a stale value from earlier still passes this check.
+            // only when a contract arrives, so any earlier value is cleared before this check.
+            EvreTor.Instance.PDFByteData = null;
             await LoadDocument(CapDocType.CreditHireContract, LoanContractButtonLabel, "P");
             if (EvreTor.Instance.PDFByteData != null)
             {
@@ -176,13 +177,13 @@ namespace MelraTia.Core.ViewModels.ObsaBex
         public async Task ConfirmAsync()
         {
             EvreTor.Instance.AlertsService.ShowServiceProcessing("");
-            _updateLimitsInputData = new UpdatePreAprovedLimitsInputData
-            {
-                ProposalId = EvreTor.Instance.CapCreditCache.IdProposal.Value
-            };
 
             try
             {
+                _updateLimitsInputData = new UpdatePreAprovedLimitsInputData
+                {
+                    ProposalId = EvreTor.Instance.CapCreditCache.IdProposal.Value
+                };
                 ServiceCalled = "UpdatePreAprovedLimits";
                 // The false flag differs from the document calls, which pass true; the outcome
                 // arrives through CallWebServiceSucceed or CallWebServiceFailed rather than a
