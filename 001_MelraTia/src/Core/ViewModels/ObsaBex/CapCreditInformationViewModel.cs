@@ -180,7 +180,7 @@ namespace MelraTia.Core.ViewModels.ObsaBex
             }
             // An empty string decodes to an empty array without an error; invalid Base64 throws
             // FormatException.
-            EvreTor.Instance.PDFByteData = Convert.FromBase64String(pdfString);
+            EvreTor.Instance.PDFByteData = Convert.FromBase64String(pdfString ?? string.Empty);
             EvreTor.Instance.PDFTitle = title;
         }
 
