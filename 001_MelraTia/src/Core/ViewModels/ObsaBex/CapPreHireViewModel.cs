@@ -162,12 +162,14 @@ namespace MelraTia.Core.ViewModels.ObsaBex
         #region Documents
 
         /// <summary>
-        /// Processing stays shown until the document is loaded and navigation is requested; if an
-        /// await throws, it is not hidden.
+        /// Processing stays shown until the document is loaded and navigation is requested; it is
+        /// hidden even if an await throws.
         /// </summary>
         public async Task GoToDocument(CapDocType type)
         {
             EvreTor.Instance.AlertsService.ShowServiceProcessing("");
+            try
+            {
             _requestedDocumentType = type;
             AnalyticsHelper.NavigateToScreen(AnalyticsEvents.CapCreditInformationNav, AnalyticsEvents.CapDocumentsNav);
             switch (type)
@@ -196,7 +198,15 @@ namespace MelraTia.Core.ViewModels.ObsaBex
                     NavigationService.GoToDocCapPHFIN();
                     break;
             }
-            EvreTor.Instance.AlertsService.HideServiceProcessing();
+            }
+            catch (ArgumentNullException)
+            {
+                // The document could not be obtained, so there is nothing to show.
+            }
+            finally
+            {
+                EvreTor.Instance.AlertsService.HideServiceProcessing();
+            }
         }
 
         /// <summary>
