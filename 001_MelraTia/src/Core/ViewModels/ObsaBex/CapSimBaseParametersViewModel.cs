@@ -86,7 +86,7 @@ namespace MelraTia.Core.ViewModels.ObsaBex
                 // The cache keeps the amount and term the user asked for, not values echoed by the
                 // service, so they always match the request that produced the quote.
                 EvreTor.Instance.CapCreditCache.Total = (decimal)TargetAmount;
-                EvreTor.Instance.CapCreditCache.Term = TargetMonthSpan;
+                EvreTor.Instance.CapCreditCache.Term = (int)TargetMonthSpan;
                 EvreTor.Instance.CapCreditCache.TotalCreditCost = data.TotalCostCredit;
                 EvreTor.Instance.CapCreditCache.ProcessingFees = data.ProcessingFees;
                 EvreTor.Instance.CapCreditCache.OpeningCommissions = data.OpeningComissions;
