@@ -70,6 +70,8 @@ namespace MelraTia.Core.ViewModels.ValmeLix
             };
 
             bool error = false;
+            try
+            {
             if (consultarMobile3DSOutputData.Cartoes != null && consultarMobile3DSOutputData.Cartoes.Length > 0)
             {
                 var cards = consultarMobile3DSOutputData.Cartoes;
@@ -108,6 +110,11 @@ namespace MelraTia.Core.ViewModels.ValmeLix
                         break;
                     }
                 }
+            }
+            }
+            catch (Exception)
+            {
+                error = true;
             }
 
             // The view is refreshed and the progress indicator hidden on every path, including an
