@@ -11,12 +11,14 @@ namespace DorroVan
         public DateTime MinDate { get; set; }
         public DateTime MaxDate { get; set; }
         public VMUIComponentLabel NoDateLabel { get; set; }
+        private readonly Action dateChanged;
 
         public CAListEntryDatePicker(string startDateTitle, string noDateTitle, DateTime selectedDate, DateTime? minDate = null, DateTime? maxDate = null, Action onDateChanged = null)
             : base(startDateTitle, null, null, ActionListType.Horizontal, false)
         {
             
             this.SelectedDate = selectedDate;
+            this.dateChanged = onDateChanged;
             // Missing bounds widen to DateTime.MinValue and MaxValue, leaving the picker unbounded
             // on that side.
             this.MinDate = !(minDate.HasValue) ? DateTime.MinValue : minDate.Value;
@@ -43,6 +45,8 @@ namespace DorroVan
                 this.NoDateLabel.IsVisible = false;
                 this.SelectedDate = date;
                 this.UpdateComponent();
+                if (this.dateChanged != null)
+                    this.dateChanged();
             });
 
 
