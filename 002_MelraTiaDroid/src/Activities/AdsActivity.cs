@@ -117,7 +117,11 @@ namespace MelraTia.Droid.Activities
             // With zero or one page there is nothing to rotate, so no dots and no timer. This also
             // applies when banners were already loaded, because numberOfPages stays 0.
             if (numberOfPages < 2)
+            {
+                if (_mPager.Adapter?.Count >= 2)
+                    _timer?.Start();
                 return;
+            }
 
             AddDotIndicatorView(numberOfPages);
 
@@ -347,8 +351,8 @@ namespace MelraTia.Droid.Activities
     }
 
     /// <summary>
-    /// Pages are built from the bitmap list given to the constructor. An empty list gets the
-    /// default banner added.
+    /// Pages are built from the bitmap list given to the constructor. A null or empty list gets
+    /// the default banner.
     /// </summary>
     public class ScreenSlidePagerAdapter : FragmentPagerAdapter
     {
@@ -357,10 +361,10 @@ namespace MelraTia.Droid.Activities
         public ScreenSlidePagerAdapter(Android.Support.V4.App.FragmentManager supportFragmentManager, List<Bitmap> imagesBitmaps, Resources resources) :
             base(supportFragmentManager)
         {
-            _imagesBitmaps = imagesBitmaps;
+            _imagesBitmaps = imagesBitmaps ?? new List<Bitmap>();
 
-            // Only a non-null empty list is filled. A null list stays null, and Count then reports
-            // 1.
+            // A null list is replaced by an empty one, and an empty list is filled with the default
+            // banner.
             if (_imagesBitmaps == null || _imagesBitmaps.Count != 0)
                 return;
 
