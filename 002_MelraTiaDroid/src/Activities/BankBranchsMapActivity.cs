@@ -18,10 +18,16 @@ namespace MelraTia.Droid.Activities
 
             ActionBar.SetDisplayHomeAsUpEnabled(true);
 
-            _bankMapFragment = new BankBranchesMapFragment();
-            // The fragment is added on every OnCreate, including after a recreation that has
-            // already restored one.
-            SupportFragmentManager.BeginTransaction().Add(Resource.Id.nestedBankBranches, _bankMapFragment).Commit();
+            // The fragment is added only on a fresh start; after a recreation the restored one is reused.
+            if (bundle == null)
+            {
+                _bankMapFragment = new BankBranchesMapFragment();
+                SupportFragmentManager.BeginTransaction().Add(Resource.Id.nestedBankBranches, _bankMapFragment).Commit();
+            }
+            else
+            {
+                _bankMapFragment = SupportFragmentManager.FindFragmentById(Resource.Id.nestedBankBranches) as BankBranchesMapFragment;
+            }
         }
 
         public override void OnRequestPermissionsResult(int requestCode, string[] permissions, Android.Content.PM.Permission[] grantResults)
