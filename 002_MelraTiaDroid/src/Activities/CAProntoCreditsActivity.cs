@@ -50,9 +50,9 @@ namespace MelraTia.Droid.Activities
                 _navigateToSimulation.Click += (sender, obj) => { ViewModel.NavigateToCapSimulation(); };
             else
                 _navigateToSimulation.Visibility = ViewStates.Gone;
-            // API 21 is Lollipop, when view elevation arrived; the scroll listener serves only to
+            // API 23 is Marshmallow, when the view scroll-change listener arrived; the scroll listener serves only to
             // set elevation.
-            if ((int)Android.OS.Build.VERSION.SdkInt >= 21)
+            if ((int)Android.OS.Build.VERSION.SdkInt >= 23)
                 _recyclerView.ScrollChange += RecyclerViewScrollChange;
             _titleTv.Text = ViewModel.Title;
             _newCreditLabel.Text = ViewModel.ButtonText;
