@@ -227,10 +227,18 @@ namespace MelraTia.Droid.Activities.Cmd
 
             switch (requestCode)
             {
-                // Request code 1 matches RequestPermission; the save is retried whatever the
-                // result, and a denial leads back to RequestPermission.
+                // Request code 1 matches RequestPermission; the save is retried only when the
+                // permission was granted.
                 case 1:
-                    SavePdf(new MemoryStream(ViewModel.PdfByteData));
+                    if (grantResults.Length > 0 && grantResults[0] == Permission.Granted)
+                    {
+                        SavePdf(new MemoryStream(ViewModel.PdfByteData));
+                    }
+                    else
+                    {
+                        _isSavingPdf = false;
+                        Toast.MakeText(this, ViewModel.ActivatePermissionsText ?? "", ToastLength.Long).Show();
+                    }
                     break;
             }
         }
