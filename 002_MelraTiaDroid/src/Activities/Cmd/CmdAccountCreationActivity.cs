@@ -409,6 +409,7 @@ namespace MelraTia.Droid.Activities.Cmd
                 // The hardware back key follows the same path as the on-screen back button.
                 _isNavigatingBack = true;
                 PopCurrentStep();
+                return true;
             }
 
             return base.OnKeyDown(keyCode, e);
