@@ -248,6 +248,7 @@ namespace MelraTia.Droid.Activities.Cmd
             _mainTitle.Visibility = ViewStates.Visible;
             _closeButton.Visibility = ViewStates.Visible;
             _searchButton.Visibility = ViewStates.Visible;
+            _searchBarIsOpen = false;
 
             // The keyboard is asked to hide once search closes.
             Window.SetSoftInputMode(SoftInput.StateHidden);
@@ -280,7 +281,7 @@ namespace MelraTia.Droid.Activities.Cmd
             _closeButton.StartAnimation(AnimationUtils.LoadAnimation(this, Resource.Animation.auth_enter_backwards));
             _searchButton.StartAnimation(AnimationUtils.LoadAnimation(this, Resource.Animation.auth_enter));
 
-            slide_in_right_animation.AnimationEnd += (args, sender) => { ViewModel.NavigateBack(); };
+            slide_in_right_animation.AnimationEnd += (args, sender) => { if (isPressItem) ViewModel.NavigateBack(); };
         }
 
         /// <summary>
