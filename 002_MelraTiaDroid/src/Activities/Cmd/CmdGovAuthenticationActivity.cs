@@ -33,8 +33,8 @@ namespace MelraTia.Droid.Activities.Cmd
         protected override void OnResume()
         {
             base.OnResume();
-            // Runs on every resume, so each return to this screen adds another Click handler to
-            // the back button and NavigateBack can fire several times per tap.
+            // Runs on every resume; the back button's Click handler is detached before being
+            // attached again, so it stays registered once.
             SetWebView();
         }
 
@@ -48,10 +48,13 @@ namespace MelraTia.Droid.Activities.Cmd
             _webView.Settings.SetSupportZoom(true);
             _webView.ScrollBarStyle = ScrollbarStyles.OutsideInset;
             _webView.ScrollbarFadingEnabled = false;
-            _backNavigate.Click += (sender, e) =>
-            {
-                ViewModel.NavigateBack();
-            };
+            _backNavigate.Click -= OnBackNavigateClick;
+            _backNavigate.Click += OnBackNavigateClick;
+        }
+
+        private void OnBackNavigateClick(object sender, System.EventArgs e)
+        {
+            ViewModel.NavigateBack();
         }
 
         public override void UpdateContent()
