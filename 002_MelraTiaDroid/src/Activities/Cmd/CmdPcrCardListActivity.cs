@@ -54,6 +54,7 @@ namespace MelraTia.Droid.Activities.Cmd
                 AddDotIndicatorView(ViewModel.Cards.Count);
                 var adapter = new CmdPcrCardListPageAdapter(SupportFragmentManager, ViewModel.Cards);
                 _viewPager.Adapter = adapter;
+                _currentPage = 0;
             }
         }
 
@@ -67,7 +68,7 @@ namespace MelraTia.Droid.Activities.Cmd
             _selectCardButton.Text = ViewModel.SelectCardButtonText;
             _selectCardButton.Click += (sender, e) =>
             {
-                // _currentPage follows the last PageSelected event and is never set when the
+                // _currentPage follows the last PageSelected event and is reset to 0 when the
                 // adapter is assigned. Before any swipe it keeps its default 0.
                 ViewModel.NavigateNext(_currentPage);
             };
