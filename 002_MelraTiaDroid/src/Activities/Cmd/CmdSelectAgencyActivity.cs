@@ -279,9 +279,9 @@ namespace MelraTia.Droid.Activities.Cmd
         {
             var animationOut = AnimationUtils.LoadAnimation(this, Resource.Animation.SlideOutLeftAnimation);
             _searchBar.StartAnimation(animationOut);
-            // Both branches navigate back when the slide-out ends; the item-press path just skips
+            // Only the item-press path navigates back when the slide-out ends; it also skips
             // animating the close and search buttons back in.
-            if (isPressItem && !_searchBarIsOpen)
+            if (isPressItem)
             {
                 animationOut.AnimationEnd += (array, sender) =>
                 {
@@ -291,11 +291,6 @@ namespace MelraTia.Droid.Activities.Cmd
             }
             _closeButton.StartAnimation(AnimationUtils.LoadAnimation(this, Resource.Animation.SlideInRightAnimation));
             _searchButton.StartAnimation(AnimationUtils.LoadAnimation(this, Resource.Animation.FadeInAnimationQuick));
-
-            animationOut.AnimationEnd += (array, sender) =>
-            {
-                ViewModel.NavigateBack();
-            };
         }
 
         private void SearchBarInAnimation()
