@@ -18,8 +18,8 @@ namespace MelraTia.Droid.Activities
             SetContentView(Resource.Layout.activity_contacts);
             base.OnCreate(bundle);
 
-            // An up arrow is shown in the action bar.
-            this.ActionBar.SetDisplayHomeAsUpEnabled(true);
+            // An up arrow is shown in the action bar, when the window has one.
+            this.ActionBar?.SetDisplayHomeAsUpEnabled(true);
 
             // The fragment goes into the container from the layout, so SetContentView must run
             // before this.
