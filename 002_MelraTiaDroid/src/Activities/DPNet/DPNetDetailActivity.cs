@@ -108,15 +108,14 @@ namespace MelraTia.Droid.Activities.DPNet
         }
 
         /// <summary>
-        /// This only ever disables. Once greyed out, a later update with CanLiquidate true neither
-        /// restores clicks nor resets alpha.
+        /// Enables or disables the button on every update, restoring clicks and alpha when
+        /// CanLiquidate becomes true.
         /// </summary>
         private void ValidateLiquidationButton()
         {
-            if (ViewModel.CanLiquidate)
-                return;
+            var canLiquidate = ViewModel.CanLiquidate;
 
-            _liquidationButton.Clickable = false;
+            _liquidationButton.Clickable = canLiquidate;
 
             // The container has no enabled look of its own, so each child is dimmed to 0.4 alpha
             // to show the button as unavailable.
@@ -125,7 +124,7 @@ namespace MelraTia.Droid.Activities.DPNet
                 var childView = _liquidationButton.GetChildAt(i);
 
                 if (childView != null)
-                    childView.Alpha = 0.4f;
+                    childView.Alpha = canLiquidate ? 1f : 0.4f;
             }
         }
     }
