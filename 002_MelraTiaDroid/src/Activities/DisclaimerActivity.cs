@@ -42,7 +42,7 @@ namespace MelraTia.Droid.Activities
 
             // No up arrow is shown, so the contract has to be accepted or rejected with the
             // buttons.
-            this.ActionBar.SetDisplayHomeAsUpEnabled(false);
+            this.ActionBar?.SetDisplayHomeAsUpEnabled(false);
             // After accepting, the flow continues as after a login; rejecting runs its own
             // callback.
             this.ViewModel.CallAfterSignContract = FinishBlockStatic.CallAfterLogin;
