@@ -131,7 +131,7 @@ namespace MelraTia.Droid.Activities
 
                 Action onBackPressedAction = ()=>
                 {
-                    _fingerprintHandler.CancelAuthentication();
+                    _fingerprintHandler?.CancelAuthentication();
                 };
 
                 var fingerprintAlertDialog = new FingerprintAlertDialog(this, onBackPressedAction);
@@ -186,14 +186,14 @@ namespace MelraTia.Droid.Activities
             if (_fingerprintManager == null)
                 _fingerprintManager = GetSystemService(Android.Content.Context.FingerprintService) as FingerprintManager;
 
-            _fingerprintHandler.StartAuth(_fingerprintManager, _cryptoObject);
+            _fingerprintHandler?.StartAuth(_fingerprintManager, _cryptoObject);
         }
 
         protected override void OnStop()
         {
             // Listening is cancelled while the activity is not visible and restarts in OnResume.
             if (ViewModel.CanReadFingerprint)
-                _fingerprintHandler.CancelAuthentication();
+                _fingerprintHandler?.CancelAuthentication();
 
             base.OnStop();
         }
