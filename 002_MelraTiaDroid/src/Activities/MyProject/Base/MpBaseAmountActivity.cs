@@ -147,10 +147,11 @@ namespace MelraTia.Droid.Activities.MyProject.Base
                     _editTextAmount.Text = result;
                }
 
-               // j counts characters since the last dot. Once past three, the character at index j
-               // is removed; j counts from the dot, not from the start of the text. With ".5€"
-               // nothing is removed because j never exceeds 3.
+               // j counts characters since the last dot and i is the position in the text. Once j is
+               // past three, the character just before position i (the third decimal) is removed.
+               // With ".5€" nothing is removed because j never exceeds 3.
                int j = 0;
+               int i = 0;
                var dotTyped = false;
                foreach (var character in _editTextAmount.Text) {
                     if (character == '.') {
@@ -161,13 +162,14 @@ namespace MelraTia.Droid.Activities.MyProject.Base
                     if (dotTyped && j > 3) {
                          var str = _editTextAmount.Text;
                          StringBuilder sb = new StringBuilder (str);
-                         sb.Remove (j, 1);
+                         sb.Remove (i - 1, 1);
                          str = sb.ToString ();
                          _editTextAmount.Text = str;
                          _editTextAmount.SetSelection (length - 2);
                          break;
                     }
                     j++;
+                    i++;
                }
 
                // The last character is assumed to be the euro sign appended above and is dropped
@@ -178,7 +180,10 @@ namespace MelraTia.Droid.Activities.MyProject.Base
 
                // Commas become dots and the invariant culture is used, so "12,5" and "12.5" both
                // parse as 12.5 whatever the device locale. Empty text gives zero.
-               _amount = amountFormated.Length > 0 ? decimal.Parse (amountFormated.ToString ().Replace (",", "."), System.Globalization.CultureInfo.InvariantCulture) : decimal.Zero;
+               decimal parsedAmount = decimal.Zero;
+               if (amountFormated.Length > 0 && !decimal.TryParse (amountFormated.ToString ().Replace (",", "."), NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out parsedAmount))
+                    return;
+               _amount = parsedAmount;
 
                ValidateButton ();
           }
