@@ -355,6 +355,7 @@ namespace Android.Views
     {
         public MotionEvent(MotionEventActions action, float x = 0, float y = 0) { Action = action; X = x; Y = y; }
         public MotionEventActions Action { get; }
+        public MotionEventActions ActionMasked => Action;
         public float X { get; }
         public float Y { get; }
         public float GetX() => X;

@@ -115,11 +115,12 @@ namespace MelraTia.Droid.Activities.MyProject
         }
 
         /// <summary>
-        /// Any touch on the chart, including the press and release of one tap, calls GoToGoals.
+        /// A touch on the chart calls GoToGoals once, when the finger is released.
         /// </summary>
         void OnChartTouch(object sender, View.TouchEventArgs e)
         {
-            ViewModel.GoToGoals();
+            if (e.Event.ActionMasked == MotionEventActions.Up)
+                ViewModel.GoToGoals();
         }
 
         /// <summary>
