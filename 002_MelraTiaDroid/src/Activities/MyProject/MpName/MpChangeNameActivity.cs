@@ -12,9 +12,12 @@ namespace MelraTia.Droid.Activities.MyProject.MpName
     [Activity(Label = "MpChangeNameActivity", Theme = "@style/MyProjectThemeNoActionBar")]
     public class MpChangeNameActivity : MpBaseNameActivity<MpChangeNameViewModel>
     {
+        private bool _namePrefilled;
+
         protected override void OnCreate(Bundle savedInstanceState)
         {
             base.OnCreate(savedInstanceState);
+            _namePrefilled = savedInstanceState != null;
         }
 
         protected override void OnResume()
@@ -24,10 +27,10 @@ namespace MelraTia.Droid.Activities.MyProject.MpName
             // Every link may be null. A missing application, cache, goal or name leaves the field
             // as it is.
             var defaultValue = EvreTor.Instance?.GoalCache?.Goal?.Name;
-            if (!string.IsNullOrEmpty(defaultValue))
+            if (!_namePrefilled && !string.IsNullOrEmpty(defaultValue))
             {
-                // Runs on every resume, so a returning user's edits are replaced by the cached
-                // name.
+                // Runs only once, so a returning user's edits are kept.
+                _namePrefilled = true;
                 _editText.Text = defaultValue;
                 // The cursor goes to the end so typing appends to the name.
                 _editText.SetSelection(_editText.Text.Length);
