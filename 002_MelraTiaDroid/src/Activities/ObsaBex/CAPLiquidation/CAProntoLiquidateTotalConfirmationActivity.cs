@@ -25,7 +25,7 @@ namespace MelraTia.Droid.Activities.ObsaBex.CAPLiquidation
         }
         
         /// <summary>
-        /// Not attached to any click in this class.
+        /// Attached to the click of the back-to-contracts label.
         /// </summary>
         private void ReturnToCreditsTextClick(object sender, EventArgs e)
         {
@@ -40,6 +40,7 @@ namespace MelraTia.Droid.Activities.ObsaBex.CAPLiquidation
             _insufficientFoundsLabel = FindViewById<TextView>(Resource.Id.text_cap_liq_confirmation_funds_not_available);
             _summaryInfoLabel = FindViewById<TextView>(Resource.Id.text_cap_liq_confirmation_summary_Info);
             _reimburseCancelLabel = FindViewById<TextView>(Resource.Id.text_cap_liq_confirmation_cancel);
+            _reimburseCancelLabel.Click += ReturnToCreditsTextClick;
             _continueButton = FindViewById<Button>(Resource.Id.button_account_and_continue);
         }
 
