@@ -148,9 +148,9 @@ namespace MelraTia.Droid.Activities.ObsaBex
             // The bar range is 0..MaxTotalAmount, so progress divided by MaxTotalAmount gives the
             // fill ratio that GetValueFromFillRatio expects.
             _totalAmountBar.Max = ConvertFloatToInt(CapConstants.MaxTotalAmount);
-            // The progress handler is attached only after this line, so resetting to 0 triggers no
-            // recalculation.
-            _totalAmountBar.Progress = 0;
+            // The progress handler is attached only after this line, so placing the bar at the
+            // default amount triggers no recalculation.
+            _totalAmountBar.Progress = (int) (GetFillRatioFromValue(SliderType.TotalAmount, CapConstants.DefaultTotalAmount) * CapConstants.MaxTotalAmount);
 
             _totalAmountBar.ProgressChanged += TotalAmountBarProgressChanged;
 
@@ -401,8 +401,9 @@ namespace MelraTia.Droid.Activities.ObsaBex
 
                 // On focus loss the value is clamped to the range [Min, Max]. Unparseable text
                 // becomes 0 and is then raised to the minimum.
-                if (!int.TryParse(_totalAmount.Text, out int value))
-                    value = 0;
+                if (!float.TryParse(_totalAmount.Text, NumberStyles.Currency, _culture, out float parsedValue))
+                    parsedValue = 0;
+                int value = ConvertFloatToInt(parsedValue);
 
                 if (value > CapConstants.MaxTotalAmount)
                     value = ConvertFloatToInt(CapConstants.MaxTotalAmount);
