@@ -25,27 +25,27 @@ namespace MelraTia.Droid.Activities.ValmeLix
 		// TCS for the Init event, since this is the first method to be called in the SDK and might happen more then once
 		private readonly TaskCompletionSource<BelraTorStatus> _initTcs = new TaskCompletionSource<BelraTorStatus>();
 		/// <summary>
-		/// Used by the second Init; a TaskCompletionSource completes only once, so any later Init
-		/// awaits this already-completed task and gets the result of the second call.
+		/// Used by the second and later Inits; a TaskCompletionSource completes only once, so it is
+		/// renewed once completed and each later Init awaits its own result.
 		/// </summary>
-		private readonly TaskCompletionSource<BelraTorStatus> _reinitTcs = new TaskCompletionSource<BelraTorStatus>();
+		private TaskCompletionSource<BelraTorStatus> _reinitTcs = new TaskCompletionSource<BelraTorStatus>();
 
 		/// <summary>
-		/// Set once, so every Register after the first returns the first result without waiting.
+		/// Renewed on each Register, so every call waits for its own result.
 		/// </summary>
-		private readonly TaskCompletionSource<BelraTorStatus> _registerTcs = new TaskCompletionSource<BelraTorStatus>();
+		private TaskCompletionSource<BelraTorStatus> _registerTcs = new TaskCompletionSource<BelraTorStatus>();
 
 		private TaskCompletionSource<Tuple<BelraTorStatus, ValmeLixPendingOperationData>> _requestStrongAuthenticationTcs =
 		    new TaskCompletionSource<Tuple<BelraTorStatus, ValmeLixPendingOperationData>>();
 
 		/// <summary>
-		/// Confirm and reject are never renewed, so only the first outcome of each is ever
-		/// delivered.
+		/// Confirm and reject are renewed on each call, so each call waits for its own
+		/// outcome.
 		/// </summary>
-		private readonly TaskCompletionSource<BelraTorStatus> _confirmStrongAuthenticationTcs = new TaskCompletionSource<BelraTorStatus>();
-		private readonly TaskCompletionSource<BelraTorStatus> _rejectStrongAuthenticationTcs = new TaskCompletionSource<BelraTorStatus>();
+		private TaskCompletionSource<BelraTorStatus> _confirmStrongAuthenticationTcs = new TaskCompletionSource<BelraTorStatus>();
+		private TaskCompletionSource<BelraTorStatus> _rejectStrongAuthenticationTcs = new TaskCompletionSource<BelraTorStatus>();
 
-		private readonly TaskCompletionSource<ValmeLixPendingOperationsData> _pendingOperationTcs = new TaskCompletionSource<ValmeLixPendingOperationsData>();
+		private TaskCompletionSource<ValmeLixPendingOperationsData> _pendingOperationTcs = new TaskCompletionSource<ValmeLixPendingOperationsData>();
 
 		public BelraTorService(Android.App.Application application)
 		{
@@ -72,6 +72,8 @@ namespace MelraTia.Droid.Activities.ValmeLix
 		{
 			// Picks the TaskCompletionSource here with the same test OnInitResult uses, so both
 			// refer to the same one.
+			if (_initTcs.Task.IsCompleted && _reinitTcs.Task.IsCompleted)
+				_reinitTcs = new TaskCompletionSource<BelraTorStatus>();
 			TaskCompletionSource<BelraTorStatus> tcs = _initTcs.Task.IsCompleted ? _reinitTcs : _initTcs;
 
 			BelraTor.Init(_application, pin, GetBelraTorEnv(), this);
@@ -83,6 +85,7 @@ namespace MelraTia.Droid.Activities.ValmeLix
 
 		public async Task<BelraTorStatus> RegisterBelraTor(string phonePrefix, string phone, string pinValmeLix, string codAct, string ids)
 		{
+			_registerTcs = new TaskCompletionSource<BelraTorStatus>();
 			BelraTor.Register(phonePrefix, phone, pinValmeLix, codAct, ids, this);
 
 			// Wait for the TCS to return a value
@@ -111,6 +114,7 @@ namespace MelraTia.Droid.Activities.ValmeLix
 				                         TouchIdFlag = false
 			                         };
 
+			_confirmStrongAuthenticationTcs = new TaskCompletionSource<BelraTorStatus>();
 			BelraTor.ConfirmStrongAuthentication(authenticationData, serviceOperationPlayerCode, key, this);
 
 			// Wait for the TCS to return a value
@@ -120,6 +124,7 @@ namespace MelraTia.Droid.Activities.ValmeLix
 
 		public async Task<BelraTorStatus> RejectStrongAuthentication(string serviceOperationPlayerCode, string key)
 		{
+			_rejectStrongAuthenticationTcs = new TaskCompletionSource<BelraTorStatus>();
 			BelraTor.RejectStrongAuthentication(serviceOperationPlayerCode, key, this);
 
 			// Wait for the TCS to return a value
@@ -128,11 +133,12 @@ namespace MelraTia.Droid.Activities.ValmeLix
 		}
 
 		/// <summary>
-		/// The pending-operations TaskCompletionSource is never renewed, so repeated searches
-		/// return the first result.
+		/// The pending-operations TaskCompletionSource is renewed on each search, so repeated
+		/// searches return their own result.
 		/// </summary>
 		public async Task<ValmeLixPendingOperationsData> GetPendingOperations(string serviceOperationPlayerCode, string pin)
 		{
+			_pendingOperationTcs = new TaskCompletionSource<ValmeLixPendingOperationsData>();
 			BelraTor.SearchPendingOperations(pin, serviceOperationPlayerCode, this);
 
 			// Wait for the TCS to return a value
@@ -229,13 +235,13 @@ namespace MelraTia.Droid.Activities.ValmeLix
 			int statusCode;
 			if (!ValmeLixHelper.GetNumbersFromString(status, out statusCode))
 			{
-				    // When parsing fails, this sets the UNKNOWON result first; the TrySetResult
-				    // below then has no effect.
+				    // When parsing fails, this sets the UNKNOWON result and returns.
 				    _pendingOperationTcs.TrySetResult(new ValmeLixPendingOperationsData
 				                                      {
 					                                      Status = BelraTorStatus.UNKNOWON,
 					                                      PendingOperations = null
 				                                      });
+				    return;
 			}
 			// statusCode is cast to the enum as it stands, with no check that it is a defined
 			// member.
