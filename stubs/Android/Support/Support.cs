@@ -22,6 +22,7 @@ namespace Android.Support.V7.Widget
         readonly List<ViewHolder> _holders = new List<ViewHolder>();
         readonly List<OnScrollListener> _scrollListeners = new List<OnScrollListener>();
 
+        public const int NoPosition = -1;
         public const int ScrollStateIdle = 0;
         public const int ScrollStateDragging = 1;
         public const int ScrollStateSettling = 2;

@@ -88,6 +88,8 @@ namespace MelraTia.Droid.Adapters.MyProject
         {
             // Row 0 is the create-goal entry, so the goal index is AdapterPosition - 1.
             // AdapterPosition is -1 while the holder has no position.
+            if (AdapterPosition == RecyclerView.NoPosition)
+                return;
             var goal = _viewModel.Goals[AdapterPosition-1];
             _viewModel.GoToObjectiveDetailed(goal);
         }
@@ -122,6 +124,8 @@ namespace MelraTia.Droid.Adapters.MyProject
         {
             // Menu item ids map to actions on goal index AdapterPosition - 1, matching the
             // adapter's offset.
+            if (AdapterPosition == RecyclerView.NoPosition)
+                return;
             switch (e.Item.ItemId)
             {
                 case Resource.Id.goal_more_options_change_name:
