@@ -128,7 +128,7 @@ namespace MelraTia.Droid.Adapters.MyProject
             // loaded category matches.
             var category = EvreTor.Instance.MyProjectCategories.Find(c => c.Id == new Guid(goal.CategoryId));
 
-            if (category.Type != null)
+            if (category?.Type != null)
             {
                 var color = new Color(ContextCompat.GetColor(myProActivity, MyProjectHelper.GetCategoryColor((CategoryType)category.Type)));
 
