@@ -34,10 +34,10 @@ namespace MelraTia.Droid.Extensions
                 intent.AddCategory(Intent.CategoryDefault);
                 intent.AddCategory(Intent.CategoryBrowsable);
                 webViewActivity.StartActivity(intent);
+                return true;
             }
 
-            // Always false, so the web view loads the link as well, even when it was opened
-            // outside.
+            // False, so the web view loads the links that stay inside.
             return false;
         }
     }
