@@ -31,6 +31,7 @@ namespace MelraTia.Droid.Fragments
 		public GoogleMap MMap;
 		string _locationProvider;
 		bool locationIsEnabled;
+		bool _markersPending;
 
 		public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
 		{
@@ -51,7 +52,7 @@ namespace MelraTia.Droid.Fragments
 				}
            });
 
-			// Subscribed on each view creation and never removed here.
+			// Subscribed on each view creation and removed in OnDestroyView.
 			ViewModel.UpdateViewEvent += ViewModel_UpdateViewEvent;
             return view;
 		}
@@ -69,10 +70,15 @@ namespace MelraTia.Droid.Fragments
                 marker.SetTitle(poi.Title);
                 marker.SetSnippet(poi.Detail);
 				marker.SetIcon(BitmapDescriptorFactory.FromBitmap(bhalf));
-				// Markers are added on the UI thread; errors, such as the map not yet ready, are
-				// only logged and that marker is dropped.
+				// Markers are added on the UI thread; if the map is not ready yet they are added
+				// once it is, and other errors are only logged and that marker is dropped.
 				Activity.RunOnUiThread(() =>
 				{
+					if (MMap == null)
+					{
+						_markersPending = true;
+						return;
+					}
 					try
 					{
 						MMap.AddMarker(marker);
@@ -163,6 +169,12 @@ namespace MelraTia.Droid.Fragments
                     MMap.InfoWindowClick += MapOnInfoWindowClick;
 
                     UpdateLocationToDefault();
+
+                    if (_markersPending)
+                    {
+                        _markersPending = false;
+                        ViewModel_UpdateViewEvent();
+                    }
                 });
 
 
@@ -296,11 +308,17 @@ namespace MelraTia.Droid.Fragments
 				{
 					UpdateLocation();
 				}
-				else
+				else if (MMap != null)
 				{
 					UpdateLocationToDefault();
 				}
 			}
+		}
+
+		public override void OnDestroyView()
+		{
+			ViewModel.UpdateViewEvent -= ViewModel_UpdateViewEvent;
+			base.OnDestroyView();
 		}
 
 		public override void OnDestroy()
