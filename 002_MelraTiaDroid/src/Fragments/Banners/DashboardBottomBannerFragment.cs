@@ -28,6 +28,10 @@ namespace MelraTia.Droid.Fragments.Banners
             _urlLink = urlLink;
             _vm = viewModel;
         }
+
+        public DashboardBottomBannerFragment()
+        {
+        }
         
 
         public override View OnCreateView(LayoutInflater inflater, ViewGroup container,
