@@ -16,6 +16,10 @@ namespace MelraTia.Droid.Fragments.Banners
         private String _bannerButtonText;
         MelraTia.App.NewDashboardViewModel _vm;
 
+        public CCOBannerFragment() : base()
+        {
+        }
+
         public CCOBannerFragment(string ccoBannerMessageText, string ccoBannerMessageBoldText, string ccoBannerButtonText, MelraTia.App.NewDashboardViewModel vm) : base()
         {
             _bannerMessageText = ccoBannerMessageText;

@@ -21,6 +21,10 @@ namespace MelraTia.Droid.Fragments.Banners
         /// The view model and texts are held in fields, not in arguments, so the banner shows
         /// nothing useful if Android recreates the fragment through a no-argument constructor.
         /// </summary>
+        public ObsaBexBannerFragment() : base()
+        {
+        }
+
         public ObsaBexBannerFragment(string capBannerMessageText, string capBannerMessageBoldText, string capBannerButtonText, MelraTia.App.NewDashboardViewModel vm) : base()
         {
             _bannerMessageText = capBannerMessageText;
@@ -43,7 +47,7 @@ namespace MelraTia.Droid.Fragments.Banners
             button.Text = _bannerButtonText;
 
             button.Click += (sender, args) => {
-                _vm.GoToCapOnboarding();
+                _vm?.GoToCapOnboarding();
             };
 
              
