@@ -28,13 +28,17 @@ namespace MelraTia.Droid.Fragments.BaseFragments
 
         /// <summary>
         /// Uses the fragment's View, so an update arriving before OnCreateView or after the view is
-        /// destroyed will fail.
+        /// destroyed is skipped.
         /// </summary>
         void SetAdapter()
         {
             GenericAdapter customAdapter = new GenericAdapter(Activity, ViewModel.DataList);
 
-            ListView listView = View.FindViewById<ListView>(Resource.Id.contectList);
+            View view = View;
+            if (view == null)
+                return;
+
+            ListView listView = view.FindViewById<ListView>(Resource.Id.contectList);
 
             Activity.RunOnUiThread(() =>
             {
