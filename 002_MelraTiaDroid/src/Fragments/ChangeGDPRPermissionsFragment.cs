@@ -104,7 +104,7 @@ namespace MelraTia.Droid.Fragments
         /// </summary>
         private void UpdateViewEvent_Method()
         {
-            Activity.RunOnUiThread(() =>
+            Activity?.RunOnUiThread(() =>
             {
                 UpdateContent();
             });
