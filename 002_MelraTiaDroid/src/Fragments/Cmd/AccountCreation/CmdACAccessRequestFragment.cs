@@ -131,6 +131,17 @@ namespace MelraTia.Droid.Fragments.Cmd.AccountCreation
             UpdateContent();
         }
 
+        public override void OnDestroyView()
+        {
+            _act._backButton1.Click -= BackButton1Click;
+            base.OnDestroyView();
+        }
+
+        private void BackButton1Click(object sender, EventArgs e)
+        {
+            UpdateTextViews();
+        }
+
         public override void DefineViewComponents()
         {
             base.DefineViewComponents();
@@ -166,10 +177,8 @@ namespace MelraTia.Droid.Fragments.Cmd.AccountCreation
 
             // This adds a second handler to the shared activity back button, so fields are saved
             // when leaving backwards as well.
-            _act._backButton1.Click += delegate
-            {
-                UpdateTextViews();
-            };
+            _act._backButton1.Click -= BackButton1Click;
+            _act._backButton1.Click += BackButton1Click;
 
             _userProfessionLink.Click += delegate
             {

@@ -186,6 +186,12 @@ namespace MelraTia.Droid.Fragments.Cmd.AccountCreation
             }
         }
 
+        public override void OnDestroyView()
+        {
+            _act._backButton1.Click -= Back_Button_Click;
+            base.OnDestroyView();
+        }
+
         public override void UpdateContent()
         { }
 

@@ -93,13 +93,7 @@ namespace MelraTia.Droid.Fragments.Cmd.AccountCreation
             // This handler is added to the activity's shared back button, so it runs on every back
             // press while this fragment is bound, clearing the PIN before the activity changes
             // page.
-            _act._backButton1.Click += (sender, args) =>
-            {
-                ResetPin();
-                _act.ViewModel.UpdateSubtitle((int)_act._currentPage);
-                _act.UpdateContent();
-                _act.HideKeyboardForView(_act);
-            };
+            _act._backButton1.Click += BackButton1Click;
 
             // Setting Text in ResetPin also raises TextChanged, so a reset re-enters
             // HandleNextFocusPin with an empty field.
@@ -217,6 +211,20 @@ namespace MelraTia.Droid.Fragments.Cmd.AccountCreation
             // The field is cleared whether or not navigation started, so returning to this step
             // always begins empty.
             ResetPin();
+        }
+
+        public override void OnDestroyView()
+        {
+            _act._backButton1.Click -= BackButton1Click;
+            base.OnDestroyView();
+        }
+
+        private void BackButton1Click(object sender, System.EventArgs e)
+        {
+            ResetPin();
+            _act.ViewModel.UpdateSubtitle((int)_act._currentPage);
+            _act.UpdateContent();
+            _act.HideKeyboardForView(_act);
         }
 
         public override void UpdateContent()

@@ -134,12 +134,7 @@ namespace MelraTia.Droid.Fragments.Cmd.AccountCreation
                 _act.HideKeyboardForEditText(_act, _editSetCAOnlineText);
             };
 
-            _act._backButton1.Click += delegate
-            {
-                _act.ViewModel.UpdateSubtitle((int)_act._currentPage);
-                _act.UpdateContent();
-                _act.HideKeyboardForView(_act);
-            };
+            _act._backButton1.Click += BackButton1Click;
 
             _editSetCAOnlineText.EditorAction += (sender, e) =>
             {
@@ -170,6 +165,19 @@ namespace MelraTia.Droid.Fragments.Cmd.AccountCreation
             // The field is cleared after navigating, but ViewModel.Password keeps its value, which
             // VerifyPasswordCache later restores.
             _editSetCAOnlineText.Text = string.Empty;
+        }
+
+        public override void OnDestroyView()
+        {
+            _act._backButton1.Click -= BackButton1Click;
+            base.OnDestroyView();
+        }
+
+        private void BackButton1Click(object sender, System.EventArgs e)
+        {
+            _act.ViewModel.UpdateSubtitle((int)_act._currentPage);
+            _act.UpdateContent();
+            _act.HideKeyboardForView(_act);
         }
 
         public override void UpdateContent()

@@ -108,17 +108,25 @@ namespace MelraTia.Droid.Fragments.Cmd.AccountCreation
             };
             // This handler is added to the activity's shared back button, so it runs on every back
             // press while this fragment's handler stays attached.
-            _act._backButton1.Click += (sender, args) =>
-            {
-                ResetPin();
-                _act.ViewModel.UpdateSubtitle((int)_act._currentPage);
-                _act.UpdateContent();
-                _act.HideKeyboardForView(_act);
-            };
+            _act._backButton1.Click += BackButton1Click;
             _setPinMainEt.TextChanged += (sender, args) =>
             {
                 HandleNextFocusSetPin();
             };
+        }
+
+        public override void OnDestroyView()
+        {
+            _act._backButton1.Click -= BackButton1Click;
+            base.OnDestroyView();
+        }
+
+        private void BackButton1Click(object sender, EventArgs e)
+        {
+            ResetPin();
+            _act.ViewModel.UpdateSubtitle((int)_act._currentPage);
+            _act.UpdateContent();
+            _act.HideKeyboardForView(_act);
         }
 
         public override void UpdateContent()
