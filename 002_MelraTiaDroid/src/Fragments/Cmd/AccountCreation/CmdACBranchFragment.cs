@@ -81,6 +81,8 @@ namespace MelraTia.Droid.Fragments.Cmd.AccountCreation
             _associateAgencyTv.Click += async (object sender, EventArgs e) => await ViewModel.ChooseBranchAsync();
             _agencyPhoneNumberTv.Click += (object sender, EventArgs e) =>
             {
+                if (ViewModel.BranchInfo == null)
+                    return;
                 ViewModel.DeviceService.DoPhoneCall(ViewModel.BranchInfo.Description, ViewModel.BranchInfo.Phone);
             };
 		}
