@@ -151,9 +151,9 @@ namespace MelraTia.Droid.Fragments.Cmd.AccountCreation
         /// </summary>
         private void ContinueClick()
         {
-            // Editor actions reach here too, so anything shorter than 12 characters is ignored
-            // rather than navigating.
-            if (_editConfirmCAOnlineText.Text.Length < 12)
+            // Editor actions reach here too, so anything but 12 characters is ignored rather than
+            // navigating.
+            if (_editConfirmCAOnlineText.Text.Length != 12)
                 return;
 
             ViewModel.NavigateNextAsync();

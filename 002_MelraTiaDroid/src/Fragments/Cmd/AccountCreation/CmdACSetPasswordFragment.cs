@@ -157,8 +157,8 @@ namespace MelraTia.Droid.Fragments.Cmd.AccountCreation
         /// </summary>
         private void ContinueClick()
         {
-            // Editor actions also call this, so shorter input is ignored here as well.
-            if (_editSetCAOnlineText.Text.Length < 12)
+            // Editor actions also call this, so input of any other length is ignored here as well.
+            if (_editSetCAOnlineText.Text.Length != 12)
                 return;
 
             ViewModel.NavigateNextAsync();
