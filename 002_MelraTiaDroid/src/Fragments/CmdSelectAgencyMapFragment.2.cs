@@ -46,18 +46,21 @@ namespace MelraTia.Droid.Fragments
         private List<Branch> _branches;
 
         /// <summary>
-        /// Reads the view model from the current activity, so this fragment can only be created
-        /// while a CmdSelectAgencyActivity is in front.
+        /// The hosting CmdSelectAgencyActivity and its view model are taken when the view is
+        /// created.
         /// </summary>
         public CmdSelectAgencyMapFragment()
         {
             _act = CrossCurrentActivity.Current.Activity as CmdSelectAgencyActivity;
-            _viewModel = _act.ViewModel;
-            _branches = _viewModel.MapDataSource;
+            _viewModel = _act?.ViewModel;
+            _branches = _viewModel?.MapDataSource;
         }
 
         public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
         {
+            _act = Activity as CmdSelectAgencyActivity;
+            _viewModel = _act.ViewModel;
+            _branches = _viewModel.MapDataSource;
             var view = inflater.Inflate(Resource.Layout.cmd_select_agency_map, container, false);
             // Without permission the request is made here, and the result arrives in
             // OnRequestPermissionsResult.

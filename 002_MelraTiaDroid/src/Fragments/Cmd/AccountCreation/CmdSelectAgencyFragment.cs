@@ -22,16 +22,18 @@ namespace MelraTia.Droid.Fragments.Cmd.AccountCreation
         private RecyclerView _recyclerAgencyListView;
 
         /// <summary>
-        /// Must be constructed while CmdSelectAgencyActivity is the current activity. The view
-        /// model is captured once, here.
+        /// The hosting CmdSelectAgencyActivity and its view model are taken when the view is
+        /// created.
         /// </summary>
         public CmdSelectAgencyFragment() {
             _act = CrossCurrentActivity.Current.Activity as CmdSelectAgencyActivity;
-            _viewModel = _act.ViewModel;
+            _viewModel = _act?.ViewModel;
         }
 
         public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState) {
             base.OnCreateView(inflater, container, savedInstanceState);
+            _act = Activity as CmdSelectAgencyActivity;
+            _viewModel = _act.ViewModel;
             ViewGroup view = inflater.Inflate(Resource.Layout.Fragment_CmdSelectAgencyList, container, false) as ViewGroup;
 
             view.FindViewById<AppCompatTextView>(Resource.Id.menus_label_subtitle_tv).Text = _act.ViewModel.CmdOfficeListSubtitle;
