@@ -26,13 +26,20 @@ namespace MelraTia.Droid.Fragments.Cmd.CardCreation
         /// _position must be a valid index into viewModel.Cards. The _card passed in is stored but
         /// never used.
         /// </summary>
-        private readonly int _position;
+        private int _position;
         private readonly Card _card;
+
+        public CmdPcrCardListFragment()
+        {
+        }
 
         public CmdPcrCardListFragment(Card card, int position)
         {
             _card = card;
             _position = position;
+            var args = new Bundle();
+            args.PutInt("position", position);
+            Arguments = args;
         }
 
         public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
@@ -46,6 +53,11 @@ namespace MelraTia.Droid.Fragments.Cmd.CardCreation
             _cardValueTv = view.FindViewById<TextView>(Resource.Id.priceTv);
             _cardKnowMoreTv = view.FindViewById<TextView>(Resource.Id.knowMoreTv);
             _cardImage = view.FindViewById<ImageView>(Resource.Id.cardImage);
+
+            if (Arguments != null)
+            {
+                _position = Arguments.GetInt("position", _position);
+            }
 
             SetupView();
 
