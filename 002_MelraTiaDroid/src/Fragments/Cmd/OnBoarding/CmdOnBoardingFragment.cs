@@ -35,17 +35,26 @@ namespace MelraTia.Droid.Fragments.Cmd.OnBoarding {
 
 
         /// <summary>
-        /// The activity is read from the current activity at construction, so this fragment has to
-        /// be built while CmdOnBoardingActivity is in front. Its ViewModel supplies every text on
+        /// The activity is read again from the host when the view is created, so this fragment has
+        /// to be hosted by CmdOnBoardingActivity. Its ViewModel supplies every text on
         /// the page.
         /// </summary>
         public CmdOnBoardingFragment(int position) {
             _position = position;
             _act = CrossCurrentActivity.Current.Activity as CmdOnBoardingActivity;
+            Arguments = new Bundle();
+            Arguments.PutInt("position", position);
+        }
+
+        public CmdOnBoardingFragment() {
         }
 
         public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState) {
             base.OnCreateView(inflater, container, savedInstanceState);
+            _act = Activity as CmdOnBoardingActivity;
+            if (Arguments != null) {
+                _position = Arguments.GetInt("position", _position);
+            }
             ViewGroup view = inflater.Inflate(Resource.Layout.Fragment_CmdOBPagerMain, container, false) as ViewGroup;
             switch(_position) {
                 case 0:
@@ -92,6 +101,8 @@ namespace MelraTia.Droid.Fragments.Cmd.OnBoarding {
                     view.FindViewById<TextView>(Resource.Id.fragment_cmd_ob_pager_page_3_authorization_tv).Text = _act.ViewModel.CmdOnBoardingAskCmdHere;
                     _authorizationCheckboxData = view.FindViewById<ImageView>(Resource.Id.fragment_cmd_ob_pager_page_3_authorization_data_iv);
                     _authorizationCheckboxSSCGA = view.FindViewById<ImageView>(Resource.Id.fragment_cmd_ob_pager_page_3_authorization_sscga_iv);
+                    _authorizationCheckboxData.SetImageDrawable(ContextCompat.GetDrawable(_act, _act.ViewModel.IsDataAuthorizationEnabled ? Resource.Drawable.checked_icon_blue : Resource.Drawable.unchecked_icon_blue));
+                    _authorizationCheckboxSSCGA.SetImageDrawable(ContextCompat.GetDrawable(_act, _act.ViewModel.IsSSCGAEnabled ? Resource.Drawable.checked_icon_blue : Resource.Drawable.unchecked_icon_blue));
 
                     // JustificationMode exists only from API 26, so older devices keep the default
                     // alignment.
