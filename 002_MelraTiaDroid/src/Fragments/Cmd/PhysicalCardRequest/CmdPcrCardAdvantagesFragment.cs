@@ -18,16 +18,28 @@ namespace MelraTia.Droid.Fragments.Cmd.PhysicalCardRequest {
         private RecyclerView _recyclerListView;
 
         /// <summary>
-        /// The owning activity is read from the current activity here, so this fragment must be
-        /// built while a CmdPCRKnowMoreActivity is in front; otherwise _act is null.
+        /// The owning activity is read from the current activity here; if it is not a
+        /// CmdPCRKnowMoreActivity, it is taken from the attached activity when the view is created.
         /// </summary>
+        public CmdPcrCardAdvantagesFragment() {
+        }
+
         public CmdPcrCardAdvantagesFragment(int position) {
             _position = position;
             _act = CrossCurrentActivity.Current.Activity as CmdPCRKnowMoreActivity;
+            Bundle args = new Bundle();
+            args.PutInt("position", position);
+            Arguments = args;
         }
 
         public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState) {
             base.OnCreateView(inflater, container, savedInstanceState);
+            if (Arguments != null) {
+                _position = Arguments.GetInt("position", _position);
+            }
+            if (_act == null) {
+                _act = Activity as CmdPCRKnowMoreActivity;
+            }
             ViewGroup view = inflater.Inflate(Resource.Layout.Fragment_CmdCardAdvantages, container, false) as ViewGroup;
             // A position outside 0 to 2 returns the generic advantages layout with no list
             // attached.
