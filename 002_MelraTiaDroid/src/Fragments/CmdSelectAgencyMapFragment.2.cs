@@ -40,6 +40,7 @@ namespace MelraTia.Droid.Fragments
         public static int LocationRequestCode = 42;
         private string _locationProvider;
         private bool locationIsEnabled;
+        private bool _mapRequested;
         private bool HasMapPermissions => ContextCompat.CheckSelfPermission(Activity, Android.Manifest.Permission.AccessFineLocation) == Permission.Granted && ContextCompat.CheckSelfPermission(Activity, Android.Manifest.Permission.AccessCoarseLocation) == Permission.Granted;
 
         private Dictionary<int, Marker> _markersList = new Dictionary<int, Marker>();
@@ -95,13 +96,14 @@ namespace MelraTia.Droid.Fragments
 
         public void SetUpMapIfNeeded()
         {
-            if (MMap != null)
+            if (MMap != null || _mapRequested)
             {
                 return;
             }
             try
             {
                 GetMapFragment().GetMapAsync(this);
+                _mapRequested = true;
             }
             catch (Exception ex)
             {
@@ -389,6 +391,12 @@ namespace MelraTia.Droid.Fragments
         /// </summary>
         private void UpdateLocationToBranch()
         {
+            // Without a map yet, OnMapLoaded moves the camera once the map is available.
+            if (MMap == null)
+            {
+                return;
+            }
+
             if (MelraTia.App.EvreTor.Instance.CmdCache == null || MelraTia.App.EvreTor.Instance.CmdCache.SelectedBranch == null)
             {
                 CameraUpdate cameraUpdate = CameraUpdateFactory.NewLatLngBounds(new LatLngBounds(new LatLng(32.001371, -30.315706), new LatLng(42.610089, -5.355651)), Resources.DisplayMetrics.WidthPixels, Resources.DisplayMetrics.HeightPixels, 0);
