@@ -96,6 +96,8 @@ namespace Android.OS
         public void PutInt(string key, int value) => Put(key, value);
         public void PutLong(string key, long value) => Put(key, value);
         public void PutBoolean(string key, bool value) => Put(key, value);
+        public void PutStringArray(string key, string[] value) => Put(key, value);
+        public string[] GetStringArray(string key) => Get(key) as string[];
     }
 
     public sealed class Bundle : BaseBundle

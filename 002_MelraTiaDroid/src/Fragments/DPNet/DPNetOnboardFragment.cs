@@ -20,8 +20,8 @@ namespace MelraTia.Droid.Fragments.DPNet
     /// </summary>
     public class DPNetOnboardFragment : Android.Support.V4.App.Fragment
     {
-        readonly int _position;
-        readonly List<(string, string)> _infoList;
+        int _position;
+        List<(string, string)> _infoList;
 
         TextView _dpTitle;
         TextView _dpTopInfo;
@@ -42,10 +42,44 @@ namespace MelraTia.Droid.Fragments.DPNet
         {
             _infoList = infoList;
             _position = position;
+
+            var labels = new string[infoList.Count];
+            var values = new string[infoList.Count];
+            for (int i = 0; i < infoList.Count; i++)
+            {
+                labels[i] = infoList[i].Item1;
+                values[i] = infoList[i].Item2;
+            }
+            var args = new Bundle();
+            args.PutInt("position", position);
+            args.PutStringArray("infoLabels", labels);
+            args.PutStringArray("infoValues", values);
+            Arguments = args;
+        }
+
+        /// <summary>
+        /// Used by the system when it recreates the fragment; the page data comes from Arguments.
+        /// </summary>
+        public DPNetOnboardFragment()
+        {
+        }
+
+        void RestoreFromArguments()
+        {
+            if (_infoList != null || Arguments == null)
+                return;
+
+            _position = Arguments.GetInt("position");
+            var labels = Arguments.GetStringArray("infoLabels");
+            var values = Arguments.GetStringArray("infoValues");
+            _infoList = new List<(string, string)>();
+            for (int i = 0; i < labels.Length; i++)
+                _infoList.Add((labels[i], values[i]));
         }
 
         public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
         {
+            RestoreFromArguments();
             View view = inflater.Inflate(Resource.Layout.item_dp_net_onboard, container, false);
 
             _dpTitle = view.FindViewById<TextView>(Resource.Id.dpTitle);
