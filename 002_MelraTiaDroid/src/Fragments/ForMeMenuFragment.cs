@@ -28,11 +28,17 @@ namespace MelraTia.Droid.Fragments
             _recyclerView.SetAdapter(_adapter);
             _recyclerView.SetLayoutManager(new LinearLayoutManager(Activity));
 
-            // The handler is never removed here, so the view model keeps a reference to this
-            // fragment.
+            // The handler is removed in OnDestroyView, so the view model does not keep a reference
+            // to this fragment.
             ViewModel.UpdateViewEvent += UpdateViewEvent_Method;
 
             return view;
+        }
+
+        public override void OnDestroyView()
+        {
+            ViewModel.UpdateViewEvent -= UpdateViewEvent_Method;
+            base.OnDestroyView();
         }
 
         public override void UpdateContent()
