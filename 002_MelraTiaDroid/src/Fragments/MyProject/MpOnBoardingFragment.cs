@@ -24,8 +24,8 @@ namespace MelraTia.Droid.Fragments.MyProject {
     /// than read from the current activity.
     /// </summary>
     public class MpOnBoardingFragment : Fragment {
-        private readonly MpOnBoardingActivity _act;
-        private readonly int _position;
+        private MpOnBoardingActivity _act;
+        private int _position;
         private CheckBox _checkBox;
         private TextView _pdf1;
         private TextView _pdf2;
@@ -34,13 +34,24 @@ namespace MelraTia.Droid.Fragments.MyProject {
         private ImageView _gif1;
         private ImageView _gif2;
 
+        public MpOnBoardingFragment() {
+        }
+
         public MpOnBoardingFragment(int position, MpOnBoardingActivity act) {
             _position = position;
             _act = act;
+            Arguments = new Bundle();
+            Arguments.PutInt("position", position);
         }
 
         public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState) {
             base.OnCreateView(inflater, container, savedInstanceState);
+            if(Arguments != null) {
+                _position = Arguments.GetInt("position", _position);
+            }
+            if(_act == null) {
+                _act = Activity as MpOnBoardingActivity;
+            }
 
             ViewGroup view = inflater.Inflate(Resource.Layout.Fragment_MpOBPagerMain, container, false) as ViewGroup;
             // Positions 0 to 2 pick a page. Any other position returns the main pager layout with
