@@ -8,6 +8,7 @@ using Android.Provider;
 using Android.Runtime;
 using Android.Support.Constraints;
 using Android.Support.V4.View;
+using Android.Util;
 using Android.Views;
 using Android.Widget;
 using AlriTo.Core;
@@ -136,15 +137,15 @@ namespace MelraTia.Droid.Fragments
             // image widths for the cA-teen and dp-net icons are left as they are.
             if (!TalbeRaApplication.Instance.DeviceWidthBiggerWidthThan600)
             {
-                _textviewAuthorizedBalance.TextSize /= 2;
+                _textviewAuthorizedBalance.SetTextSize(ComplexUnitType.Px, _textviewAuthorizedBalance.TextSize / 2);
                 // One size, taken from the first operation text, is applied to the others, so they
                 // all end up at half of that one size.
                 var textSize = _balanceAndMovementsText.TextSize / 2;
-                _balanceAndMovementsText.TextSize = textSize;
-                _servicesPaymentText.TextSize = textSize;
-                _nationalTransfersText.TextSize = textSize;
-                _myProjectText.TextSize = textSize;
-                _torvaBexText.TextSize = textSize;
+                _balanceAndMovementsText.SetTextSize(ComplexUnitType.Px, textSize);
+                _servicesPaymentText.SetTextSize(ComplexUnitType.Px, textSize);
+                _nationalTransfersText.SetTextSize(ComplexUnitType.Px, textSize);
+                _myProjectText.SetTextSize(ComplexUnitType.Px, textSize);
+                _torvaBexText.SetTextSize(ComplexUnitType.Px, textSize);
                 // These sizes are raw pixels, not dp, so the icons' physical size changes with
                 // screen density.
                 _balanceAndMovementsImage.LayoutParameters.Height = 30;
@@ -161,22 +162,33 @@ namespace MelraTia.Droid.Fragments
 
             // The view model may raise this from any thread, so all view updates are moved onto
             // the UI thread.
-            ViewModel.UpdateViewEvent += () =>
-            {
-                Activity.RunOnUiThread(() =>
-                {
-                    // A null balance leaves the previous text in place instead of clearing it.
-                    if (ViewModel.AccountBalanceValueLabel != null)
-                        _textviewAuthorizedBalance.Text = ViewModel.AccountBalanceValueLabel;
-                    ViewModel.AccountSelectorListEntry.UpdateComponent();
-                    _accountNumber.Text = ViewModel.AccountNumberLabel;
-                    UpdateTopBanners();
-                });
-            };
+            ViewModel.UpdateViewEvent += OnUpdateView;
 
             // Banners load after the views are bound; the rest of the dashboard stays usable while
             // they download.
             await InitBannerAsync();
+        }
+
+        void OnUpdateView()
+        {
+            var activity = Activity;
+            if (activity == null)
+                return;
+            activity.RunOnUiThread(() =>
+            {
+                // A null balance leaves the previous text in place instead of clearing it.
+                if (ViewModel.AccountBalanceValueLabel != null)
+                    _textviewAuthorizedBalance.Text = ViewModel.AccountBalanceValueLabel;
+                ViewModel.AccountSelectorListEntry.UpdateComponent();
+                _accountNumber.Text = ViewModel.AccountNumberLabel;
+                UpdateTopBanners();
+            });
+        }
+
+        public override void OnDestroyView()
+        {
+            ViewModel.UpdateViewEvent -= OnUpdateView;
+            base.OnDestroyView();
         }
 
         void UpdateTopBanners()
@@ -204,10 +216,13 @@ namespace MelraTia.Droid.Fragments
 
         async Task InitBannerAsync()
         {
-            // The bitmaps are loaded only once per fragment instance; a later call returns at
-            // once.
+            // The bitmaps are loaded only once per fragment instance; a later call only binds
+            // them to the current pager.
             if (_imagesBitmaps != null)
+            {
+                SetUpBottomBanners();
                 return;
+            }
 
             _imagesContentList = await ContentController.Instance.GetBannersForDashboard();
             // A null list leaves the bottom pager without an adapter.
@@ -234,6 +249,11 @@ namespace MelraTia.Droid.Fragments
                 }
             }
 
+            SetUpBottomBanners();
+        }
+
+        void SetUpBottomBanners()
+        {
             var adapter = new BannerSlidePagerAdapter(FragmentManager, _imagesBitmaps, Resources, ViewModel);
             _viewPagerOnBottom.OffscreenPageLimit = 1;
             _viewPagerOnBottom.SetPadding(30, 0, 30, 0);
