@@ -22,9 +22,13 @@ namespace MelraTia.Droid.Fragments
         }
 
         /// <summary>
-        /// Android recreates fragments through a parameterless constructor, which this class does
-        /// not have, so restoring from saved state is not possible with this constructor alone.
+        /// Android recreates fragments through the parameterless constructor, so a restored
+        /// fragment has no CardsList or TabName until they are assigned again.
         /// </summary>
+        public PhysicalCardsFragment()
+        {
+        }
+
         public PhysicalCardsFragment(VMUIComponentList<VMListEntry> cardsList, string tabName)
         {
             CardsList = cardsList;
