@@ -64,6 +64,8 @@ namespace MelraTia.Droid.Fragments.ValmeLix
 
         public override void UpdateContent()
         {
+            if (_operationsList == null)
+                return;
             // A null operations object or an empty pending list shows the empty label instead.
             if (_operationsList != null && ViewModel.Operations != null && ViewModel.Operations.PendingOperations.Count > 0)
             {
