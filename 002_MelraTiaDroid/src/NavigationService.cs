@@ -539,7 +539,7 @@ namespace MelraTia.Droid
 
         public override void GoToCatCoSubscriptionProcessPreviousPageFromFullScreen()
         {
-            (CrossCurrentActivity.Current.Activity as CatCoSubscriptionProcessActivity)?.PushNextStep(true);
+            (CrossCurrentActivity.Current.Activity as CatCoSubscriptionProcessActivity)?.PopCurrentStep();
         }
 
         public override void CloseFullScreenAtCatCoSubscription()
