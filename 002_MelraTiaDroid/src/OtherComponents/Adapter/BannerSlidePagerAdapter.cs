@@ -34,9 +34,8 @@ namespace MelraTia.Droid.OtherComponents.Adapter
 
         public override Fragment GetItem(int position)
         {
-            // Links are matched by position. If links exist but are fewer than images, the index
-            // runs past the link list.
-            string url = EvreTor.BannerLinksSmall?.Count > 0? EvreTor.BannerLinksSmall[position] : string.Empty;
+            // Links are matched by position. An image without a matching link gets an empty url.
+            string url = EvreTor.BannerLinksSmall?.Count > position? EvreTor.BannerLinksSmall[position] : string.Empty;
             return new DashboardBottomBannerFragment(_imagesBitmaps[position], url, _viewModel);
         }
 
