@@ -80,7 +80,19 @@ namespace MelraTia.Droid.OtherComponents.Adapter
             // Sections are counted by the headers at or above the position, so the header at index
             // 0 is section 0.
             int section = GetSectionFrom(position);
-            vh.Bind(_viewModel.MenuSections[section].SectionTitle);
+            vh.Bind(GetShownSection(section).SectionTitle);
+        }
+
+        private ForMeMenuSection GetShownSection(int shownIndex)
+        {
+            foreach (ForMeMenuSection menuSection in _viewModel.MenuSections)
+            {
+                if (menuSection.MenuOptions != null && shownIndex-- == 0)
+                {
+                    return menuSection;
+                }
+            }
+            return null;
         }
 
         /// <summary>
@@ -131,7 +143,7 @@ namespace MelraTia.Droid.OtherComponents.Adapter
                     return;
                 }
 
-                _viewModel.NavigateToOption(section, option);
+                _viewModel.NavigateToOption(_viewModel.MenuSections.IndexOf(GetShownSection(section)), option);
             });
         }
 
