@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using Android.App;
 using Android.Support.V7.Widget;
+using Android.Util;
 using Android.Views;
 using MelraTia.Droid.Activities;
 using MelraTia.Droid.OtherComponents.ViewHolders;
@@ -17,6 +18,7 @@ namespace MelraTia.Droid.OtherComponents.Adapter
     {
         readonly Activity _activity;
         readonly List<(string, string, EventHandler)> _items;
+        readonly HashSet<RecyclerView.ViewHolder> _shrunkHolders = new HashSet<RecyclerView.ViewHolder>();
 
         public NavigationDrawerAdapter(List<(string, string, EventHandler)> menuItems)
         {
@@ -58,7 +60,7 @@ namespace MelraTia.Droid.OtherComponents.Adapter
                 {
                     // Halves the current size each time this runs, so a repeat bind on the same
                     // holder shrinks it again.
-                    ViewHolder.Label.TextSize /= 2;
+                    ViewHolder.Label.SetTextSize(ComplexUnitType.Px, ViewHolder.Label.TextSize / 2);
                 }
                 return;
             }
@@ -75,9 +77,9 @@ namespace MelraTia.Droid.OtherComponents.Adapter
             drawerListItemViewHolder.ItemView.Click += ItemViewClick;
 
             ViewHolder.Label.Text = _items[position].Item1;
-            if (!TalbeRaApplication.Instance.DeviceWidthBiggerWidthThan600)
+            if (!TalbeRaApplication.Instance.DeviceWidthBiggerWidthThan600 && _shrunkHolders.Add(holder))
             {
-                ViewHolder.Label.TextSize /= 2;
+                ViewHolder.Label.SetTextSize(ComplexUnitType.Px, ViewHolder.Label.TextSize / 2);
             }
         }
 
