@@ -66,12 +66,12 @@ namespace MelraTia.Droid.OtherComponents.DPNet.Adapters
         }
 
         /// <summary>
-        /// The second argument is the view type that RecyclerView passes in, yet it is treated as a
-        /// position and run through GetItemViewType again.
+        /// The second argument is the view type that RecyclerView passes in, despite its parameter
+        /// name.
         /// </summary>
         public override RecyclerView.ViewHolder OnCreateViewHolder(ViewGroup parent, int position)
         {
-            switch (this.GetItemViewType(position))
+            switch (position)
             {
                 case 0:
                 {
