@@ -67,7 +67,7 @@ namespace MelraTia.Droid.Services
             intent.PutExtra("REGSDK", message.Data["REGSDK"]);
 
             // Request code 0 with OneShot means the pending intent can be used only once.
-            var pendingIntent = PendingIntent.GetActivity(CrossCurrentActivity.Current.Activity.ApplicationContext, 0, intent, PendingIntentFlags.OneShot);
+            var pendingIntent = PendingIntent.GetActivity(CrossCurrentActivity.Current.Activity.ApplicationContext, 0, intent, PendingIntentFlags.OneShot | PendingIntentFlags.UpdateCurrent);
             var notificationBuilder = new NotificationCompat.Builder(CrossCurrentActivity.Current.Activity, MainActivity.CHANNEL_ID);
             notificationBuilder.SetContentTitle(title)
                        .SetSmallIcon(2131230884)
