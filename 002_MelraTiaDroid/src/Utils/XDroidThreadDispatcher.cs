@@ -14,7 +14,12 @@ namespace MelraTia.Droid.Utils
         public override bool InvokeOnMainThread(Action action, bool maskExceptions = true)
         {
             if (Application.SynchronizationContext == SynchronizationContext.Current)
-                action();
+            {
+                if (maskExceptions)
+                    XMainThreadDispatcher.ExceptionMaskedAction(action);
+                else
+                    action();
+            }
             else
                 Application.SynchronizationContext.Post(delegate
                 {
