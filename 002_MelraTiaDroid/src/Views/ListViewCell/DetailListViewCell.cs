@@ -57,7 +57,7 @@ namespace MelraTia.Droid.Views.ListViewCell
             {
                 if (!TalbeRaApplication.Instance.DeviceWidthBiggerWidthThan600)
                 {
-                    titleLabel.TextSize = titleLabel.TextSize / 2;
+                    titleLabel.SetTextSize(ComplexUnitType.Px, titleLabel.TextSize / 2);
                 }
             }
 
