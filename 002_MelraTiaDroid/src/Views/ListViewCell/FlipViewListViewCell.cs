@@ -44,7 +44,7 @@ namespace MelraTia.Droid.Views.ListViewCell
             {
                 FragmentTransaction transaction = supportFragmentManager.BeginTransaction();
                 Fragments.DotIndicatorFragment dotFragent = new Fragments.DotIndicatorFragment();
-                transaction.Add(dotIndicatorContainer.Id, dotFragent, "dotIndicatorFragment");
+                transaction.Replace(dotIndicatorContainer.Id, dotFragent, "dotIndicatorFragment");
                 transaction.Commit();
 
                 dotFragent.SetNumberOfItems(castedVM.Items.Count, true);
