@@ -35,9 +35,9 @@ namespace MelraTia.Droid.Views.ListViewCell
             // Halves the three text sizes when DeviceWidthBiggerWidthThan600 is false.
             if (!TalbeRaApplication.Instance.DeviceWidthBiggerWidthThan600)
             {
-    			titleLabel.TextSize = titleLabel.TextSize/2;
-				amount.TextSize = amount.TextSize/2;
-				percentage.TextSize = percentage.TextSize/2;
+    			titleLabel.SetTextSize(ComplexUnitType.Px, titleLabel.TextSize/2);
+				amount.SetTextSize(ComplexUnitType.Px, amount.TextSize/2);
+				percentage.SetTextSize(ComplexUnitType.Px, percentage.TextSize/2);
             }
 
 			// Without percentage text, both bar views keep their layout defaults and colour.
