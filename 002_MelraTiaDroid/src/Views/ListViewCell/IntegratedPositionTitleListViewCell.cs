@@ -38,9 +38,9 @@ namespace MelraTia.Droid.Views.ListViewCell
 			Utils.ComponentBinder.Bind(percentage, listEntryTitle.PercentageLabel);
 			if (!TalbeRaApplication.Instance.DeviceWidthBiggerWidthThan600)
             {			
-				titleLabel.TextSize = titleLabel.TextSize/2;
-				amount.TextSize = amount.TextSize/2;
-				percentage.TextSize = percentage.TextSize/2;
+				titleLabel.SetTextSize(ComplexUnitType.Px, titleLabel.TextSize/2);
+				amount.SetTextSize(ComplexUnitType.Px, amount.TextSize/2);
+				percentage.SetTextSize(ComplexUnitType.Px, percentage.TextSize/2);
             }
 
 			// GetIdentifier returns 0 when the named drawable is not found.
