@@ -32,7 +32,7 @@ namespace MelraTia.Droid.Views.ListViewCell
 			// Only the selected option text is halved; the title keeps its size.
 			if (!TalbeRaApplication.Instance.DeviceWidthBiggerWidthThan600)
             {
-				subtitleTextView.TextSize = subtitleTextView.TextSize/2;
+				subtitleTextView.SetTextSize(ComplexUnitType.Px, subtitleTextView.TextSize/2);
             }
 
 			return view;
