@@ -56,8 +56,8 @@ namespace MelraTia.Droid.Views.ListViewCell
 
 			if (!TalbeRaApplication.Instance.DeviceWidthBiggerWidthThan600)
             {
-			    textViewTitle.TextSize = textViewTitle.TextSize/2;
-		    	textViewSubTitle.TextSize = textViewSubTitle.TextSize/2;
+			    textViewTitle.SetTextSize(ComplexUnitType.Px, textViewTitle.TextSize/2);
+		    	textViewSubTitle.SetTextSize(ComplexUnitType.Px, textViewSubTitle.TextSize/2);
             }
 
             // The left image is bound only for the IconLeft type.
