@@ -65,9 +65,9 @@ namespace MelraTia.Droid.Views.ListViewCell
 
 			if (!TalbeRaApplication.Instance.DeviceWidthBiggerWidthThan600)
             {
-			    textViewTitle.TextSize = textViewTitle.TextSize/2;
+			    textViewTitle.SetTextSize(ComplexUnitType.Px, textViewTitle.TextSize/2);
 				if (textViewSubTitle != null)
-					textViewSubTitle.TextSize = textViewSubTitle.TextSize/2;
+					textViewSubTitle.SetTextSize(ComplexUnitType.Px, textViewSubTitle.TextSize/2);
             }
 
 			// Both labels follow IsVisible; Gone also releases the space they would take.
