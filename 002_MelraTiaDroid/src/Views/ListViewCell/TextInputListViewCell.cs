@@ -32,7 +32,7 @@ namespace MelraTia.Droid.Views.ListViewCell
 			// Only the input text is halved when DeviceWidthBiggerWidthThan600 is false.
 			if (!TalbeRaApplication.Instance.DeviceWidthBiggerWidthThan600)
             {
-			    inputTextField.TextSize = inputTextField.TextSize/2;
+			    inputTextField.SetTextSize(ComplexUnitType.Px, inputTextField.TextSize/2);
             }
 
 			return view;
