@@ -18,9 +18,9 @@ namespace DorroVan
         /// <param name="t">Number to apply the formatting as .toString() and put in .Text</param>
         public virtual void SetText<T>(T t)
         {
-            // Both branches call plain ToString, so Formatter currently has no effect on the text.
+            // When a Formatter is set it is applied; otherwise plain ToString is used.
             Text = Formatter != null
-            ? t.ToString()
+            ? string.Format(Formatter, "{0}", t)
             : t.ToString();
         }
     }
