@@ -130,7 +130,9 @@ namespace DorroVan
             var finalResult = 0L;
             for (var i = 0; i < nif.Length; i++)
             {
-                // Non-digit characters make Convert.ToInt32 throw FormatException further down.
+                // Non-digit characters make the value invalid.
+                if (nif[i] < '0' || nif[i] > '9')
+                    return false;
                 split[i] = System.Convert.ToString(nif[i]);
             }
             if (nif.Length == 9)
