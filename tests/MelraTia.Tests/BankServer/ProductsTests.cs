@@ -147,6 +147,10 @@ namespace MelraTia.Tests.Bank
 
             var replacement = _state.Cards.Last();
             Assert.True(replacement.Status == "ORDERED" && replacement.AccountNumber == Account && replacement.CardNumber != "4406440100001234");
+            // The account's credit card now comes before its new debit card on order, which still keeps it from a second card request.
+            MelraTia.App.EvreTor.Instance.PhysicalCardsData = Assert.IsType<CartaoRequestData>(await Invoke<ConsultaCartoes>(new CartaoData { Type = (int)CmdCardTypes.Physical }));
+            await MelraTia.App.EvreTor.Instance.CmdPCRCache.CheckUpdatePCRValidAccounts();
+            Assert.DoesNotContain(MelraTia.App.EvreTor.Instance.CmdPCRCache.ValidAccounts, a => a.AccountNumber == Account);
             cancel.Card.CardStatus = "02";
             Assert.Equal("INVALID_STATUS", (await Assert.ThrowsAsync<ServiceException>(() => Invoke<UpdateCardStatus>(cancel))).Code);
             // The activation sends the card's short number (digits 9 to 15): each new card has its own.
