@@ -80,6 +80,14 @@ namespace MelraTia.Tests.Host
 
                 Filter(DateTime.Today, first);
                 Assert.Contains("As datas aplicadas não estão correctas", ((AlertDialog)Phone.CurrentDialog).Message);
+                // The refused dates leave the saved search as it was: the filter, opened again, starts on the first.
+                Phone.PressDialogButton(DialogButtonType.Positive);
+                Phone.Back();
+                Program.Settle();
+                Tap(Find("cardMovementsTopBarDepositButton"));
+                Tap(Phone.Views().First(v => Phone.IdName(v) == "listCellDatePicker"));
+                var picker = Phone.Views().OfType<DatePicker>().Single();
+                Assert.Equal(first, new DateTime(picker.Year, picker.Month + 1, picker.DayOfMonth));
             });
         }
 
