@@ -261,6 +261,23 @@ namespace MelraTia.Tests.Host
         }
 
         [Fact]
+        public void PhoneTopUp_AfterANetpacReference_TheSapoAdslFormShowsOneAmountSelector()
+        {
+            LoggedIn(state =>
+            {
+                TapOn("Movimentar");
+                TapOn("Pagamento de comunicações");
+                foreach (var (service, reference) in new[] { ("Netpac", "123456789"), ("Sapo ADSL", "223456789") })
+                {
+                    Tap(Phone.Views().First(v => Phone.IdName(v) == "textview_selected_option"));
+                    Tap(WithText(service));
+                    Type(Field(0), reference);
+                }
+                Assert.Single(Phone.Views().OfType<TextView>(), v => Phone.IdName(v) == "textview_label" && v.Text.Contains("Montante"));
+            });
+        }
+
+        [Fact]
         public void OnlinePurchases_TheAmountsCarryTheEuroSign()
         {
             LoggedIn(state =>
