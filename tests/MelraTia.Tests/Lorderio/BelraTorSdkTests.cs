@@ -33,6 +33,9 @@ namespace MelraTia.Tests.Bank
             Appear(list, () => list.Operations?.PendingOperations.Count == 2);
             var purchases = list.Operations.PendingOperations;
             Assert.Equal(new[] { ("Livraria Online", 2490), ("Loja de Música", 999) }, purchases.Select(p => (p.MerchantName, p.Amount)));
+            // One service searched before and after the answers: the second search gives its own result, not the first one's.
+            var sdk = new BelraTorService(null);
+            Assert.Equal(2, (await sdk.GetPendingOperations("", EvreTor.Instance.ValmeLixPin)).PendingOperations.Count);
 
             await new ValmeLixConfirmationViewModel { I3DSecure = new BelraTorService(null), OperationData = purchases[0] }.ValmeLixAuthAction(ValmeLixAction.Accept);
             await new ValmeLixConfirmationViewModel { I3DSecure = new BelraTorService(null), OperationData = purchases[1] }.ValmeLixAuthAction(ValmeLixAction.Reject);
@@ -41,6 +44,7 @@ namespace MelraTia.Tests.Bank
             Assert.Equal(new[] { "AUTHORISED", "REJECTED" }, _state.SecureAuthorisations.Select(a => a.State));
             Assert.Empty(Assert.IsType<ConsultarMobile3DSOutputData>(await Invoke<ConsultarMobile3DS>(new ConsultarMobile3DSInputData())).Cartoes);
             Assert.Empty((await new BelraTorService(null).GetPendingOperations("", EvreTor.Instance.ValmeLixPin)).PendingOperations);
+            Assert.Empty((await sdk.GetPendingOperations("", EvreTor.Instance.ValmeLixPin)).PendingOperations);
             var movements = Assert.IsType<ConsultaMovimentosCartaoCreditoRequestData>(await Invoke<ConsultaMovimentosCartaoCredito>(
                 new MovimentoCartaoCreditoData { NrContaCartao = "91000000505", DataInicio = System.DateTime.Today, DataFim = System.DateTime.Today }));
             Assert.Equal(("D", -24.90m), movements.Movimentos.Where(m => m.LinhaDescritivo1 == "LIVRARIA ONLINE").Select(m => (m.DC, m.Montante)).Single());
