@@ -216,6 +216,9 @@ namespace MelraTia.Tests.Host
                 Tap(WithText(goal.Name));
                 Tap(Find("cnt_objectiveDetailGoToReinforceButton"));
                 Assert.Equal(Account, ((TextView)Find("txt_source_account")).Text);
+                // A third decimal is dropped, not a digit before it.
+                Type(Find("amount_edittext"), "50.125");
+                Assert.Equal("50.12€", ((TextView)Find("amount_edittext")).Text);
                 Type(Find("amount_edittext"), "50");
                 Tap(Find("Continue_button"));
                 Tap(Find("btn_continue"));
