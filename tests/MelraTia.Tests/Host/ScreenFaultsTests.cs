@@ -191,6 +191,10 @@ namespace MelraTia.Tests.Host
                 void HireAndListTheCredits()
                 {
                     Tap(Find("bannerButton"));
+                    // An amount written with its thousands separator keeps its value when the field is left.
+                    Type(Find("totalAmount"), "3.000");
+                    Tap(Find("parentLayout"));
+                    Assert.Equal("3.000,00", ((TextView)Find("totalAmount")).Text);
                     Type(Find("totalAmount"), "3000");
                     Tap(Find("parentLayout"));
                     Tap(Find("nextBtn"));
