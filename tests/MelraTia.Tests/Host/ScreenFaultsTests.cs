@@ -122,6 +122,11 @@ namespace MelraTia.Tests.Host
                     Tap(Find("btn"));
                     TypeKeys(Find("edConfirmPIN"), "2468");
                     Tap(Find("btNext"));
+                    var password = (EditText)Find("cmdAcLoginInput_container_text");
+                    Type(password, "1357924680241");
+                    password.OnEditorAction(global::Android.Views.InputMethods.ImeAction.Done);
+                    Program.Settle();
+                    Assert.Equal(MelraTia.Droid.Activities.Cmd.CmdAccountCreationProgress.SetPassword, ((MelraTia.Droid.Activities.Cmd.CmdAccountCreationActivity)Phone.CurrentActivity)._currentPage);
                     Type(Find("cmdAcLoginInput_container_text"), "135792468024");
                     Tap(Find("cmdAcLoginInput_button_continue"));
                     Type(Find("cmdAcTextInput_container_text"), "135792468024");
