@@ -228,6 +228,34 @@ namespace MelraTia.Tests.Host
         }
 
         [Fact]
+        public void MyProject_APartialLiquidationWithCents_TakesTheWholeAmountFromTheGoals()
+        {
+            LoggedIn(state =>
+            {
+                var goals = state.SavingsProjects[0].Goals;
+                var before = goals.Sum(g => g.Balance);
+                Tap(Find("dashboard_my_project"));
+                Tap(Find("menuButton"));
+                Phone.SelectPopupItem(MelraTia.Droid.Resource.Id.action_liquidate);
+                Program.Settle();
+                Tap(Find("mp_objective_liquidate_partial_layout"));
+                Type(Find("amount_edittext"), "100,50");
+                Tap(Find("Continue_button"));
+                var bars = Phone.Views().OfType<SeekBar>().ToList();
+                bars[0].Drag(30);
+                Program.Settle();
+                bars[1].Drag(100); // past the amount: this goal takes what is left of it, 70,50
+                Program.Settle();
+                Tap(Find("my_project_continue_button"));
+                Tap(Find("btn_continue"));
+                TypeMatrix(state.Subscription(SubscriptionId), "editTextChallenge");
+                Program.Settle();
+                Assert.Equal("MpAccountLiquidationPartialCompleteActivity", Screen());
+                Assert.Equal(before - 100.50m, goals.Sum(g => g.Balance));
+            });
+        }
+
+        [Fact]
         public void DPNet_ListAndDetail_ANewDpNetOfNinetyDaysOpens()
         {
             LoggedIn(state =>
