@@ -102,6 +102,10 @@ namespace MelraTia.Tests.Host
                 TapOn("Estado");
                 Type(Field(0), duc.Reference);
                 Phone.RunUntil(() => Fields().Count() == 3);
+                Type(Field(2), duc.TaxpayerNif.Substring(0, 8) + ".");
+                Tap(Find("fragment_form_button_confirm"));
+                Assert.Contains("Indique um NIF válido", Assert.IsType<AlertDialog>(Phone.CurrentDialog).Message);
+                Phone.PressDialogButton(DialogButtonType.Negative);
                 Type(Field(2), duc.TaxpayerNif);
                 Tap(Find("fragment_form_button_confirm"));
                 Pay(state, "call_button", "go_to_dashboard_transaction_success_button");
