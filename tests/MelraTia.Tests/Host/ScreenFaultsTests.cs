@@ -287,6 +287,26 @@ namespace MelraTia.Tests.Host
         }
 
         [Fact]
+        public void PhoneTopUp_MeoListsItsProducts_APhoneIsToppedUp()
+        {
+            LoggedIn(state =>
+            {
+                var before = state.Account(Account).Balance;
+                TapOn("Movimentar");
+                TapOn("Pagamento de comunicações");
+                Tap(Find("textview_selected_option"));
+                Tap(WithText("MEO"));
+                Tap(Phone.Views().Where(v => Phone.IdName(v) == "textview_selected_option").ElementAt(1));
+                Tap(WithText("Carregamento de telemóvel"));
+                Type(Field(0), "912345678");
+                TypeKeys(Field(1), "1000");
+                Tap(Find("fragment_form_button_confirm"));
+                Pay(state, "call_button", "go_to_dashboard_transaction_success_button");
+                Assert.Equal(before - 10m, state.Account(Account).Balance);
+            });
+        }
+
+        [Fact]
         public void OnlinePurchases_TheAmountsCarryTheEuroSign()
         {
             LoggedIn(state =>
