@@ -14,7 +14,7 @@ using static MelraTia.Tests.Host.ProductScreensTests;
 
 namespace MelraTia.Tests.Host
 {
-    // Jobs that a fault on their screens stopped (issues 16, 22, 26), walked after logging in, server in-process.
+    // Jobs that a fault on their screens stopped, walked after logging in, server in-process.
     [Collection("Phone")]
     public class ScreenFaultsTests
     {
