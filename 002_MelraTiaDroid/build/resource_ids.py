@@ -1,5 +1,5 @@
 #!/usr/bin/env python3
-"""Makes the resource ids that the designer files (src/Resource*.designer.cs) lack.
+"""Makes the resource ids that the designer files (src/Resource*.Designer.cs) lack.
 
 Reads Resources/ (layout, menu, anim, drawable, values) and writes Resource.Generated.cs into the output
 folder: a partial class Resource with one constant for each resource that has none, numbered after the
