@@ -130,23 +130,23 @@ namespace MelraTia.Droid.Activities
 			eventArgs.SetObserved();
 
 			StringBuilder message = new StringBuilder();
-			StringBuilder line1 = new StringBuilder();
-			StringBuilder stackTrace = new StringBuilder();
+			StringBuilder stackTraces = new StringBuilder();
+			StringBuilder hResults = new StringBuilder();
 
 			if (eventArgs == null || eventArgs.Exception == null)
 			{
-				line1.Append("[NULL UnobservedTaskException]");
+				stackTraces.Append("[NULL UnobservedTaskException]");
 			}
 			else if (eventArgs.Exception.InnerExceptions == null || eventArgs.Exception.InnerExceptions.Count == 0)
 			{
 				message.Append(eventArgs.Exception.Message);
-				line1.Append("[EMPTY UnobservedTaskException]");
+				stackTraces.Append("[EMPTY UnobservedTaskException]");
 			}
 			else
 			{
 				foreach (System.Exception ex in eventArgs.Exception.InnerExceptions)
 				{
-					AppendExInfo(ex, message, line1, stackTrace);
+					AppendExInfo(ex, message, stackTraces, hResults);
 				}
 			}
 
@@ -154,15 +154,15 @@ namespace MelraTia.Droid.Activities
 				AnalyticsEventType.ErrorHandled, AnalyticsEvents.TaskExceptionMainActivity);
 		}
 
-		private static void AppendExInfo(System.Exception ex, StringBuilder sb1, StringBuilder sb2, StringBuilder sb3)
+		private static void AppendExInfo(System.Exception ex, StringBuilder messages, StringBuilder stackTraces, StringBuilder hResults)
 		{
-			if (sb1.Length > 0)
+			if (messages.Length > 0)
 			{
-				sb1.Append(" |#| ");
+				messages.Append(" |#| ");
 
-				sb2.Append("\r\n=============================================\r\n");
+				stackTraces.Append("\r\n=============================================\r\n");
 
-				sb3.Append(" |#| ");
+				hResults.Append(" |#| ");
 			}
 
 			bool first = true;
@@ -174,16 +174,16 @@ namespace MelraTia.Droid.Activities
 				}
 				else
 				{
-					sb1.Append(" | ");
+					messages.Append(" | ");
 
-					sb2.Append("\r\n------------------------------------------\r\n");
+					stackTraces.Append("\r\n------------------------------------------\r\n");
 
-					sb3.Append(" | ");
+					hResults.Append(" | ");
 				}
 
-				sb1.Append(ex.Message);
-				sb2.Append(ex.StackTrace);
-				sb3.Append(ex.HResult);
+				messages.Append(ex.Message);
+				stackTraces.Append(ex.StackTrace);
+				hResults.Append(ex.HResult);
 
 				ex = ex.InnerException;
 			}
