@@ -84,7 +84,7 @@ namespace MelraTia.Droid.Fragments.Cmd.AccountCreation
             base.OnResume();
             // Switch states are restored from the view model so they match stored consent after
             // the fragment resumes.
-            IsCheckBoxEnabled();
+            ShowMarketingAgreements();
             _act?.HideSoftInput();
         }
 
@@ -130,7 +130,7 @@ namespace MelraTia.Droid.Fragments.Cmd.AccountCreation
             _switchCACommunication.Click += (sender, args) =>
             {
                 // Each click flips the stored flag rather than reading Checked, so the flag stays
-                // in step with the switch only while IsCheckBoxEnabled keeps the switches in sync
+                // in step with the switch only while ShowMarketingAgreements keeps the switches in sync
                 // with the view model.
                 ViewModel.OwnMarketingAgreed = !ViewModel.OwnMarketingAgreed;
             };
@@ -160,13 +160,13 @@ namespace MelraTia.Droid.Fragments.Cmd.AccountCreation
 
         public override void UpdateContent()
         {
-            IsCheckBoxEnabled();
+            ShowMarketingAgreements();
         }
 
         /// <summary>
-        /// Checks if box is enabled
+        /// Sets the switches from the marketing agreements kept in the view model.
         /// </summary>
-        public void IsCheckBoxEnabled()
+        public void ShowMarketingAgreements()
         {
             _switchCACommunication.Checked = ViewModel.OwnMarketingAgreed;
             _switch3rdCommunication.Checked = ViewModel.ThirdPartyMarketingAgreed;
