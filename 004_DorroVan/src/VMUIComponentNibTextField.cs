@@ -77,7 +77,7 @@ namespace DorroVan
             // otherwise it resets to "PT50".
             if (!input.StartsWith(Pt50String))
             {
-                if (input.Length == 21)
+                if (input.Length == VMValidations.NIB_LENGTH)
                 {
                     input = Pt50String + input;
                 } else

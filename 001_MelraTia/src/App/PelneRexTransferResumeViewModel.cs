@@ -72,7 +72,7 @@ namespace MelraTia.App
             DataList.List.Add(new VMListEntryEmpty(3));
 
             // Titulos
-            var nContaDestino = parsedTransactionData.nib.Length == 21
+            var nContaDestino = parsedTransactionData.nib.Length == VMValidations.NIB_LENGTH
                 ? LanguageService["Controls_Label_lblIBANContaDestino", "!IBAN de destino!", TextResource.CONTROLS]
                 : LanguageService["Controls_Label_lblNumeroContaDestino", "!Número de conta de destino!", TextResource.CONTROLS];
 
@@ -132,7 +132,7 @@ namespace MelraTia.App
         }
 
         private static string GetIBANOrAccount(TransferenciaData currentTransactionDataParsed) =>
-            currentTransactionDataParsed.nib.Length == 21 ? $"PT50{currentTransactionDataParsed.nib}" : currentTransactionDataParsed.nib;
+            currentTransactionDataParsed.nib.Length == VMValidations.NIB_LENGTH ? $"PT50{currentTransactionDataParsed.nib}" : currentTransactionDataParsed.nib;
 
         public override void TranscationCompletedSucceed(SucessData output)
         {

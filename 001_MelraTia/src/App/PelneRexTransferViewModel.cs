@@ -322,7 +322,7 @@ namespace MelraTia.App
         /// </summary>
         public override void SetDestinationAccount(string account)
         {
-            this.AccountIbanListEntry.IsAccount = account.Length == 11;
+            this.AccountIbanListEntry.IsAccount = account.Length == VMValidations.CA_ACCOUNT_NUMBER_LENGTH;
             AccountIbanListEntry.InputTextField.InputValue = account;
             AccountIbanListEntry.InputTextField.MaxCharactersReached.Invoke();
 
