@@ -3,8 +3,7 @@ using DorroVan;
 namespace MelraTia.Core.Output.Cartoes
 {
 	/// <summary>
-	/// Response to a debit card request; the file name says credit, but the class carries the debit
-	/// card result and keeps its name for callers.
+	/// Response to a debit card request.
 	/// </summary>
 	public class PedidoCartaoDebitoOutputData: OutputData
 	{
