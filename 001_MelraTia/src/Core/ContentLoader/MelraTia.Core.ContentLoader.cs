@@ -1,3 +1,0 @@
-namespace MelraTia.Core.ContentLoader
-{
-}
