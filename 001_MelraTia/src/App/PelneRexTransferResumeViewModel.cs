@@ -35,7 +35,7 @@ namespace MelraTia.App
 
         public override async Task<OutputData> CallTransactionWebService(InputData inputData, ChallengeData challengeData = null)
         {
-            ((EvreTor)EvreTor.Instance).AnalyticsService.ServiceCalled(AnalyticsEvents.AnalyticsEventScreenName(AnalyticsEvents.InterBankTransfer, this.AnalyticsScreenName), this.AnalyticsScreenName);
+            EvreTor.Instance.AnalyticsService.ServiceCalled(AnalyticsEvents.AnalyticsEventScreenName(AnalyticsEvents.InterBankTransfer, this.AnalyticsScreenName), this.AnalyticsScreenName);
             return await ServiceManager.Current.Invoke<MelraTia.Core.Services.TransferenciaInterbancaria>(inputData, challengeData);
         }
 

@@ -80,10 +80,10 @@ namespace MelraTia.Core.Services {
             // Input2 holds the user's answers to a challenge obtained by an earlier call without
             // it.
             if (Input2 != null) {
-                ((MethodInputWithCredentialsHeader)input).MobileCredentials = new MobileCredentials();
-                ((MethodInputWithCredentialsHeader)input).MobileCredentials.Value1 = ((ChallengeData)Input2).Value1;
-                ((MethodInputWithCredentialsHeader)input).MobileCredentials.Value2 = ((ChallengeData)Input2).Value2;
-                ((MethodInputWithCredentialsHeader)input).MobileCredentials.Value3 = ((ChallengeData)Input2).Value3;
+                input.MobileCredentials = new MobileCredentials();
+                input.MobileCredentials.Value1 = ((ChallengeData)Input2).Value1;
+                input.MobileCredentials.Value2 = ((ChallengeData)Input2).Value2;
+                input.MobileCredentials.Value3 = ((ChallengeData)Input2).Value3;
                 await CallMethodWithChallenge(method);
 
                 PagamentoServicosOutput transactionOutput = (PagamentoServicosOutput)method.Output;

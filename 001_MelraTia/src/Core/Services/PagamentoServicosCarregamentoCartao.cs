@@ -71,7 +71,7 @@ namespace MelraTia.Core.Services {
 
             // Challenge answers from an earlier round are attached as credentials before calling.
             if (Input2 != null) {
-                ((MethodInputWithCredentialsHeader)input).MobileCredentials = new MobileCredentials
+                input.MobileCredentials = new MobileCredentials
                 {
                     Value1 = ((ChallengeData)Input2).Value1,
                     Value2 = ((ChallengeData)Input2).Value2,

@@ -41,11 +41,11 @@ namespace MelraTia.Core.Services {
 
             // There is no pre-authorised path here; only the challenge and no-challenge rounds.
             if (Input2 != null) {//Com Challenge
-                ((MethodInputWithCredentialsHeader)input).MobileCredentials = new MobileCredentials();
+                input.MobileCredentials = new MobileCredentials();
 
-                ((MethodInputWithCredentialsHeader)input).MobileCredentials.Value1 = (Input2 as ChallengeData).Value1;
-                ((MethodInputWithCredentialsHeader)input).MobileCredentials.Value2 = (Input2 as ChallengeData).Value2;
-                ((MethodInputWithCredentialsHeader)input).MobileCredentials.Value3 = (Input2 as ChallengeData).Value3;
+                input.MobileCredentials.Value1 = (Input2 as ChallengeData).Value1;
+                input.MobileCredentials.Value2 = (Input2 as ChallengeData).Value2;
+                input.MobileCredentials.Value3 = (Input2 as ChallengeData).Value3;
 
                 //usamos o mtodo do base service que trabalha com challenge method
                 await CallMethodWithChallenge(method);

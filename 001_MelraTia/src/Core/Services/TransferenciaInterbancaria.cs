@@ -68,7 +68,7 @@ namespace MelraTia.Core.Services {
             if (Input2 != null) {
                 // "as" yields null for another type, and the next line then throws.
                 ChallengeData inputData = Input2 as ChallengeData;
-                ((MethodInputWithCredentialsHeader)input).MobileCredentials = new MobileCredentials
+                input.MobileCredentials = new MobileCredentials
                 {
                     Value1 = inputData.Value1,
                     Value2 = inputData.Value2,

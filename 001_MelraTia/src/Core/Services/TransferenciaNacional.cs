@@ -99,7 +99,7 @@ namespace MelraTia.Core.Services
                 inputPreA.Input.Amount = inputData.dadosOperacao.Montante;
 
                 await CallMethod(methodPreA);
-                var transactionOutput = ((AlriToMethod)methodPreA).Output;
+                var transactionOutput = methodPreA.Output;
 
                 var transactionOutputCasted = transactionOutput as ExecutePreProcessedOperationOutput;
 
@@ -156,7 +156,7 @@ namespace MelraTia.Core.Services
                 };
                 await CallMethodWithChallenge(method);
 
-				var outp = ((AlriToMethod)method).Output;
+				var outp = method.Output;
 				var outpCast = outp as meltania.Proxies.TransferenciaNacionalOutput;
 				// A receipt is created only when the output has the expected type; success is
 				// returned either way.

@@ -67,7 +67,7 @@ namespace MelraTia.Droid.Activities.MyProject
         {
             Android.Support.V4.App.FragmentManager fragmentManager = SupportFragmentManager;
 
-            LinearLayout llDotIndicator = (LinearLayout)this.FindViewById<LinearLayout>(Resource.Id.ll_dot_indicator);
+            LinearLayout llDotIndicator = this.FindViewById<LinearLayout>(Resource.Id.ll_dot_indicator);
             llDotIndicator.RemoveAllViews();
             llDotIndicator.Invalidate();
 

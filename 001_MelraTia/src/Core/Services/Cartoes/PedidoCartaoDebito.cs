@@ -49,7 +49,7 @@ namespace MelraTia.Core.Services.Cartoes
                 }
                 AlriToChallengeMethod cm = result as AlriToChallengeMethod;
                 ChallengePositionsData challengePositions = new ChallengePositionsData();
-                GetMobileChallengeOutput challengeOutput = ((AlriToMethod)cm).Output as GetMobileChallengeOutput;
+                GetMobileChallengeOutput challengeOutput = cm.Output as GetMobileChallengeOutput;
                 // challengeOutput itself is not null-checked; only a missing MobileChallenge gives
                 // the error result.
                 if (challengeOutput.MobileChallenge == null)

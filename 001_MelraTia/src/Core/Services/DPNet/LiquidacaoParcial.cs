@@ -78,7 +78,7 @@ namespace MelraTia.Core.Services.DPNet
 
                 ChallengePositionsData challengePositions = new ChallengePositionsData();
 
-                GetMobileChallengeOutput challengeOutput = ((AlriToMethod)cm).Output as GetMobileChallengeOutput;
+                GetMobileChallengeOutput challengeOutput = cm.Output as GetMobileChallengeOutput;
 
                 // challengeOutput is not null-checked here, only its MobileChallenge.
                 if (challengeOutput.MobileChallenge == null)

@@ -72,7 +72,7 @@ namespace MelraTia.Core.Services.DPNet
 
                 ChallengePositionsData challengePositions = new ChallengePositionsData();
 
-                GetMobileChallengeOutput challengeOutput = ((AlriToMethod)cm).Output as GetMobileChallengeOutput;
+                GetMobileChallengeOutput challengeOutput = cm.Output as GetMobileChallengeOutput;
 
                 // Only MobileChallenge is checked; a missing challengeOutput would throw on this
                 // line.
