@@ -30,8 +30,7 @@ namespace MelraTia.Core.Services
             // The language service is loaded on demand, because the branch data is stored in it.
             if (EvreTor.Instance.LanguageService == null)
             {
-                LanguageService sTmp = await LanguageService.GetLanguageServiceAsync();
-                EvreTor.Instance.LanguageService = sTmp;
+                EvreTor.Instance.LanguageService = await LanguageService.GetLanguageServiceAsync();
 
             }
 
