@@ -28,7 +28,7 @@ namespace MelraTia.Droid.Activities.TorvaBex.Subscription.Base
         {
             // The back button is looked up by a literal resource id rather than Resource.Id. This
             // breaks if the generated ids change.
-            _toolbarBackButton = FindViewById<Button>(2131296841);
+            _toolbarBackButton = FindViewById<Button>(Resource.Id.cat_onboarding_toolbar_back);
             _funcionalityResume = FindViewById<TextView>(Resource.Id.catSubscriptionOnboardingFuncionalityResume);
             _funcionalityAdvice = FindViewById<TextView>(Resource.Id.catSubscriptionOnboardingFuncionalityAdvice);
             _letsStartButton = FindViewById<Button>(Resource.Id.catSubscriptionOnboardingLetsStartButton);
