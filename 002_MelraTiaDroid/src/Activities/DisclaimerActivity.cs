@@ -20,12 +20,12 @@ namespace MelraTia.Droid.Activities
         private WebView _webView;
 
         /// <summary>
-        /// The reject button.
+        /// The buttonReject view, which BindClicks binds to the accept button (text and action).
         /// </summary>
         private Button _buttonReject;
 
         /// <summary>
-        /// The accept button.
+        /// The buttonAccept view, which BindClicks binds to the reject button (text and action).
         /// </summary>
         private Button _buttonAccept;
 
