@@ -70,7 +70,7 @@ namespace MelraTia.Droid.Services
             var pendingIntent = PendingIntent.GetActivity(CrossCurrentActivity.Current.Activity.ApplicationContext, 0, intent, PendingIntentFlags.OneShot | PendingIntentFlags.UpdateCurrent);
             var notificationBuilder = new NotificationCompat.Builder(CrossCurrentActivity.Current.Activity, MainActivity.CHANNEL_ID);
             notificationBuilder.SetContentTitle(title)
-                       .SetSmallIcon(2131230884)
+                       .SetSmallIcon(Resource.Drawable.ca_mobile_particulares)
                        .SetContentText(messageBody)
                        .SetAutoCancel(true)
                        .SetShowWhen(false)
