@@ -325,7 +325,7 @@ namespace MelraTia.App
         {
             string title = LanguageService["Ecra_Title_Ajuda", string.Empty, TextResource.MESSAGE];
             string message = LanguageService["Ecra_Message_DisclaimerTransferenciaInterbancaria", string.Empty, TextResource.MESSAGE];
-            ((EvreTor)EvreTor.Instance).AnalyticsService.NavigateToScreen(AnalyticsEvents.InterBankTransferNav, AnalyticsEvents.HelpNav);
+            EvreTor.Instance.AnalyticsService.NavigateToScreen(AnalyticsEvents.InterBankTransferNav, AnalyticsEvents.HelpNav);
             NavigationService.ShowHelp(title, message, LanguageService["Controls_Label_btnFechar", string.Empty, TextResource.CONTROLS]);
         }
 
