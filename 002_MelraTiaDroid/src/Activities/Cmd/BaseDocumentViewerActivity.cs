@@ -75,7 +75,7 @@ namespace MelraTia.Droid.Activities.Cmd
             // Saves a fresh stream over the view model's bytes, not the viewer's current document.
             _saveButton.Click += (sender, e) => { SavePdf(new MemoryStream(ViewModel.PdfByteData)); };
             _subTitle = FindViewById<TextView>(Resource.Id.toolbar_subtitle);
-            _subTitle.Text = ((BaseViewModel)ViewModel).Title;
+            _subTitle.Text = ViewModel.Title;
             _webView = FindViewById<SfPdfViewer>(Resource.Id.our_webview);
             _webView.PageChanged += OnScrollChanged;
             _webView.Toolbar.Enabled = false;
@@ -162,7 +162,7 @@ namespace MelraTia.Droid.Activities.Cmd
 
                 // Spaces and slashes are removed so the title gives a single file name; for
                 // example "Terms / Conditions" becomes "TermsConditions.pdf".
-                var fileName = $"{((BaseViewModel)ViewModel).Title.Replace(" ", string.Empty).Replace("/", string.Empty)}{".pdf"}";
+                var fileName = $"{ViewModel.Title.Replace(" ", string.Empty).Replace("/", string.Empty)}{".pdf"}";
 
                 if (!Android.OS.Environment.IsExternalStorageEmulated)
                 {

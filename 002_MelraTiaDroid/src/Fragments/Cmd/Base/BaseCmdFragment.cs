@@ -67,14 +67,14 @@ namespace MelraTia.Droid.Fragments.Cmd.Base
             // plain title and the account menu.
             if (this is NewDashboardFragment)
             {
-                ((Activity) Activity).ActionBar.SetCustomView(Resource.Layout.action_bar_header_dashboard);
-                ((Activity) Activity).ActionBar.SetDisplayShowTitleEnabled(false);
-                ((Activity) Activity).ActionBar.SetDisplayShowCustomEnabled(true);
+                Activity.ActionBar.SetCustomView(Resource.Layout.action_bar_header_dashboard);
+                Activity.ActionBar.SetDisplayShowTitleEnabled(false);
+                Activity.ActionBar.SetDisplayShowCustomEnabled(true);
             }
             else
             {
-                ((Activity) Activity).ActionBar.SetDisplayShowTitleEnabled(true);
-                ((Activity) Activity).ActionBar.SetDisplayShowCustomEnabled(false);
+                Activity.ActionBar.SetDisplayShowTitleEnabled(true);
+                Activity.ActionBar.SetDisplayShowCustomEnabled(false);
                 inflater.Inflate(Resource.Menu.menu_account, menu);
             }
         }

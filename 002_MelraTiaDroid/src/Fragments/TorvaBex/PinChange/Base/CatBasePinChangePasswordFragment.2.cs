@@ -61,7 +61,7 @@ namespace MelraTia.Droid.Fragments.TorvaBex.PinChange.Base
 
             // The cast assumes the view model is also a CatChallengeViewModel, and it throws if it
             // is not.
-            _passwordPinInfo.Text = ((CatChallengeViewModel)ViewModel).AuthenticationMessage.Text;
+            _passwordPinInfo.Text = ViewModel.AuthenticationMessage.Text;
             ContinueButton.Text = ViewModel.CodeContinueButtonText;
         }
 
@@ -91,9 +91,9 @@ namespace MelraTia.Droid.Fragments.TorvaBex.PinChange.Base
 
         private async void DoChallenge()
         {
-            ((CatChallengeViewModel)ViewModel).PositionChallenge1 = _editTextPin1.Text;
-            ((CatChallengeViewModel)ViewModel).PositionChallenge2 = _editTextPin2.Text;
-            ((CatChallengeViewModel)ViewModel).PositionChallenge3 = _editTextPin3.Text;
+            ViewModel.PositionChallenge1 = _editTextPin1.Text;
+            ViewModel.PositionChallenge2 = _editTextPin2.Text;
+            ViewModel.PositionChallenge3 = _editTextPin3.Text;
 
             ((IShowKeyboardActivity) _act).HideKeyboardForEditText(_act, _editTextPin1);
 
@@ -166,7 +166,7 @@ namespace MelraTia.Droid.Fragments.TorvaBex.PinChange.Base
 
         private void ContinueButtonClicked(object sender, System.EventArgs args)
         {
-            ((CatChallengeViewModel)ViewModel).DoChallenge();
+            ViewModel.DoChallenge();
         }
     }
 }
