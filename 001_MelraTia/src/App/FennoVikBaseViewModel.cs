@@ -90,17 +90,7 @@ namespace MelraTia.App
                 {
                     // Must be set before the call, since the success handler keys the stored IBAN
                     // by this field.
-                    var selectedAccountNumber = AccountsManager.SelectedAccount.AccountNumber;
-                    _currentAccountNumber = selectedAccountNumber;
-                    await CallWebService(async () =>
-                    {
-                        var result = await ServiceManager.Current.Invoke<ConsultaNib>(new AccountNumberData
-                        {
-                            AccountNumber = selectedAccountNumber
-                        });
-                        _currentAccountNumber = selectedAccountNumber;
-                        return result;
-                    }, true);
+                    await LookUpIbanAsync(AccountsManager.SelectedAccount.AccountNumber);
                 }
 
                 return AccountsManager.GetSelectedAccountIBAN();
@@ -108,21 +98,29 @@ namespace MelraTia.App
 
             if (String.IsNullOrEmpty(AccountsManager.GetIBAN(accountNumber)))
             {
-                // Overwrites the field shared with the selected-account path; it is set again when
-                // the response arrives, so the IBAN is stored under this account.
-                _currentAccountNumber = accountNumber;
-                await CallWebService(async () =>
-                {
-                    var result = await ServiceManager.Current.Invoke<ConsultaNib>(new AccountNumberData
-                    {
-                        AccountNumber = accountNumber
-                    });
-                    _currentAccountNumber = accountNumber;
-                    return result;
-                }, true);
+                await LookUpIbanAsync(accountNumber);
             }
 
             return AccountsManager.GetIBAN(accountNumber);
+        }
+
+        /// <summary>
+        /// Looks the account's IBAN up. The field shared by both paths of GetCurrentAccountIBANAsync
+        /// is set before the call and again when the response arrives, so the success handler
+        /// stores the IBAN under this account even when another lookup ran meanwhile.
+        /// </summary>
+        private Task LookUpIbanAsync(string accountNumber)
+        {
+            _currentAccountNumber = accountNumber;
+            return CallWebService(async () =>
+            {
+                var result = await ServiceManager.Current.Invoke<ConsultaNib>(new AccountNumberData
+                {
+                    AccountNumber = accountNumber
+                });
+                _currentAccountNumber = accountNumber;
+                return result;
+            }, true);
         }
 
         public virtual void ShowUnavailableMessage(string title)
