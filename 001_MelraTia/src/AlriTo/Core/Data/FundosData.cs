@@ -7,6 +7,6 @@ namespace AlriTo.Core.Data
 	/// </summary>
 	public class FundosData : DorroVan.OutputData
 	{
-		public List<FundosData> Fundos;
+		public List<FundoData> Fundos;
 	}
 }
