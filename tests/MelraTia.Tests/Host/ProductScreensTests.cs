@@ -92,6 +92,24 @@ namespace MelraTia.Tests.Host
         }
 
         [Fact]
+        public void VirtualCardMovements_FilteredThenOpenedAgain_OpenOnTheChosenDates()
+        {
+            LoggedIn(state =>
+            {
+                var start = DateTime.Today.AddDays(-10);
+                state.Cards.Add(new Card { CardNumber = "5399123456789000", AccountNumber = Account, CustomerNumber = "1000001", Name = "Cartão Virtual", Type = "V" });
+                TapOn("Cartões");
+                Tap(CardTiles().First());
+                Tap(Find("VCOperationsMovementsContainer"));
+                Filter(start, DateTime.Today);
+                Phone.Back();
+                Program.Settle();
+                Tap(Find("VCOperationsMovementsContainer"));
+                Assert.Contains(start.ToString("dd/MM/yyyy"), ((TextView)Find("titleLabel")).Text);
+            });
+        }
+
+        [Fact]
         public void PhysicalCardRequest_FromTheCardsKnowMore_ThroughItsScreens_TheDashboardShowsTheDebitedBalance()
         {
             LoggedIn(state =>

@@ -49,9 +49,8 @@ namespace MelraTia.Core.ViewModels.Cards
             // On the first appearance the list is already built by CreateDataList, so this only
             // marks the view as initialized. Later appearances reload only when the filter dates
             // differ from the copy taken before opening the date filter. LastFilter is only set
-            // when the filter bar is tapped, so this dereference relies on that having happened
-            // once the view is initialized.
-            if (Filter == null || (Filter.StartDate == LastFilter.StartDate && Filter.EndDate == LastFilter.EndDate) || !HasInitialized)
+            // when the filter bar is tapped, so without it this screen has not changed the filter.
+            if (Filter == null || LastFilter == null || (Filter.StartDate == LastFilter.StartDate && Filter.EndDate == LastFilter.EndDate) || !HasInitialized)
             {
                 HasInitialized = true;
                 return;
