@@ -170,8 +170,10 @@ namespace MelraTia.Tests.Host
             });
         }
 
-        [Fact]
-        public void CardCancel_WaitsForAReason_SendsTheChosenOne()
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)] // the Roubado row of the view model's reason list, as a view that lists it picks it
+        public void CardCancel_WaitsForAReason_SendsTheChosenOne(bool fromTheReasonList)
         {
             var update = MethodLayer.Handler("UpdateCardStatus");
             string reason = null;
@@ -186,9 +188,20 @@ namespace MelraTia.Tests.Host
                     Tap(Find("btn_go_to_statements"));
                     TapOn("Cancelar cartão");
                     Assert.False(Find("noCardNeeded").Enabled);
-                    Tap(Find("stolenLayout"));
-                    Tap(Find("noCardNeeded"));
-                    Assert.Equal("CardCancelSuccessActivity", Screen());
+                    if (fromTheReasonList)
+                    {
+                        var cancel = ((MelraTia.Droid.Activities.Cards.CardCancelActivity)Phone.CurrentActivity).ViewModel;
+                        cancel.ViewDidLoad().Wait();
+                        cancel.OnCellPicked(cancel.DataSource.IndexOf(cancel.CardStolenText));
+                        _ = cancel.CancelReplaceCardAsync(false);
+                        Assert.True(Phone.RunUntil(() => reason != null));
+                    }
+                    else
+                    {
+                        Tap(Find("stolenLayout"));
+                        Tap(Find("noCardNeeded"));
+                        Assert.Equal("CardCancelSuccessActivity", Screen());
+                    }
                     Assert.Equal("6", reason);
                 });
             }

@@ -83,8 +83,8 @@ namespace MelraTia.Core.ViewModels.Cards
             DataSource = new List<string>
             {
                 CardDamageText,
-                CardLostText,
-                CardStolenText
+                CardStolenText,
+                CardLostText
             };
 
             RaiseAllPropertiesChanged();
