@@ -189,7 +189,7 @@ namespace MelraTia.Tests.Host
         }
 
         [Fact]
-        public void CapCredit_ATypedAmountIsSimulatedAndHired_RepaidInPartThenInTotal_TheDashboardShowsEachBalance_BackFromTheListReachesIt()
+        public void CapCredit_ATypedAmountIsSimulatedAndHired_RepaidInPartThenInTotal_TheDashboardShowsEachBalance_BackFromTheListReachesIt_ARevokeEndsOnItsSuccessTexts()
         {
             LoggedIn(state =>
             {
@@ -246,6 +246,17 @@ namespace MelraTia.Tests.Host
                 HireAndListTheCredits();
                 Phone.Back(); // the back key from the list over the second hire's completion
                 Program.Settle();
+                DashboardShowsTheBalance(state);
+
+                // A revoke that the balance covers ends on the success texts and the dashboard shows the debit.
+                Tap(Find("bannerButton"));
+                Tap(WithText(state.Accounts.Single(a => a.Kind == "CCO" && a.OpenedInApp && !a.Closed).AccountNumber));
+                Tap(Find("revokeBtn"));
+                Tap(Find("button_account_and_continue"));
+                AnswerCapChallenge(state.Subscription("10000001"));
+                Assert.True(Phone.RunUntil(() => Phone.Find("state_home_button") != null), Phone.DescribeScreen());
+                Assert.DoesNotContain("agência", Phone.DescribeScreen());
+                Tap(Find("state_home_button"));
                 DashboardShowsTheBalance(state);
             });
         }

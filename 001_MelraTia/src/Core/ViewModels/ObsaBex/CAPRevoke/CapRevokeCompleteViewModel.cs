@@ -34,23 +34,16 @@ namespace MelraTia.Core.ViewModels.ObsaBex.CAPRevoke
         public bool HasEnoughAvailableFunds;
 
         /// <summary>
-        /// Async void: property changes are raised only after the balance call returns, so the
-        /// title and greeting stay unset until then.
+        /// The title and greeting follow the balance check that the revoke screen made before the
+        /// debit, not the balance after it.
         /// </summary>
-        public override async void ViewDidLoad()
+        public override void ViewDidLoad()
         {
             base.ViewDidLoad();
             AmountText = DorroVan.VMFormatter
                 .ToAmountFormat(EvreTor.Instance.CapLiquidationCache.TotalAmount);
             
-            SaldoData balance = await BalanceManager.GetBalanceForAccount(EvreTor.Instance.SelectedCapCredit.NrContaAssociada);
-
-            // A missing balance counts as zero, which always selects the branch that asks the
-            // customer to go to the branch office.
-            decimal availableBalance = balance is null ? decimal.Zero : balance.authorizedBalance;
-            // Strictly greater: a balance equal to the debt counts as not enough, so a balance of
-            // 1000 against a debt of 1000 selects the branch-office text.
-            HasEnoughAvailableFunds = availableBalance > EvreTor.Instance.SelectedCapCredit.MontanteDivida;
+            HasEnoughAvailableFunds = EvreTor.Instance.CapLiquidationCache.HasEnoughBalance;
             
             Title = HasEnoughAvailableFunds ? LanguageService["Message_Label_cap_revoke_complete_title", "!Revogação de Contrato do BE Crédito Pronto!", TextResource.MESSAGE] : LanguageService["Message_Label_cap_revoke_without_balance_complete", "!O seu pedido de revogação, que foi recebido, exige o reembolso integral da quantia mutuada acrescida de juro diário.!", TextResource.MESSAGE];
             GreetText = HasEnoughAvailableFunds ? LanguageService["Message_Label_cap_revoke_complete_greet", "!Até breve.!", TextResource.MESSAGE] : LanguageService["Message_Label_cap_revoke_please_contact_complete", "!Dirija-se, por favor, à sua agência do Banco Exemplo para efectuar esse reembolso.!", TextResource.MESSAGE];

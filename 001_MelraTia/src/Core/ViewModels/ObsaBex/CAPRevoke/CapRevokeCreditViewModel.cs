@@ -187,6 +187,8 @@ namespace MelraTia.Core.ViewModels.ObsaBex.CAPRevoke
             {
                 case SucessData _: // Liquidation succeed
                     if (ServiceCalled == nameof(PedidoRevogacaoEmprestimo)) break;
+                    // The associated account's cached balance is dropped so it reloads with the debit.
+                    BalanceManager.RemoveEntryForAccount(EvreTor.Instance.SelectedCapCredit.NrContaAssociada);
                     GoCapRevokeCreditComplete();
                     EvreTor.Instance.AnalyticsService.NavigateToScreen(AnalyticsEvents.CapRevokeNav, AnalyticsEvents.CapRevokeCompleteNav);
                     break;
