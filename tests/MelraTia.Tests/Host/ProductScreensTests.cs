@@ -256,6 +256,27 @@ namespace MelraTia.Tests.Host
         }
 
         [Fact]
+        public void MyProject_ATotalLiquidationWithNothingSaved_ClosesTheGoals()
+        {
+            LoggedIn(state =>
+            {
+                var project = state.SavingsProjects[0];
+                project.Goals.ForEach(g => g.Balance = 0m);
+                state.Account(project.SavingsAccount).Balance = 0m;
+                MelraTia.App.EvreTor.Instance.MyProjectGoals = null; // the goals the login read held the old balances
+                Tap(Find("dashboard_my_project"));
+                Tap(Find("menuButton"));
+                Phone.SelectPopupItem(MelraTia.Droid.Resource.Id.action_liquidate);
+                Program.Settle();
+                Tap(Find("mp_objective_liquidate_total_layout"));
+                Tap(Find("liquidateObjective_liquidateButton"));
+                Tap(Find("btn_continue"));
+                Assert.True(Phone.RunUntil(() => Screen() == "MpAccountLiquidationTotalCompleteActivity"), Phone.DescribeScreen());
+                Assert.All(project.Goals, g => Assert.True(g.Closed));
+            });
+        }
+
+        [Fact]
         public void DPNet_ListAndDetail_ANewDpNetOfNinetyDaysOpens()
         {
             LoggedIn(state =>

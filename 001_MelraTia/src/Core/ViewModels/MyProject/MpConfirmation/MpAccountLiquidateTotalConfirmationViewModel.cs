@@ -127,9 +127,9 @@ namespace MelraTia.Core.ViewModels.MyProject.MpConfirmation
                 }
                 else
                 {
-                    // Nothing to withdraw, so the completion screen opens directly.
-                    NavigationService.GoToMpAccountLiquidateTotalComplete();
-                    EvreTor.Instance.AlertsService.HideServiceProcessing();
+                    // Nothing to withdraw, so only the goals are closed; their reply opens the
+                    // completion screen.
+                    await WithdrawFromGoals();
                 }
             }
         }
