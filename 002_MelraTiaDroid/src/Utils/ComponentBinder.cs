@@ -1,4 +1,5 @@
 using System;
+using System.Runtime.CompilerServices;
 using System.Threading.Tasks;
 using Android.App;
 using Android.Content;
@@ -222,16 +223,16 @@ namespace MelraTia.Droid.Utils
             switch (component.KeyboardType)
             {
                 case KeyboardInputType.Alpha:
-                    editText.InputType = InputTypes.TextFlagNoSuggestions;
+                    editText.InputType = InputTypes.ClassText | InputTypes.TextFlagNoSuggestions;
                     break;
                 case KeyboardInputType.PhoneOrEmail:
                 case KeyboardInputType.Email:
                 case KeyboardInputType.TextEmailAddress:
-                    editText.InputType = InputTypes.TextVariationEmailAddress;
+                    editText.InputType = InputTypes.ClassText | InputTypes.TextVariationEmailAddress;
                     break;
                 case KeyboardInputType.Alphanumeric:
                 case KeyboardInputType.TextUri:
-                    editText.InputType = InputTypes.TextVariationUri;
+                    editText.InputType = InputTypes.ClassText | InputTypes.TextVariationUri;
                     break;
                 case KeyboardInputType.Numeric:
                 case KeyboardInputType.Number:
@@ -395,18 +396,18 @@ namespace MelraTia.Droid.Utils
             updateComponentAction.Invoke();
             ChangeSwitchColor(switchControl);
             component.UpdateComponentEvent += updateComponentAction;
-            // The new state is written to the view model and OnChange runs off the UI thread,
-            // after a 500 ms pause. Exceptions are reported and not rethrown.
+            // The new state is written to the view model, and OnChange, when set, runs off the UI
+            // thread after a 500 ms pause. Exceptions are reported and not rethrown.
             switchControl.CheckedChange += async delegate
             {
                 ChangeSwitchColor(switchControl);
+                component.IsOn = switchControl.Checked;
                 if (component.OnChange != null)
                 {
                     await Task.Run(() =>
                     {
                         try
                         {
-                            component.IsOn = switchControl.Checked;
                             Java.Lang.Thread.Sleep(500);
 
                             component.OnChange();
@@ -458,13 +459,18 @@ namespace MelraTia.Droid.Utils
             }
         }
 
+        private static readonly ConditionalWeakTable<View, EventHandler> CellClickHandlers = new ConditionalWeakTable<View, EventHandler>();
+
         /// <summary>
         /// position is fixed when the cell is bound, so a recycled cell must be bound again for its
-        /// new position.
+        /// new position; binding again replaces the click handler of the earlier bind.
         /// </summary>
         internal static void Bind(View cell, int position, VMListEntry listEntry)
         {
-            cell.Click += (sender, e) => listEntry.Selected?.Invoke(position);
+            if (CellClickHandlers.TryGetValue(cell, out var earlierClick)) cell.Click -= earlierClick;
+            EventHandler click = (sender, e) => listEntry.Selected?.Invoke(position);
+            CellClickHandlers.AddOrUpdate(cell, click);
+            cell.Click += click;
         }
 
         internal static void Bind(ImageView imageView, VMListEntryAction listEntryAction, Context activity)
@@ -491,13 +497,13 @@ namespace MelraTia.Droid.Utils
             titleLabel.Text = component.TitleLabel.Text;
             textViewSelectedOption.Text = component.SelectedItemLabel.Text;
 
-            // On devices not wider than 600, both font sizes are halved. TextSize returns pixels
-            // but the setter takes sp, so halving makes up for that on high-density screens.
+            // On devices not wider than 600, both font sizes are halved. TextSize returns pixels,
+            // so the halved size is set in pixels too.
             if (!TalbeRaApplication.Instance.DeviceWidthBiggerWidthThan600)
             {
                 const int delta = 2;
-                titleLabel.TextSize = titleLabel.TextSize / delta;
-                textViewSelectedOption.TextSize = textViewSelectedOption.TextSize / delta;
+                titleLabel.SetTextSize(Android.Util.ComplexUnitType.Px, titleLabel.TextSize / delta);
+                textViewSelectedOption.SetTextSize(Android.Util.ComplexUnitType.Px, textViewSelectedOption.TextSize / delta);
             }
 
             component.UpdateComponentEvent += () =>

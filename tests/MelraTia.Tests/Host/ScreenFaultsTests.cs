@@ -2,11 +2,14 @@ using System.Linq;
 using System.Reflection;
 using Android.App;
 using Android.Runtime;
+using Android.Text;
+using Android.Views;
 using Android.Widget;
 using DorroVan;
 using MelraTia.App;
 using MelraTia.Core.HttpRequests.Services.CMD;
 using MelraTia.Droid.Activities;
+using MelraTia.Droid.Utils;
 using MelraTia.Host;
 using Xunit;
 using static MelraTia.Tests.Host.DailyScreensTests;
@@ -316,6 +319,38 @@ namespace MelraTia.Tests.Host
                 var amounts = Phone.Views().OfType<TextView>().Where(v => Phone.IdName(v) == "rowValmelixOperAmountTV").Select(v => v.Text);
                 Assert.Equal(new[] { "24,90 €", "9,99 €" }, amounts); // the phone's pt-PT
             });
+        }
+
+        [Fact]
+        public void Binder_ASwitchWithoutOnChangeKeepsItsState_TextKeyboardsHaveTheTextClass_ARowBoundAgainSelectsOnlyItsNewPosition()
+        {
+            LoggedIn(state =>
+            {
+                var activity = Phone.CurrentActivity;
+                var onOff = new VMUIComponentSwitch();
+                var toggle = new Switch(activity);
+                ComponentBinder.Bind(toggle, onOff);
+                Program.Settle();
+                toggle.Checked = true;
+                Program.Settle();
+                Assert.True(onOff.IsOn);
+
+                foreach (var (keyboard, type) in new[] { (KeyboardInputType.Alpha, InputTypes.TextFlagNoSuggestions), (KeyboardInputType.PhoneOrEmail, InputTypes.TextVariationEmailAddress), (KeyboardInputType.Alphanumeric, InputTypes.TextVariationUri) })
+                {
+                    var field = new EditText(activity);
+                    ComponentBinder.Bind(field, new VMUIComponentTextField { KeyboardType = keyboard });
+                    Assert.Equal(InputTypes.ClassText | type, field.InputType);
+                }
+
+                var row = new View(activity);
+                var picked = new System.Collections.Generic.List<int>();
+                var entry = new VMListEntry { Selected = picked.Add };
+                var bind = typeof(ComponentBinder).GetMethod("Bind", BindingFlags.NonPublic | BindingFlags.Static, new[] { typeof(View), typeof(int), typeof(VMListEntry) });
+                bind.Invoke(null, new object[] { row, 0, entry });
+                bind.Invoke(null, new object[] { row, 1, entry });
+                row.PerformClick();
+                Assert.Equal(new[] { 1 }, picked);
+            }, logIn: false);
         }
 
         static void DashboardShowsTheBalance(BankServer.BankState state)
