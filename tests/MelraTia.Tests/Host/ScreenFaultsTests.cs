@@ -71,6 +71,7 @@ namespace MelraTia.Tests.Host
                     ((DatePickerDialog)Phone.CurrentDialog).DatePicker.UpdateDate(2020, 0, 1 + i);
                     Phone.PressDialogButton(DialogButtonType.Positive);
                 }
+                Assert.Equal("Consultar", ((Button)Find("listCellButton")).Text);
                 Tap(Find("listCellButton"));
                 Assert.NotNull(Find("tvMessage"));
                 Phone.Back();

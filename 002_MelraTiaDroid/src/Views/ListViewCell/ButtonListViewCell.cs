@@ -26,10 +26,6 @@ namespace MelraTia.Droid.Views.ListViewCell
             VMListEntryButton button = (VMListEntryButton)entryList;
 
             Button btn = v.FindViewById<Button>(Resource.Id.listCellButton);
-            // Clears the view-model button's text before binding. This shows an empty label and
-            // also changes the entry itself for anything that reads it later.
-            button.Button.Text = "";
-            
             ComponentBinder.Bind(btn, button.Button);
 
             return v;
