@@ -107,6 +107,7 @@ namespace MelraTia.Tests.Host
                 Assert.NotNull(WithText("Pagamentos e levantamentos")); // the first section's content
                 Tap(Find("cmd_advantage_select_btn"));
                 Tap(Find("containerLayout"));
+                Assert.Equal("@drawable/rectangle_RoundedCorners_primaryColor", Find("containerLayout").Background?.ToString()); // the picked account
                 Tap(Find("cmd_CR_textButton"));
                 Type(Find("nameEditText"), "ANA SOUSA");
                 Tap(Find("confirmButton"));

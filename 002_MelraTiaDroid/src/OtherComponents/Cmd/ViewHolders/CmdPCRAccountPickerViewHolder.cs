@@ -3,6 +3,7 @@ using Android.Graphics;
 using Android.Support.V4.Content;
 using Android.Views;
 using AlriTo.Core.Data;
+using MelraTia.App;
 using MelraTia.Core.ViewModels.Cmd.PhysicalCardRequest;
 using MelraTia.Droid.Activities.Cmd.PhysicalCardRequest;
 using Android.Support.V7.Widget;
@@ -18,11 +19,6 @@ namespace MelraTia.Droid.OtherComponents.Cmd.ViewHolders
         private readonly TextView _accNumber;
         private readonly RelativeLayout _container;
         private ConsultaContasAssociadasV2ContaData _conta;
-        /// <summary>
-        /// Per-holder flag; until this holder has been clicked, ItemStyle leaves the background and
-        /// text colour as they were.
-        /// </summary>
-        private bool _isItemClicked;
 
         public CmdPCRAccountPickerViewHolder(View itemView) : base(itemView)
         {
@@ -60,13 +56,12 @@ namespace MelraTia.Droid.OtherComponents.Cmd.ViewHolders
             // Matches on nickname and account number; no match yields null and the assignment
             // throws.
             _viewModel.DataSource.Where(x => x.NickName == _conta.NickName).FirstOrDefault(x => x.AccountNumber == _conta.AccountNumber).Selected = true;
-            _isItemClicked = true;
         }
         private void ItemStyle()
         {
-            // A holder that was never clicked returns early, so recycled rows may keep a previous
-            // background.
-            if(!_isItemClicked)
+            // Until an account is picked on this screen, every row keeps the layout's background
+            // and text colour.
+            if(EvreTor.Instance.CmdPCRCache.SelectedAccount == null)
                 return; 
             var IsSelected = _conta.Selected;
             var backgroundResource = IsSelected ? Resource.Drawable.rectangle_RoundedCorners_primaryColor : Resource.Drawable.rectangle_RoundedCorners_gray6CAColor;
