@@ -1,5 +1,6 @@
 using System.Linq;
 using System.Reflection;
+using System.Text.RegularExpressions;
 using Android.App;
 using Android.Runtime;
 using Android.Widget;
@@ -210,6 +211,7 @@ namespace MelraTia.Tests.Host
                     {
                         Tap(Find(document));
                         Tap(Find("data_viewer_accept_terms"));
+                        Tap(Find(next)); // the document read but its box not checked: the button does nothing
                         Tap(Find(check));
                         Tap(Find(next));
                     }
@@ -229,7 +231,8 @@ namespace MelraTia.Tests.Host
                 Tap(Find("capl_liquidate_partial_continue"));
                 Tap(Find("capl_liquidate_partial_continue"));
                 AnswerCapChallenge(state.Subscription("10000001"));
-                Tap(Find("button_account_and_continue"));
+                // One tap goes back to the contract once.
+                Assert.Single(Regex.Matches(ErrorsDuring(() => Tap(Find("button_account_and_continue"))), "Liquidacao Parcial Completa, Ecra Destino"));
                 for (var i = 0; i < 2; i++) { Phone.Back(); Program.Settle(); } // the contract, then the credits list
                 DashboardShowsTheBalance(state);
 
@@ -316,6 +319,25 @@ namespace MelraTia.Tests.Host
                 var amounts = Phone.Views().OfType<TextView>().Where(v => Phone.IdName(v) == "rowValmelixOperAmountTV").Select(v => v.Text);
                 Assert.Equal(new[] { "24,90 €", "9,99 €" }, amounts); // the phone's pt-PT
             });
+        }
+
+        [Fact]
+        public void Alerts_ACancelWithoutItsTextReadsCancelar_TheContactNoticeClosedByItsImageClosesOnce()
+        {
+            LoggedIn(state =>
+            {
+                var app = (MelraTia.Droid.TalbeRaApplication)Phone.Application;
+                app.ShowConfirmation("", "Deseja sair?", () => { }, () => { });
+                Program.Settle();
+                Assert.Equal("Cancelar", ((AlertDialog)Phone.CurrentDialog).GetButtonText(DialogButtonType.Negative));
+                Phone.PressDialogButton(DialogButtonType.Negative);
+                var closed = 0;
+                app.ShowContactUserConfirmation(() => closed++, "Entraremos em contacto consigo.", 300);
+                Program.Settle();
+                Tap(Find("image_close"));
+                Phone.RunUntil(() => closed > 1, 1500);
+                Assert.Equal(1, closed);
+            }, logIn: false);
         }
 
         static void DashboardShowsTheBalance(BankServer.BankState state)

@@ -90,15 +90,16 @@ namespace MelraTia.Droid.Activities.ObsaBex
 
             _confirmButton = FindViewById<Button>(Resource.Id.btnRequestConfirmation);
             _confirmButton.Text = ViewModel.ConfirmButtonLabel;
-            // Clickable is false until the terms are accepted; AcceptTerms flips it to match the
-            // checkbox.
-            _confirmButton.Clickable = false;
             _confirmButton.Click += (sender, e) => 
             {
                 // The returned task is not awaited, so errors from ConfirmAsync do not surface in
                 // this handler.
                 ViewModel.ConfirmAsync();
             };
+            // Clickable is false until the terms are accepted; AcceptTerms flips it to match the
+            // checkbox. It is set after the handler, as adding a click handler makes a view
+            // clickable.
+            _confirmButton.Clickable = false;
 
             SetResources();
             SetMandatoryReadLabelString();

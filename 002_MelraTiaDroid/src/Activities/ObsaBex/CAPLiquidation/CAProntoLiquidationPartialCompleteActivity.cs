@@ -50,9 +50,11 @@ namespace MelraTia.Droid.Activities.ObsaBex.CAPLiquidation
             _liquidationAmount.Text = ViewModel.AmountText;
             _liquidationContract.Text = ViewModel.SubtitleText;
             _continueBtn.Text = ViewModel.ButtonText;
-            // Runs on every SetupView, so each content update adds another handler and one tap may
-            // navigate more than once.
-            _continueBtn.Click += (sender, args) => ViewModel.GoBackToCreditDetail();
+            // Removing before adding keeps exactly one handler however often SetupView runs.
+            _continueBtn.Click -= ContinueBtnClick;
+            _continueBtn.Click += ContinueBtnClick;
         }
+
+        void ContinueBtnClick(object sender, System.EventArgs e) => ViewModel.GoBackToCreditDetail();
     }
 }
