@@ -27,19 +27,19 @@ namespace MelraTia.Droid.Services
                 // instance.
                 SendNotification(message.GetNotification().Title, message.GetNotification().Body, message);
 
-                // Each Data lookup throws KeyNotFoundException when a key is missing, so every key
-                // listed here must be present in the payload.
+                // A key missing from the payload is stored as null, as MainActivity reads a missing
+                // extra.
                 EvreTor.Instance.ValmeLixNotificationData = new ValmeLixNotificationData
                 {
-                    CardNumber = message.Data["CardNumber"],
-                    SecureId = message.Data["secureId"],
-                    UserId = message.Data["userId"],
-                    MobilePrefix = message.Data["MobilePrefix"],
-                    MobileNumber = message.Data["MobileNumber"],
-                    IDEOPR = message.Data["IDEOPR"],
-                    IDSERV = message.Data["IDSERV"],
-                    CODACT = message.Data["CODACT"],
-                    REGSDK = message.Data["REGSDK"],
+                    CardNumber = Value(message, "CardNumber"),
+                    SecureId = Value(message, "secureId"),
+                    UserId = Value(message, "userId"),
+                    MobilePrefix = Value(message, "MobilePrefix"),
+                    MobileNumber = Value(message, "MobileNumber"),
+                    IDEOPR = Value(message, "IDEOPR"),
+                    IDSERV = Value(message, "IDSERV"),
+                    CODACT = Value(message, "CODACT"),
+                    REGSDK = Value(message, "REGSDK"),
 
                 };
             }
@@ -56,15 +56,15 @@ namespace MelraTia.Droid.Services
             // of creating another one.
             intent.AddFlags(ActivityFlags.SingleTop);
             intent.SetData(Android.Net.Uri.Parse("alrito://valmelix"));
-            intent.PutExtra("CardNumber", message.Data["CardNumber"]);
-            intent.PutExtra("secureId", message.Data["secureId"]);
-            intent.PutExtra("userId", message.Data["userId"]);
-            intent.PutExtra("MobilePrefix", message.Data["MobilePrefix"]);
-            intent.PutExtra("MobileNumber", message.Data["MobileNumber"]);
-            intent.PutExtra("IDEOPR", message.Data["IDEOPR"]);
-            intent.PutExtra("IDSERV", message.Data["IDSERV"]);
-            intent.PutExtra("CODACT", message.Data["CODACT"]);
-            intent.PutExtra("REGSDK", message.Data["REGSDK"]);
+            intent.PutExtra("CardNumber", Value(message, "CardNumber"));
+            intent.PutExtra("secureId", Value(message, "secureId"));
+            intent.PutExtra("userId", Value(message, "userId"));
+            intent.PutExtra("MobilePrefix", Value(message, "MobilePrefix"));
+            intent.PutExtra("MobileNumber", Value(message, "MobileNumber"));
+            intent.PutExtra("IDEOPR", Value(message, "IDEOPR"));
+            intent.PutExtra("IDSERV", Value(message, "IDSERV"));
+            intent.PutExtra("CODACT", Value(message, "CODACT"));
+            intent.PutExtra("REGSDK", Value(message, "REGSDK"));
 
             // Request code 0 with OneShot means the pending intent can be used only once.
             var pendingIntent = PendingIntent.GetActivity(CrossCurrentActivity.Current.Activity.ApplicationContext, 0, intent, PendingIntentFlags.OneShot | PendingIntentFlags.UpdateCurrent);
@@ -80,5 +80,7 @@ namespace MelraTia.Droid.Services
             // A fixed notification id of 0 makes each new notification replace the previous one.
             notificationManager.Notify(0, notificationBuilder.Build());
         }
+
+        static string Value(RemoteMessage message, string key) => message.Data.TryGetValue(key, out var value) ? value : null;
     }
 }

@@ -72,6 +72,16 @@ namespace MelraTia.Tests.Bank
             Assert.Equal(("Loja Verde", 1250, code), (confirmation.OperationData.MerchantName, confirmation.OperationData.Amount, confirmation.OperationData.ServiceOperationCode));
         }
 
+        [Fact]
+        public void Push_WithoutThePurchaseFields_IsShownAndItsFieldsKept()
+        {
+            Plugin.CurrentActivity.CrossCurrentActivity.Current.Activity = new global::Android.App.Activity();
+            Firebase.Messaging.FirebaseMessagingService.Deliver(typeof(MelraTia.Droid.Services.CAFirebaseMessagingService),
+                new Firebase.Messaging.RemoteMessage(new Dictionary<string, string> { ["userId"] = Subscription }, "Novidades", "Conheça o novo cartão."));
+            Assert.Equal("Conheça o novo cartão.", global::Android.App.NotificationManager.FromContext(null).Posted[0].Text);
+            Assert.Equal(Subscription, EvreTor.Instance.ValmeLixNotificationData.UserId);
+        }
+
         /// <summary>The login, and the SDK's service at this test's bank server with no wallet opened yet on the app's side, as after a logout.</summary>
         async Task SignInForOnlinePurchases()
         {
