@@ -362,10 +362,10 @@ namespace MelraTia.Droid
                 {
                     alertDialog.Dismiss();
                     close?.Invoke();
+                    close = null;
                 };
-                // Delay is in milliseconds. When it ends, close runs and the dialog is dismissed
-                // even if the user already closed it, so close also runs after an earlier tap on
-                // the close image.
+                // Delay is in milliseconds. When it ends, close runs and the dialog is dismissed,
+                // unless the user already closed it with the close image.
                 await Task.Delay(delay);
                 close?.Invoke();
                 alertDialog.Dismiss();
@@ -423,7 +423,7 @@ namespace MelraTia.Droid
                 if (cancelAction != null || cancelText != null)
                 {
                     if (cancelText == null)
-                        cancelText = EvreTor.Instance.LanguageService["Ecra_Title_Cancelar ", string.Empty, TextResource.ECRAS];
+                        cancelText = EvreTor.Instance.LanguageService["Ecra_Title_Cancelar", string.Empty, TextResource.ECRAS];
 
                     if (cancelAction == null)
                         cancelAction = () => { };
