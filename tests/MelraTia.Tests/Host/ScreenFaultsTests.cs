@@ -1,5 +1,6 @@
 using System.Linq;
 using System.Reflection;
+using System.Text.RegularExpressions;
 using Android.App;
 using Android.Runtime;
 using Android.Text;
@@ -214,6 +215,7 @@ namespace MelraTia.Tests.Host
                     {
                         Tap(Find(document));
                         Tap(Find("data_viewer_accept_terms"));
+                        Tap(Find(next)); // the document read but its box not checked: the button does nothing
                         Tap(Find(check));
                         Tap(Find(next));
                     }
@@ -233,7 +235,8 @@ namespace MelraTia.Tests.Host
                 Tap(Find("capl_liquidate_partial_continue"));
                 Tap(Find("capl_liquidate_partial_continue"));
                 AnswerCapChallenge(state.Subscription("10000001"));
-                Tap(Find("button_account_and_continue"));
+                // One tap goes back to the contract once.
+                Assert.Single(Regex.Matches(ErrorsDuring(() => Tap(Find("button_account_and_continue"))), "Liquidacao Parcial Completa, Ecra Destino"));
                 for (var i = 0; i < 2; i++) { Phone.Back(); Program.Settle(); } // the contract, then the credits list
                 DashboardShowsTheBalance(state);
 
@@ -362,6 +365,25 @@ namespace MelraTia.Tests.Host
                 bind.Invoke(null, new object[] { row, 1, entry });
                 row.PerformClick();
                 Assert.Equal(new[] { 1 }, picked);
+            }, logIn: false);
+        }
+
+        [Fact]
+        public void Alerts_ACancelWithoutItsTextReadsCancelar_TheContactNoticeClosedByItsImageClosesOnce()
+        {
+            LoggedIn(state =>
+            {
+                var app = (MelraTia.Droid.TalbeRaApplication)Phone.Application;
+                app.ShowConfirmation("", "Deseja sair?", () => { }, () => { });
+                Program.Settle();
+                Assert.Equal("Cancelar", ((AlertDialog)Phone.CurrentDialog).GetButtonText(DialogButtonType.Negative));
+                Phone.PressDialogButton(DialogButtonType.Negative);
+                var closed = 0;
+                app.ShowContactUserConfirmation(() => closed++, "Entraremos em contacto consigo.", 300);
+                Program.Settle();
+                Tap(Find("image_close"));
+                Phone.RunUntil(() => closed > 1, 1500);
+                Assert.Equal(1, closed);
             }, logIn: false);
         }
 
