@@ -26,6 +26,10 @@ namespace MelraTia.Droid.Views.ListViewCell
             VMListEntryButton button = (VMListEntryButton)entryList;
 
             Button btn = v.FindViewById<Button>(Resource.Id.listCellButton);
+            // Clears the view's caption before binding gives it the entry's text; the entry is
+            // left as it is for anything that reads it later.
+            btn.Text = "";
+            
             ComponentBinder.Bind(btn, button.Button);
 
             return v;
